@@ -1,0 +1,10 @@
+namespace Evolution.API.Design
+{
+    /// <summary>
+    /// Values are implicit: 0 through 3, in the listed order.
+    /// </summary>
+    public enum DeliveryRequirements
+    {
+        OneShipment, MultipleOverTime, MultipleLocations, MultipleLocationsOverTime
+    }
+}

@@ -1,0 +1,10 @@
+namespace Evolution.API.IO
+{
+    interface ISetDecoderProperties
+    {
+        /// <summary>
+        /// Takes the raw property bytes to configure the decoder.
+        /// </summary>
+        void SetDecoderProperties(byte[] properties);
+    }
+}
