@@ -3,7 +3,6 @@ using Microsoft.SqlServer.Server;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using Caltanex;
-using Caltanex.Forms;
 using System.Net.Mail;
 using System.Data.Objects;
 using System.Xml.XPath;

@@ -9,11 +9,6 @@ using System.Data.Objects.DataClasses;
 using System.Data;
 using System.Data.Objects;
 using Caltanex;
-using Caltanex.Reporting;
-using Caltanex.Tpp;
-using Caltanex.Data;
-using Caltanex.Types;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -7,11 +7,6 @@ using System.Transactions;
 using System.Data.Objects.DataClasses;
 using System.Data.Objects;
 using Caltanex;
-using Caltanex.Reporting;
-using Caltanex.Tpp;
-using Caltanex.Data;
-using Caltanex.Types;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -6,8 +6,6 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Data.EntityClient;
 using System.Runtime.Serialization;
-using Caltanex.Utilities;
-using Evolution.API.Mapping;
 
 #pragma warning disable 1591
 

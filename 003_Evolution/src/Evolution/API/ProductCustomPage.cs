@@ -10,8 +10,6 @@ using System.Data.Objects;
 using System.Data.EntityClient;
 using System.Data.Objects.DataClasses;
 using System.Data.Metadata.Edm;
-using Caltanex.Data.Types;
-using Caltanex.Utilities.Extensions;
 namespace Evolution.API
 {
 		/// <summary>
@@ -22,7 +20,7 @@ namespace Evolution.API
 		[global::System.Serializable]
 		[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Callator", Name="ProductCustomPage")]
 		[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-		public class ProductCustomPage : global::Caltanex.Data.Types.CallatorObject, ICallatorObject
+		public class ProductCustomPage : CallatorObject, ICallatorObject
 		{
 
 				

@@ -8,7 +8,6 @@ using System.Data.Objects;
 using System.Data.EntityClient;
 using System.Data.Objects.DataClasses;
 using System.Data.Metadata.Edm;
-using Caltanex.Data.Types;
 namespace Evolution.API
 {
 		/// <summary>
@@ -19,7 +18,7 @@ namespace Evolution.API
 		[global::System.Serializable]
 		[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Callator", Name="ProductCustomPageLocalization")]
 		[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-		public class ProductCustomPageLocalization : global::Caltanex.Data.Types.CallatorObject, ICallatorObject
+		public class ProductCustomPageLocalization : CallatorObject, ICallatorObject
 		{
 
 				

@@ -8,7 +8,6 @@ using System.Data.Objects;
 using System.Data.EntityClient;
 using System.Data.Objects.DataClasses;
 using System.Data.Metadata.Edm;
-using Caltanex.Data.Types;
 namespace Evolution.API
 {
 		/// <summary>
@@ -18,7 +17,7 @@ namespace Evolution.API
 		[global::System.Serializable]
 		[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Callator", Name="ProductCustomPageWebAccessType")]
 		[global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-		public class ProductCustomPageWebAccessType : global::Caltanex.Data.Types.CallatorObject, ICallatorObject
+		public class ProductCustomPageWebAccessType : CallatorObject, ICallatorObject
 		{
 
 				

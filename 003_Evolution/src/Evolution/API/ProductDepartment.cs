@@ -5,7 +5,6 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using erapid_idea.generator;
 
 namespace Evolution.API
 {

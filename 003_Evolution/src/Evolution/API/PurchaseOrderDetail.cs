@@ -13,9 +13,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Collections.Generic;
-using Caltanex.Reflection;
-using Caltanex.ExceptionHandling;
 
 namespace Evolution.API
 {

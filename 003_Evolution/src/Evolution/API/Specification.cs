@@ -7,7 +7,6 @@ namespace Evolution.API
     using System.Xml.Serialization;
     using System.ComponentModel;
     using System.Data.SqlClient;
-    using Caltanex.Utilities;
 
     /// <summary>
     /// There are no comments for Specification in the schema.

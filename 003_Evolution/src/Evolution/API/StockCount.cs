@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Caltanex;
-using Caltanex.Utilities;
 namespace Evolution.API
 {
     /// <summary>

@@ -3,11 +3,8 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Caltanex.Collections;
 
 using Evolution.API.Design;
-using Caltanex.Tools;
-using Caltanex.Extensions;
 using Caltanex.Text;
 
 namespace Evolution.API

@@ -2,8 +2,6 @@ using System;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using Caltanex;
-using Caltanex.Utilities;
-using Evolution.API.BusinessLogic;
 
 namespace Evolution.API
 {

@@ -3,7 +3,6 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 
 using Caltanex;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

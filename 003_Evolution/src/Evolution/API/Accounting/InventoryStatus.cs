@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using Caltanex.Validation;
-using Caltanex.Database;
 using System.Data;
 
 namespace Evolution.API.Accounting {
