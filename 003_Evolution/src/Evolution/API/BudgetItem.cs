@@ -61,8 +61,8 @@ namespace Evolution.API
         {
             if(this._Updating)
                 return;
-            if (this.CurrentUser.Employee != null)
-                this.AuthorizationID = this.CurrentUser.Employee.ID;
+            if (CurrentUser.Employee != null)
+                this.AuthorizationID = CurrentUser.Employee.ID;
         }
 
         /// <summary>

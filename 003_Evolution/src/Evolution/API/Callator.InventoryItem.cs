@@ -401,7 +401,7 @@ namespace Evolution.API
                 // The division that owns the warehouse takes precedence. The current user's
                 // division is used only when the warehouse has no owner. Saving() resolves the
                 // accounting rule with the same expression, so keep the two in step.
-                Guid DivisionID = this.Inventory.Warehouse.OwnerID ?? this.CurrentUser.Division.ID;
+                Guid DivisionID = this.Inventory.Warehouse.OwnerID ?? CurrentUser.Division.ID;
                 if (this.Valuation == 0.0M)
                 {
                     // Only outgoing stock with no valuation is priced here. Incoming items keep
@@ -502,7 +502,7 @@ namespace Evolution.API
                     // reaches this point with a rule.
                     var AccountingRule = (from ar in this.Inventory.Product.AccountingRules
                                           where ar.CompanyDivisionID == DivisionID
-                                          select new hq<Guid?, Guid?>(ar.InventoryAccountID, ar.COGSAccountID)).First<hq<Guid?, Guid?>>();
+                                          select new { ar.InventoryAccountID, ar.COGSAccountID }).First();
 
                     JournalEntryTypes jeType;
 
@@ -712,8 +712,8 @@ namespace Evolution.API
             // FirstOrDefault() is used so that a missing rule becomes a validation error instead
             // of an exception. The division expression matches the one used in Saved().
             var AccountingRule = (from ar in this.Inventory.Product.AccountingRules
-                                  where ar.CompanyDivisionID == (this.Inventory.Warehouse.OwnerID ?? this.CurrentUser.Division.ID)
-                                  select new hq<Guid?, Guid?>(ar.InventoryAccountID, ar.COGSAccountID)).FirstOrDefault<hq<Guid?, Guid?>>();
+                                  where ar.CompanyDivisionID == (this.Inventory.Warehouse.OwnerID ?? CurrentUser.Division.ID)
+                                  select new { ar.InventoryAccountID, ar.COGSAccountID }).FirstOrDefault();
 
             // Zero-quantity items post nothing, so their accounts are not checked.
             if (this.Quantity != 0)

@@ -46,13 +46,13 @@ namespace Evolution.API
 			{
 				// Only orders with a Status from 1 to 5 count as open. Each line adds its units
 				// not yet taken from stock.
-				if (DataContext.OrderDetailSet.Where(od => ((((od.ProductID == ProductID && ((od.PackageID == null && PackageID == null) || od.PackageID == PackageID)) && od.Order.WarehouseID == WarehouseID) && (od.Order.Status < 6)) && (od.Order.Status > 0))).Count() == 0)
+				if (DataContext.OrderDetailSet.Where(od => ((((od.ProductID == ProductID && ((od.PackageID == null && PackageID == null) || od.PackageID == PackageID)) && od.Order.WarehouseID == WarehouseID) && (od.Order.Status < SalesOrderStatuses.Complete)) && (od.Order.Status > 0))).Count() == 0)
 				{
 					return 0d;
 				}
 				else
 				{
-					return Caltanex.ConvertEx.ToDouble(DataContext.OrderDetailSet.Where(od => ((((od.ProductID == ProductID && ((od.PackageID == null && PackageID == null) || od.PackageID == PackageID)) && od.Order.WarehouseID == WarehouseID) && (od.Order.Status < 6)) && (od.Order.Status > 0))).Sum(od => od.Units - od.InventoryRemoved));
+					return Caltanex.ConvertEx.ToDouble(DataContext.OrderDetailSet.Where(od => ((((od.ProductID == ProductID && ((od.PackageID == null && PackageID == null) || od.PackageID == PackageID)) && od.Order.WarehouseID == WarehouseID) && (od.Order.Status < SalesOrderStatuses.Complete)) && (od.Order.Status > 0))).Sum(od => od.Units - od.InventoryRemoved));
 				}
 			}
 		}

@@ -225,7 +225,7 @@ namespace Evolution.API
             {
                 if ((value != null))
                 {
-                    (((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CompanyDivision>("Callator.FK_JournalEntries_CompanyDivisions", "CompanyDivision", value));
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CompanyDivision>("Callator.FK_JournalEntries_CompanyDivisions", "CompanyDivision", value);
                 }
             }
         }
@@ -245,8 +245,8 @@ namespace Evolution.API
             {
                 if ((value != null))
                 {
-                    (((IEntityWithRelationships)this).RelationshipManager.
-                        InitializeRelatedCollection<JournalEntryDetail>("Callator.FK_JournalEntryDetails_JournalEntries", "JournalEntryDetails", value));
+                    ((IEntityWithRelationships)this).RelationshipManager.
+                        InitializeRelatedCollection<JournalEntryDetail>("Callator.FK_JournalEntryDetails_JournalEntries", "JournalEntryDetails", value);
                 }
             }
         }

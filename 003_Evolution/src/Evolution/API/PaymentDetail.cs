@@ -152,6 +152,7 @@ namespace Evolution.API
         }
         private decimal _Amount;
         partial void OnAmountChanging(decimal value);
+        partial void OnAmountChanged();
         partial void OnAmountChanged()
         {
             // _Updating suppresses the refresh while factory methods fill fields. Without a

@@ -60,7 +60,7 @@ namespace Evolution.API
             // Card check is a range test on the underlying byte values, so it depends on every
             // card kind being numbered contiguously between Visa and AmericanExpress; inserting a
             // non-card member inside that span, or adding a card outside it, changes the answer.
-            return ((Caltanex.ConvertEx.ToInt(_MapType)) >= (int)(PaymentMapTypes.Visa) && (Caltanex.ConvertEx.ToInt(_MapType)) <= (int)(PaymentMapTypes.AmericanExpress));
+            return ((Caltanex.ConvertEx.ToInt(_MapType)) >= (int)(PaymentMapTypes.Visa) && (Caltanex.ConvertEx.ToInt(_MapType)) <= (int)(PaymentMapTypes.Amex));
         }
 
         public bool IsCardWithIssueNoMapType()
@@ -70,7 +70,7 @@ namespace Evolution.API
 
             // Card-with-issue-number is tested by exact equality, so it counts whether or not its
             // value lies inside the Visa to AmericanExpress span.
-            return (Caltanex.ConvertEx.ToInt(_MapType) == (int)PaymentMapTypes.CardWithIssueNo);
+            return (Caltanex.ConvertEx.ToInt(_MapType) == (int)PaymentMapTypes.DebitCardWithIssueNo);
         }
 
         public bool IsBankMapType()
@@ -78,9 +78,9 @@ namespace Evolution.API
             if (!_MapType.HasValue)
                 return false;
 
-            // Bank kinds are exactly BACS and Cheque; any other map type, including cards, returns
+            // Bank kinds are exactly eCheck (BACS) and Check; any other map type, including cards, returns
             // false here.
-            return (Caltanex.ConvertEx.ToInt(_MapType) == (int)(PaymentMapTypes.BACS)) || (Caltanex.ConvertEx.ToInt(_MapType) == (int)(PaymentMapTypes.Cheque));
+            return (Caltanex.ConvertEx.ToInt(_MapType) == (int)(PaymentMapTypes.eCheck)) || (Caltanex.ConvertEx.ToInt(_MapType) == (int)(PaymentMapTypes.Check));
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Data.Objects.DataClasses;
 using EdmEntityTypeAttribute = System.Data.Objects.DataClasses.EdmEntityTypeAttribute;
 using EdmRelationshipAttribute = System.Data.Objects.DataClasses.EdmRelationshipAttribute;
 using EdmRelationshipNavigationPropertyAttribute = System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute;
-using RelationshipMultiplicity = System.Data.Objects.DataClasses.RelationshipMultiplicity;
 using EdmScalarPropertyAttribute = System.Data.Objects.DataClasses.EdmScalarPropertyAttribute;
 using EdmFunctionAttribute = System.Data.Objects.DataClasses.EdmFunctionAttribute;
 using System.Xml.Serialization;
