@@ -10,7 +10,6 @@ using System.Data.Objects;
 
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Utilities;
  
 
 namespace Evolution.API

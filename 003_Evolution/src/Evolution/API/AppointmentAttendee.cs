@@ -295,9 +295,9 @@ namespace Evolution.API {
                     results = ValidationResults.Invalid;
                 }
 
-                // The range checks apply only once the appointment has moved past the Created
+                // The range checks apply only once the appointment has moved past the Tentative
                 // status. Before that, only the presence of From and ScheduleID is required.
-                if (Appointment.Status > AppointmentStatuses.Created) {
+                if (Appointment.Status > AppointmentStatuses.Tentative) {
                     // The upper bound on From is checked only when both Appointment.To and To are
                     // set. If either is null, From only has to be at or after the appointment's
                     // start.

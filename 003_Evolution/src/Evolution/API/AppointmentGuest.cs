@@ -220,7 +220,7 @@ using Caltanex;
         /// <summary>
         /// Unlike the attendee, the guest is never checked for a missing Appointment. The From
         /// range check runs at every status, and only the To check waits until the appointment is
-        /// past Created.
+        /// past Tentative.
         /// </summary>
         public override ValidationResults Saving()
         {
@@ -237,7 +237,7 @@ using Caltanex;
                 results = ValidationResults.Invalid;
             }
 
-                if (Appointment.Status > AppointmentStatuses.Created) {
+                if (Appointment.Status > AppointmentStatuses.Tentative) {
                     // To must lie in (Appointment.From, Appointment.To]. For example, with an
                     // appointment from 09:00 to 10:00, a To of 10:00 is valid and a To of 09:00 is
                     // not.

@@ -1,9 +1,7 @@
 using System;
-using Caltanex.Utilities;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Xml.Serialization;
-using Caltanex.Utilities.Collections;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;

@@ -1,6 +1,5 @@
 namespace Evolution.API
 {
-    using Caltanex.Utilities;
     using System;
     using System.ComponentModel;
     using System.Data.Objects;

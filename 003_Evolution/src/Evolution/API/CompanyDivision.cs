@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 using Caltanex;
 using Caltanex.Text;
 using Evolution;
-using Evolution.Legacy;
-using ApiExtensionMethods;
 
 namespace Evolution.API
 {

@@ -371,7 +371,7 @@ namespace Evolution.API
 				// Null stays null. Otherwise the value is narrowed to a byte, validated and
 				// widened back, so a value of 3 goes out as byte 3 and returns as the same enum
 				// member.
-				_MatchType = (value.HasValue ? (Evolution.API.LogMatchTypes?)(global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue<global::System.Byte?>((value.HasValue ? (global::System.Byte?)((byte)value.GetValueOrDefault()) : (global::System.Byte?)null), "MatchType")) : (Evolution.API.LogMatchTypes?)null);
+				_MatchType = (value.HasValue ? (Evolution.API.LogMatchTypes?)(global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue((value.HasValue ? (global::System.Byte?)((byte)value.GetValueOrDefault()) : (global::System.Byte?)null), "MatchType")) : (Evolution.API.LogMatchTypes?)null);
 				ReportPropertyChanged("MatchType");
 			}
 		}

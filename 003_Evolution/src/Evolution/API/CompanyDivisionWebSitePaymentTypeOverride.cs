@@ -5,8 +5,6 @@ namespace Evolution.API { using System;
     using System.Data.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Caltanex.Database.Extensions;
-    using Caltanex.Utilities;
     
     
     #region Entities

@@ -67,6 +67,7 @@ namespace Evolution.API
 
         #region Events
         
+        private EventHandler<EventArgs> agh, agi, agj, agk;
         /// <summary>
         /// Fires when the Name is changed.
         /// </summary>
@@ -115,7 +116,7 @@ namespace Evolution.API
                 this.ContactType = (ContactTypes)value;
             }
         }
-        private void OnContactTypeChanged()
+        partial void OnContactTypeChanged()
         {
             if (_Updating) return;
             if (agi != null) agi(this, EventArgs.Empty);
@@ -125,7 +126,7 @@ namespace Evolution.API
             if (_Updating) return;
             if (agj != null) agj(this, EventArgs.Empty);
         }
-        private void OnIndividualChanged()
+        partial void OnIndividualChanged()
         {
             if (_Updating) return;
             ContactPerson Person = null;
@@ -157,7 +158,7 @@ namespace Evolution.API
         public override void Refresh()
         {
         }
-        private void OnAddressChanged()
+        partial void OnAddressChanged()
         {
             if (Validation.Empty(_Address)) return;
             var zip = Parse.Address(_Address, AddressParts.PostalCode);
@@ -165,7 +166,7 @@ namespace Evolution.API
             _ZipCode = zip.Replace(" ", "");
         }
 
-        private void OnNameChanged()
+        partial void OnNameChanged()
         {
             // Raise the NameChanged event.
             if (_Updating || agh == null) return;

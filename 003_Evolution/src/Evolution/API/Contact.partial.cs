@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -80,7 +80,7 @@ namespace Evolution.API
                         return DBValue;
                     case CustomDataDataTypes.Decimal:
                         return Caltanex.ConvertEx.ToDecimal(DBValue);
-                    case CustomDataDataTypes.String:
+                    case CustomDataDataTypes.Text:
                     // Unknown types fall back to the raw text.
                     default:
                         return DBValue;
@@ -129,7 +129,7 @@ namespace Evolution.API
                     case CustomDataDataTypes.Decimal:
                         DBValue = Caltanex.ConvertEx.ToDecimal(value).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
-                    case CustomDataDataTypes.String:
+                    case CustomDataDataTypes.Text:
                     default:
                         DBValue = Caltanex.ConvertEx.ToStringEx(value);
                         break;

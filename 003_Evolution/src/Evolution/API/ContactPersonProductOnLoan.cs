@@ -1,7 +1,5 @@
 namespace Evolution.API
 {
-	using Caltanex.Utilities.Database;
-	using Caltanex.Utilities.Database.Backup;
 	using System;
 	using System.ComponentModel;
 	using System.Data.Common;

@@ -6,8 +6,6 @@ using System.Data.Objects.DataClasses;
 using System.Data.Objects;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Caltanex.Utilities.Database.Backup;
-using Caltanex.Utilities.Database;
 using System.Data.Common;
 using System.Data.EntityClient;
 using System.Diagnostics.CodeAnalysis;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -154,14 +154,14 @@ namespace Evolution.API
     }
 
     /// <summary>
-    /// Creates a new document already added to the context, with type General, a UTC creation time
+    /// Creates a new document already added to the context, with type Documents, a UTC creation time
     /// and empty Notes, since Notes may not be null.
     /// </summary>
     public static Document CreateDocument(CallatorContainer DataContext)
     {
       Document doc = new Document();
       doc._ID = Database.NewGuid();
-      doc._DocumentType = DocumentTypes.General;
+      doc._DocumentType = DocumentTypes.Documents;
       doc._CreationDate = DateTime.UtcNow;
       doc._Notes = String.Empty;
 

@@ -10,7 +10,6 @@ namespace Evolution.API
     using System.Security.Cryptography;
     using System.Text.RegularExpressions;
     using System.Xml.Serialization;
-    using API.Business;
     using Caltanex.Text;
 
 
@@ -800,7 +799,7 @@ namespace Evolution.API
             // Date is stored in UTC; Header converts it back with ToLocalTime.
             newEmail._Date = DateTime.UtcNow;
             newEmail._LocationType = 0;
-            newEmail.MessageType = EmailMessageTypes.RegularMessage;
+            newEmail.MessageType = EmailMessageTypes.Text;
             newEmail.New = false;
             newEmail.NoSendLog = false;
             newEmail.DeleteOriginal = false;

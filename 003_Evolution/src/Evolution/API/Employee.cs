@@ -9,26 +9,10 @@ using System.Data;
 using System.Xml.Serialization;
 using System.IO.IsolatedStorage;
 
-using Caltanex.Reporting;
-using Caltanex.Collections;
-using Caltanex.Services;
-using Caltanex.Database;
-using Caltanex.Productivity;
-using Caltanex.Security;
 using Caltanex.Text;
 
-using Evolution.API.Assets;
 using Evolution.API.Contacts;
 using Evolution.API.Design;
-using Entities;
-using Entities.Products;
-using Entities.Reporting;
-using Evolution.API.Invoicing;
-using Evolution.API.Ordering;
-using Evolution.API.WebManager;
-using Evolution.API.Financials;
-using Evolution.API.WebManager.HelperClasses;
-using Attributes;
 
 namespace Evolution.API
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using Caltanex;
-using Caltanex.Validation;
 
 namespace Evolution.API
 {

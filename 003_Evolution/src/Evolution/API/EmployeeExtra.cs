@@ -454,7 +454,7 @@ namespace Evolution.API
             // properties, so no property-change notifications are raised while the object is being
             // built. The code at 749 assigns ID through the property instead, so that path does
             // raise notifications.
-            employeecontractdeduction._ID = CallatorObject.Database.NewGuid();
+            employeecontractdeduction._ID = Database.NewGuid();
             // Setting Contract goes through the relationship manager, and that is what links this
             // deduction to the contract. ContractID is never assigned directly here.
             employeecontractdeduction.Contract = Contract;
@@ -824,7 +824,7 @@ namespace Evolution.API
             EmployeeContractInsurance employeecontractinsurance = new EmployeeContractInsurance();
             // Unlike the deduction factory, this line sets ID through the property, so a change
             // notification for ID is raised before _Updating is cleared.
-            employeecontractinsurance.ID = CallatorObject.Database.NewGuid();
+            employeecontractinsurance.ID = Database.NewGuid();
             employeecontractinsurance.Contract = Contract;
             Contract.DataContext.AddToEmployeeContractInsurances(employeecontractinsurance);
 

@@ -1,4 +1,3 @@
-using Caltanex.Utilities;
 using System;
 using System.ComponentModel;
 using System.Linq;

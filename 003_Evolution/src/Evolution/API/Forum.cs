@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Objects.DataClasses;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Caltanex.Validation;
 
 namespace Evolution.API
 {

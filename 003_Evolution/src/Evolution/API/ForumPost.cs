@@ -284,17 +284,17 @@ namespace Evolution.API
 		/// <summary>
 		/// No follow-up work after a save, so it always reports success.
 		/// </summary>
-		public override Caltanex.Utilities.UpdateResults Saved()
+		public override UpdateResults Saved()
 		{
-			return Caltanex.Utilities.UpdateResults.Successfull;
+			return UpdateResults.Successfull;
 		}
 
 		/// <summary>
 		/// Posts are never rejected here; any checks rely on the nullable rules of the setters.
 		/// </summary>
-		public override Caltanex.Utilities.ValidationResults Saving()
+		public override ValidationResults Saving()
 		{
-			return Caltanex.Utilities.ValidationResults.Valid;
+			return ValidationResults.Valid;
 		}
 
 		/// <summary>

@@ -6,8 +6,6 @@ namespace Evolution.API
     using System.ComponentModel;
     using System.Data.Entity;
     using Caltanex;
-    using Evolution.Common.Queries;
-    using Caltanex.Utilities;
 
     #endregion
 

@@ -100,14 +100,14 @@ namespace Evolution.API {
         /// <summary>
         /// No follow-up work after saving.
         /// </summary>
-        public override Evolution.UpdateResults Saved() {
+        public override UpdateResults Saved() {
             return UpdateResults.Successfull;
         }
         
         /// <summary>
         /// No field rules are checked, so any value is accepted on save.
         /// </summary>
-        public override Evolution.ValidationResults Saving() {
+        public override ValidationResults Saving() {
             return ValidationResults.Valid;
         }
 

@@ -45,7 +45,7 @@ namespace Evolution.API {
         /// <summary>
         /// No follow-up work after saving.
         /// </summary>
-        public override Evolution.UpdateResults Saved() {
+        public override UpdateResults Saved() {
             return UpdateResults.Successfull;
         }
 	

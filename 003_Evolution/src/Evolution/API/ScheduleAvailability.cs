@@ -11,8 +11,6 @@ namespace Evolution.API
     using System.Data.Objects;
     using System.Data.Objects.DataClasses;
 
-    using Caltanex.Utilities;
-    using View;
 
     #endregion
 

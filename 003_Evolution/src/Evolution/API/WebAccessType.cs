@@ -3,8 +3,6 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Linq;
-using Evolution.ContentManagement.Data;
-using Evolution.Products;
 using System.Linq.Expressions;
 using System.Data.Objects;
 

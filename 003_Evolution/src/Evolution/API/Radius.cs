@@ -1,0 +1,30 @@
+using System;
+using Caltanex.MathEx;
+
+namespace Evolution.API
+{
+    /// <summary>
+    /// The latitude/longitude box that encloses a circle of the given distance around a point,
+    /// used by the postal-code radius search (Contact.ReturnContactsByZip) to pre-select rows
+    /// before their exact distance is computed with Distances.Distance.
+    /// </summary>
+    public class Radius
+    {
+        public Radius(double Latitude, double Longitude, double Distance, DistanceUnits Unit)
+        {
+            double latDelta = Distance / Distances.EarthRadius(Unit) * 180.0 / Math.PI;
+            double cosLat = Math.Cos(Distances.ToRadians(Latitude));
+            // Near the poles the circle spans every longitude.
+            double lngDelta = cosLat < 1e-9 ? 180.0 : Math.Min(180.0, latDelta / cosLat);
+            MinLatitude = Math.Max(-90.0, Latitude - latDelta);
+            MaxLatitude = Math.Min(90.0, Latitude + latDelta);
+            MinLongitude = Longitude - lngDelta;
+            MaxLongitude = Longitude + lngDelta;
+        }
+
+        public double MinLatitude { get; private set; }
+        public double MaxLatitude { get; private set; }
+        public double MinLongitude { get; private set; }
+        public double MaxLongitude { get; private set; }
+    }
+}
