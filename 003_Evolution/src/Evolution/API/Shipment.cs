@@ -1646,16 +1646,15 @@ namespace Evolution.API
             var spreadProducts = new List<ProductInfo>();
             foreach (var product in Products)
             {
-                // Expands a line into one entry per whole unit. Each entry carries Units =
-                // product.Units − i, so a line of 3 gives entries of 3, 2 and 1, and the sizes
-                // below are scaled by those counts.
+                // Expands a line into one entry per whole unit, each with Units = 1, as the
+                // overload below does.
                 for (var i = 0; Caltanex.ConvertEx.ToInt(product.Units) > i; i++)
                 {
                     spreadProducts.Add(new ProductInfo()
                     {
                         ProductID = product.ProductID,
                         PackageID = product.PackageID,
-                        Units = product.Units - i,
+                        Units = 1,
                         SerialNo = product.SerialNo
                     });
                 }

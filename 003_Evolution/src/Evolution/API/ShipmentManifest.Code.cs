@@ -791,7 +791,7 @@ namespace Evolution.API
                     // own Cost if no such valuation exists.
                     if (detail.ParentDetailID.HasValue && detail.Cost == 0)
                     {
-                        sm._Cost = shipment.DataContext.ProductSet.Where(v => v.ID == sm.ProductID).Select(v => v.Valuations.Where(val => (val.CompanyDivisionID == null || val.CompanyDivisionID == detail.Order.CompanyDivisionID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate >= DateTime.Today)).Select(val => val.Total).FirstOrDefault() ?? v.Cost).First();
+                        sm._Cost = shipment.DataContext.ProductSet.Where(v => v.ID == sm.ProductID).Select(v => v.Valuations.Where(val => (val.CompanyDivisionID == null || val.CompanyDivisionID == detail.Order.CompanyDivisionID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate >= DateTime.Today)).Select(val => (decimal?)val.Total).FirstOrDefault() ?? v.Cost).First();
                     }
                     else
                     {
@@ -856,7 +856,7 @@ namespace Evolution.API
                 // The cost is chosen by the same rule as in the overload above.
                 if (detail.ParentDetailID.HasValue && detail.Cost == 0)
                 {                        
-                    sm._Cost = shipment.DataContext.ProductSet.Where(v => v.ID == sm.ProductID).Select(v => v.Valuations.Where(val => (val.CompanyDivisionID == null || val.CompanyDivisionID == detail.Order.CompanyDivisionID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate >= DateTime.Today)).Select(val => val.Total).FirstOrDefault() ?? v.Cost).First();
+                    sm._Cost = shipment.DataContext.ProductSet.Where(v => v.ID == sm.ProductID).Select(v => v.Valuations.Where(val => (val.CompanyDivisionID == null || val.CompanyDivisionID == detail.Order.CompanyDivisionID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate >= DateTime.Today)).Select(val => (decimal?)val.Total).FirstOrDefault() ?? v.Cost).First();
                 }
                 else
                 {

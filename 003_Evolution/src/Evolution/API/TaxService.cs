@@ -8,7 +8,6 @@ using System.Transactions;
 using System.Xml.Serialization;
 
 using Caltanex;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using Evolution.API.Design;
 
 using Caltanex;
-using Caltanex.Utilities;
 
 using System.Net;
 using System.Xml;

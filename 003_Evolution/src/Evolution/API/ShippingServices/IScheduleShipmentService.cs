@@ -1,4 +1,3 @@
-using Caltanex.Utilities;
 using System;
 using System.Collections.Generic;
 using Evolution.API.ShippingServices.Shipments;

@@ -4,15 +4,9 @@ using System.Linq;
 using System.Data;
 
 using Caltanex;
-using Caltanex.Utilities;
-using Caltanex.Utilities.ConfigFile;
 
 using Evolution.API;
 using Evolution.API.Design;
-using Evolution.API.Common;
-using Evolution.API.Production;
-using Evolution.API.Reports;
-using Evolution.API.Reports.Utilities;
 using Evolution.API.ShippingServices.Shipments;
 using Evolution.API.ShippingServices;
 

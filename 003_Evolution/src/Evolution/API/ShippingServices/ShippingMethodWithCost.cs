@@ -2,11 +2,8 @@ using System;
 using System.IO.Pipes;
 using System.Security.Cryptography;
 using Caltanex;
-using Evolution.API.Designers.Barcodes;
 using Evolution.API.Properties;
-using Evolution.API.ShippingServices.RequestFormats;
 using Evolution.API.ShippingServices.Shipments;
-using Evolution.API.ShippingServices.ShipStation;
 
 namespace Evolution.API.ShippingServices
 {

@@ -12,12 +12,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.Xml;
 using Caltanex;
-using Caltanex.Expressions;
-using Caltanex.Utilities;
-using Evolution.API.Designers.Barcodes;
-using Evolution.API.ShippingServices.RequestFormats;
 using Evolution.API.ShippingServices.Shipments;
-using Evolution.API.ShippingServices.ShipStation;
 
 namespace Evolution.API.ShippingServices
 {
@@ -116,17 +111,18 @@ namespace Evolution.API.ShippingServices
     }
     protected void AddNewConfigurationRow(DataTable settings, string propertyName,
                                           string friendlyName, string value,
-                                          Design.CustomDataTypes dataType, bool userEditable)
+                                          Design.CustomDataTypes dataType = Design.CustomDataTypes.String, bool required = true)
     {
       AddNewConfigurationRow(_serviceId, settings, propertyName,
-                             friendlyName, value, dataType, userEditable);
+                             friendlyName, value, dataType, required);
     }
     /// <summary>
-    /// ModifiedByID is left empty and Modified is stamped in UTC.
+    /// ModifiedByID is left empty and Modified is stamped in UTC. A required setting is one the
+    /// user edits (the UserEditable column); the plug-ins leave out the type for plain text.
     /// </summary>
     protected void AddNewConfigurationRow(Guid serviceId, DataTable settings,
-      string propertyName, string friendlyName, string value, Design.CustomDataTypes dataType,
-      bool userEditable)
+      string propertyName, string friendlyName, string value, Design.CustomDataTypes dataType = Design.CustomDataTypes.String,
+      bool required = true)
     {
       var row = settings.NewRow();
       row["ID"] = Database.NewGuid();
@@ -137,7 +133,7 @@ namespace Evolution.API.ShippingServices
       row["FriendlyName"] = friendlyName;
       row["Value"] = value;
       row["DataType"] = (int)dataType;
-      row["UserEditable"] = userEditable;
+      row["UserEditable"] = required;
       // Only some tables carry a "Changed" column, so the flag is set only when it exists.
       if (settings.Columns.Contains("Changed"))
       {
@@ -323,8 +319,8 @@ namespace Evolution.API.ShippingServices
                                            string serviceName,
                                            string serviceTypeName,
                                            string serviceTypeCode,
-                                           bool domesticServiceType,
-                                           bool internationalServiceType)
+                                           bool domesticServiceType = true,
+                                           bool internationalServiceType = false)
     {
       serviceTypes.Rows.Add(
         serviceTypeId,

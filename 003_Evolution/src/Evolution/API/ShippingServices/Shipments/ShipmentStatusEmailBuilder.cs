@@ -6,7 +6,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Web.Handlers;
 
 namespace Evolution.API.ShippingServices.Shipments
 {
