@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Caltanex;
 using Evolution.API.ShippingServices.Shipments;
-using Evolution.API.ShippingServices.RequestFormats;
 
 namespace Evolution.API.ShippingServices
 {
