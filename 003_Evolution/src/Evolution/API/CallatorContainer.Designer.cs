@@ -373,7 +373,7 @@ namespace Evolution.API {
     
             return base.CreateQuery<OrderFulfillmentList_Result>("[CallatorContainer].[OrderFulfillmentList](@EmployeeID)", employeeIDParameter);
         }
-        private void OnContextCreated() {
+        partial void OnContextCreated() {
             SavingChanges += CallatorContainer_SavingChanges;
             ObjectMaterialized += CallatorContainer_ObjectMaterialized;
         }

@@ -6,8 +6,6 @@ namespace Evolution.API {
         /// Stays null until ProductLocalizedSet is first read. Code inside this class should go
         /// through the property rather than the field, or it may see null.
         /// </summary>
-        private ObjectSet<ProductLocalized> _ProductLocalizedSet;
-
         /// <summary>
         /// CreateObjectSet resolves the string against the entity container of the loaded model. If
         /// no entity set by that name exists for the given type, the first read of the property
@@ -26,21 +24,15 @@ namespace Evolution.API {
         /// Lazily created on first read and cached per context instance, like every set in this
         /// class.
         /// </summary>
-        private ObjectSet<ProductLocalizedPhoto> _ProductLocalizedPhotoSet;
-
         public ObjectSet<ProductLocalizedPhoto> ProductLocalizedPhotoSet
         {
             get { return _ProductLocalizedPhotoSet ?? (_ProductLocalizedPhotoSet = CreateObjectSet<ProductLocalizedPhoto>("ProductLocalizedPhotoSet")); }
         }
 
-        private ObjectSet<ProductLocalizedSpecification> _ProductLocalizedSpecificationSet;
-
         public ObjectSet<ProductLocalizedSpecification> ProductLocalizedSpecificationSet
         {
             get { return _ProductLocalizedSpecificationSet ?? (_ProductLocalizedSpecificationSet = CreateObjectSet<ProductLocalizedSpecification>("ProductLocalizedSpecificationSet")); }
         }
-
-        private ObjectSet<ContactProduct> _ContactProductSet;
 
         public ObjectSet<ContactProduct> ContactProductSet
         {
@@ -51,8 +43,6 @@ namespace Evolution.API {
         /// Journal entries and their detail lines live in separate sets. Saving both through this
         /// same context keeps them in one SaveChanges call.
         /// </summary>
-        private ObjectSet<JournalEntry> _JournalEntrySet;
-
         public ObjectSet<JournalEntry> JournalEntrySet
         {
             get { return _JournalEntrySet ?? (_JournalEntrySet = CreateObjectSet<JournalEntry>("JournalEntrySet")); }
@@ -62,14 +52,10 @@ namespace Evolution.API {
         /// Detail rows are created lazily here, the same way as their parent set. Reading one set
         /// never forces the other to be created.
         /// </summary>
-        private ObjectSet<JournalEntryDetail> _JournalEntryDetailSet;
-
         public ObjectSet<JournalEntryDetail> JournalEntryDetailSet
         {
             get { return _JournalEntryDetailSet ?? (_JournalEntryDetailSet = CreateObjectSet<JournalEntryDetail>("JournalEntryDetailSet")); }
         }
-
-        private ObjectSet<CompanyDivisionSalesTaxReport> _CompanyDivisionSalesTaxReportSet;
 
         public ObjectSet<CompanyDivisionSalesTaxReport> CompanyDivisionSalesTaxReportSet
         {
@@ -80,8 +66,6 @@ namespace Evolution.API {
         /// Bill detail lines come before BillSet in this file. Declaration order has no effect,
         /// because each set is built only when its own property is read.
         /// </summary>
-        private ObjectSet<BillDetail> _BillDetailSet;
-
         public ObjectSet<BillDetail> BillDetailSet
         {
             get { return _BillDetailSet ?? (_BillDetailSet = CreateObjectSet<BillDetail>("BillDetailSet")); }
@@ -91,21 +75,15 @@ namespace Evolution.API {
         /// The first read resolves the set name "BillSet". After that, the cached instance is
         /// returned, so callers get the same object on every read.
         /// </summary>
-        private ObjectSet<Bill> _BillSet;
-
         public ObjectSet<Bill> BillSet
         {
             get { return _BillSet ?? (_BillSet = CreateObjectSet<Bill>("BillSet")); }
         }
 
-        private ObjectSet<ProductSupplier> _ProductSupplierSet;
-
         public ObjectSet<ProductSupplier> ProductSupplierSet
         {
             get { return _ProductSupplierSet ?? (_ProductSupplierSet = CreateObjectSet<ProductSupplier>("ProductSupplierSet")); }
         }
-
-        private ObjectSet<ProductValuation> _ProductValuationSet;
 
         public ObjectSet<ProductValuation> ProductValuationSet
         {
@@ -116,8 +94,6 @@ namespace Evolution.API {
         /// Stored screen layouts are reached through this context like any other entity. Changes
         /// persist only after SaveChanges.
         /// </summary>
-        private ObjectSet<ScreenLayout> _ScreenLayoutSet;
-
         public ObjectSet<ScreenLayout> ScreenLayoutSet
         {
             get { return _ScreenLayoutSet ?? (_ScreenLayoutSet = CreateObjectSet<ScreenLayout>("ScreenLayoutSet")); }
@@ -127,8 +103,6 @@ namespace Evolution.API {
         /// Exchange rates are read through the same context as the documents that use them. This
         /// lets queries join them in one store query.
         /// </summary>
-        private ObjectSet<CompanyExchangeRate> _CompanyExchangeRateSet;
-
         public ObjectSet<CompanyExchangeRate> CompanyExchangeRateSet
         {
             get { return _CompanyExchangeRateSet ?? (_CompanyExchangeRateSet = CreateObjectSet<CompanyExchangeRate>("CompanyExchangeRateSet")); }
@@ -139,35 +113,25 @@ namespace Evolution.API {
         /// above. The string and the property name still have to agree with the model's entity set
         /// name, whichever convention it uses.
         /// </summary>
-        private ObjectSet<KnowledgeBaseLocalized> _KnowledgeBaseLocalizeds;
-
         public ObjectSet<KnowledgeBaseLocalized> KnowledgeBaseLocalizeds
         {
             get { return _KnowledgeBaseLocalizeds ?? (_KnowledgeBaseLocalizeds = CreateObjectSet<KnowledgeBaseLocalized>("KnowledgeBaseLocalizeds")); }
         }
-
-        private ObjectSet<ProductAssemblyItem> _ProductAssemblyItems;
 
         public ObjectSet<ProductAssemblyItem> ProductAssemblyItems
         {
             get { return _ProductAssemblyItems ?? (_ProductAssemblyItems = CreateObjectSet<ProductAssemblyItem>("ProductAssemblyItems")); }
         }
 
-        private ObjectSet<CustomDataField> _CustomDataFields;
-
         public ObjectSet<CustomDataField> CustomDataFields
         {
             get { return _CustomDataFields ?? (_CustomDataFields = CreateObjectSet<CustomDataField>("CustomDataFields")); }
         }
 
-        private ObjectSet<CustomDataListValue> _CustomDataListValues;
-
         public ObjectSet<CustomDataListValue> CustomDataListValues
         {
             get { return _CustomDataListValues ?? (_CustomDataListValues = CreateObjectSet<CustomDataListValue>("CustomDataListValues")); }
         }
-
-        private ObjectSet<History> _Histories;
 
         public ObjectSet<History> Histories
         {
@@ -178,8 +142,6 @@ namespace Evolution.API {
         /// Credit memo detail lines and the memo headers are separate sets, each created lazily and
         /// independently.
         /// </summary>
-        private ObjectSet<CreditMemoDetail> _CreditMemoDetails;
-
         public ObjectSet<CreditMemoDetail> CreditMemoDetails
         {
             get { return _CreditMemoDetails ?? (_CreditMemoDetails = CreateObjectSet<CreditMemoDetail>("CreditMemoDetails")); }
@@ -189,21 +151,15 @@ namespace Evolution.API {
         /// The set name is spelled "CreditMemoes". That spelling must match the model, so
         /// correcting it here alone would make the first read throw.
         /// </summary>
-        private ObjectSet<CreditMemo> _CreditMemoes;
-
         public ObjectSet<CreditMemo> CreditMemoes
         {
             get { return _CreditMemoes ?? (_CreditMemoes = CreateObjectSet<CreditMemo>("CreditMemoes")); }
         }
 
-        private ObjectSet<AppointmentAttendee> _AppointmentAttendees;
-
         public ObjectSet<AppointmentAttendee> AppointmentAttendees
         {
             get { return _AppointmentAttendees ?? (_AppointmentAttendees = CreateObjectSet<AppointmentAttendee>("AppointmentAttendees")); }
         }
-
-        private ObjectSet<AppointmentGuest> _AppointmentGuests;
 
         public ObjectSet<AppointmentGuest> AppointmentGuests
         {
@@ -214,63 +170,45 @@ namespace Evolution.API {
         /// Appointments, their attendees and their guests are three separate sets. Each one
         /// resolves its own set name on first read.
         /// </summary>
-        private ObjectSet<Appointment> _Appointments;
-
         public ObjectSet<Appointment> Appointments
         {
             get { return _Appointments ?? (_Appointments = CreateObjectSet<Appointment>("Appointments")); }
         }
-
-        private ObjectSet<ScheduleHoliday> _ScheduleHolidays;
 
         public ObjectSet<ScheduleHoliday> ScheduleHolidays
         {
             get { return _ScheduleHolidays ?? (_ScheduleHolidays = CreateObjectSet<ScheduleHoliday>("ScheduleHolidays")); }
         }
 
-        private ObjectSet<ScheduleSpecialDay> _ScheduleSpecialDays;
-
         public ObjectSet<ScheduleSpecialDay> ScheduleSpecialDays
         {
             get { return _ScheduleSpecialDays ?? (_ScheduleSpecialDays = CreateObjectSet<ScheduleSpecialDay>("ScheduleSpecialDays")); }
         }
-
-        private ObjectSet<Schedule> _Schedules;
 
         public ObjectSet<Schedule> Schedules
         {
             get { return _Schedules ?? (_Schedules = CreateObjectSet<Schedule>("Schedules")); }
         }
 
-        private ObjectSet<EmployeeViewableSchedule> _EmployeeViewableSchedules;
-
         public ObjectSet<EmployeeViewableSchedule> EmployeeViewableSchedules
         {
             get { return _EmployeeViewableSchedules ?? (_EmployeeViewableSchedules = CreateObjectSet<EmployeeViewableSchedule>("EmployeeViewableSchedules")); }
         }
-
-        private ObjectSet<ProductCustomPageWebAccessType> _ProductCustomPageWebAccessTypes;
 
         public ObjectSet<ProductCustomPageWebAccessType> ProductCustomPageWebAccessTypes
         {
             get { return _ProductCustomPageWebAccessTypes ?? (_ProductCustomPageWebAccessTypes = CreateObjectSet<ProductCustomPageWebAccessType>("ProductCustomPageWebAccessTypes")); }
         }
 
-        private ObjectSet<ProductBarCode> _ProductBarCodes;
-
         public ObjectSet<ProductBarCode> ProductBarCodes
         {
             get { return _ProductBarCodes ?? (_ProductBarCodes = CreateObjectSet<ProductBarCode>("ProductBarCodes")); }
         }
 
-        private ObjectSet<CompanyDivisionTaxTable> _CompanyDivisionTaxTables;
-
         public ObjectSet<CompanyDivisionTaxTable> CompanyDivisionTaxTables
         {
             get { return _CompanyDivisionTaxTables ?? (_CompanyDivisionTaxTables = CreateObjectSet<CompanyDivisionTaxTable>("CompanyDivisionTaxTables")); }
         }
-
-        private ObjectSet<PurchaseOrderDetail> _PurchaseOrderDetails;
 
         public ObjectSet<PurchaseOrderDetail> PurchaseOrderDetails
         {
@@ -281,63 +219,45 @@ namespace Evolution.API {
         /// Purchase order headers sit here and their detail lines in PurchaseOrderDetails. Both are
         /// tracked by this one context.
         /// </summary>
-        private ObjectSet<PurchaseOrder> _PurchaseOrders;
-
         public ObjectSet<PurchaseOrder> PurchaseOrders
         {
             get { return _PurchaseOrders ?? (_PurchaseOrders = CreateObjectSet<PurchaseOrder>("PurchaseOrders")); }
         }
-
-        private ObjectSet<EmployeeTime> _EmployeeTimes;
 
         public ObjectSet<EmployeeTime> EmployeeTimes
         {
             get { return _EmployeeTimes ?? (_EmployeeTimes = CreateObjectSet<EmployeeTime>("EmployeeTimes")); }
         }
 
-        private ObjectSet<ProductSupplierDiscount> _ProductSupplierDiscounts;
-
         public ObjectSet<ProductSupplierDiscount> ProductSupplierDiscounts
         {
             get { return _ProductSupplierDiscounts ?? (_ProductSupplierDiscounts = CreateObjectSet<ProductSupplierDiscount>("ProductSupplierDiscounts")); }
         }
-
-        private ObjectSet<ProductLocalizedDocument> _ProductLocalizedDocuments;
 
         public ObjectSet<ProductLocalizedDocument> ProductLocalizedDocuments
         {
             get { return _ProductLocalizedDocuments ?? (_ProductLocalizedDocuments = CreateObjectSet<ProductLocalizedDocument>("ProductLocalizedDocuments")); }
         }
 
-        private ObjectSet<ProductLocalizedPackage> _ProductLocalizedPackages;
-
         public ObjectSet<ProductLocalizedPackage> ProductLocalizedPackages
         {
             get { return _ProductLocalizedPackages ?? (_ProductLocalizedPackages = CreateObjectSet<ProductLocalizedPackage>("ProductLocalizedPackages")); }
         }
-
-        private ObjectSet<ProductLocalizedAccessory> _ProductLocalizedAccessories;
 
         public ObjectSet<ProductLocalizedAccessory> ProductLocalizedAccessories
         {
             get { return _ProductLocalizedAccessories ?? (_ProductLocalizedAccessories = CreateObjectSet<ProductLocalizedAccessory>("ProductLocalizedAccessories")); }
         }
 
-        private ObjectSet<ContactCustomData> _ContactCustomDatas;
-
         public ObjectSet<ContactCustomData> ContactCustomDatas
         {
             get { return _ContactCustomDatas ?? (_ContactCustomDatas = CreateObjectSet<ContactCustomData>("ContactCustomDatas")); }
         }
 
-        private ObjectSet<TaxService> _TaxServices;
-
         public ObjectSet<TaxService> TaxServices
         {
             get { return _TaxServices ?? (_TaxServices = CreateObjectSet<TaxService>("TaxServices")); }
         }
-
-        private ObjectSet<TaxServiceSetting> _TaxServiceSettings;
 
         public ObjectSet<TaxServiceSetting> TaxServiceSettings
         {
@@ -348,28 +268,20 @@ namespace Evolution.API {
         /// Stock count detail lines and stock count headers are separate sets. Neither is created
         /// until it is first read.
         /// </summary>
-        private ObjectSet<StockCountDetail> _StockCountDetails;
-
         public ObjectSet<StockCountDetail> StockCountDetails
         {
             get { return _StockCountDetails ?? (_StockCountDetails = CreateObjectSet<StockCountDetail>("StockCountDetails")); }
         }
-
-        private ObjectSet<StockCount> _StockCounts;
 
         public ObjectSet<StockCount> StockCounts
         {
             get { return _StockCounts ?? (_StockCounts = CreateObjectSet<StockCount>("StockCounts")); }
         }
 
-        private ObjectSet<ProjectDetail> _ProjectDetails;
-
         public ObjectSet<ProjectDetail> ProjectDetails
         {
             get { return _ProjectDetails ?? (_ProjectDetails = CreateObjectSet<ProjectDetail>("ProjectDetails")); }
         }
-
-        private ObjectSet<ProjectContact> _ProjectContacts;
 
         public ObjectSet<ProjectContact> ProjectContacts
         {
@@ -381,16 +293,12 @@ namespace Evolution.API {
         /// Queries on ProjectMemos return ProjectChatLog entities. Renaming either side needs the
         /// model's entity set name changed to match.
         /// </summary>
-        private ObjectSet<ProjectChatLog> _ProjectMemos;
-
         public ObjectSet<ProjectChatLog> ProjectMemos
         {
             // The string "ProjectMemos" names the entity set, not the CLR type. That is why it
             // differs from the type argument.
             get { return _ProjectMemos ?? (_ProjectMemos = CreateObjectSet<ProjectChatLog>("ProjectMemos")); }
         }
-
-        private ObjectSet<ProjectProduct> _ProjectProducts;
 
         public ObjectSet<ProjectProduct> ProjectProducts
         {
@@ -401,63 +309,45 @@ namespace Evolution.API {
         /// Projects and their related sets (details, contacts, memos, products, employees) are each
         /// cached per context. Discarding the context drops all of them.
         /// </summary>
-        private ObjectSet<Project> _Projects;
-
         public ObjectSet<Project> Projects
         {
             get { return _Projects ?? (_Projects = CreateObjectSet<Project>("Projects")); }
         }
-
-        private ObjectSet<ProjectEmployee> _ProjectEmployees;
 
         public ObjectSet<ProjectEmployee> ProjectEmployees
         {
             get { return _ProjectEmployees ?? (_ProjectEmployees = CreateObjectSet<ProjectEmployee>("ProjectEmployees")); }
         }
 
-        private ObjectSet<ScheduleAvailability> _ScheduleAvailabilities;
-
         public ObjectSet<ScheduleAvailability> ScheduleAvailabilities
         {
             get { return _ScheduleAvailabilities ?? (_ScheduleAvailabilities = CreateObjectSet<ScheduleAvailability>("ScheduleAvailabilities")); }
         }
-
-        private ObjectSet<CompanyDivisionWebSiteRedirect> _CompanyDivisionWebSiteRedirects;
 
         public ObjectSet<CompanyDivisionWebSiteRedirect> CompanyDivisionWebSiteRedirects
         {
             get { return _CompanyDivisionWebSiteRedirects ?? (_CompanyDivisionWebSiteRedirects = CreateObjectSet<CompanyDivisionWebSiteRedirect>("CompanyDivisionWebSiteRedirects")); }
         }
 
-        private ObjectSet<DistributionListDetail> _DistributionListDetails;
-
         public ObjectSet<DistributionListDetail> DistributionListDetails
         {
             get { return _DistributionListDetails ?? (_DistributionListDetails = CreateObjectSet<DistributionListDetail>("DistributionListDetails")); }
         }
-
-        private ObjectSet<DistributionList> _DistributionLists;
 
         public ObjectSet<DistributionList> DistributionLists
         {
             get { return _DistributionLists ?? (_DistributionLists = CreateObjectSet<DistributionList>("DistributionLists")); }
         }
 
-        private ObjectSet<EmailAccount> _EmailAccounts;
-
         public ObjectSet<EmailAccount> EmailAccounts
         {
             get { return _EmailAccounts ?? (_EmailAccounts = CreateObjectSet<EmailAccount>("EmailAccounts")); }
         }
 
-        private ObjectSet<ContactStatus> _ContactStatuses;
-
         public ObjectSet<ContactStatus> ContactStatuses
         {
             get { return _ContactStatuses ?? (_ContactStatuses = CreateObjectSet<ContactStatus>("ContactStatuses")); }
         }
-
-        private ObjectSet<TaskContact> _TaskContacts;
 
         public ObjectSet<TaskContact> TaskContacts
         {
@@ -468,8 +358,6 @@ namespace Evolution.API {
         /// The set is called TaskMemos but holds TaskChat entities, the same split as ProjectMemos.
         /// Both the type and the string must stay in line with the model.
         /// </summary>
-        private ObjectSet<TaskChat> _TaskMemos;
-
         public ObjectSet<TaskChat> TaskMemos
         {
             // The set name "TaskMemos" is matched against the model. Changing it to the type name
@@ -481,49 +369,35 @@ namespace Evolution.API {
         /// The set is named Task and resolves to the Task entity in the model's namespace. Inside
         /// async code that also imports System.Threading.Tasks, the simple name Task is ambiguous.
         /// </summary>
-        private ObjectSet<Task> _Tasks;
-
         public ObjectSet<Task> Tasks
         {
             get { return _Tasks ?? (_Tasks = CreateObjectSet<Task>("Tasks")); }
         }
-
-        private ObjectSet<TaskEmployee> _TaskEmployees;
 
         public ObjectSet<TaskEmployee> TaskEmployees
         {
             get { return _TaskEmployees ?? (_TaskEmployees = CreateObjectSet<TaskEmployee>("TaskEmployees")); }
         }
 
-        private ObjectSet<Reminder> _Reminders;
-
         public ObjectSet<Reminder> Reminders
         {
             get { return _Reminders ?? (_Reminders = CreateObjectSet<Reminder>("Reminders")); }
         }
-
-        private ObjectSet<Opportunity> _Opportunities;
 
         public ObjectSet<Opportunity> Opportunities
         {
             get { return _Opportunities ?? (_Opportunities = CreateObjectSet<Opportunity>("Opportunities")); }
         }
 
-        private ObjectSet<OpportunityPerson> _OpportunityPersons;
-
         public ObjectSet<OpportunityPerson> OpportunityPersons
         {
             get { return _OpportunityPersons ?? (_OpportunityPersons = CreateObjectSet<OpportunityPerson>("OpportunityPersons")); }
         }
 
-        private ObjectSet<OpportunityRevisionDetail> _OpportunityRevisionDetails;
-
         public ObjectSet<OpportunityRevisionDetail> OpportunityRevisionDetails
         {
             get { return _OpportunityRevisionDetails ?? (_OpportunityRevisionDetails = CreateObjectSet<OpportunityRevisionDetail>("OpportunityRevisionDetails")); }
         }
-
-        private ObjectSet<OpportunityRevision> _OpportunityRevisions;
 
         public ObjectSet<OpportunityRevision> OpportunityRevisions
         {
@@ -535,8 +409,6 @@ namespace Evolution.API {
         /// spelling and the name differ from the type. Callers and the model depend on this exact
         /// string, so it cannot be renamed here alone.
         /// </summary>
-        private ObjectSet<OpportunityStage> _OpertunityStatuses;
-
         public ObjectSet<OpportunityStage> OpertunityStatuses
         {
             // The lookup uses "OpertunityStatuses" as written. A spelling change needs the same
@@ -544,21 +416,15 @@ namespace Evolution.API {
             get { return _OpertunityStatuses ?? (_OpertunityStatuses = CreateObjectSet<OpportunityStage>("OpertunityStatuses")); }
         }
 
-        private ObjectSet<ContactTaxExemption> _ContactTaxExemptions;
-
         public ObjectSet<ContactTaxExemption> ContactTaxExemptions
         {
             get { return _ContactTaxExemptions ?? (_ContactTaxExemptions = CreateObjectSet<ContactTaxExemption>("ContactTaxExemptions")); }
         }
 
-        private ObjectSet<ContactTaxNumber> _ContactTaxNumbers;
-
         public ObjectSet<ContactTaxNumber> ContactTaxNumbers
         {
             get { return _ContactTaxNumbers ?? (_ContactTaxNumbers = CreateObjectSet<ContactTaxNumber>("ContactTaxNumbers")); }
         }
-
-        private ObjectSet<InventoryTransferDetail> _InventoryTransferDetails;
 
         public ObjectSet<InventoryTransferDetail> InventoryTransferDetails
         {
@@ -569,8 +435,6 @@ namespace Evolution.API {
         /// Transfer headers and transfer detail lines are separate sets, each created on first
         /// read.
         /// </summary>
-        private ObjectSet<InventoryTransfer> _InventoryTransfers;
-
         public ObjectSet<InventoryTransfer> InventoryTransfers
         {
             get { return _InventoryTransfers ?? (_InventoryTransfers = CreateObjectSet<InventoryTransfer>("InventoryTransfers")); }
@@ -580,56 +444,40 @@ namespace Evolution.API {
         /// Channels and their settings, maps, logs and products are separate sets. Each set
         /// resolves its own name in the model.
         /// </summary>
-        private ObjectSet<Channel> _Channels;
-
         public ObjectSet<Channel> Channels
         {
             get { return _Channels ?? (_Channels = CreateObjectSet<Channel>("Channels")); }
         }
-
-        private ObjectSet<ChannelSetting> _ChannelSettings;
 
         public ObjectSet<ChannelSetting> ChannelSettings
         {
             get { return _ChannelSettings ?? (_ChannelSettings = CreateObjectSet<ChannelSetting>("ChannelSettings")); }
         }
 
-        private ObjectSet<ChannelShippingMap> _ChannelShippingMaps;
-
         public ObjectSet<ChannelShippingMap> ChannelShippingMaps
         {
             get { return _ChannelShippingMaps ?? (_ChannelShippingMaps = CreateObjectSet<ChannelShippingMap>("ChannelShippingMaps")); }
         }
-
-        private ObjectSet<ChannelPaymentMap> _ChannelPaymentMaps;
 
         public ObjectSet<ChannelPaymentMap> ChannelPaymentMaps
         {
             get { return _ChannelPaymentMaps ?? (_ChannelPaymentMaps = CreateObjectSet<ChannelPaymentMap>("ChannelPaymentMaps")); }
         }
 
-        private ObjectSet<ChannelLog> _ChannelLogs;
-
         public ObjectSet<ChannelLog> ChannelLogs
         {
             get { return _ChannelLogs ?? (_ChannelLogs = CreateObjectSet<ChannelLog>("ChannelLogs")); }
         }
-
-        private ObjectSet<ChannelProduct> _ChannelProducts;
 
         public ObjectSet<ChannelProduct> ChannelProducts
         {
             get { return _ChannelProducts ?? (_ChannelProducts = CreateObjectSet<ChannelProduct>("ChannelProducts")); }
         }
 
-        private ObjectSet<ChannelProductSetting> _ChannelProductSettings;
-
         public ObjectSet<ChannelProductSetting> ChannelProductSettings
         {
             get { return _ChannelProductSettings ?? (_ChannelProductSettings = CreateObjectSet<ChannelProductSetting>("ChannelProductSettings")); }
         }
-
-        private ObjectSet<ContactNote> _ContactNotes;
 
         public ObjectSet<ContactNote> ContactNotes
         {
@@ -640,63 +488,45 @@ namespace Evolution.API {
         /// Invoice, order and quote coupons are three separate sets, each with its own entity type.
         /// A coupon query has to target the set that matches the document kind.
         /// </summary>
-        private ObjectSet<InvoiceCoupon> _InvoiceCoupons;
-
         public ObjectSet<InvoiceCoupon> InvoiceCoupons
         {
             get { return _InvoiceCoupons ?? (_InvoiceCoupons = CreateObjectSet<InvoiceCoupon>("InvoiceCoupons")); }
         }
-
-        private ObjectSet<OrderCoupon> _OrderCoupons;
 
         public ObjectSet<OrderCoupon> OrderCoupons
         {
             get { return _OrderCoupons ?? (_OrderCoupons = CreateObjectSet<OrderCoupon>("OrderCoupons")); }
         }
 
-        private ObjectSet<QuoteCoupon> _QuoteCoupons;
-
         public ObjectSet<QuoteCoupon> QuoteCoupons
         {
             get { return _QuoteCoupons ?? (_QuoteCoupons = CreateObjectSet<QuoteCoupon>("QuoteCoupons")); }
         }
-
-        private ObjectSet<Source> _Sources;
 
         public ObjectSet<Source> Sources
         {
             get { return _Sources ?? (_Sources = CreateObjectSet<Source>("Sources")); }
         }
 
-        private ObjectSet<ChannelTaxMap> _ChannelTaxMaps;
-
         public ObjectSet<ChannelTaxMap> ChannelTaxMaps
         {
             get { return _ChannelTaxMaps ?? (_ChannelTaxMaps = CreateObjectSet<ChannelTaxMap>("ChannelTaxMaps")); }
         }
-
-        private ObjectSet<PaymentService> _PaymentServices;
 
         public ObjectSet<PaymentService> PaymentServices
         {
             get { return _PaymentServices ?? (_PaymentServices = CreateObjectSet<PaymentService>("PaymentServices")); }
         }
 
-        private ObjectSet<PaymentServiceSetting> _PaymentServiceSettings;
-
         public ObjectSet<PaymentServiceSetting> PaymentServiceSettings
         {
             get { return _PaymentServiceSettings ?? (_PaymentServiceSettings = CreateObjectSet<PaymentServiceSetting>("PaymentServiceSettings")); }
         }
 
-        private ObjectSet<EmployeeContractInsurance> _EmployeeContractInsurances;
-
         public ObjectSet<EmployeeContractInsurance> EmployeeContractInsurances
         {
             get { return _EmployeeContractInsurances ?? (_EmployeeContractInsurances = CreateObjectSet<EmployeeContractInsurance>("EmployeeContractInsurances")); }
         }
-
-        private ObjectSet<EmployeeContractDeduction> _EmployeeContractDeductions;
 
         public ObjectSet<EmployeeContractDeduction> EmployeeContractDeductions
         {
@@ -707,35 +537,25 @@ namespace Evolution.API {
         /// Employee contracts and their insurances, deductions, tickets and commission scopes are
         /// each exposed as a separate set.
         /// </summary>
-        private ObjectSet<EmployeeContract> _EmployeeContracts;
-
         public ObjectSet<EmployeeContract> EmployeeContracts
         {
             get { return _EmployeeContracts ?? (_EmployeeContracts = CreateObjectSet<EmployeeContract>("EmployeeContracts")); }
         }
-
-        private ObjectSet<EmployeeContractTicket> _EmployeeContractTickets;
 
         public ObjectSet<EmployeeContractTicket> EmployeeContractTickets
         {
             get { return _EmployeeContractTickets ?? (_EmployeeContractTickets = CreateObjectSet<EmployeeContractTicket>("EmployeeContractTickets")); }
         }
 
-        private ObjectSet<BankBranch> _BankBranches;
-
         public ObjectSet<BankBranch> BankBranches
         {
             get { return _BankBranches ?? (_BankBranches = CreateObjectSet<BankBranch>("BankBranches")); }
         }
 
-        private ObjectSet<Bank> _Banks;
-
         public ObjectSet<Bank> Banks
         {
             get { return _Banks ?? (_Banks = CreateObjectSet<Bank>("Banks")); }
         }
-
-        private ObjectSet<ContactProductCustomData> _ContactProductCustomDatas;
 
         public ObjectSet<ContactProductCustomData> ContactProductCustomDatas
         {
@@ -746,35 +566,25 @@ namespace Evolution.API {
         /// Point-of-sale tables, seats and workstations are each their own set, resolved by name on
         /// first read.
         /// </summary>
-        private ObjectSet<POSTable> _POSTables;
-
         public ObjectSet<POSTable> POSTables
         {
             get { return _POSTables ?? (_POSTables = CreateObjectSet<POSTable>("POSTables")); }
         }
-
-        private ObjectSet<POSTableSeat> _POSTableSeats;
 
         public ObjectSet<POSTableSeat> POSTableSeats
         {
             get { return _POSTableSeats ?? (_POSTableSeats = CreateObjectSet<POSTableSeat>("POSTableSeats")); }
         }
 
-        private ObjectSet<POSWorkstation> _POSWorkstations;
-
         public ObjectSet<POSWorkstation> POSWorkstations
         {
             get { return _POSWorkstations ?? (_POSWorkstations = CreateObjectSet<POSWorkstation>("POSWorkstations")); }
         }
 
-        private ObjectSet<ShippingMethodBillingTable> _ShippingMethodBillingTables;
-
         public ObjectSet<ShippingMethodBillingTable> ShippingMethodBillingTables
         {
             get { return _ShippingMethodBillingTables ?? (_ShippingMethodBillingTables = CreateObjectSet<ShippingMethodBillingTable>("ShippingMethodBillingTables")); }
         }
-
-        private ObjectSet<EmployeeContractCommissionScope> _EmployeeContractCommissionScopes;
 
         public ObjectSet<EmployeeContractCommissionScope> EmployeeContractCommissionScopes
         {
@@ -785,21 +595,15 @@ namespace Evolution.API {
         /// Commission scope scales are a separate set from their scopes. They are created lazily
         /// and cached like the rest.
         /// </summary>
-        private ObjectSet<EmployeeContractCommissionScopeScale> _EmployeeContractCommissionScopeScales;
-
         public ObjectSet<EmployeeContractCommissionScopeScale> EmployeeContractCommissionScopeScales
         {
             get { return _EmployeeContractCommissionScopeScales ?? (_EmployeeContractCommissionScopeScales = CreateObjectSet<EmployeeContractCommissionScopeScale>("EmployeeContractCommissionScopeScales")); }
         }
 
-        private ObjectSet<AddressType> _AddressTypes;
-
         public ObjectSet<AddressType> AddressTypes
         {
             get { return _AddressTypes ?? (_AddressTypes = CreateObjectSet<AddressType>("AddressTypes")); }
         }
-
-        private ObjectSet<Territory> _Territories;
 
         public ObjectSet<Territory> Territories
         {
@@ -810,14 +614,10 @@ namespace Evolution.API {
         /// EmailDisplays, TaskDisplays and CollaborationDisplays are read like any other entity
         /// set. What they map to in the store is decided by the model.
         /// </summary>
-        private ObjectSet<EmailDisplay> _EmailDisplays;
-
         public ObjectSet<EmailDisplay> EmailDisplays
         {
             get { return _EmailDisplays ?? (_EmailDisplays = CreateObjectSet<EmailDisplay>("EmailDisplays")); }
         }
-
-        private ObjectSet<TaskDisplay> _TaskDisplays;
 
         public ObjectSet<TaskDisplay> TaskDisplays
         {
@@ -828,42 +628,30 @@ namespace Evolution.API {
         /// The set name "ContactInteractionEmployeeInfoes" keeps this exact pluralisation. It has
         /// to match the model character for character.
         /// </summary>
-        private ObjectSet<ContactInteractionEmployeeInfo> _ContactInteractionEmployeeInfoes;
-
         public ObjectSet<ContactInteractionEmployeeInfo> ContactInteractionEmployeeInfoes
         {
             get { return _ContactInteractionEmployeeInfoes ?? (_ContactInteractionEmployeeInfoes = CreateObjectSet<ContactInteractionEmployeeInfo>("ContactInteractionEmployeeInfoes")); }
         }
-
-        private ObjectSet<CollaborationDisplay> _CollaborationDisplays;
 
         public ObjectSet<CollaborationDisplay> CollaborationDisplays
         {
             get { return _CollaborationDisplays ?? (_CollaborationDisplays = CreateObjectSet<CollaborationDisplay>("CollaborationDisplays")); }
         }
 
-        private ObjectSet<FreightTerm> _FreightTerms;
-
         public ObjectSet<FreightTerm> FreightTerms
         {
             get { return _FreightTerms ?? (_FreightTerms = CreateObjectSet<FreightTerm>("FreightTerms")); }
         }
-
-        private ObjectSet<Industry> _Industries;
 
         public ObjectSet<Industry> Industries
         {
             get { return _Industries ?? (_Industries = CreateObjectSet<Industry>("Industries")); }
         }
 
-        private ObjectSet<Probability> _Probabilities;
-
         public ObjectSet<Probability> Probabilities
         {
             get { return _Probabilities ?? (_Probabilities = CreateObjectSet<Probability>("Probabilities")); }
         }
-
-        private ObjectSet<EnquiryMethod> _EnquiryMethods;
 
         public ObjectSet<EnquiryMethod> EnquiryMethods
         {

@@ -31,7 +31,6 @@ namespace Evolution.API
 				return _ContactPersonSecondaryRoles;
 			}
 		}
-		private ObjectSet<ContactPersonSecondaryRole> _ContactPersonSecondaryRoles;
 		#endregion
 		#region WebStatistics
 				/// <summary>
@@ -48,7 +47,6 @@ namespace Evolution.API
 				return _WebStatistics;
 			}
 		}
-		private ObjectSet<WebStatistic> _WebStatistics;
 		#endregion
 						#region ContactPersonProductOnLoans
 				/// <summary>
@@ -65,7 +63,6 @@ namespace Evolution.API
 				return _ContactPersonProductOnLoans;
 			}
 		}
-		private ObjectSet<ContactPersonProductOnLoan> _ContactPersonProductOnLoans;
 		#endregion
 		#region EmployeeProductOnLoans
 				/// <summary>
@@ -82,7 +79,6 @@ namespace Evolution.API
 				return _EmployeeProductOnLoans;
 			}
 		}
-		private ObjectSet<EmployeeProductOnLoan> _EmployeeProductOnLoans;
 		#endregion
 						#region ContactPersonCustomDatas
 				/// <summary>
@@ -99,7 +95,6 @@ namespace Evolution.API
 				return _ContactPersonCustomDatas;
 			}
 		}
-		private ObjectSet<ContactPersonCustomData> _ContactPersonCustomDatas;
 		#endregion
 		#region EmployeeTimeProjections
 				/// <summary>
@@ -116,7 +111,6 @@ namespace Evolution.API
 				return _EmployeeTimeProjections;
 			}
 		}
-		private ObjectSet<EmployeeTimeProjection> _EmployeeTimeProjections;
 		#endregion
 		#region ChannelPricingMaps
 				/// <summary>
@@ -133,7 +127,6 @@ namespace Evolution.API
 				return _ChannelPricingMaps;
 			}
 		}
-		private ObjectSet<ChannelPricingMap> _ChannelPricingMaps;
 		#endregion
 		#region EmailAccountSignatureImages
 				/// <summary>
@@ -150,7 +143,6 @@ namespace Evolution.API
 				return _EmailAccountSignatureImages;
 			}
 		}
-		private ObjectSet<EmailAccountSignatureImages> _EmailAccountSignatureImages;
 		#endregion
 		#region EmployeePersonnelFiles
 				/// <summary>
@@ -167,7 +159,6 @@ namespace Evolution.API
 				return _EmployeePersonnelFiles;
 			}
 		}
-		private ObjectSet<EmployeePersonnelFile> _EmployeePersonnelFiles;
 		#endregion
 		#region EmployeePhotoes
 				/// <summary>
@@ -184,7 +175,6 @@ namespace Evolution.API
 				return _EmployeePhotoes;
 			}
 		}
-		private ObjectSet<EmployeePhoto> _EmployeePhotoes;
 		#endregion
 		#region CompanyDivisionDepartments
 				/// <summary>
@@ -201,7 +191,6 @@ namespace Evolution.API
 				return _CompanyDivisionDepartments;
 			}
 		}
-		private ObjectSet<CompanyDivisionDepartment> _CompanyDivisionDepartments;
 		#endregion
 		#region Nationalities
 				/// <summary>
@@ -218,7 +207,6 @@ namespace Evolution.API
 				return _Nationalities;
 			}
 		}
-		private ObjectSet<Nationality> _Nationalities;
 		#endregion
 		#region PlacesOfStudies
 				/// <summary>
@@ -235,7 +223,6 @@ namespace Evolution.API
 				return _PlacesOfStudies;
 			}
 		}
-		private ObjectSet<PlacesOfStudy> _PlacesOfStudies;
 		#endregion
 		#region Religions
 				/// <summary>
@@ -252,7 +239,6 @@ namespace Evolution.API
 				return _Religions;
 			}
 		}
-		private ObjectSet<Religion> _Religions;
 		#endregion
 		#region EmployeeWarehouses
 				/// <summary>
@@ -269,7 +255,6 @@ namespace Evolution.API
 				return _EmployeeWarehouses;
 			}
 		}
-		private ObjectSet<EmployeeWarehouse> _EmployeeWarehouses;
 		#endregion
 		#region ShippingCustomPackagings
 				/// <summary>
@@ -286,7 +271,6 @@ namespace Evolution.API
 				return _ShippingCustomPackagings;
 			}
 		}
-		private ObjectSet<ShippingCustomPackaging> _ShippingCustomPackagings;
 		#endregion
 		#region ShipmentPackageContents
 				/// <summary>
@@ -303,7 +287,6 @@ namespace Evolution.API
 				return _ShipmentPackageContents;
 			}
 		}
-		private ObjectSet<ShipmentPackageContent> _ShipmentPackageContents;
 		#endregion
 		#region ShipmentPackages
 				/// <summary>
@@ -320,7 +303,6 @@ namespace Evolution.API
 				return _ShipmentPackages;
 			}
 		}
-		private ObjectSet<ShipmentPackage> _ShipmentPackages;
 		#endregion
 		#region KnowledgeBaseTemplates
 				/// <summary>
@@ -337,7 +319,6 @@ namespace Evolution.API
 				return _KnowledgeBaseTemplates;
 			}
 		}
-		private ObjectSet<KnowledgeBaseTemplate> _KnowledgeBaseTemplates;
 		#endregion
 		#region Attributes
 				/// <summary>
@@ -354,7 +335,6 @@ namespace Evolution.API
 				return _Attributes;
 			}
 		}
-		private ObjectSet<Evolution.API.Attribute> _Attributes;
 		#endregion
 		#region AttributeValues
 				/// <summary>
@@ -371,7 +351,6 @@ namespace Evolution.API
 				return _AttributeValues;
 			}
 		}
-		private ObjectSet<AttributeValue> _AttributeValues;
 		#endregion
 		#region EmployeeAttributes
 				/// <summary>
@@ -388,7 +367,6 @@ namespace Evolution.API
 				return _EmployeeAttributes;
 			}
 		}
-		private ObjectSet<EmployeeAttribute> _EmployeeAttributes;
 		#endregion
 		#region EmployeeRelationships
 				/// <summary>
@@ -405,7 +383,6 @@ namespace Evolution.API
 				return _EmployeeRelationships;
 			}
 		}
-		private ObjectSet<EmployeeRelationship> _EmployeeRelationships;
 		#endregion
 		#region EmployeeQualifications
 				/// <summary>
@@ -422,7 +399,6 @@ namespace Evolution.API
 				return _EmployeeQualifications;
 			}
 		}
-		private ObjectSet<EmployeeQualification> _EmployeeQualifications;
 		#endregion
 		#region EmployeePasswords
 				/// <summary>
@@ -439,7 +415,6 @@ namespace Evolution.API
 				return _EmployeePasswords;
 			}
 		}
-		private ObjectSet<EmployeePassword> _EmployeePasswords;
 		#endregion
 		#region CompanyDivisionWebSitePaymentTypeOverrides
 				/// <summary>
@@ -456,7 +431,6 @@ namespace Evolution.API
 				return _CompanyDivisionWebSitePaymentTypeOverrides;
 			}
 		}
-		private ObjectSet<CompanyDivisionWebSitePaymentTypeOverride> _CompanyDivisionWebSitePaymentTypeOverrides;
 		#endregion
 		#region ProjectTemplateDetails
 				/// <summary>
@@ -473,7 +447,6 @@ namespace Evolution.API
 				return _ProjectTemplateDetails;
 			}
 		}
-		private ObjectSet<ProjectTemplateDetail> _ProjectTemplateDetails;
 		#endregion
 		#region ProjectTemplateContactPersons
 				/// <summary>
@@ -490,7 +463,6 @@ namespace Evolution.API
 				return _ProjectTemplateContactPersons;
 			}
 		}
-		private ObjectSet<ProjectTemplateContactPerson> _ProjectTemplateContactPersons;
 		#endregion
 		#region ProjectTemplateProducts
 				/// <summary>
@@ -507,7 +479,6 @@ namespace Evolution.API
 				return _ProjectTemplateProducts;
 			}
 		}
-		private ObjectSet<ProjectTemplateProduct> _ProjectTemplateProducts;
 		#endregion
 		#region ProjectTemplates
 				/// <summary>
@@ -524,7 +495,6 @@ namespace Evolution.API
 				return _ProjectTemplates;
 			}
 		}
-		private ObjectSet<ProjectTemplate> _ProjectTemplates;
 		#endregion
 		#region ProjectTemplateEmployees
 				/// <summary>
@@ -541,7 +511,6 @@ namespace Evolution.API
 				return _ProjectTemplateEmployees;
 			}
 		}
-		private ObjectSet<ProjectTemplateEmployee> _ProjectTemplateEmployees;
 		#endregion
 		#region EventContactPersons
 				/// <summary>
@@ -558,7 +527,6 @@ namespace Evolution.API
 				return _EventContactPersons;
 			}
 		}
-		private ObjectSet<EventContactPerson> _EventContactPersons;
 		#endregion
 		#region Events
 				/// <summary>
@@ -575,7 +543,6 @@ namespace Evolution.API
 				return _Events;
 			}
 		}
-		private ObjectSet<Event> _Events;
 		#endregion
 		#region EventEmployees
 				/// <summary>
@@ -592,7 +559,6 @@ namespace Evolution.API
 				return _EventEmployees;
 			}
 		}
-		private ObjectSet<EventEmployee> _EventEmployees;
 		#endregion
 		#region EventSchedules
 				/// <summary>
@@ -609,7 +575,6 @@ namespace Evolution.API
 				return _EventSchedules;
 			}
 		}
-		private ObjectSet<EventSchedule> _EventSchedules;
 		#endregion
 		#region BudgetItems
 				/// <summary>
@@ -626,7 +591,6 @@ namespace Evolution.API
 				return _BudgetItems;
 			}
 		}
-		private ObjectSet<BudgetItem> _BudgetItems;
 		#endregion
 		#region Expenses
 				/// <summary>
@@ -643,7 +607,6 @@ namespace Evolution.API
 				return _Expenses;
 			}
 		}
-		private ObjectSet<Expense> _Expenses;
 		#endregion
 		#region ProjectCustomDatas
 				/// <summary>
@@ -660,7 +623,6 @@ namespace Evolution.API
 				return _ProjectCustomDatas;
 			}
 		}
-		private ObjectSet<ProjectCustomData> _ProjectCustomDatas;
 		#endregion
 		#region EmailTemplates
 				/// <summary>
@@ -677,7 +639,6 @@ namespace Evolution.API
 				return _EmailTemplates;
 			}
 		}
-		private ObjectSet<EmailTemplate> _EmailTemplates;
 		#endregion
 		#region CompanyDivisionAccountingPeriods
 				/// <summary>
@@ -694,7 +655,6 @@ namespace Evolution.API
 				return _CompanyDivisionAccountingPeriods;
 			}
 		}
-		private ObjectSet<CompanyDivisionAccountingPeriod> _CompanyDivisionAccountingPeriods;
 		#endregion
 		#region ARTransactionTemplateDetails
 				/// <summary>
@@ -711,7 +671,6 @@ namespace Evolution.API
 				return _ARTransactionTemplateDetails;
 			}
 		}
-		private ObjectSet<ARTransactionTemplateDetail> _ARTransactionTemplateDetails;
 		#endregion
 		#region ARTransactionTemplates
 				/// <summary>
@@ -728,7 +687,6 @@ namespace Evolution.API
 				return _ARTransactionTemplates;
 			}
 		}
-		private ObjectSet<ARTransactionTemplate> _ARTransactionTemplates;
 		#endregion
 		#region CompanyDivisionWebSiteLogs
 				/// <summary>
@@ -745,7 +703,6 @@ namespace Evolution.API
 				return _CompanyDivisionWebSiteLogs;
 			}
 		}
-		private ObjectSet<CompanyDivisionWebSiteLog> _CompanyDivisionWebSiteLogs;
 		#endregion
 		#region ContactPaymentProfiles
 				/// <summary>
@@ -762,7 +719,6 @@ namespace Evolution.API
 				return _ContactPaymentProfiles;
 			}
 		}
-		private ObjectSet<ContactPaymentProfile> _ContactPaymentProfiles;
 		#endregion
 		#region LocationDataIPs
 				/// <summary>
@@ -779,7 +735,6 @@ namespace Evolution.API
 				return _LocationDataIPs;
 			}
 		}
-		private ObjectSet<LocationDataIP> _LocationDataIPs;
 		#endregion
 		#region RecurringInvoiceRunDetails
 				/// <summary>
@@ -796,7 +751,6 @@ namespace Evolution.API
 				return _RecurringInvoiceRunDetails;
 			}
 		}
-		private ObjectSet<RecurringInvoiceRunDetail> _RecurringInvoiceRunDetails;
 		#endregion
 		#region RecurringInvoiceRuns
 				/// <summary>
@@ -813,7 +767,6 @@ namespace Evolution.API
 				return _RecurringInvoiceRuns;
 			}
 		}
-		private ObjectSet<RecurringInvoiceRun> _RecurringInvoiceRuns;
 		#endregion
 		#region CustomReports
 				/// <summary>
@@ -830,7 +783,6 @@ namespace Evolution.API
 				return _CustomReports;
 			}
 		}
-		private ObjectSet<CustomReport> _CustomReports;
 		#endregion
 		#region ChannelShippingMapAlternates
 				/// <summary>
@@ -847,7 +799,6 @@ namespace Evolution.API
 				return _ChannelShippingMapAlternates;
 			}
 		}
-		private ObjectSet<ChannelShippingMapAlternate> _ChannelShippingMapAlternates;
 		#endregion
 		#region AffiliateMatrices
 				/// <summary>
@@ -864,7 +815,6 @@ namespace Evolution.API
 				return _AffiliateMatrices;
 			}
 		}
-		private ObjectSet<AffiliateMatrix> _AffiliateMatrices;
 		#endregion
 		#region AffiliateMatrixProducts
 				/// <summary>
@@ -881,7 +831,6 @@ namespace Evolution.API
 				return _AffiliateMatrixProducts;
 			}
 		}
-		private ObjectSet<AffiliateMatrixProduct> _AffiliateMatrixProducts;
 		#endregion
 		#region ProductPackagings
 				/// <summary>
@@ -898,7 +847,6 @@ namespace Evolution.API
 				return _ProductPackagings;
 			}
 		}
-		private ObjectSet<ProductPackaging> _ProductPackagings;
 		#endregion
 		#region ContactAssignedEmployees
 				/// <summary>
@@ -915,7 +863,6 @@ namespace Evolution.API
 				return _ContactAssignedEmployees;
 			}
 		}
-		private ObjectSet<ContactAssignedEmployee> _ContactAssignedEmployees;
 		#endregion
 		#region InventoryAdjustmentDetails
 				/// <summary>
@@ -932,7 +879,6 @@ namespace Evolution.API
 				return _InventoryAdjustmentDetails;
 			}
 		}
-		private ObjectSet<InventoryAdjustmentDetail> _InventoryAdjustmentDetails;
 		#endregion
 		#region InventoryAdjustments
 				/// <summary>
@@ -949,7 +895,6 @@ namespace Evolution.API
 				return _InventoryAdjustments;
 			}
 		}
-		private ObjectSet<InventoryAdjustment> _InventoryAdjustments;
 		#endregion
 		#region TaskCheckLists
 				/// <summary>
@@ -966,7 +911,6 @@ namespace Evolution.API
 				return _TaskCheckLists;
 			}
 		}
-		private ObjectSet<TaskCheckList> _TaskCheckLists;
 		#endregion
 		#region RecurringOrderRunDetails
 				/// <summary>
@@ -983,7 +927,6 @@ namespace Evolution.API
 				return _RecurringOrderRunDetails;
 			}
 		}
-		private ObjectSet<RecurringOrderRunDetail> _RecurringOrderRunDetails;
 		#endregion
 		#region RecurringOrderRuns
 				/// <summary>
@@ -1000,7 +943,6 @@ namespace Evolution.API
 				return _RecurringOrderRuns;
 			}
 		}
-		private ObjectSet<RecurringOrderRun> _RecurringOrderRuns;
 		#endregion
 		#region YearEnds
 				/// <summary>
@@ -1017,7 +959,6 @@ namespace Evolution.API
 				return _YearEnds;
 			}
 		}
-		private ObjectSet<YearEnd> _YearEnds;
 		#endregion
 		#region TerritoryPostalCodes
 				/// <summary>
@@ -1034,7 +975,6 @@ namespace Evolution.API
 				return _TerritoryPostalCodes;
 			}
 		}
-		private ObjectSet<TerritoryPostalCode> _TerritoryPostalCodes;
 		#endregion
 		#region ShipmentManifestInventoryLocations
 				/// <summary>
@@ -1051,7 +991,6 @@ namespace Evolution.API
 				return _ShipmentManifestInventoryLocations;
 			}
 		}
-		private ObjectSet<ShipmentManifestInventoryLocation> _ShipmentManifestInventoryLocations;
 		#endregion
 		#region RecurringInvoiceRunLogs
 				/// <summary>
@@ -1068,7 +1007,6 @@ namespace Evolution.API
 				return _RecurringInvoiceRunLogs;
 			}
 		}
-		private ObjectSet<RecurringInvoiceRunLog> _RecurringInvoiceRunLogs;
 		#endregion
 		#region RecurringOrderRunLogs
 				/// <summary>
@@ -1085,7 +1023,6 @@ namespace Evolution.API
 				return _RecurringOrderRunLogs;
 			}
 		}
-		private ObjectSet<RecurringOrderRunLog> _RecurringOrderRunLogs;
 		#endregion
 		#region CompanyDivisionImportExportMappings
 				/// <summary>
@@ -1102,7 +1039,6 @@ namespace Evolution.API
 				return _CompanyDivisionImportExportMappings;
 			}
 		}
-		private ObjectSet<CompanyDivisionImportExportMapping> _CompanyDivisionImportExportMappings;
 		#endregion
 	
 		#region AddTo Methods

@@ -8,7 +8,7 @@ namespace Evolution.API.Design
     [AttributeUsage(AttributeTargets.Property, 
     AllowMultiple = false)]
 
-    public class EncryptSetting : Attribute
+    public class EncryptSetting : System.Attribute
     {
         /// <summary>
         /// Stays false unless the constructor or the Encrypt setter changes it.

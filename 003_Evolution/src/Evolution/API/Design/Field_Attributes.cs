@@ -7,7 +7,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class DatabaseFieldAttribute : Attribute
+    public class DatabaseFieldAttribute : System.Attribute
     {
         protected string pFieldName = string.Empty;
 
@@ -35,7 +35,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class ActualWebQueryAttribute : Attribute
+    public class ActualWebQueryAttribute : System.Attribute
     {
         protected string m_ActualQuery = string.Empty;
 
@@ -58,7 +58,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class ActualLocalizedWebQueryAttribute : Attribute
+    public class ActualLocalizedWebQueryAttribute : System.Attribute
     {
         protected string m_ActualQuery = string.Empty;
         
@@ -80,7 +80,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class, 
     AllowMultiple = false)]
-    public class DefaultFilterAttribute : Attribute
+    public class DefaultFilterAttribute : System.Attribute
     {
         protected string pFilter = string.Empty;
 
@@ -107,7 +107,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class,
     AllowMultiple = false)]
-    public class WebAccessSecurityAttribute : Attribute
+    public class WebAccessSecurityAttribute : System.Attribute
     {
         protected string pFilter = string.Empty;
 
@@ -134,7 +134,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class LocalizedFieldAttribute : Attribute
+    public class LocalizedFieldAttribute : System.Attribute
     {
         protected string pFieldName = string.Empty;
 
@@ -158,7 +158,7 @@ namespace Evolution.API.Design
 
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class ActualQueryAttribute : Attribute
+    public class ActualQueryAttribute : System.Attribute
     {
         protected string pQuery = string.Empty;
 
@@ -185,7 +185,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class HasDBDefaultAttribute : Attribute
+    public class HasDBDefaultAttribute : System.Attribute
     {
         private bool pDefault = false;
 
@@ -211,7 +211,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class RequiredFieldAttribute : Attribute
+    public class RequiredFieldAttribute : System.Attribute
     {
         protected bool pRequired = false;
 
@@ -237,7 +237,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class CanListAttribute : Attribute
+    public class CanListAttribute : System.Attribute
     {
         protected bool pCanList = false;
 
@@ -263,7 +263,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class,
     AllowMultiple = false)]
-    public class DatabaseTableAttribute : Attribute
+    public class DatabaseTableAttribute : System.Attribute
     {
         protected string pTableName = string.Empty;
 
@@ -290,7 +290,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Property,
     AllowMultiple = false)]
-    public class RelationshipFieldAttribute : Attribute
+    public class RelationshipFieldAttribute : System.Attribute
     {
         protected string m_sRelationshipField = string.Empty;
 
@@ -317,7 +317,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class,
     AllowMultiple = false)]
-    public class LocalizationTableAttribute : Attribute
+    public class LocalizationTableAttribute : System.Attribute
     {
         protected string m_sTable = string.Empty;
 
@@ -342,7 +342,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class,
     AllowMultiple = false)]
-    public class LocalizationLinkFieldAttribute : Attribute
+    public class LocalizationLinkFieldAttribute : System.Attribute
     {
         protected string m_sField = string.Empty;
 
@@ -363,7 +363,7 @@ namespace Evolution.API.Design
     /// </summary>
     [AttributeUsage(AttributeTargets.Class,
     AllowMultiple = false)]
-    public class LocalizationFilterAttribute : Attribute
+    public class LocalizationFilterAttribute : System.Attribute
     {
         protected string m_Filter = string.Empty;
 
