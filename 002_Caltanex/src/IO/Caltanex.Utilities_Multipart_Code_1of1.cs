@@ -125,8 +125,25 @@ namespace Caltanex.Text
     /// Numbering starts at 1, so 0, the default of an unset field, matches no address or name part.
     /// PhoneParts instead uses 0 for All.
     /// </summary>
-    public enum AddressParts { Street = 1, Street2, City, Prov, Postal, Country }
-    public enum NameParts { FirstName = 1, LastName, Initial, Salutation, Suffix }
+    public enum AddressParts { Street = 1, Street2, City, Prov, Postal, Country,
+        // Other names the callers use for the same parts.
+        Street1 = Street, Line1 = Street, Address = Street, Address1 = Street,
+        Line2 = Street2, Address2 = Street2,
+        CityState = City, CityTown = City,
+        State = Prov, StateProv = Prov, StateProvince = Prov,
+        PostalCode = Postal, PostalZipCode = Postal, PostCode = Postal, Zip = Postal, ZipCode = Postal,
+        CountryName = Country, CountryCode = Country,
+        // The city line read as "City, State ZIP" (see Parse.Address), and lines by number.
+        CityStateZIP, CityStateZip = CityStateZIP, AddressLine1, AddressLine2, AddressLine3, AddressLine4, AddressLine6 }
+    public enum NameParts { FirstName = 1, LastName, Initial, Salutation, Suffix,
+        // Other names the callers use for the same parts.
+        First = FirstName, FirstWord = FirstName, Name = FirstName,
+        Last = LastName, LastWord = LastName,
+        Middle = Initial, MiddleInitial = Initial, MiddleWords = Initial,
+        Title = Salutation, Prefix = Salutation, Nickname = Salutation,
+        Generation = Suffix,
+        // First name and initial, with a space between them.
+        FirstAndMiddle }
     public enum PhoneParts { All = 0, PhoneNumber = 1, Extension, AreaCode, CityCode, UID, CountryCode }
 }
 
