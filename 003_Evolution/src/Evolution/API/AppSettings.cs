@@ -326,8 +326,8 @@ namespace Evolution.API {
 
 						XmlNode xnConfig = CurrentUser.Config.SelectSingleNode("configuration");
 						if (xnConfig == null) {
-							xnConfig = xDoc.CreateElement("configuration");
-							this.xnRoot.AppendChild(xnConfig);
+							xnConfig = CurrentUser.Config.CreateElement("configuration");
+							CurrentUser.Config.AppendChild(xnConfig);
 						}
 
 						xnKey = xnConfig.SelectSingleNode(Key);

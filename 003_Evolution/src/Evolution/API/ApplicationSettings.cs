@@ -51,19 +51,19 @@ namespace Evolution.API
             // Client and Other applications read credentials from Application-level settings.
             // Every other application type reads them from Instance-level settings. The server and
             // database names still come from the arguments.
-            if (Settings.m_AppType == ApplicationType.EvolutionClientApplication || Settings.m_AppType == ApplicationType.Other)
+            if (Settings.m_AppType == ApplicationType.EvolutionClient || Settings.m_AppType == ApplicationType.Other)
             {
                 return new SqlConnection("data source=" + ServerName + ";initial catalog=" + DatabaseName
                         + ";password=" + ApplicationSettings.Settings[ConfigLocation.Application, "Password", true]
                         + ";user id=" + ApplicationSettings.Settings[ConfigLocation.Application, "UserName", true]
-                        + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Asynchronous Processing=True;Application Name=" + ServerDBID + ";");
+                        + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Application Name=" + ServerDBID + ";");
             }
             else
             {
                 return new SqlConnection("data source=" + ServerName + ";initial catalog=" + DatabaseName
                 + ";password=" + ApplicationSettings.Settings[ConfigLocation.Instance, "Password", true]
                 + ";user id=" + ApplicationSettings.Settings[ConfigLocation.Instance, "UserName", true]
-                + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Asynchronous Processing=True;;Application Name=" + ServerDBID + ";");
+                + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;;Application Name=" + ServerDBID + ";");
             }
         }
 
@@ -88,7 +88,7 @@ namespace Evolution.API
                 Application = DatabaseID.ToString();
 
                 // Desining with VS for some reason causes problems, so let's make the desing mode connect to the local DB instead.
-                if (Settings.m_AppType == ApplicationType.EvolutionClientApplication || Settings.m_AppType == ApplicationType.Other)
+                if (Settings.m_AppType == ApplicationType.EvolutionClient || Settings.m_AppType == ApplicationType.Other)
                 {
                     // Design mode, or a first-time setup with no server configured, uses the
                     // built-in design connection string instead of stored settings. When FirstRun
@@ -104,7 +104,7 @@ namespace Evolution.API
                             + ";initial catalog=" + ApplicationSettings.Settings[ConfigLocation.Application, "DatabaseName"]
                             + ";password=" + ApplicationSettings.Settings[ConfigLocation.Application, "Password", true]
                             + ";user id=" + ApplicationSettings.Settings[ConfigLocation.Application, "UserName", true]
-                            + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Asynchronous Processing=True;Application Name="
+                            + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Application Name="
                             + Application + ";Workstation ID=" + WorkstationID + ";";
                     }
                 }
@@ -114,7 +114,7 @@ namespace Evolution.API
                         + ";initial catalog=" + ApplicationSettings.Settings[ConfigLocation.Instance, "DatabaseName"]
                         + ";password=" + ApplicationSettings.Settings[ConfigLocation.Instance, "Password", true]
                         + ";user id=" + ApplicationSettings.Settings[ConfigLocation.Instance, "UserName", true]
-                        + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;Asynchronous Processing=True;;Application Name="
+                        + ";Connection Timeout=35; User Instance=False;MultipleActiveResultSets=true;Max Pool Size=700;;Application Name="
                         + Application + ";Workstation ID=" + WorkstationID + ";";
 
                 }

@@ -131,17 +131,17 @@ namespace Evolution.API
                     finally { File.Delete(TempPath); }
                 } while (true);
                 ConfigFilePath = null;
-
-                pEmployee = null;
-                pDivision = null;
-                m_CanEmail = null;
-                m_SentItems = null;
-                m_OutBox = null;
-                m_Inbox = null;
-                m_Drafts = null;
-                m_DeletedItems = null;
-                m_JunkMail = null;
             }
+
+            pEmployee = null;
+            pDivision = null;
+            m_CanEmail = null;
+            m_SentItems = null;
+            m_OutBox = null;
+            m_Inbox = null;
+            m_Drafts = null;
+            m_DeletedItems = null;
+            m_JunkMail = null;
         }
         public static bool isCurrentUser(string EmailAddress)
         {
@@ -271,7 +271,7 @@ namespace Evolution.API
                 {
                     if (!pEmployee.EmailFolders.IsLoaded)
                         pEmployee.EmailFolders.Load();
-                    m_JunkMail = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.Junk).FirstOrDefault();
+                    m_JunkMail = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.JunkMail).FirstOrDefault();
                 }
                 return m_JunkMail;
             }
@@ -284,7 +284,7 @@ namespace Evolution.API
                 {
                     if (!pEmployee.EmailFolders.IsLoaded)
                         pEmployee.EmailFolders.Load();
-                    m_DeletedItems = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.Deleted).FirstOrDefault();
+                    m_DeletedItems = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.DeletedItems).FirstOrDefault();
                 }
                 return m_DeletedItems;
             }
@@ -310,7 +310,7 @@ namespace Evolution.API
                 {
                     if (!pEmployee.EmailFolders.IsLoaded)
                         pEmployee.EmailFolders.Load();
-                    m_SentItems = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.Sent).FirstOrDefault();
+                    m_SentItems = pEmployee.EmailFolders.Where(ef => ef.Type == (byte)EmailFolderTypes.SentItems).FirstOrDefault();
                 }
                 return m_SentItems;
             }

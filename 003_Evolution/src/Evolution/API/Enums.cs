@@ -250,6 +250,14 @@ namespace Evolution.API
 		Source = 9,
 		[global::System.Runtime.Serialization.EnumMemberAttribute()]
 		Employee = 10,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		InvitedCallatorUser = 11,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		CreditVerificationPending = 12,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		EmailedCustomer = 13,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		ContactPerson = 14,
 	}
 	
 	[global::System.Data.Objects.DataClasses.EdmEnumTypeAttribute(NamespaceName="Callator", Name="CostingModels")]
@@ -418,6 +426,8 @@ namespace Evolution.API
 		BCC = 2,
 		[global::System.Runtime.Serialization.EnumMemberAttribute()]
 		From = 3,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		ReplyTo = 4,
 	}
 	
 	/// <summary>
@@ -784,7 +794,7 @@ namespace Evolution.API
 	}
 	
 	/// <summary>
-	/// The values 3 and 4 are unused, and a numeric comparison does not give the progress of an
+	/// The value 4 is unused, and a numeric comparison does not give the progress of an
 	/// order.
 	/// </summary>
 	[global::System.Data.Objects.DataClasses.EdmEnumTypeAttribute(NamespaceName="Callator", Name="SalesOrderStatuses")]
@@ -797,6 +807,8 @@ namespace Evolution.API
 		CreditCleared = 1,
 		[global::System.Runtime.Serialization.EnumMemberAttribute()]
 		InProduction = 2,
+		[global::System.Runtime.Serialization.EnumMemberAttribute()]
+		BackOrder = 3,
 		[global::System.Runtime.Serialization.EnumMemberAttribute()]
 		PartiallyShipped = 5,
 		[global::System.Runtime.Serialization.EnumMemberAttribute()]
@@ -879,6 +891,8 @@ namespace Evolution.API
 	{
 		Successfull = 0,
 		Failed = 1,
+		NoUpdate = 2,
+		NoConnection = 3,
 	}
 	
 	/// <summary>

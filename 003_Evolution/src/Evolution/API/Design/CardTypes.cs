@@ -1,10 +1,14 @@
 namespace Evolution.API.Design
 {
     /// <summary>
-    /// Numbering starts at 1, so default(CardTypes), which is 0, matches no named card.
+    /// Named cards start at 1; default(CardTypes), which is 0, is MissingOrUnknown.
     /// </summary>
     public enum CardTypes
     {
+        /// <summary>
+        /// The card type is not known.
+        /// </summary>
+        MissingOrUnknown = 0,
         /// <summary>
         /// Visa Credit/Debit Card Type.
         /// </summary>
@@ -20,6 +24,14 @@ namespace Evolution.API.Design
         /// <summary>
         /// Discover Credit/Debit Card Type.
         /// </summary>
-        Discover = 4
+        Discover = 4,
+        /// <summary>
+        /// Switch/Solo Debit Card Type.
+        /// </summary>
+        SwitchSolo = 5,
+        /// <summary>
+        /// Diners Club Credit Card Type.
+        /// </summary>
+        DinersClub = 6
     }
 }

@@ -1,10 +1,10 @@
 namespace Evolution.API.Design
 {
     /// <summary>
-    /// Values are implicit: Pending is 0 and Draft is 4.
+    /// Values are implicit: Pending is 0, Draft is 4 and Transferred is 5.
     /// </summary>
     public enum QuoteStatuses
     {
-        Pending,Accepted,Declined,PartiallyAccepted,Draft
+        Pending,Accepted,Declined,PartiallyAccepted,Draft,Transferred
     }
 }
