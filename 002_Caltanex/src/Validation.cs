@@ -15,7 +15,7 @@ namespace Caltanex
         /// <summary>
         /// True for null and DBNull.
         /// </summary>
-        public static bool Null(this object value)
+        public static bool Null(object value)
         {
             return value == null || value == DBNull.Value;
         }
@@ -23,7 +23,7 @@ namespace Caltanex
         /// <summary>
         /// True for null, DBNull and a string of no characters.
         /// </summary>
-        public static bool Empty(this object value)
+        public static bool Empty(object value)
         {
             return Empty(value, false);
         }
@@ -31,7 +31,7 @@ namespace Caltanex
         /// <summary>
         /// As Empty(value); with Trim, a string of only white space is empty too.
         /// </summary>
-        public static bool Empty(this object value, bool Trim)
+        public static bool Empty(object value, bool Trim)
         {
             if (Null(value)) return true;
             string s = value as string;
@@ -144,6 +144,28 @@ namespace Caltanex
                 sum += d;
             }
             return digits.Length > 0 && sum % 10 == 0;
+        }
+    }
+
+    /// <summary>
+    /// The tests of Validation as extension methods (value.Empty()). They stand in a class of their
+    /// own so that "using static Caltanex.Validation" still gives Empty(value) and Null(value).
+    /// </summary>
+    public static class ValidationExtensions
+    {
+        public static bool Null(this object value)
+        {
+            return Validation.Null(value);
+        }
+
+        public static bool Empty(this object value)
+        {
+            return Validation.Empty(value);
+        }
+
+        public static bool Empty(this object value, bool Trim)
+        {
+            return Validation.Empty(value, Trim);
         }
     }
 }

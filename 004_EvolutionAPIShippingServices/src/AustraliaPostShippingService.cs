@@ -6,7 +6,6 @@ using Evolution.API.International;
 using Evolution.API.ShippingServices.Helpers;
 using Evolution.API.ShippingServices.ResourceFiles;
 using Evolution.API.ShippingServices.Shipments;
-using Caltanex.DotNetUtilities;
 using Evolution.API.Shipping;
 using AustraliaPostShippingService_SL = Evolution.API.ShippingServices.ResourceFiles.AustraliaPostShippingService;
 using Common_SL = Evolution.API.ShippingServices.ResourceFiles.Common;

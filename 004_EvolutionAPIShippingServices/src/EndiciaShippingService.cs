@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Xml;
 using System.IO;
+using Caltanex;
 using Caltanex.Text;
 using Evolution.API.Design;
 using Evolution.API.ShippingServices.RateRequest;

@@ -7,8 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Text;
 using System.Xml;
 using Caltanex;
-using Caltanex.Collections;
-using Caltanex.Security.Encryption;
 using Evolution.API.Design;
 using Evolution.API.ShippingServices.ResourceFiles;
 using Evolution.API.ShippingServices.RateRequest;

@@ -10,7 +10,6 @@ using EstimateRef = Evolution.API.ShippingServices.Purolator.EstimatingService_v
 using ShippingDocumentsRef = Evolution.API.ShippingServices.Purolator.ShippingDocumentsService_v1;
 
 using Caltanex;
-using Caltanex.Reporting;
 using Caltanex.Text;
 
 using Evolution.API.ShippingServices.Design;

@@ -8,7 +8,6 @@ using System.Text;
 using System.Xml;
 
 using Caltanex;
-using Caltanex.Data.SqlClient;
 
 using Evolution.API;
 using Evolution.API.Design;

@@ -10,7 +10,6 @@ using System.IO;
 using System.Web;
 
 using Caltanex;
-using Caltanex.Security.Cryptography;
 using Evolution.API;
 using Evolution.API.Design;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Utilities;
 using Evolution.API;
 using Evolution.API.Design;
 using Evolution.PaymentServices.ResourceFiles;

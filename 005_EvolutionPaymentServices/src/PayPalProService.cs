@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using Evolution.API.Design;
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Utilities;
 using System.Web;
 
 namespace Evolution.PaymentServices

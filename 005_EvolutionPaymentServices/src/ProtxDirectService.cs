@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Caltanex;
-using Caltanex.Collections;
 using Caltanex.Text;
 using Evolution.API;
 using Evolution.API.Design;
@@ -668,7 +667,7 @@ namespace Evolution.PaymentServices
 				case VisaCardTypeAbbrev:
 				case VisaDeltaCardTypeAbbrev:
 				case VisaElectronCardTypeAbbrev:
-					passed	= Validation.CreditCardNo(cardNo, Validation.CardTypes.VISA);
+					passed	= Validation.CreditCardNo(cardNo, Validation.CardTypes.Visa);
 					break;
 				case MasterCardTypeAbbrev:
 					passed	= Validation.CreditCardNo(cardNo, Validation.CardTypes.MasterCard);

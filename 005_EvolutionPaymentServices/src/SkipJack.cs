@@ -5,8 +5,6 @@ using System.Xml.XPath;
 
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Reporting;
-using Caltanex.Threading;
 
 using Evolution.PaymentServices.ResourceFiles;
 

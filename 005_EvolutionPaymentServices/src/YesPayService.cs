@@ -10,10 +10,7 @@ using System.Xml.XPath;
 using System.Security.Cryptography;
 
 using Caltanex;
-using Caltanex.Collections;
 using Caltanex.Text;
-using Caltanex.Reporting;
-using Caltanex.Threading;
 
 using Evolution.API.Design;
 using Evolution.PaymentServices.ResourceFiles;

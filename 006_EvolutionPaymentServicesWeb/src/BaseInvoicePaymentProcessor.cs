@@ -13,7 +13,6 @@ namespace Evolution.PaymentServices.Web
     using Evolution.API;
 
     using Caltanex;
-    using Caltanex.Security;
     using Caltanex.Text;
 
     /// <summary>

@@ -12,7 +12,6 @@ namespace Evolution.PaymentServices.Web
 
     using Caltanex;
     using Caltanex.Text;
-    using Caltanex.Security;
 
     /// <summary>
     /// Shared base for payment processors. It holds the processor type, collected error messages,

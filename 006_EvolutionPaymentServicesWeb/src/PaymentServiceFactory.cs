@@ -8,8 +8,6 @@ using System.Xml.XPath;
 using System.Collections.Generic;
 
 using Caltanex;
-using Caltanex.Reflection;
-using Caltanex.Text.InterpolatedStrings;
 using Caltanex.Text;
 
 using Callator.Enterprise.EmailLibrary;

@@ -11,7 +11,7 @@ namespace Caltanex.Text {
         /// The text of an HTML fragment: script and style blocks and all tags removed, line and
         /// paragraph breaks kept as new lines, entities decoded.
         /// </summary>
-        public static string PlainText(string Html) {
+        public static string PlainText(this string Html) {
             if (string.IsNullOrEmpty(Html)) return string.Empty;
             string s = Regex.Replace(Html, @"<(script|style)\b.*?</\1\s*>", "", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             s = Regex.Replace(s, @"<\s*br\s*/?\s*>|</\s*(p|div|tr|li|h[1-6])\s*>", "\r\n", RegexOptions.IgnoreCase);

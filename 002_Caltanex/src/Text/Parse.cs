@@ -28,6 +28,8 @@ namespace Caltanex.Text {
                         return aryName[3].Trim();
                     case NameParts.Suffix:
                         return aryName[4].Trim();
+                    case NameParts.FirstAndMiddle:
+                        return StringEx.Join(Name(theName, NameParts.FirstName), Name(theName, NameParts.Initial), " ");
                     default:
                         return string.Empty;
                 }
@@ -273,8 +275,43 @@ namespace Caltanex.Text {
                     return nPostal > -1 ? a[nPostal].Trim().Replace(" ", "") : "";
                 case AddressParts.Country:
                     return nCountry > -1 ? a[nCountry].Trim() : "";
+                case AddressParts.CityStateZIP:
+                    // The city line with the postal code after it: "Toronto, ON M5V2T6".
+                    return StringEx.Join(nCityProv > -1 ? a[nCityProv].Trim() : "", nPostal > -1 ? a[nPostal].Trim() : "", " ");
+                case AddressParts.AddressLine1:
+                case AddressParts.AddressLine2:
+                case AddressParts.AddressLine3:
+                case AddressParts.AddressLine4:
+                case AddressParts.AddressLine6:
+                    int line = nPart == AddressParts.AddressLine6 ? 5 : nPart - AddressParts.AddressLine1;
+                    return line < a.Length ? a[line].Trim() : "";
                 default:
                     return "";
+            }
+        }
+
+        /// <summary>
+        /// With Layout CityStateZIP, reads the address as street lines, a city line
+        /// "City, State ZIP" and an optional country line, as US addresses are written: City,
+        /// State, PostalCode and Country come from there. An address without a ZIP on its city line,
+        /// or with a country line after a postal line, is read as Address(theAddress, nPart) reads
+        /// it; so are the other parts and layouts.
+        /// </summary>
+        public static string Address(this string theAddress, AddressParts Layout, AddressParts nPart) {
+            string[] stateZip = Address(theAddress, AddressParts.Prov).Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            bool zipOnCityLine = Layout == AddressParts.CityStateZIP && Address(theAddress, AddressParts.Country).Length == 0
+                && stateZip.Length > 1 && stateZip[stateZip.Length - 1].IndexOfAny("0123456789".ToCharArray()) > -1;
+            if (!zipOnCityLine) return Address(theAddress, nPart);
+            switch (nPart) {
+                case AddressParts.Prov:
+                    return stateZip[0];
+                case AddressParts.Postal:
+                    return string.Join(" ", stateZip, 1, stateZip.Length - 1);
+                case AddressParts.Country:
+                    // The line after the city line, which the plain layout takes for the postal code.
+                    return Address(theAddress, AddressParts.Postal);
+                default:
+                    return Address(theAddress, nPart);
             }
         }
     }

@@ -34,6 +34,10 @@ namespace Caltanex.Text {
             Target.Append(Value);
         }
 
+        public static void Append(this StringBuilder Target, string Value, string Separator, bool Trim) {
+            Append(ref Target, Value, Separator, Trim);
+        }
+
         /// <summary>
         /// Target with Value added as Append(ref ...) would add it.
         /// </summary>
@@ -113,7 +117,7 @@ namespace Caltanex.Text {
         /// <summary>
         /// A name in the stored layout that Parse.Name reads: "Last, First".
         /// </summary>
-        public static string FullName(string FirstName, string LastName) {
+        public static string FullName(this string FirstName, string LastName) {
             return string.Format("{0}, {1}", LastName, FirstName).TrimEnd(" ,".ToCharArray());
         }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Configuration;
 
-using Caltanex.Net;
 using Caltanex.Text;
 
 namespace Evolution.PaymentServices.Web.Configuration

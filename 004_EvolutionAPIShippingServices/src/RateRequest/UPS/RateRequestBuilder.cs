@@ -114,7 +114,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
         {
             // An empty service code makes the request a "Shop" request for all services; a code
             // asks for a rate on that one service only.
-            var serviceCode = _shipment.ServiceTypeConfiguration.IsNull() ? string.Empty : _shipment.ServiceTypeConfiguration.ServiceTypeCode;
+            var serviceCode = _shipment.ServiceTypeConfiguration.Null() ? string.Empty : _shipment.ServiceTypeConfiguration.ServiceTypeCode;
 
             writer.WriteStartDocument();
             writer.WriteStartElement("RatingServiceSelectionRequest");
@@ -122,13 +122,13 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
 
             writer.WriteStartElement("Request");
             writer.WriteElementString("RequestAction", "Rate");
-            writer.WriteElementString("RequestOption", serviceCode.IsEmpty() ? "Shop" : "Rate");
+            writer.WriteElementString("RequestOption", serviceCode.Empty() ? "Shop" : "Rate");
             writer.WriteEndElement();
 
             writer.WriteStartElement("Shipment");
 
                 writer.WriteStartElement("Shipper");
-                if (!_upsAccountNo.IsEmpty())
+                if (!_upsAccountNo.Empty())
                     writer.WriteElementString("ShipperNumber", _upsAccountNo);
                 var shipperAddress = _shipment.SenderAddress;
                 writer.WriteStartElement("Address");
@@ -161,7 +161,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                 writer.WriteElementString("City", receiverAddress.City);
                 // State codes are only written for negotiated-rate requests, and never when empty,
                 // so no empty StateProvinceCode element is sent.
-                if (_useNegotiatedRates && !receiverAddress.State.IsEmpty()) //for addresses that do not have state code, a null value was being supplied
+                if (_useNegotiatedRates && !receiverAddress.State.Empty()) //for addresses that do not have state code, a null value was being supplied
                 {
                     writer.WriteElementString("StateProvinceCode", receiverAddress.State);
                 }
@@ -184,7 +184,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                 writer.WriteElementString("AddressLine1", shipperAddress.Street);
                 writer.WriteElementString("AddressLine2", shipperAddress.Street2);
                 writer.WriteElementString("City", shipperAddress.City);
-                if (_useNegotiatedRates && !shipperAddress.State.IsEmpty()) //for addresses that do not have state code, a null value was being supplied
+                if (_useNegotiatedRates && !shipperAddress.State.Empty()) //for addresses that do not have state code, a null value was being supplied
                 {
                     writer.WriteElementString("StateProvinceCode", shipperAddress.State);
                 }
@@ -194,7 +194,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                 writer.WriteElementString("CountryCode", country);
                 writer.WriteEndElement(); // Address
                 writer.WriteEndElement(); // ShipFrom
-                if (!serviceCode.IsEmpty())
+                if (!serviceCode.Empty())
                 {
                     writer.WriteStartElement("Service");
                     writer.WriteElementString("Code", serviceCode);
@@ -249,7 +249,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                         // The Large Package Indicator is used to determine whether or not UPS should limit the available services.
                         // Different dimensions of boxes were tested in order to get UPS to recognize a box as oversize
                         // and this is the configuration that came out of it. It works for the two services configured for this client (per client request)
-                        if (!p.Dimensions.IsNull() && !p.Dimensions.IsEmpty())
+                        if (!p.Dimensions.Null() && !p.Dimensions.IsEmpty())
                         {
                             // Length plus twice width plus twice height, in the package's own
                             // units; e.g. 40 + 2*20 + 2*25 = 130 triggers the indicator.
@@ -341,7 +341,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
         private bool ApplyCODAtPackageLevel(Package p)
         {
             // No COD details on the package means no COD element at all.
-            if (p.CODInformation.IsNull()) return false;
+            if (p.CODInformation.Null()) return false;
 
             // only for US, Puerto Rico and Canada does UPS support applying COD at package level
             var countries = _shipment.SenderAddress.Country + _shipment.ReceiverAddress.Country;
@@ -360,7 +360,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
         {
             // Reads the shipment's first package, not the builder's package list; an empty
             // Packages collection throws here.
-            if (_shipment.Packages[0].CODInformation.IsNull()) return false;
+            if (_shipment.Packages[0].CODInformation.Null()) return false;
 
             // only for Canada, and countries other than US/Mexico/Puerto Rico does UPS support applying COD at shipment level
             var senderCountry = _shipment.SenderAddress.Country;

@@ -18,7 +18,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
             // Only the first default-named package receives the shipment total; any other package
             // gets no result from this node.
             var p = rateResponse.FindPackageByIdentifier(Common.DefaultPackageIdentifierPrefix + 1.ToString());
-            if (!p.IsNull())
+            if (!p.Null())
             {
                 try
                 {

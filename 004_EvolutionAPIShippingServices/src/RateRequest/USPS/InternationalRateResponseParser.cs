@@ -18,7 +18,7 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
             string packageID = XMLEx.AttributeValue(node, "ID");
             // Replies are matched to packages by the ID attribute sent in the request.
             var p = rateResponse.FindPackageByIdentifier(packageID);
-            if (p.IsNull()) // not sure how the attribute ID would fail, but just in case, this should prevent exception
+            if (p.Null()) // not sure how the attribute ID would fail, but just in case, this should prevent exception
             {
                 // An unmatched ID gets a fresh package so parsing can continue; results are still
                 // added against it.
@@ -27,12 +27,12 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
 
             // first we see if there are any error nodes, and output tham if there are
             var errorNode = node.SelectSingleNode("Error");
-            if (!errorNode.IsNull())
+            if (!errorNode.Null())
             {
                 // International errors carry their text directly in the Error node, unlike
                 // domestic errors which use a Description child.
                 string message = XMLEx.NodeValue(errorNode);
-                if (!message.IsEmpty())
+                if (!message.Empty())
                 {
                     rateResponse.ErrorMessages.Add(Common.Exception_ErrorsMakingRateRequest + message);
                 }

@@ -22,18 +22,18 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
         {
             string packageID = XMLEx.AttributeValue(node, "ID");
             var p = rateResponse.FindPackageByIdentifier(packageID);
-            if (p.IsNull()) // not sure how the attribute ID would fail, but just in case, this should prevent exception
+            if (p.Null()) // not sure how the attribute ID would fail, but just in case, this should prevent exception
             {
                 p = new Package(packageID);
             }
 
             // first we see if there are any error nodes, and output tham if there are
             var errorNode = node.SelectSingleNode("Error");
-            if (!errorNode.IsNull())
+            if (!errorNode.Null())
             {
                 // Domestic error text is read from the Description child of the Error node.
                 string message = XMLEx.NodeValue(errorNode.SelectSingleNode("Description"));
-                if (!message.IsEmpty())
+                if (!message.Empty())
                 {
                     rateResponse.ErrorMessages.Add(Common.Exception_ErrorsMakingRateRequest + message);
                 }

@@ -5,7 +5,6 @@ using System.Xml;
 using Evolution.API.Design;
 using Caltanex.Text;
 using Caltanex;
-using Caltanex.Utilities;
 
 namespace Evolution.API.ShippingServices.Shipments.UPS
 {
