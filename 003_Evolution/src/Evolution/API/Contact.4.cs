@@ -346,6 +346,26 @@ namespace Evolution.API
             return Contact.ReturnSecurityFilteredResults(CurrentUser.Employee.ID, DataContext);
         }
 
+        /// <summary>
+        /// The contacts an employee may see: all of them for an administrator profile; otherwise
+        /// every contact not marked Private, and a private one only when the employee entered it,
+        /// owns it as sales rep or is one of its assigned employees.
+        /// </summary>
+        public static IQueryable<Contact> ReturnSecurityFilteredResults(Guid EmployeeID, CallatorContainer DataContext)
+        {
+            if (DataContext.EmployeeSet.Any(e => e.ID == EmployeeID && e.SecurityProfile.Administrator))
+                return DataContext.ContactSet;
+            return DataContext.ContactSet.Where(c => !c.Private || c.EnteredBy == EmployeeID || c.SalesRepID == EmployeeID || c.AssignedEmployees.Any(a => a.EmployeeID == EmployeeID));
+        }
+
+        /// <summary>
+        /// The same filter narrowed to one contact: empty when the employee may not see it.
+        /// </summary>
+        public static IQueryable<Contact> ReturnSecurityFilteredResults(Guid EmployeeID, Guid ContactID, CallatorContainer DataContext)
+        {
+            return ReturnSecurityFilteredResults(EmployeeID, DataContext).Where(c => c.ID == ContactID);
+        }
+
         #endregion
     }
 }
