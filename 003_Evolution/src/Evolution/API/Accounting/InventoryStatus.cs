@@ -63,7 +63,7 @@ namespace Evolution.API.Accounting {
 					// outstanding on open POs.
 					ETA = Database.IntValue("SELECT TOP 1 DaysToReOrder FROM ProductSuppliers WHERE ProductSuppliers.ProductID = @ProductID AND ProductSuppliers.PackageID = @PackageID", con,
 						new DBParam("ProductID", ProductID),
-						new DBParam("PackageID", PackageID));
+						new DBParam("PackageID", PackageID, true));
 				}
 				else {
 					// No ETA
@@ -104,7 +104,7 @@ namespace Evolution.API.Accounting {
 						// Get the ETA from the product supplier setup as no single previous target is available
 						ETA = Database.IntValue("SELECT TOP 1 DaysToReOrder FROM ProductSuppliers WHERE ProductSuppliers.ProductID = @ProductID AND ProductSuppliers.PackageID = @PackageID", con,
 							new DBParam("ProductID", ProductID),
-							new DBParam("PackageID", PackageID));
+							new DBParam("PackageID", PackageID, true));
 					}
 				}
 				else {
