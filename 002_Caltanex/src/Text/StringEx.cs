@@ -78,6 +78,15 @@ namespace Caltanex.Text {
         }
 
         /// <summary>
+        /// Value with every OldValue, in any case, replaced by NewValue (null NewValue: removed).
+        /// </summary>
+        public static string ReplaceEx(this string Value, string OldValue, string NewValue) {
+            if (string.IsNullOrEmpty(Value) || string.IsNullOrEmpty(OldValue)) return Value;
+            return System.Text.RegularExpressions.Regex.Replace(Value, System.Text.RegularExpressions.Regex.Escape(OldValue),
+                (NewValue ?? string.Empty).Replace("$", "$$"), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>
         /// The text between the first Start and the End that follows it, or an empty string.
         /// </summary>
         public static string Between(string Value, string Start, string End) {
