@@ -7,8 +7,6 @@ using System.IO;
 using System.Data;
 using Evolution.API.IO;
 using Evolution.API.Design;
-using Caltanex.Collections;
-using Caltanex.Diagnostics;
 using System.Windows.Forms;
 using System.Configuration;
 

@@ -521,7 +521,7 @@ namespace Evolution.API
         /// payment record.
         /// </summary>
         IPaymentResponse ProcessPayment( Order order, Guid profileID, string ccv, Guid paymentTypeID, bool authorizeOnly );
-        IPaymentResponse ProcessPayment( Cash.Payment payment, Guid profileID, string ccv, Guid paymentTypeID, bool authorizeOnly );
+        IPaymentResponse ProcessPayment( Payment payment, Guid profileID, string ccv, Guid paymentTypeID, bool authorizeOnly );
 		
     }
 	

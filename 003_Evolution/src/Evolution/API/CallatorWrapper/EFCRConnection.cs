@@ -1,5 +1,4 @@
 using System.Data.Common;
-using Caltanex.Utilities;
 
 using System.Data.Sql;
 

@@ -1,5 +1,4 @@
 using System.Data.Common.CommandTrees;
-using Caltanex.Utilities;
 using System.Data.Sql;
 
 

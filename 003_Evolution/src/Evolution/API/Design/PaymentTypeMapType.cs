@@ -1,5 +1,3 @@
-using Caltanex.Utilities;
-
 namespace Evolution.API.Design
 {
     /// <summary>
