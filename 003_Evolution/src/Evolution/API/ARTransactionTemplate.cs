@@ -6,14 +6,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Caltanex.Collections;
-using Caltanex.Database.EF;
-using Caltanex.Reflection;
 using Evolution.API.ShippingServices;
 
 using Caltanex;
-using Caltanex.Windows.Forms;
-using Caltanex.Diagnostics;
 using Caltanex.Text;
 using Evolution.API;
 using Evolution.API.Accounting;

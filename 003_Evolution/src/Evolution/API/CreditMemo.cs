@@ -744,6 +744,15 @@ namespace Evolution.API
 		}
 		private global::System.Boolean _Complete = false;
 		private Nullable<global::System.Boolean> _OriginalComplete;
+
+		/// <summary>
+		/// The memo's state on the quote status scale. Only completion is stored, so a complete
+		/// memo reads as Accepted and any other as Pending; nothing stored marks a memo Declined.
+		/// </summary>
+		public Design.QuoteStatuses Status
+		{
+			get { return _Complete ? Design.QuoteStatuses.Accepted : Design.QuoteStatuses.Pending; }
+		}
 		
 		/// <summary>
 		/// Does this credit memo have an attached rounding?

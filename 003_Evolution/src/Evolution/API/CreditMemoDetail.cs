@@ -4,9 +4,7 @@ using System.Xml.Serialization;
 
 using Caltanex;
 using Caltanex.Text;
-using Caltanex.Type;
 
-using Caltanex.Collections;
 
 using System.Linq;
 using System.Linq.Expressions;
@@ -943,8 +941,6 @@ namespace Evolution.API
 
         public override ValidationResults Saving()
         {
-            base.Saving();
-
             ValidationResults r = ValidationResults.Valid;
 
             if (Units <= 0)

@@ -7,12 +7,8 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Caltanex;
-using Caltanex.Reporting;
 using System.ComponentModel;
 using Evolution.API.Accounting;
-using Evolution.API.Accounting.Configurators;
-using Evolution.API.Viators;
-using Evolution.API.Direct;
 using Evolution.API.Design;
 
 namespace Evolution.API
@@ -605,7 +601,7 @@ namespace Evolution.API
             // && binds tighter than ||. Third party billing therefore always gives zero shipping.
             // A free shipping coupon gives zero only when its shipping method matches the invoice
             // and no product on the invoice is marked NoFreeShipping.
-            if (ThirdPartyBillingEnabled || Coupons.Any(c => c.Coupon != null && c.Coupon.Type == CouponTypes.FreeShipping && c.Coupon.ShippingMethodID == ShippingMethodID) && !Details.Any(d=>d.Product!=null && d.Product.NoFreeShipping))
+            if (ThirdPartyBillingEnabled || Coupons.Any(c => c.Coupon != null && c.Coupon.CouponType == CouponTypes.FreeShipping && c.Coupon.ShippingMethodID == ShippingMethodID) && !Details.Any(d=>d.Product!=null && d.Product.NoFreeShipping))
             {
                 ShippingCost = new Decimal(0);
             }
@@ -877,6 +873,86 @@ namespace Evolution.API
             }
 
             return Results;
+        }
+
+        /// <summary>
+        /// Posts the invoice on the save that first completes it, as the mirror of a credit memo:
+        /// line income (per product income account), taxes, shipping and a positive rounding are
+        /// credited; the discount, each deduction's account, the trade-ins and A/R (GrandTotal)
+        /// are debited, so the entries balance. Then stock leaves inventory, trade-ins come into
+        /// stock (their inventory items post inventory against the liability account debited
+        /// here), and products marked AddtoProductsOwned are recorded as owned by the contact.
+        /// </summary>
+        public override UpdateResults Saved()
+        {
+            if (!_Complete || (_OriginalComplete.HasValue && _OriginalComplete.Value))
+                return UpdateResults.Successfull;
+
+            // Ensure that there aren't any journal entries for this yet. This prevents duplicates.
+            if (DataContext.CompanyDivisionAccountJournalEntrySet.Where(cdaj => cdaj.ItemID == this.ID).Select(cdaj => cdaj.ID).Count() > 0)
+                return UpdateResults.Successfull;
+
+            foreach (var income in Details.Where(d => d.Total != 0).GroupBy(d => (from pa in DataContext.ProductAccounting
+                                                                                where pa.CompanyDivisionID == CompanyDivision.ID
+                                                                                where pa.Product.ID == d.ProductID
+                                                                                select pa.IncomeAccountID).FirstOrDefault()))
+            {
+                if (!income.Key.HasValue)
+                    throw new ArgumentNullException(income.First().Product.Name + " does not have an Income Account Configured.");
+                PostJournalEntry(income.Key, -income.Sum(d => d.Total));
+            }
+            if (SalesTax1 != null) PostJournalEntry(SalesTax1.DeductibleAccountID, -Tax1);
+            if (SalesTax2 != null) PostJournalEntry(SalesTax2.DeductibleAccountID, -Tax2);
+            PostJournalEntry(CompanyDivision.ShippingAccountID, -ShippingCost);
+            PostJournalEntry(CompanyDivision.RoundingPLAccountID, -_Rounding);
+            PostJournalEntry(CompanyDivision.DiscountAccountID, ConvertEx.ToDecimal(Discount));
+            // Only Type 0 and Type 1 deductions count in DeductionsPre and DeductionsPost.
+            Deductions.Where(d => d.Type <= 1).ForEach(d => PostJournalEntry(d.GLAccountID, d.Amount));
+            PostJournalEntry(CompanyDivision.InventoryLiabilityAccountID, TradeInTotal);
+            PostJournalEntry(CompanyDivision.ARAccountID, GrandTotal);
+
+            UpdateInventory();
+
+            foreach (InvoiceTradeIn ti in TradeIns.Where(t => t.WarehouseID.HasValue))
+            {
+                Inventory inv = DataContext.Inventory.Where(i => i.WarehouseID == ti.WarehouseID.Value && i.ProductID == ti.ProductID && i.PackageID == null).FirstOrDefault()
+                    ?? Inventory.CreateInventory(DataContext, ti.WarehouseID.Value, ti.ProductID, null);
+                InventoryItem ii = InventoryItem.CreateInventoryItem(inv);
+                ii.Quantity = 1;
+                ii.Valuation = ti.Price;
+                ii.ItemID = ID;
+                if (!Validation.Empty(ti.SerialNo))
+                    InventoryItemSerialNo.CreateInventoryItemSerialNo(ii, ti.SerialNo);
+            }
+
+            foreach (InvoiceDetail id in Details.Where(d => d.Product != null && d.Product.AddtoProductsOwned).ToList())
+            {
+                if (id.SerialNumbers.Any())
+                    id.SerialNumbers.ToList().ForEach(sn => SaveProductOwned(id, sn.SerialNo));
+                else
+                    SaveProductOwned(id, string.Empty);
+            }
+
+            return UpdateResults.Successfull;
+        }
+
+        /// <summary>
+        /// Adds one invoice journal entry: a positive amount is a debit, a negative one a credit of
+        /// its size, and zero posts nothing.
+        /// </summary>
+        private void PostJournalEntry(Guid? AccountID, decimal Amount)
+        {
+            if (Amount == 0) return;
+            CompanyDivisionAccountJournalEntry entry = CompanyDivisionAccountJournalEntry.CreateCompanyDivisionAccountJournalEntry(DataContext);
+            entry.ItemID = ID;
+            if (Amount > 0)
+                entry.Debit = Amount;
+            else
+                entry.Credit = Amount * -1;
+            entry.Date = Date.Date;
+            entry.ItemType = JournalEntryTypes.Invoice;
+            entry.ExchangeRate = ExchangeRate;
+            entry.CompanyDivisionAccountID = AccountID;
         }
 
         /// <summary>
@@ -1503,7 +1579,7 @@ namespace Evolution.API
             // Only back orders that are not complete and belong to purchase orders that are not
             // yet authorized are selected. itemCount is the number of detail rows on that purchase
             // order.
-            using (System.Data.DataTable dt = Caltanex.Database.DataTable("SELECT MemberPurchaseOrders.ID AS POID, MemberPurchaseOrderDetails.ID AS PODetailID, MemberPurchaseOrderDetailsBackOrders.Complete, MemberPurchaseOrderDetailsBackOrders.ID, (SELECT Count(Units) FROM MemberPurchaseOrderDetails PO_Details WHERE PO_Details.MemberPurchaseOrderID = MemberPurchaseOrders.ID) AS itemCount FROM MemberPurchaseOrders INNER JOIN MemberPurchaseOrderDetails ON MemberPurchaseOrders.ID = MemberPurchaseOrderDetails.MemberPurchaseOrderID INNER JOIN MemberPurchaseOrderDetailsBackOrders ON MemberPurchaseOrderDetails.ID = MemberPurchaseOrderDetailsBackOrders.MemberPurchaseOrderDetailID WHERE MemberPurchaseOrderDetailsBackOrders.ItemID = @ItemID AND MemberPurchaseOrderDetailsBackOrders.Complete = 0 AND MemberPurchaseOrders.AuthorizedOn IS NULL", con, new DBParam("ItemID", rowID)))
+            using (System.Data.DataTable dt = Database.DataTable("SELECT MemberPurchaseOrders.ID AS POID, MemberPurchaseOrderDetails.ID AS PODetailID, MemberPurchaseOrderDetailsBackOrders.Complete, MemberPurchaseOrderDetailsBackOrders.ID, (SELECT Count(Units) FROM MemberPurchaseOrderDetails PO_Details WHERE PO_Details.MemberPurchaseOrderID = MemberPurchaseOrders.ID) AS itemCount FROM MemberPurchaseOrders INNER JOIN MemberPurchaseOrderDetails ON MemberPurchaseOrders.ID = MemberPurchaseOrderDetails.MemberPurchaseOrderID INNER JOIN MemberPurchaseOrderDetailsBackOrders ON MemberPurchaseOrderDetails.ID = MemberPurchaseOrderDetailsBackOrders.MemberPurchaseOrderDetailID WHERE MemberPurchaseOrderDetailsBackOrders.ItemID = @ItemID AND MemberPurchaseOrderDetailsBackOrders.Complete = 0 AND MemberPurchaseOrders.AuthorizedOn IS NULL", con, new DBParam("ItemID", rowID)))
             {
                 foreach (System.Data.DataRow row in dt.Rows)
                 {

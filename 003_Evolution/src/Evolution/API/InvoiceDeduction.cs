@@ -32,7 +32,7 @@ namespace Evolution.API
       get
       {
         // Takes the ID from the reference, so it can be read without loading the account itself.
-        return ApplicationSettings.GetObjectID<CompanyDivisionAccount>(this.GLAccountReference);
+        return ApplicationSettings.GetObjectID(this.GLAccountReference);
       }
       set
       {        

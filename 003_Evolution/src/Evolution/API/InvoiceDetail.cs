@@ -5,13 +5,10 @@ using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Runtime.Serialization;
 using Caltanex;
-using Caltanex.Tax;
 using Evolution.API.Accounting;
 using Caltanex.Text;
 
 using System.Data;
-using Caltanex.Data;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

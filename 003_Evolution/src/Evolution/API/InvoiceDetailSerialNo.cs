@@ -142,7 +142,7 @@ namespace Evolution.API
             {
                 if ((value != null))
                 {
-                    (((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InvoiceDetail>("Callator.FK_InvoiceDetailSerialNos_InvoiceDetails", "InvoiceDetail", value));
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InvoiceDetail>("Callator.FK_InvoiceDetailSerialNos_InvoiceDetails", "InvoiceDetail", value);
                 }
             }
         }

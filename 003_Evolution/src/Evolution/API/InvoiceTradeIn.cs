@@ -229,7 +229,7 @@ namespace Evolution.API
 			{
 				if ((value != null))
 				{
-					(((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Invoice>("Callator.FK_InvoiceTradeIns_Invoices", "Invoices", value));
+					((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Invoice>("Callator.FK_InvoiceTradeIns_Invoices", "Invoices", value);
 				}
 			}
 		}
@@ -262,7 +262,7 @@ namespace Evolution.API
             {
                 if ((value != null))
                 {
-                    (((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Product>("Callator.ProductInvoiceTradeIn", "Product", value));
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Product>("Callator.ProductInvoiceTradeIn", "Product", value);
                 }
             }
         }
@@ -296,7 +296,7 @@ namespace Evolution.API
             {
                 if ((value != null))
                 {
-                    (((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("Callator.WarehouseInvoiceTradeIn", "Warehouse", value));
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("Callator.WarehouseInvoiceTradeIn", "Warehouse", value);
                 }
             }
         }

@@ -9,7 +9,6 @@ using System.Web;
 using System.Data.Objects.DataClasses;
 using System.Security.Permissions;
 using System.ServiceModel;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

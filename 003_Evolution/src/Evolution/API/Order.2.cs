@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using Caltanex;
-using Caltanex.Utilities;
 using Evolution.API.Accounting;
 using Evolution.API.Design;
 
@@ -18,9 +17,6 @@ namespace Evolution.API
     /// <summary>
     /// Generic Order item.
     /// </summary>
-    [Serializable()]
-    [EdmEntityTypeAttribute(NamespaceName="Callator", Name="Order")]
-    [DataContractAttribute(IsReference=true)]
     public partial class Order : CallatorObject, IARObject
     {
         /// <summary>
@@ -59,20 +55,20 @@ namespace Evolution.API
 
         /// <summary>
         /// Runs after the division changes: it refreshes totals, rounds detail costs to the new
-        /// division's display decimals, raises uw, then reloads the exchange rate for the new
+        /// division's display decimals, raises CompanyDivisionChanged, then reloads the exchange rate for the new
         /// parent company.
         /// </summary>
         private void OnCompanyDivisionIDChanged()
         {
             if (_Updating) return;
             Refresh();
-            if(uw != null) 
+            if(CompanyDivisionChanged != null) 
             {
             // Rounds half away from zero, so with 2 decimal places a cost of 1.005 becomes 1.01.
             // Only details whose cost actually changes are written, which avoids extra change
             // notifications.
             Details.Where(d => d.Cost != Math.Round(d.Cost, CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero)).ForEach(d => d.Cost = Math.Round(d.Cost, CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero));
-            uw(this, EventArgs.Empty);
+            CompanyDivisionChanged(this, EventArgs.Empty);
             }
             UpdateExchangeRate();
         }
@@ -98,9 +94,9 @@ namespace Evolution.API
             Details.ForEach(d => d.AutoAssignInventoryLocation());
             
             // Shipping and taxes both depend on the ship-from warehouse, so both are recalculated
-            // before listeners are notified through uv.
+            // before listeners are notified through WarehouseChanged.
             Refresh(RefreshOptions.Shipping | RefreshOptions.Taxes | RefreshOptions.TaxTotals);
-            if (uv != null) uv(this, EventArgs.Empty);
+            if (WarehouseChanged != null) WarehouseChanged(this, EventArgs.Empty);
         }
 
 
@@ -108,7 +104,7 @@ namespace Evolution.API
         {
             if (_Updating) return;
             Refresh(RefreshOptions.Shipping | RefreshOptions.Taxes | RefreshOptions.TaxTotals);
-            if (uv != null) uv(this, EventArgs.Empty);
+            if (WarehouseChanged != null) WarehouseChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -488,9 +484,9 @@ namespace Evolution.API
             // recursively, so trees of any depth are kept.
             AddQuoteDetail(quote.Details.Where(qd => !qd.ParentDetailID.HasValue).ToList(), null, order);
 
-            // Every coupon is copied as a new Coupon attached to the new order; quote coupons are
-            // never reused.
-            quote.Coupons.ForEach(qt => { var c = new Coupon() { Code = qt.Coupon.Code, Discount = qt.Coupon.Discount, Note = qt.Coupon.Note, Order = order, Taxable = qt.Coupon.Taxable }; DataContext.AddToCouponSet(c); });
+            // Every quote coupon becomes a new OrderCoupon on the new order for the same coupon;
+            // the quote's registrations are never reused.
+            quote.Coupons.ForEach(qt => OrderCoupon.CreateOrderCoupon(order, qt.CouponID));
 
             order._Updating = false;
             order.Refresh();

@@ -164,10 +164,11 @@ namespace Evolution.API
         }
 		public void Refresh(Accounting.RefreshOptions Options)
 		{
-			// While one of the statuses from Submitted through ShippedPartial is set, totals are
-			// frozen, so no option recalculates anything. The _Updating check also stops re-entry
-			// when setters called below raise change handlers.
-			if (_Updating || Status >= SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.ShippedPartial) return;
+			// While one of the statuses after Submitted through PartiallyShipped is set (credit
+			// cleared, in production, partially shipped), totals are frozen, so no option
+			// recalculates anything; a new order, which starts as Submitted, still recalculates. The
+			// _Updating check also stops re-entry when setters called below raise change handlers.
+			if (_Updating || Status > SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.PartiallyShipped) return;
 
 			try
 			{
@@ -237,7 +238,7 @@ namespace Evolution.API
 																	   && !wr.Product.CanSellWithoutInventory
 																	   && !wr.DropShip
 																	   && wr.WarehouseID.HasValue
-																	   && wr.InventoryRemoved < (Math.Abs(wr.Units) - wr.CreditMemoDetails.Where(cmd => cmd.CreditMemo.Status != CreditMemoStatuses.Rejected).Sum(cmd => Math.Abs(cmd.Units))))
+																	   && wr.InventoryRemoved < (Math.Abs(wr.Units) - wr.CreditMemoDetails.Where(cmd => cmd.CreditMemo.Status != Design.QuoteStatuses.Declined).Sum(cmd => Math.Abs(cmd.Units))))
 																.Count();
 
 						if (unFufilledInventoriedItems > 0)
@@ -249,7 +250,7 @@ namespace Evolution.API
 				}
 			}
 
-			if (Status >= SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.ShippedPartial)
+			if (Status >= SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.PartiallyShipped)
 			{
 				if (Details.Where(od => od.Product != null && !od.Product.CanSellWithoutInventory).Count() > 0)
 				{
@@ -278,7 +279,7 @@ namespace Evolution.API
 				result = ValidationResults.Invalid;
 			}
 
-			if (Status >= SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.ShippedPartial)
+			if (Status >= SalesOrderStatuses.Submitted && Status <= SalesOrderStatuses.PartiallyShipped)
 			{
 				if (_GrandTotal < 0.00M)
 				{
@@ -287,7 +288,7 @@ namespace Evolution.API
 				}
 			}
 
-			if (this.Status >= SalesOrderStatuses.Submitted && this.Status <= SalesOrderStatuses.ShippedPartial)
+			if (this.Status >= SalesOrderStatuses.Submitted && this.Status <= SalesOrderStatuses.PartiallyShipped)
 			{
 				foreach (OrderDetail detail in Details.Where(d => d.Product != null
 													&& (d.Product.SerialNumberRule == SerialNumberRules.Required || d.Product.SerialNumberRule == SerialNumberRules.ShippingOnly)
@@ -486,7 +487,7 @@ namespace Evolution.API
 				_originalStatus = ConvertEx.ToByte(_Status);
 			}
 			if (_Updating) return;
-			if (this.OrderStatusChanged != null) this.OrderStatusChanged(this, EventArgs.Empty);
+			if (this.StatusChanged != null) this.StatusChanged(this, EventArgs.Empty);
 		}
 
 		public List<API.ShippingServices.ShippingMethodWithCost> ReturnShippingMethods()

@@ -1,4 +1,5 @@
 using Caltanex;
+using Text = Caltanex.Text;
 using Evolution.API.Accounting;
 using System;
 using System.Collections;
@@ -13,9 +14,6 @@ using System.Runtime.Serialization;
 
 namespace Evolution.API
 {
-    [Serializable()]
-    [EdmEntityType(NamespaceName = "Callator", Name = "Order")]
-    [DataContract(IsReference = true)]
     public partial class Order : CallatorObject, IARObject, IEntityWithRelationships, ICallatorObject
     {
         #region Events
@@ -91,7 +89,7 @@ namespace Evolution.API
             // For members of type 3, the referrer's name, status email and template win when they
             // are set. The division's contact-form email is used next, then the division's plain
             // email. The template falls back to the division's successful-order template.
-            using (var rdr = Caltanex.Database.DataReader("SELECT (CASE When Members.MemberType = 3 THEN (Case WHEN ISNULL(Referrer.Name,'') <> '' THEN Referrer.Name ELSE CompanyDivisions.Name END) Else CompanyDivisions.Name END) SenderName,\r\n(Case When Members.MemberType = 3 Then (CASE WHEN ISNULL(Referrer.OrderStatusEmail, '') <> '' THEN Referrer.OrderStatusEmail WHEN ISNULL(CompanyDivisions.ContactUsFormEmail,'') <> '' THEN CompanyDivisions.ContactUsFormEmail ELSE CompanyDivisions.Email END) WHEN ISNULL(CompanyDivisions.ContactUsFormEmail,'') <> '' THEN CompanyDivisions.ContactUsFormEmail ELSE CompanyDivisions.Email END) AS SenderEmail,\r\nISNULL(EmailTemplates.ID, CDTemplate.ID) AS TemplateID, Customer.Individual\r\nFROM MemberOrders LEFT OUTER JOIN Members On Members.ID = MemberOrders.MemberID LEFT OUTER JOIN CompanyDivisions ON CompanyDivisions.ID = MemberOrders.CompanyDivisionID LEFT OUTER JOIN Members Referrer ON Referrer.ID = MemberOrders.ReferredByID LEFT OUTER JOIN EmailTemplates ON Referrer.OrderStatusEmailTemplateID = EmailTemplates.ID LEFT OUTER JOIN Members Customer ON MemberOrders.MemberID = Customer.ID LEFT OUTER JOIN EmailTemplates AS CDTemplate ON CompanyDivisions.SuccessfulOrderEmailTemplateID = CDTemplate.ID\r\nWHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
+            using (var rdr = Database.DataReader("SELECT (CASE When Members.MemberType = 3 THEN (Case WHEN ISNULL(Referrer.Name,'') <> '' THEN Referrer.Name ELSE CompanyDivisions.Name END) Else CompanyDivisions.Name END) SenderName,\r\n(Case When Members.MemberType = 3 Then (CASE WHEN ISNULL(Referrer.OrderStatusEmail, '') <> '' THEN Referrer.OrderStatusEmail WHEN ISNULL(CompanyDivisions.ContactUsFormEmail,'') <> '' THEN CompanyDivisions.ContactUsFormEmail ELSE CompanyDivisions.Email END) WHEN ISNULL(CompanyDivisions.ContactUsFormEmail,'') <> '' THEN CompanyDivisions.ContactUsFormEmail ELSE CompanyDivisions.Email END) AS SenderEmail,\r\nISNULL(EmailTemplates.ID, CDTemplate.ID) AS TemplateID, Customer.Individual\r\nFROM MemberOrders LEFT OUTER JOIN Members On Members.ID = MemberOrders.MemberID LEFT OUTER JOIN CompanyDivisions ON CompanyDivisions.ID = MemberOrders.CompanyDivisionID LEFT OUTER JOIN Members Referrer ON Referrer.ID = MemberOrders.ReferredByID LEFT OUTER JOIN EmailTemplates ON Referrer.OrderStatusEmailTemplateID = EmailTemplates.ID LEFT OUTER JOIN Members Customer ON MemberOrders.MemberID = Customer.ID LEFT OUTER JOIN EmailTemplates AS CDTemplate ON CompanyDivisions.SuccessfulOrderEmailTemplateID = CDTemplate.ID\r\nWHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
             {
                 // If the order is not found, the defaults stay in place: empty sender, empty
                 // template, not individual. The method then returns false.
@@ -124,7 +122,7 @@ namespace Evolution.API
             if (isIndividual)
             {
                 // Get customer name from the member person
-                using (var rdr = Caltanex.Database.DataReader("SELECT (CASE WHEN MemberPersons.CorrespondsAs <> '' THEN MemberPersons.CorrespondsAs WHEN MemberPersons.Name <> '' THEN MemberPersons.Name ELSE Members.Name END) AS CustomerName,\r\n(CASE WHEN Members.Email <> '' THEN Members.Email WHEN MemberPersons.MobileEmail <> '' THEN MemberPersons.MobileEmail ELSE MemberPersons.HomeEmail END) AS CustomerEmail \r\nFROM MemberOrders INNER JOIN Members ON MemberOrders.MemberID = Members.ID INNER JOIN MemberPersons ON Members.ID = MemberPersons.MemberID WHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
+                using (var rdr = Database.DataReader("SELECT (CASE WHEN MemberPersons.CorrespondsAs <> '' THEN MemberPersons.CorrespondsAs WHEN MemberPersons.Name <> '' THEN MemberPersons.Name ELSE Members.Name END) AS CustomerName,\r\n(CASE WHEN Members.Email <> '' THEN Members.Email WHEN MemberPersons.MobileEmail <> '' THEN MemberPersons.MobileEmail ELSE MemberPersons.HomeEmail END) AS CustomerEmail \r\nFROM MemberOrders INNER JOIN Members ON MemberOrders.MemberID = Members.ID INNER JOIN MemberPersons ON Members.ID = MemberPersons.MemberID WHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
                 {
                     // For individuals the customer name is taken even when the email is invalid.
                     // Only the address is validated.
@@ -142,7 +140,7 @@ namespace Evolution.API
             else
             {
                 // Get customer from organization or person?
-                using (var rdr = Caltanex.Database.DataReader("SELECT Customer.Email AS CustomerEmail, (CASE WHEN Customer.CorrespondsAs <> '' THEN Customer.CorrespondsAs WHEN Customer.Alias <> '' THEN Customer.Alias ELSE Customer.Name END) AS CustomerName,\r\nISNULL((CASE WHEN OrderPerson.CorrespondsAs <> '' THEN OrderPerson.CorrespondsAs ELSE OrderPerson.Name END),'') AS OrderPersonName, ISNULL((CASE WHEN OrderPerson.Email <> '' THEN OrderPerson.Email ELSE OrderPerson.MobileEmail END), '') AS OrderPersonEmail\r\nFROM MemberOrders INNER JOIN Members Customer ON MemberOrders.MemberID = Customer.ID LEFT OUTER JOIN MemberPersons OrderPerson ON MemberOrders.MemberPersonID = OrderPerson.ID WHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
+                using (var rdr = Database.DataReader("SELECT Customer.Email AS CustomerEmail, (CASE WHEN Customer.CorrespondsAs <> '' THEN Customer.CorrespondsAs WHEN Customer.Alias <> '' THEN Customer.Alias ELSE Customer.Name END) AS CustomerName,\r\nISNULL((CASE WHEN OrderPerson.CorrespondsAs <> '' THEN OrderPerson.CorrespondsAs ELSE OrderPerson.Name END),'') AS OrderPersonName, ISNULL((CASE WHEN OrderPerson.Email <> '' THEN OrderPerson.Email ELSE OrderPerson.MobileEmail END), '') AS OrderPersonEmail\r\nFROM MemberOrders INNER JOIN Members Customer ON MemberOrders.MemberID = Customer.ID LEFT OUTER JOIN MemberPersons OrderPerson ON MemberOrders.MemberPersonID = OrderPerson.ID WHERE MemberOrders.ID = @OrderID", con, new DBParam("OrderID", orderId)))
                 {
                     if (rdr.Read())
                     {
@@ -190,7 +188,7 @@ namespace Evolution.API
         {
             string templateTemplate = string.Empty;
             string templateSubject = string.Empty;
-            using (IDataReader rdrTemplate = Caltanex.Database.DataReader("SELECT TOP 1 Email, Subject FROM EmailTemplates WHERE ID=@ID", con, new DBParam("ID", emailTemplateID)))
+            using (IDataReader rdrTemplate = Database.DataReader("SELECT TOP 1 Email, Subject FROM EmailTemplates WHERE ID=@ID", con, new DBParam("ID", emailTemplateID)))
             {
                 // The template needs both a body and a subject. If either is missing, a default
                 // pair with null key and value is returned and no order data is read.
@@ -219,7 +217,7 @@ namespace Evolution.API
         public static DataTable GetOrderEmailTemplateDataTable(Guid orderID, IDbConnection conn)
         {
             // Returns one row per order line. Order-level fields are read from the first row only.
-            return Caltanex.Database.DataTable(OrderInfoSQL, conn, new DBParam("OrderID",orderID));
+            return Database.DataTable(OrderInfoSQL, conn, new DBParam("OrderID",orderID));
         }
 
         /// <summary>
@@ -432,7 +430,7 @@ namespace Evolution.API
                                 {
                                     // This lookup uses ApplicationSettings.Connection, not the
                                     // caller's connection, and runs once per packaged line.
-                                    workingString = RegexReplace(workingString, "{item.product.typemodel}", ConvertEx.ToStringEx(dr["ProductModelNo"]) + ConvertEx.ToStringEx(Caltanex.Database.Value("select dbo.ProductTypeModel(@PackageID)", ApplicationSettings.Connection, new DBParam("PackageID", PackageIDn.Value))));
+                                    workingString = RegexReplace(workingString, "{item.product.typemodel}", ConvertEx.ToStringEx(dr["ProductModelNo"]) + ConvertEx.ToStringEx(Database.Value("select dbo.ProductTypeModel(@PackageID)", ApplicationSettings.Connection, new DBParam("PackageID", PackageIDn.Value))));
                                 }
                             }
                         }
@@ -496,7 +494,7 @@ namespace Evolution.API
             // the dictionary that will contain the return values.
             IDictionary<Guid, string> orderItemStatus = new Dictionary<Guid, string>();
             // First get the order details we you need to evaluate.
-            DataTable dtOrderDetails = Caltanex.Database.DataTable("SELECT MemberOrderDetails.ID, MemberOrderDetails.ProductID, MemberOrderDetails.PackageID, MemberOrderDetails.Units, MemberOrderDetails.InventoryRemoved, MemberOrderDetails.DropShip, Products.CanSellWithoutInventory, MemberOrders.WarehouseID \r\n, MemberPurchaseOrderDetailsBackOrders.MemberPurchaseOrderDetailID, ShipmentManifest.Units AS ShippedUnits, MemberOrders.Status AS OrderStatus\r\nFROM MemberOrderDetails\r\nINNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID \r\nLEFT OUTER JOIN MemberOrders ON MemberOrders.ID = MemberOrderDetails.MemberOrderID\r\nLEFT OUTER JOIN MemberPurchaseOrderDetailsBackOrders ON MemberPurchaseOrderDetailsBackOrders.ItemID = MemberOrderDetails.ID\r\nLEFT OUTER JOIN ShipmentManifest ON MemberOrderDetails.ID = ShipmentManifest.ItemID\r\nWHERE MemberOrderDetails.MemberOrderID = @OrderID", con, new DBParam("OrderID", OrderID));
+            DataTable dtOrderDetails = Database.DataTable("SELECT MemberOrderDetails.ID, MemberOrderDetails.ProductID, MemberOrderDetails.PackageID, MemberOrderDetails.Units, MemberOrderDetails.InventoryRemoved, MemberOrderDetails.DropShip, Products.CanSellWithoutInventory, MemberOrders.WarehouseID \r\n, MemberPurchaseOrderDetailsBackOrders.MemberPurchaseOrderDetailID, ShipmentManifest.Units AS ShippedUnits, MemberOrders.Status AS OrderStatus\r\nFROM MemberOrderDetails\r\nINNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID \r\nLEFT OUTER JOIN MemberOrders ON MemberOrders.ID = MemberOrderDetails.MemberOrderID\r\nLEFT OUTER JOIN MemberPurchaseOrderDetailsBackOrders ON MemberPurchaseOrderDetailsBackOrders.ItemID = MemberOrderDetails.ID\r\nLEFT OUTER JOIN ShipmentManifest ON MemberOrderDetails.ID = ShipmentManifest.ItemID\r\nWHERE MemberOrderDetails.MemberOrderID = @OrderID", con, new DBParam("OrderID", OrderID));
             // If no records are found there is a big problem.
             if (dtOrderDetails.Rows.Count == 0)
             {
@@ -538,7 +536,7 @@ namespace Evolution.API
                         int SQLInventory = 0;
                         // Free stock is warehouse quantity minus units still owed to other open
                         // orders (status 1–5) for the same product and package.
-                        using (IDataReader rdr = Caltanex.Database.DataReader("SELECT MemberOrderDetails.InventoryRemoved,  \r\n(SELECT SUM(InventoryItems.Quantity) FROM Inventory \r\n\tINNER JOIN InventoryItems ON InventoryItems.InventoryID = Inventory.ID \r\n\tWHERE Inventory.WarehouseID = @WarehouseID AND Inventory.ProductID = MemberOrderDetails.ProductID AND \r\n\t((Inventory.PackageID IS NULL AND MemberOrderDetails.PackageID IS NULL) OR Inventory.PackageID = MemberOrderDetails.PackageID)) AS InventoryQuantity, \r\nISNULL((SELECT SUM(Units-InventoryRemoved) FROM MemberOrderDetails AS MOD \r\n\t\t\t\tINNER JOIN MemberOrders ON MemberOrders.ID = MOD.MemberOrderID \r\n\t\t\t\tWHERE MOD.ProductID = MemberOrderDetails.ProductID AND ((MOD.PackageID IS NULL AND MemberOrderDetails.PackageID IS NULL) OR MOD.PackageID = MemberOrderDetails.PackageID) AND MOD.ID <> MemberOrderDetails.ID AND MemberOrders.WarehouseID = @WarehouseID AND MemberOrders.Status > 0 AND MemberOrders.Status < 6 AND MemberOrderDetails.Units - MemberOrderDetails.InventoryRemoved > 0), 0) AS InventoryAllocated \r\nFROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID \r\nWHERE MemberOrderDetails.ID = @OrderDetailID", con, new DBParam("WarehouseID", dr["WarehouseID"]), new DBParam("OrderDetailID", dr["ID"])))
+                        using (IDataReader rdr = Database.DataReader("SELECT MemberOrderDetails.InventoryRemoved,  \r\n(SELECT SUM(InventoryItems.Quantity) FROM Inventory \r\n\tINNER JOIN InventoryItems ON InventoryItems.InventoryID = Inventory.ID \r\n\tWHERE Inventory.WarehouseID = @WarehouseID AND Inventory.ProductID = MemberOrderDetails.ProductID AND \r\n\t((Inventory.PackageID IS NULL AND MemberOrderDetails.PackageID IS NULL) OR Inventory.PackageID = MemberOrderDetails.PackageID)) AS InventoryQuantity, \r\nISNULL((SELECT SUM(Units-InventoryRemoved) FROM MemberOrderDetails AS MOD \r\n\t\t\t\tINNER JOIN MemberOrders ON MemberOrders.ID = MOD.MemberOrderID \r\n\t\t\t\tWHERE MOD.ProductID = MemberOrderDetails.ProductID AND ((MOD.PackageID IS NULL AND MemberOrderDetails.PackageID IS NULL) OR MOD.PackageID = MemberOrderDetails.PackageID) AND MOD.ID <> MemberOrderDetails.ID AND MemberOrders.WarehouseID = @WarehouseID AND MemberOrders.Status > 0 AND MemberOrders.Status < 6 AND MemberOrderDetails.Units - MemberOrderDetails.InventoryRemoved > 0), 0) AS InventoryAllocated \r\nFROM MemberOrderDetails INNER JOIN Products ON MemberOrderDetails.ProductID = Products.ID \r\nWHERE MemberOrderDetails.ID = @OrderDetailID", con, new DBParam("WarehouseID", dr["WarehouseID"]), new DBParam("OrderDetailID", dr["ID"])))
                         {
                             if (rdr.Read())
                             {

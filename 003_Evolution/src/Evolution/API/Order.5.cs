@@ -6,15 +6,9 @@ namespace Evolution.API
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Evolution.API.Extensibility;
     using Caltanex;
-    using Caltanex.Utilities;
-    using Caltanex.Utilities.Events;
     using Evolution.API.Accounting;
 
-    [Serializable]
-    [EdmEntityType(NamespaceName="Callator", Name="Order")]
-    [DataContract(IsReference = true)]
     public partial class Order : CallatorObject, IARObject, IEntityWithRelationships, ICallatorObject
     {
         /// <summary>
@@ -58,7 +52,7 @@ namespace Evolution.API
                                                                  oo => oo.ID,
                                                                  (ood, oo) => new { ood, oo })
                                                                  .Where(q => q.oo.WarehouseID == od.Order.WarehouseID
-                                                                             && (int)q.oo.Status > 0 && (int)q.oo.Status < (int)SalesOrderStatuses.Shipped
+                                                                             && (int)q.oo.Status > 0 && (int)q.oo.Status < (int)SalesOrderStatuses.Complete
                                                                              && q.ood.Units - q.ood.InventoryRemoved > 0)
                                                                  .Select(u => (double?)(u.ood.Units - u.ood.InventoryRemoved))
                                                                  .Sum() ?? 0D

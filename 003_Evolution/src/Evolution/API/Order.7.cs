@@ -4,7 +4,6 @@ using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Runtime.Serialization;
 using Caltanex;
-using Caltanex.Utilities;
 using Evolution.API.ShippingServices;
 using System.ComponentModel;
 using System.Xml.Serialization;
@@ -162,7 +161,7 @@ namespace Evolution.API
         /// </summary>
         private bool HasCoupon(ShippingMethodWithCost m)
         {
-            return OrderCoupons.Where(c => c.Coupon.Type == 4
+            return Coupons.Where(c => c.Coupon.Type == 4
                                             && c.Coupon.ShippingMethodID == m.ShippingMethod.ID).Any();
         }
     }

@@ -5,15 +5,10 @@ using System.Data.Objects.DataClasses;
 using System.Data;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using Caltanex.Database;
 using System.Transactions;
 using Caltanex;
-using Evolution.API.PickList;
 using Evolution;using Evolution.API.Accounting;
 using Evolution.API.ShippingServices;
-using Evolution.API.BalanceLines;
-using Evolution.API.Registration;
-using Evolution.API.Inventory;
 
 namespace Evolution.API
 {

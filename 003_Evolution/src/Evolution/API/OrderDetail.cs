@@ -7,7 +7,6 @@ using System.Data.Objects.DataClasses;
 using System.Diagnostics;
 using System.Data.Objects;
 using System.Linq;
-using ExtensionMethods=Caltanex.ExtensionMethods;
 using ConvertEx=Caltanex.ConvertEx;
 using System.Runtime.Serialization;
 using System.ComponentModel;
@@ -1037,7 +1036,7 @@ namespace Evolution.API
         /// overwritten only when the template has them. Because setters run here, change handlers
         /// fire for ProductID, Units and the UOM.
         /// </summary>
-        public static OrderDetail CreateOrderDetail(Order _Order, ARTransactionTemplateDetail TemplateDetail, Guid? ParentDetailID)
+        public static OrderDetail CreateOrderDetail(Order _Order, ARTransactionTemplateDetail TemplateDetail, Guid? ParentDetailID = null)
         {
             OrderDetail od = CreateOrderDetail(_Order);
             od.ProductID = TemplateDetail.ProductID;
@@ -1355,6 +1354,20 @@ namespace Evolution.API
         public decimal InclusiveTotal
         {
             get { return Total + (Tax1 ?? 0) + (Tax2 ?? 0); }
+        }
+
+        /// <summary>
+        /// The credit memo lines that return this line's product and package against an invoice
+        /// that billed this line. Each memo is counted once, however many of its invoice's lines
+        /// come from this line.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<CreditMemoDetail> CreditMemoDetails
+        {
+            get
+            {
+                return InvoiceDetail.Where(id => id.Invoice != null).SelectMany(id => id.Invoice.CreditMemoes).Distinct()
+                    .SelectMany(cm => cm.Details).Where(cmd => cmd.ProductID == ProductID && cmd.PackageID == PackageID);
+            }
         }
     #endregion
 

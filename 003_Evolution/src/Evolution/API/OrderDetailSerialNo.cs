@@ -125,6 +125,15 @@ namespace Evolution.API
                 }
             }
         }
+        /// <summary>
+        /// True when an item in stock in the order's warehouse, for this line's product and
+        /// package, carries this serial number.
+        /// </summary>
+        public bool SerialNumberIsValid
+        {
+            get { return !OrderDetail.Order.CheckOrderDetailSN(this, OrderDetail); }
+        }
+
         public override void Refresh()
         {
             // Returns early while a batch of field writes is in progress, so a refresh cannot run

@@ -407,7 +407,7 @@ namespace Evolution.API
         public void GetShippingCost()
         {
             // If there are any free shipping coupons, set shipping cost to 0.00
-            if (Coupons.Any((c) => c.Coupon != null && c.Coupon.Type == (byte)CouponType.Shipping && c.Coupon.ShippingMethodID == this.ShippingMethodID) &&
+            if (Coupons.Any((c) => c.Coupon != null && c.Coupon.CouponType == CouponTypes.FreeShipping && c.Coupon.ShippingMethodID == this.ShippingMethodID) &&
                 !Details.Any((d) => d.Product != null && d.Product.NoFreeShipping))
             {
                 this.ShippingCost = 0;
@@ -527,16 +527,16 @@ namespace Evolution.API
         #endregion
 
         /// <summary>
-        /// Rejects saving when the quote started in Approved or Transferred status, even if its
-        /// status was changed since. Otherwise it collects every error instead of stopping at the
-        /// first.
+        /// Rejects saving when the quote started in Accepted (approved) or Transferred status, even
+        /// if its status was changed since. Otherwise it collects every error instead of stopping
+        /// at the first.
         /// </summary>
         public override ValidationResults Saving()
         {
-            if (_originalStatus == (byte)QuoteStatus.Approved || _originalStatus == (byte)QuoteStatus.Transferred)
+            if (_originalStatus == (byte)QuoteStatuses.Accepted || _originalStatus == (byte)QuoteStatuses.Transferred)
             {
                 this.AddError("The quote cannot be changed because it is in a locked status.");
-                return ValidationResults.Invalid;
+                return Evolution.API.ValidationResults.Invalid;
             }
 
             ValidationResults ValidationResults = ValidationResults.Valid;
@@ -690,9 +690,9 @@ namespace Evolution.API
             NewQuote._ShippingAddressAttentionTo = string.Empty;
             NewQuote._ShippingAddressIdentifier = string.Empty;
             NewQuote._ShippingAddressPhoneNumber = string.Empty;
-            // Status goes through the property so the Worksheet status is recorded as the original
+            // Status goes through the property so the Draft status is recorded as the original
             // status, which is never a locked one.
-            NewQuote.Status = (byte)QuoteStatus.Worksheet;
+            NewQuote.Status = (byte)QuoteStatuses.Draft;
 
             NewQuote._Updating = false;
             return NewQuote;

@@ -13,7 +13,6 @@ using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Caltanex.Utilities;
 
 namespace Evolution.API
 {

@@ -4,9 +4,6 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Data.Objects;
-using Caltanex.Tools;
-using Caltanex.Domain;
-using Caltanex.Business;
 
 namespace Evolution.API
 {

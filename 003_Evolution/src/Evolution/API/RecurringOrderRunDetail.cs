@@ -5,9 +5,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Data.Objects;
 using System.ComponentModel;
-using Caltanex.Tools;
-using Caltanex.Domain;
-using Caltanex.Business;
 
 namespace Evolution.API
 {

@@ -5,8 +5,7 @@ using System.Data;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using Caltanex;
-using Caltanex.Portability;
-using Caltanex.Collections;
+using Text = Caltanex.Text;
 using System.Data.SqlTypes;
 using System.Transactions;
 using Evolution.API;
@@ -145,8 +144,8 @@ namespace Evolution.API.Accounting
                         // Every item-level coupon is skipped as soon as any amount coupon is
                         // registered, so amount coupons exclude the item coupons.
                         if (CouponDetails.Any(
-                            cd => cd.Coupon != null && (cd.Coupon.Type == CouponTypes.AmountEntireOrder ||
-                                cd.Coupon.Type == CouponTypes.AmountItem)))
+                            cd => cd.Coupon != null && (cd.Coupon.CouponType == CouponTypes.AmountEntireOrder ||
+                                cd.Coupon.CouponType == CouponTypes.AmountItem)))
                         {
                             break;
                         }
@@ -170,8 +169,8 @@ namespace Evolution.API.Accounting
                         Discount += ConvertEx.ToDecimal(coupon.AmountOff);
                         break;
                     case CouponTypes.AmountItem:
-                        if (CouponDetails.Any(cd => cd.Coupon != null && (cd.Coupon.Type == CouponTypes.AmountEntireOrder ||
-							cd.Coupon.Type == CouponTypes.AmountItem)))
+                        if (CouponDetails.Any(cd => cd != cr && cd.Coupon != null && (cd.Coupon.CouponType == CouponTypes.AmountEntireOrder ||
+							cd.Coupon.CouponType == CouponTypes.AmountItem)))
                         {
                             break;
                         }
@@ -188,8 +187,8 @@ namespace Evolution.API.Accounting
                         }
                         break;
                     case CouponTypes.BOGOAmount:
-                        if (CouponDetails.Any(cd => cd.Coupon != null && (cd.Coupon.Type == CouponTypes.AmountEntireOrder ||
-							cd.Coupon.Type == CouponTypes.AmountItem)))
+                        if (CouponDetails.Any(cd => cd.Coupon != null && (cd.Coupon.CouponType == CouponTypes.AmountEntireOrder ||
+							cd.Coupon.CouponType == CouponTypes.AmountItem)))
                         {
                             break;
                         }
@@ -221,8 +220,8 @@ namespace Evolution.API.Accounting
                         }
                         break;
                     case CouponTypes.BOGOPercent:
-                        if (CouponDetails.Any(cd => cd.Coupon != null && (cd.Coupon.Type == CouponTypes.AmountEntireOrder ||
-							cd.Coupon.Type == CouponTypes.AmountItem)))
+                        if (CouponDetails.Any(cd => cd.Coupon != null && (cd.Coupon.CouponType == CouponTypes.AmountEntireOrder ||
+							cd.Coupon.CouponType == CouponTypes.AmountItem)))
                         {
                             break;
                         }
@@ -579,7 +578,7 @@ namespace Evolution.API.Accounting
 			string WarehouseProv = arobj.Warehouse == null ? DivProv : Text.Parse.Address(arobj.Warehouse.Address, Text.AddressParts.StateProv);
 			// A warehouse's country stands in for the tax's country when the tax has no country
 			// set. With no warehouse, the division's country is used.
-			string WarehouseCountry = arobj.Warehouse == null ? DivCountry : arobj.Warehouse.Address.Parse(Text.AddressParts.Country).Truncate(2);
+			string WarehouseCountry = arobj.Warehouse == null ? DivCountry : Text.StringEx.Truncate(Text.Parse.Address(arobj.Warehouse.Address, Text.AddressParts.Country), 2);
 
 			if (ShipCountry.Length > 2)
 			{
@@ -1012,7 +1011,7 @@ namespace Evolution.API.Accounting
 
 			package.ServiceType = service_config.ServiceTypeCode;
 
-			RateRequest.RateEstimateResult results = null;
+			ShippingServices.RateRequest.RateEstimateResult results = null;
 			if (withinCountry && service.ProvidesDomesticRateRequest)
 			{
 				results = service.GetDomesticRateQuote(new List<Package>() { package });
@@ -1046,8 +1045,8 @@ namespace Evolution.API.Accounting
 		private static bool IsFreeShippingApplicable(IARObject obj, IARObjectDetail[] arobjDetails, ShippingMethod sm, ShippingMethodWithCost rate)
 		{
 			// Free shipping requires a valid rate, a set MaxChargableOrderAmount that the subtotal
-			// reaches, and no line marked NoFreeShipping.
-			return rate.IsValid && ((sm.MaxChargableOrderAmount != null && sm.MaxChargableOrderAmount <= obj.SubTotal &&
+			// exceeds, and no line marked NoFreeShipping.
+			return rate.IsValid && ((sm.MaxChargableOrderAmount != null && sm.MaxChargableOrderAmount < obj.SubTotal &&
 				sm.MaxChargableOrderAmount.HasValue) && !arobjDetails.Any(d => d.Product != null && d.Product.NoFreeShipping));
 		}
 
@@ -1109,7 +1108,7 @@ namespace Evolution.API.Accounting
 
 			package.ServiceType = service_config.ServiceTypeCode;
 
-			RateRequest.RateEstimateResult results = null;
+			ShippingServices.RateRequest.RateEstimateResult results = null;
 			if (withinCountry && service.ProvidesDomesticRateRequest)
 			{
 				results = service.GetDomesticRateQuote(new List<Package>() { package });
