@@ -25,9 +25,10 @@ namespace Caltanex.SQL
             byte[] time = BitConverter.GetBytes(DateTime.UtcNow.Ticks);
             byte[] guid = Guid.NewGuid().ToByteArray();
 
-            // Copy 6 bytes of the date 
-            // into the tail of the guid
-            Array.Copy(time, time.Length - 7, guid, guid.Length - 7, 6);
+            // Copy 6 bytes of the date, most significant first,
+            // into the tail of the guid (bytes 10-15, which SQL Server sorts on first)
+            Array.Reverse(time);
+            Array.Copy(time, 1, guid, guid.Length - 6, 6);
 
             return new Guid(guid);
         }
@@ -202,6 +203,18 @@ namespace Caltanex.SQL
         /// <returns>System.Data.IDataReader</returns>
         public static IDataReader DataReader(string QueryString, IDbConnection con)
         {
+            return DataReader(QueryString, con, 999999);
+        }
+
+        /// <summary>
+        /// Opens a data reader
+        /// </summary>
+        /// <param name="QueryString">Sql Select Statement</param>
+        /// <param name="con">SQL Connection</param>
+        /// <param name="CommandTimeout">command timeout value</param>
+        /// <returns>System.Data.IDataReader</returns>
+        public static IDataReader DataReader(string QueryString, IDbConnection con, int CommandTimeout)
+        {
             int iAttempts = 0;
             while (true)
             {
@@ -213,7 +226,7 @@ namespace Caltanex.SQL
                     using (IDbCommand cmd = con.CreateCommand())
                     {
                         cmd.CommandText = QueryString;
-                        cmd.CommandTimeout = 999999;
+                        cmd.CommandTimeout = CommandTimeout;
                         return cmd.ExecuteReader();
                     }
                 }
@@ -260,10 +273,11 @@ namespace Caltanex.SQL
 		public static DataTable DataTable(string QueryString, int CommandTimeout, IDbConnection con)
 		{
 			DataTable dt = new DataTable();
-			using (IDataReader dr = DataReader(QueryString, con))
+			int iAttempts = 0;
+			while (true)
 			{
-				int iAttempts = 0;
-				while (true)
+				// A retry runs the query again: the reader of the failed attempt is spent.
+				using (IDataReader dr = DataReader(QueryString, con, CommandTimeout))
 				{
 					try
 					{
@@ -285,9 +299,11 @@ namespace Caltanex.SQL
 						else
 							throw new DataException(ex.Message + "\r\nQuery:\r\n" + QueryString, ex);
 					}
-					catch (OutOfMemoryException)
+					catch (OutOfMemoryException ex)
 					{
+						if (iAttempts >= 2) throw new DataException(ex.Message + "\r\nQuery:\r\n" + QueryString, ex);
 						System.GC.Collect();
+						++iAttempts;
 					}
 					catch (Exception ex)
 					{

@@ -68,11 +68,12 @@ namespace Caltanex.Text {
                     }
                 }
 
+                // All parts alike so far: the shorter string is a prefix and comes first.
                 if (y1.Length > x1.Length) {
-                    return 1;
+                    return -1;
                 }
                 else if (x1.Length > y1.Length) {
-                    return -1;
+                    return 1;
                 }
                 else {
                     return 0;

@@ -47,9 +47,9 @@ namespace Caltanex.Text {
                     // An "x" at position 0 is not treated as an extension marker here, although
                     // the Extension case accepts it.
                     if (thePhoneNo.IndexOf("x") > 0 || thePhoneNo.IndexOf("X") > 0) {
-                        // Cuts one character before the "x", taking it to be a separating space:
-                        // "555-1234 x12" gives "555-1234", which then becomes "+555-1234".
-                        string phNum = thePhoneNo.Substring(0, thePhoneNo.ToLower().IndexOf("x") - 1).Trim();
+                        // Cuts at the "x": "555-1234 x12" and "555-1234x12" give "555-1234", which
+                        // then becomes "+555-1234".
+                        string phNum = thePhoneNo.Substring(0, thePhoneNo.ToLower().IndexOf("x")).Trim();
                         if (!phNum.StartsWith("+")) {
                             // A number opening with "(" gets "+ (" so it matches the form
                             // FixPhoneNumber produces.
@@ -116,9 +116,9 @@ namespace Caltanex.Text {
                 }
                 ipos = 0;
                 // With two hyphens, the first becomes the end of the area code: "+416-555-1234"
-                // becomes "+ (416) 555-1234". An opening "(" is added only where a "+" is present.
+                // and "416-555-1234" become "+ (416) 555-1234".
                 if (hyphenCnt == 2) {
-                    strtempPhone = strtempPhone.Replace("+", "+ (");
+                    strtempPhone = strtempPhone.Contains("+") ? strtempPhone.Replace("+", "+ (") : "+ (" + strtempPhone;
                     ipos = strtempPhone.IndexOf("-");
                     strtempPhone = strtempPhone.Remove(ipos, 1);
                     strtempPhone = strtempPhone.Insert(ipos, ") ");
