@@ -21,7 +21,8 @@ namespace Caltanex
         }
 
         /// <summary>
-        /// True for null, DBNull and a string of no characters.
+        /// True for null, DBNull and a value whose text is of no characters ("", an empty
+        /// StringBuilder).
         /// </summary>
         public static bool Empty(object value)
         {
@@ -34,8 +35,7 @@ namespace Caltanex
         public static bool Empty(object value, bool Trim)
         {
             if (Null(value)) return true;
-            string s = value as string;
-            if (s == null) return false;
+            string s = value as string ?? value.ToString() ?? string.Empty;
             return (Trim ? s.Trim() : s).Length == 0;
         }
 

@@ -18,6 +18,7 @@ namespace Enterprise.Tests.CaltanexTests
             Assert.True(Validation.Empty(null));
             Assert.True(Validation.Empty(DBNull.Value));
             Assert.True("".Empty());
+            Assert.True(Validation.Empty(new StringBuilder()));
             Assert.False(Validation.Empty(" "));
             Assert.True(Validation.Empty(" ", true));
             Assert.False(Validation.Empty(0));
