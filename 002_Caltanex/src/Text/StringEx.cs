@@ -282,7 +282,13 @@ namespace Caltanex.Text {
         /// loopback; an empty string when it has none.
         /// </summary>
         public static string GetHostIPAddress(bool IPv4Only) {
-            IPAddress[] all = Dns.GetHostAddresses(Dns.GetHostName());
+            IPAddress[] all;
+            try {
+                all = Dns.GetHostAddresses(Dns.GetHostName());
+            }
+            catch (SocketException) {
+                return string.Empty;
+            }
             string found = string.Empty;
             foreach (IPAddress ip in all.OrderBy(a => IPAddress.IsLoopback(a) ? 1 : 0)) {
                 found = Usable(ip, IPv4Only);
