@@ -120,12 +120,12 @@ namespace Edm_EntityMappingGeneratedViews
         {
             // The capacity is only a starting size for the buffer, so the text still comes out
             // whole if it runs longer than 2166 characters. The pieces below are cut at fixed
-            // widths, often in the middle of a word, for example "[Tr" followed by "adepoint.".
+            // widths, often in the middle of a word, for example "_Modifie" followed by "dByID".
             // Edit them only as one joined string, because a dropped or doubled piece silently
             // breaks a name in the query.
             global::System.Text.StringBuilder builder = new global::System.Text.StringBuilder(2166);
-            builder.Append("\r\n    SELECT VALUE -- Constructing ProductCustomPageLocalizationSet\r\n        [Tr");
-            builder.Append("adepoint.ProductCustomPageLocalization](T1.ProductCustomPageLocalization_ID, T1.");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ProductCustomPageLocalizationSet\r\n        [Callator");
+            builder.Append(".ProductCustomPageLocalization](T1.ProductCustomPageLocalization_ID, T1.");
             builder.Append("ProductCustomPageLocalization_Modified, T1.ProductCustomPageLocalization_Modifie");
             builder.Append("dByID, T1.ProductCustomPageLocalization_MenuText, T1.ProductCustomPageLocalizati");
             builder.Append("on_CustomPage, T1.ProductCustomPageLocalization_PresentationXML, T1.ProductCusto");
@@ -221,8 +221,8 @@ namespace Edm_EntityMappingGeneratedViews
             // There are two references here. CompanyDivisionID points into CompanyDivisionSet, and
             // MemberID points into ContactSet through FK_MemberRFQs_Members. Neither column is a
             // property of RFQ.
-            builder.Append(".RFQ_HoldPriceDays, T1.RFQ_Complete) WITH \r\n        RELATIONSHIP(CREATEREF(Trade");
-            builder.Append("pointContainer.CompanyDivisionSet, ROW(T1.[FK_MemberRFQs_CompanyDivisions.Compan");
+            builder.Append(".RFQ_HoldPriceDays, T1.RFQ_Complete) WITH \r\n        RELATIONSHIP(CREATEREF(Callator");
+            builder.Append("Container.CompanyDivisionSet, ROW(T1.[FK_MemberRFQs_CompanyDivisions.Compan");
             builder.Append("yDivision.ID]),[Callator.CompanyDivision]),[Callator.FK_MemberRFQs_CompanyDi");
             builder.Append("visions],MemberRFQs,CompanyDivision) \r\n        RELATIONSHIP(CREATEREF(Callator");
             builder.Append("Container.ContactSet, ROW(T1.[FK_MemberRFQs_Members.Contact.ID]),[Callator.Con");

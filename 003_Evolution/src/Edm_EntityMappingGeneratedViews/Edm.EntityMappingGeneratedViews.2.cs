@@ -291,8 +291,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append(" \r\n            T.DealOfTheDay AS Products_DealOfTheDay, \r\n            T.Hazardou");
             builder.Append("s AS Products_Hazardous, \r\n            T.Oversized AS Products_Oversized, \r\n    ");
             builder.Append("        T.RebateDetails AS Products_RebateDetails, \r\n            T.ParentProduct");
-            builder.Append("ID AS Products_ParentProductID, \r\n            True AS _from0\r\n        FROM Trade");
-            builder.Append("pointContainer.ProductSet AS T\r\n    ) AS T1");
+            builder.Append("ID AS Products_ParentProductID, \r\n            True AS _from0\r\n        FROM Callator");
+            builder.Append("Container.ProductSet AS T\r\n    ) AS T1");
             return new KeyValuePair<string, string>("CallatorStoreContainer.Products", builder.ToString());
         }
     }

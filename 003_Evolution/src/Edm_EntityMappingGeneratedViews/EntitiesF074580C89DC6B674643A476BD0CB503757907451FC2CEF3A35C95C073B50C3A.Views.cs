@@ -130,8 +130,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The capacity of 2249 only sets the size of the first buffer. The exact text is
             // decided by the joined pieces below.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2249);
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContactShippingAddressSet\r\n        [Tradepoin");
-            builder.Append("t.ContactShippingAddress](T1.ContactShippingAddress_ID, T1.ContactShippingAddres");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContactShippingAddressSet\r\n        [Callator");
+            builder.Append(".ContactShippingAddress](T1.ContactShippingAddress_ID, T1.ContactShippingAddres");
             builder.Append("s_Modified, T1.ContactShippingAddress_ModifiedByID, T1.ContactShippingAddress_Ad");
             builder.Append("dress, T1.ContactShippingAddress_Identifier, T1.ContactShippingAddress_Attention");
             builder.Append("To, T1.ContactShippingAddress_AddressIsResidential, T1.ContactShippingAddress_Th");
@@ -144,8 +144,8 @@ namespace Edm_EntityMappingGeneratedViews
             // Contact row. The role names MemberShippingAddresses and Contact must match the
             // association ends.
             builder.Append("s_County) WITH \r\n        RELATIONSHIP(CREATEREF(CallatorContainer.ContactSet, ");
-            builder.Append("ROW(T1.[FK_MemberShippingAddresses_Members.Contact.ID]),[Callator.Contact]),[T");
-            builder.Append("radepoint.FK_MemberShippingAddresses_Members],MemberShippingAddresses,Contact) \r");
+            builder.Append("ROW(T1.[FK_MemberShippingAddresses_Members.Contact.ID]),[Callator.Contact]),[Callator");
+            builder.Append(".FK_MemberShippingAddresses_Members],MemberShippingAddresses,Contact) \r");
             builder.Append("\n    FROM (\r\n        SELECT \r\n            T.ID AS ContactShippingAddress_ID, \r\n ");
             builder.Append("           T.Modified AS ContactShippingAddress_Modified, \r\n            T.Modifi");
             builder.Append("edByID AS ContactShippingAddress_ModifiedByID, \r\n            T.Address AS Contac");

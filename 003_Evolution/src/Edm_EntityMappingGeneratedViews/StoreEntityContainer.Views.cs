@@ -86,8 +86,8 @@ namespace Edm_EntityMappingGeneratedViews
             StringBuilder builder = new StringBuilder(2770);
             // The opening fragment names the type being constructed. It runs on into the next
             // fragment, so the two must be edited together.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ProductDivisionInfoPhotos\r\n        [Tradepoin");
-            builder.Append("t.Store.ProductDivisionInfoPhotos](T5.ProductDivisionInfoPhotos_ID, T5.ProductDi");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ProductDivisionInfoPhotos\r\n        [Callator");
+            builder.Append(".Store.ProductDivisionInfoPhotos](T5.ProductDivisionInfoPhotos_ID, T5.ProductDi");
             builder.Append("visionInfoPhotos_Modified, T5.ProductDivisionInfoPhotos_ModifiedByID, T5.Product");
             builder.Append("DivisionInfoPhotos_Caption, T5.ProductDivisionInfoPhotos_ProductDivisionInfoID, ");
             builder.Append("T5.ProductDivisionInfoPhotos_Show, T5.ProductDivisionInfoPhotos_ProductImageID, ");
@@ -221,8 +221,8 @@ namespace Edm_EntityMappingGeneratedViews
                     ", \r\n            T.EntryNo AS JournalEntries_EntryNo, \r\n            T.CompanyDivisio" +
                     "nID AS JournalEntries_CompanyDivisionID, \r\n            T.Date AS JournalEntries_" +
                     "Date, \r\n            T.Reconciled AS JournalEntries_Reconciled, \r\n            T.ReconciledOn AS JournalEntries_ReconciledOn, \r\n            T.Cas" +
-                    "eID AS JournalEntries_CaseID, \r\n            True AS _from0\r\n        FROM Trad" +
-                    "epointContainer.JournalEntrySet AS T\r\n    ) AS T1");
+                    "eID AS JournalEntries_CaseID, \r\n            True AS _from0\r\n        FROM Callator" +
+                    "Container.JournalEntrySet AS T\r\n    ) AS T1");
         }
         /// <summary>
         /// Builds the JournalEntryDetails view from a single conceptual entity set. The positional
@@ -240,8 +240,8 @@ namespace Edm_EntityMappingGeneratedViews
                     " AS JournalEntryDetails_ModifiedByID, \r\n            T.JournalEntryID AS JournalEn" +
                     "tryDetails_JournalEntryID, \r\n            T.Credit AS JournalEntryDetails_Debit, \r\n" +
                     "            T.AccountID AS JournalEntryDetails_AccountID, \r\n            T.Debit AS" +
-                    " JournalEntryDetails_Credit, \r\n            True AS _from0\r\n        FROM Tradepo" +
-                    "intContainer.JournalEntryDetailSet AS T\r\n    ) AS T1");
+                    " JournalEntryDetails_Credit, \r\n            True AS _from0\r\n        FROM Callator" +
+                    "Container.JournalEntryDetailSet AS T\r\n    ) AS T1");
         }
         /// <summary>
         /// Builds the CompanyDivisionTaxReports view by joining the tax-report association set (T1)
@@ -250,8 +250,8 @@ namespace Edm_EntityMappingGeneratedViews
         private KeyValuePair<string, string> GetView108()
         {
             StringBuilder builder = new StringBuilder(2998);
-            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionTaxReports\r\n        [Tradepoin");
-            builder.Append("t.Store.CompanyDivisionTaxReports](T3.CompanyDivisionTaxReports_ID, T3.CompanyDi");
+            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionTaxReports\r\n        [Callator");
+            builder.Append(".Store.CompanyDivisionTaxReports](T3.CompanyDivisionTaxReports_ID, T3.CompanyDi");
             builder.Append("visionTaxReports_Modified, T3.CompanyDivisionTaxReports_ModifiedByID, T3.Company");
             builder.Append("DivisionTaxReports_CompanyDivisionTaxID, T3.CompanyDivisionTaxReports_FilingDate");
             builder.Append(", T3.CompanyDivisionTaxReports_EnteredByID, T3.CompanyDivisionTaxReports_FiledBy");
@@ -274,10 +274,10 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("urnalDebits, T2._from0, T1._from1\r\n        FROM  (\r\n            SELECT \r\n       ");
             builder.Append("         Key(T.CompanyDivisionTaxReports).ID AS CompanyDivisionTaxReports_ID, \r\n");
             builder.Append("                Key(T.CompanyDivisionSalesTax).ID AS CompanyDivisionTaxReports_C");
-            builder.Append("ompanyDivisionTaxID, \r\n                True AS _from1\r\n            FROM Tradepoi");
+            builder.Append("ompanyDivisionTaxID, \r\n                True AS _from1\r\n            FROM Callator");
             // Key(T.CompanyDivisionSalesTax).ID supplies the foreign key to the division tax,
             // which the report entity set does not carry as a scalar.
-            builder.Append("ntContainer.FK_CompanyDivisionTaxReports_CompanyDivisionTaxes AS T) AS T1\r\n     ");
+            builder.Append("Container.FK_CompanyDivisionTaxReports_CompanyDivisionTaxes AS T) AS T1\r\n     ");
             builder.Append("       INNER JOIN (\r\n            SELECT \r\n                T.ID AS CompanyDivisio");
             builder.Append("nTaxReports_ID, \r\n                T.Modified AS CompanyDivisionTaxReports_Modifi");
             builder.Append("ed, \r\n                T.ModifiedByID AS CompanyDivisionTaxReports_ModifiedByID, ");

@@ -129,8 +129,8 @@ namespace Edm_EntityMappingGeneratedViews
             // so it only marks the row as coming from the single source set.
             builder.Append(@"    T.Date AS Expenses_Date, 
             True AS _from0
-        FROM Tradepoi");
-            builder.Append(@"ntContainer.Expenses AS T
+        FROM Callator");
+            builder.Append(@"Container.Expenses AS T
     ) AS T1");
             return new KeyValuePair<string, string>("CallatorStoreContainer.Expenses", builder.ToString());
         }
@@ -217,12 +217,12 @@ namespace Edm_EntityMappingGeneratedViews
         private KeyValuePair<string, string> GetView219()
         {
             // This is the longest view, so its capacity hint (5138) is the largest. The fragments
-            // again split identifiers, e.g. "Tradep" + "oint".
+            // again split identifiers, e.g. "_ModifiedB" + "yID".
             StringBuilder builder = new StringBuilder(5138);
             builder.Append(@"
     SELECT VALUE -- Constructing MemberARTransactionTemplates
-        [Tradep");
-            builder.Append(@"oint.Store.MemberARTransactionTemplates](T1.MemberARTransactionTemplates_ID, T1.");
+        [Callator");
+            builder.Append(@".Store.MemberARTransactionTemplates](T1.MemberARTransactionTemplates_ID, T1.");
             builder.Append(@"MemberARTransactionTemplates_Modified, T1.MemberARTransactionTemplates_ModifiedB");
             builder.Append(@"yID, T1.MemberARTransactionTemplates_MemberID, T1.MemberARTransactionTemplates_T");
             builder.Append(@"emplateType, T1.MemberARTransactionTemplates_CreationDate, T1.MemberARTransactio");
@@ -345,8 +345,8 @@ namespace Edm_EntityMappingGeneratedViews
             StringBuilder builder = new StringBuilder(2342);
             builder.Append(@"
     SELECT VALUE -- Constructing CompanyDivisionWebSiteLogs
-        [Tradepoi");
-            builder.Append(@"nt.Store.CompanyDivisionWebSiteLogs](T1.CompanyDivisionWebSiteLogs_ID, T1.Compan");
+        [Callator");
+            builder.Append(@".Store.CompanyDivisionWebSiteLogs](T1.CompanyDivisionWebSiteLogs_ID, T1.Compan");
             builder.Append(@"yDivisionWebSiteLogs_Modified, T1.CompanyDivisionWebSiteLogs_ModifiedByID, T1.Co");
             builder.Append(@"mpanyDivisionWebSiteLogs_CompanyDivisionWebsiteID, T1.CompanyDivisionWebSiteLogs");
             builder.Append(@"_MemberPersonID, T1.CompanyDivisionWebSiteLogs_IPAddress, T1.CompanyDivisionWebS");

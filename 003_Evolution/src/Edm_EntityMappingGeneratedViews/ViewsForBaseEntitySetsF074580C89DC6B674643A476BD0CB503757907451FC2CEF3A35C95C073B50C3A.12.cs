@@ -78,8 +78,8 @@ namespace Edm_EntityMappingGeneratedViews
             // DiscountPriceListID, aliased in the inner select as PriceListContact1_PriceList_ID.
             // That column is separate from the Contact_PriceListID property, which is read from
             // PriceListID.
-            builder.Append("CallatorContainer.PriceListSet, ROW(T1.PriceListContact1_PriceList_ID),[Tradep" +
-                    "oint.PriceList]),[Callator.PriceListContact1],Contact,PriceList) \r\n    FROM (\r\n      " +
+            builder.Append("CallatorContainer.PriceListSet, ROW(T1.PriceListContact1_PriceList_ID),[Callator" +
+                    ".PriceList]),[Callator.PriceListContact1],Contact,PriceList) \r\n    FROM (\r\n      " +
                     "  SELECT \r\n            T.ID AS Contact_ID, \r\n            T.Modified AS Contact_Modif" +
                     "ied, \r\n            T.ModifiedByID AS Contact_ModifiedByID, \r\n            T.OwnerID AS Con" +
                     "tact_SalesRepID, \r\n            T.TerritoryID AS Contact_TerritoryID, \r\n            T.Parent" +
@@ -237,8 +237,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "unt AS Company_JournalEntryCount, \r\n            T.ShowRequestInfo AS Company_ShowRequestInfo, " +
                     "\r\n            T.KnowledgeBaseHomePage AS Company_KnowledgeBaseHomePage, \r\n            T.Dimensi" +
                     "onalUnits AS Company_DimensionalUnits, \r\n            T.MassUnits AS Company_MassUnits, \r\n       " +
-                    "     T.BaseImagePath AS Company_BaseImagePath, \r\n            True AS _from0\r\n        FROM T" +
-                    "radepointStoreContainer.Companies AS T\r\n    ) AS T1");
+                    "     T.BaseImagePath AS Company_BaseImagePath, \r\n            True AS _from0\r\n        FROM Callator" +
+                    "StoreContainer.Companies AS T\r\n    ) AS T1");
             // The key must equal the CompanySet entity set name in CallatorContainer.
             return new KeyValuePair<string, string>("CallatorContainer.CompanySet", builder.ToString());
         }

@@ -288,8 +288,8 @@ namespace Edm_EntityMappingGeneratedViews
             // The chunks split identifiers mid-word, so only the joined text is meaningful. Edit
             // the query as one string and re-split it, or names such as
             // ContactInteraction_Modified will break.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContactInteractionSet\r\n        [Tradepoin");
-            builder.Append("t.ContactInteraction](T1.ContactInteraction_ID, T1.ContactInteraction_Modi");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContactInteractionSet\r\n        [Callator");
+            builder.Append(".ContactInteraction](T1.ContactInteraction_ID, T1.ContactInteraction_Modi");
             builder.Append("fied, T1.ContactInteraction_ModifiedByID, T1.ContactInteraction_AssignedTo");
             builder.Append("ID, T1.ContactInteraction_Subject, T1.ContactInteraction_Date, T1.ContactIn");
             builder.Append("teraction_Notes, T1.ContactInteraction_Duration, T1.ContactInteraction_Cont");

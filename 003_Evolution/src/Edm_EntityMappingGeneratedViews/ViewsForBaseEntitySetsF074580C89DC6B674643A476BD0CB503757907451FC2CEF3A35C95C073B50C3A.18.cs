@@ -48,11 +48,11 @@ namespace Edm_EntityMappingGeneratedViews
             // The capacity is only a pre-size for the finished query text. If it is too small the
             // builder grows, so the number affects allocation, not correctness.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2188);
-            // The appended pieces split identifiers mid-word, for example "[Tr" here and
-            // "adepoint" on the next line. Every piece must stay in this order, with no characters
+            // The appended pieces split identifiers mid-word, for example "_Modifie" and "dByID"
+            // below. Every piece must stay in this order, with no characters
             // added or removed between them, or the Entity SQL will not parse.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ProductLocalizedSpecificationSet\r\n        [Tr");
-            builder.Append("adepoint.ProductLocalizedSpecification](T1.ProductLocalizedSpecification_ID, T1.");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ProductLocalizedSpecificationSet\r\n        [Callator");
+            builder.Append(".ProductLocalizedSpecification](T1.ProductLocalizedSpecification_ID, T1.");
             builder.Append("ProductLocalizedSpecification_Modified, T1.ProductLocalizedSpecification_Modifie" +
                     "dByID, T1.ProductLocalizedSpecification_SpecDescID, T1.ProductLocalizedSpecifica" +
                     "tion_Value, T1.ProductLocalizedSpecification_Label, T1.ProductLocalizedSpecifica" +
@@ -177,12 +177,12 @@ namespace Edm_EntityMappingGeneratedViews
             // This is a pre-sized buffer for the assembled query text. The number is a capacity
             // hint, not a limit.
             System.Text.StringBuilder builder = new System.Text.StringBuilder(2313);
-            // The fragments break words across boundaries, such as "[Tr" and "adepoint". They must
+            // The fragments break words across boundaries, such as "_Modifie" and "dByID". They must
             // be concatenated unchanged and in sequence.
-            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionSalesTaxReportSet\r\n        [Tr");
+            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionSalesTaxReportSet\r\n        [Callator");
             // The property list must stay in the same order as the CompanyDivisionSalesTaxReport
             // type's properties.
-            builder.Append("adepoint.CompanyDivisionSalesTaxReport](T1.CompanyDivisionSalesTaxReport_ID, T1." +
+            builder.Append(".CompanyDivisionSalesTaxReport](T1.CompanyDivisionSalesTaxReport_ID, T1." +
                     "CompanyDivisionSalesTaxReport_Modified, T1.CompanyDivisionSalesTaxReport_Modifie" +
                     "dByID, T1.CompanyDivisionSalesTaxReport_FilingDate, T1.CompanyDivisionSalesTaxRe" +
                     "port_EnteredByID, T1.CompanyDivisionSalesTaxReport_FiledByID, T1.CompanyDivision" +
@@ -192,8 +192,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "anyDivisionSalesTaxReport_TotalJournalDebits, T1.CompanyDivisionSalesTaxReport_T" +
                     "otalJournalCredits) WITH \r\n        RELATIONSHIP(CREATEREF(CallatorContainer.Co" +
                     "mpanyDivisionSalesTaxSet, ROW(T1.[FK_CompanyDivisionTaxReports_CompanyDivisionTa" +
-                    "xes.CompanyDivisionSalesTax.ID]),[Callator.CompanyDivisionSalesTax]),[Tradepoi" +
-                    "nt.FK_CompanyDivisionTaxReports_CompanyDivisionTaxes],CompanyDivisionTaxReports," +
+                    "xes.CompanyDivisionSalesTax.ID]),[Callator.CompanyDivisionSalesTax]),[Callator" +
+                    ".FK_CompanyDivisionTaxReports_CompanyDivisionTaxes],CompanyDivisionTaxReports," +
                     "CompanyDivisionSalesTax) \r\n    FROM (\r\n        SELECT \r\n            T.ID AS Comp");
             // This fragment continues the alias started as "T.ID AS Comp" in the previous piece.
             // The two halves together form CompanyDivisionSalesTaxReport_ID.

@@ -344,10 +344,10 @@ namespace Edm_EntityMappingGeneratedViews
             T.MinutesDate AS Appointment_MinutesDate, 
             T.Minute");
             sb.Append(@"sTakenByID AS Appointment_MinutesTakenByID, 
-            CAST(T.Type AS [Tradep");
+            CAST(T.Type AS [Callator");
             // Type and Status are cast to AppointmentTypes and AppointmentStatuses. The CAST must
             // name the exact model enum type, or the view fails to validate.
-            sb.Append(@"oint.AppointmentTypes]) AS Appointment_Type, 
+            sb.Append(@".AppointmentTypes]) AS Appointment_Type, 
             T.ParentAppointmentID");
             sb.Append(@" AS Appointment_ParentAppointmentID, 
             T.NumRepeats AS Appointment_N");

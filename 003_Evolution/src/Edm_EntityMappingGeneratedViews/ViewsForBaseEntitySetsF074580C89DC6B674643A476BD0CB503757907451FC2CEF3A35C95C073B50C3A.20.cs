@@ -106,8 +106,8 @@ namespace Edm_EntityMappingGeneratedViews
                     " AS PurchaseOrder_CancelledOn, \r\n            T.PaymentTermID AS PurchaseOrder_Pa" +
                     "ymentTermID, \r\n            T.PaymentTypeID AS PurchaseOrder_PaymentTypeID, \r\n   " +
                     "         T.PaymentAmount AS PurchaseOrder_PaymentAmount, \r\n            T.Payment" +
-                    "Date AS PurchaseOrder_PaymentDate, \r\n            True AS _from0\r\n        FROM Tr" +
-                    "adepointStoreContainer.MemberPurchaseOrders AS T\r\n    ) AS T1");
+                    "Date AS PurchaseOrder_PaymentDate, \r\n            True AS _from0\r\n        FROM Callator" +
+                    "StoreContainer.MemberPurchaseOrders AS T\r\n    ) AS T1");
             // The returned pair joins the entity set name with the complete Entity SQL text; both
             // halves have to line up with the mapping and model metadata, or view validation fails
             // when the context loads.
@@ -377,8 +377,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "ate AS Project_StartedOn, \r\n            T.EndDate AS Project_DueOn, \r\n            T.C" +
                     "ompleteDate AS Project_CompletedOn, \r\n            T.Likelihood AS Project_Likelihood" +
                     ", \r\n            T.Notes AS Project_Notes, \r\n            T.Profit AS Project_Profit, " +
-                    "\r\n            T.CategoryID AS Project_CategoryID, \r\n            CAST(T.Status AS [T" +
-                    "radepoint.TaskStatuses]) AS Project_Status, \r\n            T.EstEndDate AS Project_Es" +
+                    "\r\n            T.CategoryID AS Project_CategoryID, \r\n            CAST(T.Status AS [Callator" +
+                    ".TaskStatuses]) AS Project_Status, \r\n            T.EstEndDate AS Project_Es" +
                     "tCompletedOn, \r\n            T.LeadID AS Project_LeadContactID, \r\n            T.Pote" +
                     "ntialCustomerID AS Project_CustomerContactID, \r\n            T.FileNo AS Project_File" +
                     "No, \r\n            T.SecondaryCategoryID AS Project_SecondaryCategoryID, \r\n            " +

@@ -22,11 +22,11 @@ namespace Edm_EntityMappingGeneratedViews
             // The query is split into fixed-width chunks that break mid-identifier. Any edit must
             // keep the concatenation exact, including the "\r\n" runs and the spaces at chunk
             // edges.
-            builder.Append("\r\n    SELECT VALUE -- Constructing ContactPersonProductOnLoans\r\n        [Tradepo");
+            builder.Append("\r\n    SELECT VALUE -- Constructing ContactPersonProductOnLoans\r\n        [Callator");
             // Entity SQL type constructors take their arguments by position. This argument list
             // must follow the declared property order of the entity type, not the column order of
             // the table.
-            builder.Append("int.ContactPersonProductOnLoan](T1.ContactPersonProductOnLoan_ID, T1.ContactPers");
+            builder.Append(".ContactPersonProductOnLoan](T1.ContactPersonProductOnLoan_ID, T1.ContactPers");
             builder.Append("onProductOnLoan_Modified, T1.ContactPersonProductOnLoan_ModifiedByID, T1.Contact");
             builder.Append("PersonProductOnLoan_MemberPersonID, T1.ContactPersonProductOnLoan_EmployeeProduc");
             builder.Append("tOnLoanID, T1.ContactPersonProductOnLoan_LoanedOn, T1.ContactPersonProductOnLoan");
@@ -95,8 +95,8 @@ namespace Edm_EntityMappingGeneratedViews
             builder.Append("tOnLoan_ReferenceNo, \r\n            T.ReturnedCondition AS EmployeeProductOnLoan_");
             builder.Append("ReturnedCondition, \r\n            T.ReturnedShippingMethodID AS EmployeeProductOn");
             builder.Append("Loan_ReturnedShippingMethodID, \r\n            T.ReturnedShippingNo AS EmployeePro");
-            builder.Append("ductOnLoan_ReturnedShippingNo, \r\n            True AS _from0\r\n        FROM Tradep");
-            builder.Append("ointStoreContainer.UserProductsOnLoan AS T\r\n    ) AS T1");
+            builder.Append("ductOnLoan_ReturnedShippingNo, \r\n            True AS _from0\r\n        FROM Callator");
+            builder.Append("StoreContainer.UserProductsOnLoan AS T\r\n    ) AS T1");
             return new System.Collections.Generic.KeyValuePair<string, string>("CallatorContainer.EmployeeProductOnLoans", builder.ToString());
         }
         /// <summary>

@@ -214,8 +214,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "                T1.[FK_MemberOrderDetailSerialNos_MemberOrderDetails.MemberOrderDetai" +
                     "ls.ID], \r\n" +
                     "                CreateRef(CallatorContainer.OrderDetailSerialNoSet, row(T1.[FK_Member" +
-                    "OrderDetailSerialNos_MemberOrderDetails.MemberOrderDetailSerialNos.ID]), [Tradepoin" +
-                    "t.OrderDetailSerialNo]) AS [FK_MemberOrderDetailSerialNos_MemberOrderDetails.Member" +
+                    "OrderDetailSerialNos_MemberOrderDetails.MemberOrderDetailSerialNos.ID]), [Callator" +
+                    ".OrderDetailSerialNo]) AS [FK_MemberOrderDetailSerialNos_MemberOrderDetails.Member" +
                     "OrderDetailSerialNos]\r\n" +
                     "            FROM (\r\n" +
                     "                SELECT \r\n" +
@@ -423,8 +423,8 @@ namespace Edm_EntityMappingGeneratedViews
                     "                T1.[FK_PriceListRevisionDetails_PriceListRevisions.PriceListRevision" +
                     "s.ID], \r\n" +
                     "                CreateRef(CallatorContainer.PriceListRevisionDetailSet, row(T1.[FK_" +
-                    "PriceListRevisionDetails_PriceListRevisions.PriceListRevisionDetails.ID]), [Tradepoi" +
-                    "nt.PriceListRevisionDetail]) AS [FK_PriceListRevisionDetails_PriceListRevisions.Pri" +
+                    "PriceListRevisionDetails_PriceListRevisions.PriceListRevisionDetails.ID]), [Callator" +
+                    ".PriceListRevisionDetail]) AS [FK_PriceListRevisionDetails_PriceListRevisions.Pri" +
                     "ceListRevisionDetails]\r\n" +
                     "            FROM (\r\n" +
                     "                SELECT \r\n" +

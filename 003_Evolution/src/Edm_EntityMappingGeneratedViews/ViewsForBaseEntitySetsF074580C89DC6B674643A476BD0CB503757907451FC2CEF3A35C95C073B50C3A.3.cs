@@ -105,8 +105,8 @@ namespace Edm_EntityMappingGeneratedViews {
             // CompanyDivisionAccountJournal row from it. The Debit and Credit arguments are
             // positional, so each one takes whichever source column is aliased to that name in the
             // inner SELECT below. Check those aliases before renaming or reordering either column.
-            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionAccountJournal\r\n        [Trade");
-            builder.Append("point.Store.CompanyDivisionAccountJournal](T1.CompanyDivisionAccountJournal_ID, ");
+            builder.Append("\r\n    SELECT VALUE -- Constructing CompanyDivisionAccountJournal\r\n        [Callator");
+            builder.Append(".Store.CompanyDivisionAccountJournal](T1.CompanyDivisionAccountJournal_ID, ");
             builder.Append("T1.CompanyDivisionAccountJournal_Modified, T1.CompanyDivisionAccountJournal_Modi");
             builder.Append("fiedByID, T1.CompanyDivisionAccountJournal_Credit, T1.CompanyDivisionAccountJour");
             builder.Append("nal_Note, T1.CompanyDivisionAccountJournal_Debit, T1.CompanyDivisionAccountJourn");

@@ -148,8 +148,8 @@ namespace Edm_EntityMappingGeneratedViews {
                     "evisions_EndDate, T2.PriceListRevisions_Type, T2.PriceListRevisions_MarkDownPercent, T2._from0, T" +
                     "1._from1\r\n        FROM  (\r\n            SELECT \r\n                Key(T.PriceListRev" +
                     "isions).ID AS PriceListRevisions_ID, \r\n                Key(T.PriceLists).ID AS Pric" +
-                    "eListRevisions_PriceListID, \r\n                True AS _from1\r\n            FROM Tr" +
-                    "adepointContainer.FK_PriceListRevisions_PriceLists AS T) AS T1\r\n            INNER JOIN" +
+                    "eListRevisions_PriceListID, \r\n                True AS _from1\r\n            FROM Callator" +
+                    "Container.FK_PriceListRevisions_PriceLists AS T) AS T1\r\n            INNER JOIN" +
                     " (\r\n            SELECT \r\n                T.ID AS PriceListRevisions_ID, \r\n      " +
                     "          T.Modified AS PriceListRevisions_Modified, \r\n                T.ModifiedByID" +
                     " AS PriceListRevisions_ModifiedByID, \r\n                T.StartDate AS PriceListRevisions_" +

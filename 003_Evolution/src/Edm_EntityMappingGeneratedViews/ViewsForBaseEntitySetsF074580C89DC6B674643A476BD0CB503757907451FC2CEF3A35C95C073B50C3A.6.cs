@@ -469,5 +469,433 @@ namespace Edm_EntityMappingGeneratedViews
             ON T1.ShippingServiceSettings_ID = T2.ShippingServiceSettings_ID
     ) AS T3");
         }
+
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.ProductDepartments'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView88()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.ProductDepartments", @"
+    SELECT VALUE -- Constructing ProductDepartments
+        [Callator.Store.ProductDepartments](T1.ProductDepartments_ID, T1.ProductDepartments_Modified, T1.ProductDepartments_ModifiedByID, T1.ProductDepartments_ProductID, T1.ProductDepartments_CategoryID)
+    FROM (
+        SELECT 
+            T.ID AS ProductDepartments_ID, 
+            T.Modified AS ProductDepartments_Modified, 
+            T.ModifiedByID AS ProductDepartments_ModifiedByID, 
+            T.ProductID AS ProductDepartments_ProductID, 
+            T.DepartmentID AS ProductDepartments_CategoryID, 
+            True AS _from0
+        FROM CallatorContainer.ProductDepartmentSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.ProductGroups'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView89()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.ProductGroups", @"
+    SELECT VALUE -- Constructing ProductGroups
+        [Callator.Store.ProductGroups](T1.ProductGroups_ID, T1.ProductGroups_Modified, T1.ProductGroups_ModifiedByID, T1.ProductGroups_ProductID, T1.ProductGroups_CategoryID)
+    FROM (
+        SELECT 
+            T.ID AS ProductGroups_ID, 
+            T.Modified AS ProductGroups_Modified, 
+            T.ModifiedByID AS ProductGroups_ModifiedByID, 
+            T.ProductID AS ProductGroups_ProductID, 
+            T.GroupID AS ProductGroups_CategoryID, 
+            True AS _from0
+        FROM CallatorContainer.ProductGroupSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.InventoryLocations'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView90()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.InventoryLocations", @"
+    SELECT VALUE -- Constructing InventoryLocations
+        [Callator.Store.InventoryLocations](T3.InventoryLocations_ID, T3.InventoryLocations_Modified, T3.InventoryLocations_ModifiedByID, T3.InventoryLocations_Name, T3.InventoryLocations_Quantity, T3.InventoryLocations_ExpiresOn, T3.InventoryLocations_InventoryID)
+    FROM (
+        SELECT T1.InventoryLocations_ID, T2.InventoryLocations_Modified, T2.InventoryLocations_ModifiedByID, T2.InventoryLocations_Name, T2.InventoryLocations_Quantity, T2.InventoryLocations_ExpiresOn, T1.InventoryLocations_InventoryID, T2._from0, T1._from1
+        FROM  (
+            SELECT 
+                Key(T.InventoryLocations).ID AS InventoryLocations_ID, 
+                Key(T.Inventory).ID AS InventoryLocations_InventoryID, 
+                True AS _from1
+            FROM CallatorContainer.FK_InventoryLocations_Inventory AS T) AS T1
+            INNER JOIN (
+            SELECT 
+                T.ID AS InventoryLocations_ID, 
+                T.Modified AS InventoryLocations_Modified, 
+                T.ModifiedByID AS InventoryLocations_ModifiedByID, 
+                T.Name AS InventoryLocations_Name, 
+                T.Quantity AS InventoryLocations_Quantity, 
+                T.ExpiresOn AS InventoryLocations_ExpiresOn, 
+                True AS _from0
+            FROM CallatorContainer.InventoryLocationSet AS T) AS T2
+            ON T1.InventoryLocations_ID = T2.InventoryLocations_ID
+    ) AS T3");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.ShipmentManifest'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView91()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.ShipmentManifest", @"
+    SELECT VALUE -- Constructing ShipmentManifest
+        [Callator.Store.ShipmentManifest](T1.ShipmentManifest_ID, T1.ShipmentManifest_Modified, T1.ShipmentManifest_ModifiedByID, T1.ShipmentManifest_Units, T1.ShipmentManifest_UnitPrice, T1.ShipmentManifest_SerialNo, T1.ShipmentManifest_ReceivedOn, T1.ShipmentManifest_ItemID, T1.ShipmentManifest_WarehouseID, T1.ShipmentManifest_ProductID, T1.ShipmentManifest_DropShipped, T1.ShipmentManifest_MemberPurchaseOrderDetailID, T1.ShipmentManifest_PackageID, T1.ShipmentManifest_ShipmentID, T1.ShipmentManifest_Notes, T1.ShipmentManifest_ProductUOMID)
+    FROM (
+        SELECT 
+            T.ID AS ShipmentManifest_ID, 
+            T.Modified AS ShipmentManifest_Modified, 
+            T.ModifiedByID AS ShipmentManifest_ModifiedByID, 
+            T.Units AS ShipmentManifest_Units, 
+            T.Cost AS ShipmentManifest_UnitPrice, 
+            T.SerialNo AS ShipmentManifest_SerialNo, 
+            T.ReceivedOn AS ShipmentManifest_ReceivedOn, 
+            T.ItemID AS ShipmentManifest_ItemID, 
+            T.WarehouseID AS ShipmentManifest_WarehouseID, 
+            T.ProductID AS ShipmentManifest_ProductID, 
+            T.DropShipped AS ShipmentManifest_DropShipped, 
+            T.PurchaseOrderDetailID AS ShipmentManifest_MemberPurchaseOrderDetailID, 
+            T.PackageID AS ShipmentManifest_PackageID, 
+            T.ShipmentID AS ShipmentManifest_ShipmentID, 
+            T.Notes AS ShipmentManifest_Notes, 
+            T.ProductUOMID AS ShipmentManifest_ProductUOMID, 
+            True AS _from0
+        FROM CallatorContainer.ShipmentManifest AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.Shipments'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView92()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.Shipments", @"
+    SELECT VALUE -- Constructing Shipments
+        [Callator.Store.Shipments](T1.Shipments_ID, T1.Shipments_Modified, T1.Shipments_ModifiedByID, T1.Shipments_CustomsFinalCost, T1.Shipments_Notes, T1.Shipments_DutiesEstCost, T1.Shipments_CurrencyFinalCost, T1.Shipments_Status, T1.Shipments_CreationDate, T1.Shipments_DateOrdered, T1.Shipments_ReceivedOn, T1.Shipments_DueDate, T1.Shipments_ReferenceNo, T1.Shipments_InvoicedOn, T1.Shipments_Shipping, T1.Shipments_MemberPurchaseOrderID, T1.Shipments_Total, T1.Shipments_ProcessedOn, T1.Shipments_Description, T1.Shipments_Tax1Amount, T1.Shipments_Tax2Amount, T1.Shipments_Tax1ID, T1.Shipments_Tax2ID, T1.Shipments_BoxCount, T1.Shipments_ShippingServiceTrxResponse, T1.Shipments_ShipmentWeight, T1.Shipments_ShipmentWeightUnits, T1.Shipments_ThirdPartyBillingAccountNo, T1.Shipments_ThirdPartyBillingMemberID, T1.Shipments_MemberOrderID, T1.Shipments_ReceivedByID, T1.Shipments_ShippingMethodID, T1.Shipments_WarehouseID, T1.Shipments_RequireSignature, T1.Shipments_Discount, T1.Shipments_ChannelRefNo, T1.Shipments_ChannelPostDate, T1.Shipments_ChannelConfirmed)
+    FROM (
+        SELECT 
+            T.ID AS Shipments_ID, 
+            T.Modified AS Shipments_Modified, 
+            T.ModifiedByID AS Shipments_ModifiedByID, 
+            T.CustomsFinalCost AS Shipments_CustomsFinalCost, 
+            T.Notes AS Shipments_Notes, 
+            T.DutiesEstCost AS Shipments_DutiesEstCost, 
+            T.CurrencyFinalCost AS Shipments_CurrencyFinalCost, 
+            T.Status AS Shipments_Status, 
+            T.CreationDate AS Shipments_CreationDate, 
+            T.DateOrdered AS Shipments_DateOrdered, 
+            T.ReceivedOn AS Shipments_ReceivedOn, 
+            T.DueDate AS Shipments_DueDate, 
+            T.ReferenceNo AS Shipments_ReferenceNo, 
+            T.InvoicedOn AS Shipments_InvoicedOn, 
+            T.ShippingCost AS Shipments_Shipping, 
+            T.PurchaseOrderID AS Shipments_MemberPurchaseOrderID, 
+            T.GrandTotal AS Shipments_Total, 
+            T.ProcessedOn AS Shipments_ProcessedOn, 
+            T.Description AS Shipments_Description, 
+            T.Tax1 AS Shipments_Tax1Amount, 
+            T.Tax2 AS Shipments_Tax2Amount, 
+            T.SalesTax1ID AS Shipments_Tax1ID, 
+            T.SalesTax2ID AS Shipments_Tax2ID, 
+            T.BoxCount AS Shipments_BoxCount, 
+            T.ShippingServiceTrxResponse AS Shipments_ShippingServiceTrxResponse, 
+            T.ShipmentWeight AS Shipments_ShipmentWeight, 
+            T.ShipmentWeightUnits AS Shipments_ShipmentWeightUnits, 
+            T.ThirdPartyBillingAccountNo AS Shipments_ThirdPartyBillingAccountNo, 
+            T.ThirdPartyBillingMemberID AS Shipments_ThirdPartyBillingMemberID, 
+            T.SalesOrderID AS Shipments_MemberOrderID, 
+            T.ProcessedByID AS Shipments_ReceivedByID, 
+            T.ShippingMethodID AS Shipments_ShippingMethodID, 
+            T.WarehouseID AS Shipments_WarehouseID, 
+            T.RequireSignature AS Shipments_RequireSignature, 
+            T.Discount AS Shipments_Discount, 
+            T.ChannelRefNo AS Shipments_ChannelRefNo, 
+            T.ChannelPostDate AS Shipments_ChannelPostDate, 
+            T.ChannelConfirmed AS Shipments_ChannelConfirmed, 
+            True AS _from0
+        FROM CallatorContainer.ShipmentSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.InventoryItemSerialNos'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView93()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.InventoryItemSerialNos", @"
+    SELECT VALUE -- Constructing InventoryItemSerialNos
+        [Callator.Store.InventoryItemSerialNos](T3.InventoryItemSerialNos_ID, T3.InventoryItemSerialNos_Modified, T3.InventoryItemSerialNos_ModifiedByID, T3.InventoryItemSerialNos_SerialNo, T3.InventoryItemSerialNos_InventoryLocationID, T3.InventoryItemSerialNos_InventoryItemID)
+    FROM (
+        SELECT T1.InventoryItemSerialNos_ID, T2.InventoryItemSerialNos_Modified, T2.InventoryItemSerialNos_ModifiedByID, T2.InventoryItemSerialNos_SerialNo, T2.InventoryItemSerialNos_InventoryLocationID, T1.InventoryItemSerialNos_InventoryItemID, T2._from0, T1._from1
+        FROM  (
+            SELECT 
+                Key(T.InventoryItemSerialNos).ID AS InventoryItemSerialNos_ID, 
+                Key(T.InventoryItem).ID AS InventoryItemSerialNos_InventoryItemID, 
+                True AS _from1
+            FROM CallatorContainer.InventoryItemInventoryItemSerialNos AS T) AS T1
+            INNER JOIN (
+            SELECT 
+                T.ID AS InventoryItemSerialNos_ID, 
+                T.Modified AS InventoryItemSerialNos_Modified, 
+                T.ModifiedByID AS InventoryItemSerialNos_ModifiedByID, 
+                T.SerialNo AS InventoryItemSerialNos_SerialNo, 
+                T.InventoryLocationID AS InventoryItemSerialNos_InventoryLocationID, 
+                True AS _from0
+            FROM CallatorContainer.InventoryItemSerialNoSet AS T) AS T2
+            ON T1.InventoryItemSerialNos_ID = T2.InventoryItemSerialNos_ID
+    ) AS T3");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.ForumPosts'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView94()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.ForumPosts", @"
+    SELECT VALUE -- Constructing ForumPosts
+        [Callator.Store.ForumPosts](T4.ForumPosts_ID, T4.ForumPosts_Modified, T4.ForumPosts_ModifiedByID, T4.ForumPosts_Post, T4.ForumPosts_PostedOn, T4.ForumPosts_Subject, T4.ForumPosts_MemberPersonID, T4.ForumPosts_ForumID, T4.ForumPosts_ParentPostID)
+    FROM (
+        SELECT T1.ForumPosts_ID, T2.ForumPosts_Modified, T2.ForumPosts_ModifiedByID, T2.ForumPosts_Post, T2.ForumPosts_PostedOn, T2.ForumPosts_Subject, T2.ForumPosts_MemberPersonID, T1.ForumPosts_ForumID, T3.ForumPosts_ParentPostID, T2._from0, T1._from2, (T3._from1 AND T3._from1 IS NOT NULL) AS _from1
+        FROM  (
+            SELECT 
+                Key(T.ForumPosts).ID AS ForumPosts_ID, 
+                Key(T.Forums).ID AS ForumPosts_ForumID, 
+                True AS _from2
+            FROM CallatorContainer.FK_ForumPosts_Forums AS T) AS T1
+            INNER JOIN (
+            SELECT 
+                T.ID AS ForumPosts_ID, 
+                T.Modified AS ForumPosts_Modified, 
+                T.ModifiedByID AS ForumPosts_ModifiedByID, 
+                T.Post AS ForumPosts_Post, 
+                T.PostedOn AS ForumPosts_PostedOn, 
+                T.Subject AS ForumPosts_Subject, 
+                T.PostedByID AS ForumPosts_MemberPersonID, 
+                True AS _from0
+            FROM CallatorContainer.ForumPostSet AS T) AS T2
+            ON T1.ForumPosts_ID = T2.ForumPosts_ID
+            LEFT OUTER JOIN (
+            SELECT 
+                Key(T.ForumPosts1).ID AS ForumPosts_ID, 
+                Key(T.ForumPosts).ID AS ForumPosts_ParentPostID, 
+                True AS _from1
+            FROM CallatorContainer.ForumPostsForumPosts AS T) AS T3
+            ON T1.ForumPosts_ID = T3.ForumPosts_ID
+    ) AS T4");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.Forums'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView95()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.Forums", @"
+    SELECT VALUE -- Constructing Forums
+        [Callator.Store.Forums](T3.Forums_ID, T3.Forums_Modified, T3.Forums_ModifiedByID, T3.Forums_Description, T3.Forums_Name, T3.Forums_CategoryID)
+    FROM (
+        SELECT T1.Forums_ID, T1.Forums_Modified, T1.Forums_ModifiedByID, T1.Forums_Description, T1.Forums_Name, T2.Forums_CategoryID, T1._from0, (T2._from1 AND T2._from1 IS NOT NULL) AS _from1
+        FROM  (
+            SELECT 
+                T.ID AS Forums_ID, 
+                T.Modified AS Forums_Modified, 
+                T.ModifiedByID AS Forums_ModifiedByID, 
+                T.Description AS Forums_Description, 
+                T.Name AS Forums_Name, 
+                True AS _from0
+            FROM CallatorContainer.ForumSet AS T) AS T1
+            LEFT OUTER JOIN (
+            SELECT 
+                Key(T.Forums).ID AS Forums_ID, 
+                Key(T.Category).ID AS Forums_CategoryID, 
+                True AS _from1
+            FROM CallatorContainer.FK_Forums_Categories AS T) AS T2
+            ON T1.Forums_ID = T2.Forums_ID
+    ) AS T3");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.IncidentStatuses'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView96()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.IncidentStatuses", @"
+    SELECT VALUE -- Constructing IncidentStatuses
+        [Callator.Store.IncidentStatuses](T3.IncidentStatuses_ID, T3.IncidentStatuses_Modified, T3.IncidentStatuses_ModifiedByID, T3.IncidentStatuses_Description, T3.IncidentStatuses_ShortName, T3.IncidentStatuses_CompletesIncident, T3.IncidentStatuses_Name, T3.IncidentStatuses_isDefault, T3.IncidentStatuses_CategoryID)
+    FROM (
+        SELECT T1.IncidentStatuses_ID, T2.IncidentStatuses_Modified, T2.IncidentStatuses_ModifiedByID, T2.IncidentStatuses_Description, T2.IncidentStatuses_ShortName, T2.IncidentStatuses_CompletesIncident, T2.IncidentStatuses_Name, T2.IncidentStatuses_isDefault, T1.IncidentStatuses_CategoryID, T2._from0, T1._from1
+        FROM  (
+            SELECT 
+                Key(T.IncidentStatus).ID AS IncidentStatuses_ID, 
+                Key(T.Category).ID AS IncidentStatuses_CategoryID, 
+                True AS _from1
+            FROM CallatorContainer.CategoryIncidentStatus AS T) AS T1
+            INNER JOIN (
+            SELECT 
+                T.ID AS IncidentStatuses_ID, 
+                T.Modified AS IncidentStatuses_Modified, 
+                T.ModifiedByID AS IncidentStatuses_ModifiedByID, 
+                T.Description AS IncidentStatuses_Description, 
+                T.ShortName AS IncidentStatuses_ShortName, 
+                T.CompletesIncident AS IncidentStatuses_CompletesIncident, 
+                T.Name AS IncidentStatuses_Name, 
+                T.Default AS IncidentStatuses_isDefault, 
+                True AS _from0
+            FROM CallatorContainer.IncidentStatusSet AS T) AS T2
+            ON T1.IncidentStatuses_ID = T2.IncidentStatuses_ID
+    ) AS T3");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.MemberContactConversation'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView97()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.MemberContactConversation", @"
+    SELECT VALUE -- Constructing MemberContactConversation
+        [Callator.Store.MemberContactConversation](T1.MemberContactConversation_ID, T1.MemberContactConversation_Modified, T1.MemberContactConversation_ModifiedByID, T1.MemberContactConversation_EnteredByID, T1.MemberContactConversation_EnteredOn, T1.MemberContactConversation_Note, T1.MemberContactConversation_MemberContactID, T1.MemberContactConversation_Internal)
+    FROM (
+        SELECT 
+            T.ID AS MemberContactConversation_ID, 
+            T.Modified AS MemberContactConversation_Modified, 
+            T.ModifiedByID AS MemberContactConversation_ModifiedByID, 
+            T.EnteredByID AS MemberContactConversation_EnteredByID, 
+            T.EnteredOn AS MemberContactConversation_EnteredOn, 
+            T.Note AS MemberContactConversation_Note, 
+            T.InteractionID AS MemberContactConversation_MemberContactID, 
+            T.Internal AS MemberContactConversation_Internal, 
+            True AS _from0
+        FROM CallatorContainer.ContactInteractionConversationSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.CouponMembers'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView98()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.CouponMembers", @"
+    SELECT VALUE -- Constructing CouponMembers
+        [Callator.Store.CouponMembers](T1.CouponMembers_ID, T1.CouponMembers_Modified, T1.CouponMembers_ModifiedByID, T1.CouponMembers_CouponID, T1.CouponMembers_MemberID)
+    FROM (
+        SELECT 
+            T.ID AS CouponMembers_ID, 
+            T.Modified AS CouponMembers_Modified, 
+            T.ModifiedByID AS CouponMembers_ModifiedByID, 
+            T.CouponID AS CouponMembers_CouponID, 
+            T.ContactID AS CouponMembers_MemberID, 
+            True AS _from0
+        FROM CallatorContainer.CouponContactSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.CouponProducts'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView99()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.CouponProducts", @"
+    SELECT VALUE -- Constructing CouponProducts
+        [Callator.Store.CouponProducts](T1.CouponProducts_ID, T1.CouponProducts_Modified, T1.CouponProducts_ModifiedByID, T1.CouponProducts_PackageID, T1.CouponProducts_ProductID, T1.CouponProducts_CouponID)
+    FROM (
+        SELECT 
+            T.ID AS CouponProducts_ID, 
+            T.Modified AS CouponProducts_Modified, 
+            T.ModifiedByID AS CouponProducts_ModifiedByID, 
+            T.PackageID AS CouponProducts_PackageID, 
+            T.ProductID AS CouponProducts_ProductID, 
+            T.CouponID AS CouponProducts_CouponID, 
+            True AS _from0
+        FROM CallatorContainer.CouponProductSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.Coupons'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView100()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.Coupons", @"
+    SELECT VALUE -- Constructing Coupons
+        [Callator.Store.Coupons](T1.Coupons_ID, T1.Coupons_Modified, T1.Coupons_ModifiedByID, T1.Coupons_CouponCode, T1.Coupons_StartDate, T1.Coupons_EndDate, T1.Coupons_Description, T1.Coupons_PercentOff, T1.Coupons_AmountOff, T1.Coupons_PercentOffAnother, T1.Coupons_MinimumTotal, T1.Coupons_NumUses, T1.Coupons_Type, T1.Coupons_NumUsesPerOrder, T1.Coupons_CurNumUses, T1.Coupons_AmountOffAnother, T1.Coupons_ShippingMethodID, T1.Coupons_AllProducts, T1.Coupons_AllContacts)
+    FROM (
+        SELECT 
+            T.ID AS Coupons_ID, 
+            T.Modified AS Coupons_Modified, 
+            T.ModifiedByID AS Coupons_ModifiedByID, 
+            T.CouponCode AS Coupons_CouponCode, 
+            T.StartDate AS Coupons_StartDate, 
+            T.EndDate AS Coupons_EndDate, 
+            T.Description AS Coupons_Description, 
+            T.PercentOff AS Coupons_PercentOff, 
+            T.AmountOff AS Coupons_AmountOff, 
+            T.PercentOffAnother AS Coupons_PercentOffAnother, 
+            T.MinimumTotal AS Coupons_MinimumTotal, 
+            T.NumUses AS Coupons_NumUses, 
+            T.Type AS Coupons_Type, 
+            T.NumUsesPerOrder AS Coupons_NumUsesPerOrder, 
+            T.CurNumUses AS Coupons_CurNumUses, 
+            T.AmountOffAnother AS Coupons_AmountOffAnother, 
+            T.ShippingMethodID AS Coupons_ShippingMethodID, 
+            T.AllProducts AS Coupons_AllProducts, 
+            T.AllContacts AS Coupons_AllContacts, 
+            True AS _from0
+        FROM CallatorContainer.CouponSet AS T
+    ) AS T1");
+        }
+        
+        /// <summary>
+        /// Gets the view at the specified index for the extent 'CallatorStoreContainer.ProductUOMs'.
+        /// </summary>
+        /// <returns>The requested view.</returns>
+        private KeyValuePair<string, string> GetView101()
+        {
+            return new KeyValuePair<string, string>("CallatorStoreContainer.ProductUOMs", @"
+    SELECT VALUE -- Constructing ProductUOMs
+        [Callator.Store.ProductUOMs](T3.ProductUOMs_ID, T3.ProductUOMs_Modified, T3.ProductUOMs_ModifiedByID, T3.ProductUOMs_Name, T3.ProductUOMs_QuantityOfDefault, T3.ProductUOMs_Weight, T3.ProductUOMs_Length, T3.ProductUOMs_Width, T3.ProductUOMs_Height, T3.ProductUOMs_BarCode, T3.ProductUOMs_ProductID)
+    FROM (
+        SELECT T1.ProductUOMs_ID, T2.ProductUOMs_Modified, T2.ProductUOMs_ModifiedByID, T2.ProductUOMs_Name, T2.ProductUOMs_QuantityOfDefault, T2.ProductUOMs_Weight, T2.ProductUOMs_Length, T2.ProductUOMs_Width, T2.ProductUOMs_Height, T2.ProductUOMs_BarCode, T1.ProductUOMs_ProductID, T2._from0, T1._from1
+        FROM  (
+            SELECT 
+                Key(T.ProductUOMs).ID AS ProductUOMs_ID, 
+                Key(T.Product).ID AS ProductUOMs_ProductID, 
+                True AS _from1
+            FROM CallatorContainer.FK_ProductUOMs_Products AS T) AS T1
+            INNER JOIN (
+            SELECT 
+                T.ID AS ProductUOMs_ID, 
+                T.Modified AS ProductUOMs_Modified, 
+                T.ModifiedByID AS ProductUOMs_ModifiedByID, 
+                T.Name AS ProductUOMs_Name, 
+                T.QuantityOfDefault AS ProductUOMs_QuantityOfDefault, 
+                T.Weight AS ProductUOMs_Weight, 
+                T.Length AS ProductUOMs_Length, 
+                T.Width AS ProductUOMs_Width, 
+                T.Height AS ProductUOMs_Height, 
+                T.BarCode AS ProductUOMs_BarCode, 
+                True AS _from0
+            FROM CallatorContainer.ProductUnitOfMeasureSet AS T) AS T2
+            ON T1.ProductUOMs_ID = T2.ProductUOMs_ID
+    ) AS T3");
+        }
     }
 }
