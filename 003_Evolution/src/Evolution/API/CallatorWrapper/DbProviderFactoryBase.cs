@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Reflection;
 
 namespace Evolution.API.CallatorWrapper
 {
@@ -19,14 +20,18 @@ namespace Evolution.API.CallatorWrapper
         }
 
         /// <summary>
-        /// Adds the factory to this process's DbProviderFactories table (system.data section), so
-        /// that DbProviderFactories.GetFactory(invariantName) finds it. Throws when the table cannot be
-        /// read; an already registered name is left as it is.
+        /// Adds the factory to this process's DbProviderFactories table, so that
+        /// DbProviderFactories.GetFactory(invariantName) finds it. The table DbProviderFactories
+        /// keeps (copied from the system.data section on first use) is reached through its private
+        /// GetProviderTable; without that method the section's own table is used. An already
+        /// registered name is left as it is.
         /// </summary>
         public static void RegisterProvider(string name, string invariantName, Type factoryType)
         {
-            DataSet systemData = (DataSet)ConfigurationManager.GetSection("system.data");
-            DataTable factories = systemData.Tables["DbProviderFactories"];
+            MethodInfo getProviderTable = typeof(DbProviderFactories).GetMethod("GetProviderTable", BindingFlags.Static | BindingFlags.NonPublic);
+            DataTable factories = getProviderTable != null
+                ? (DataTable)getProviderTable.Invoke(null, null)
+                : ((DataSet)ConfigurationManager.GetSection("system.data")).Tables["DbProviderFactories"];
             foreach (DataRow row in factories.Rows)
                 if (string.Equals(row["InvariantName"] as string, invariantName, StringComparison.OrdinalIgnoreCase))
                     return;
