@@ -10,7 +10,8 @@ using Caltanex.SQL;
 namespace Evolution.API
 {
 	/// <summary>
-	/// Runs raw SQL over whatever IDbConnection the caller hands in. Values travel as command
+	/// Runs raw SQL over whatever IDbConnection the caller hands in (the SQL it writes itself
+	/// brackets column names, as SQL Server and SQLite read them). Values travel as command
 	/// parameters built from DBParam ("@Name" in the SQL); a DBParam made with UseIsNull and a null
 	/// value turns "= @Name" into "IS NULL" (and "&lt;&gt; @Name" into "IS NOT NULL"). Closed
 	/// connections are opened; transient SQL Server errors are retried twice, as in Caltanex.SQL.Utils.
@@ -198,10 +199,10 @@ namespace Evolution.API
 
 		private static string InsertSQL(string Table, KeyValuePair<string, object>[] Fields)
 		{
-			string names = "ID", values = "@ID";
+			string names = "[ID]", values = "@ID";
 			for (int i = 0; i < Fields.Length; i++)
 			{
-				names += ", " + Fields[i].Key;
+				names += ", [" + Fields[i].Key + "]";
 				values += ", @P" + i;
 			}
 			return "INSERT INTO " + Table + " (" + names + ") VALUES (" + values + ")";
@@ -211,10 +212,10 @@ namespace Evolution.API
 		{
 			string pairs = string.Empty;
 			for (int i = 0; i < Fields.Length; i++)
-				pairs += (i == 0 ? string.Empty : ", ") + Fields[i].Key + " = @P" + i;
+				pairs += (i == 0 ? string.Empty : ", ") + "[" + Fields[i].Key + "] = @P" + i;
 			// With no fields the update only tells whether the record exists.
-			if (pairs.Length == 0) pairs = "ID = @ID";
-			return "UPDATE " + Table + " SET " + pairs + " WHERE ID = @ID";
+			if (pairs.Length == 0) pairs = "[ID] = @ID";
+			return "UPDATE " + Table + " SET " + pairs + " WHERE [ID] = @ID";
 		}
 
 		private static DBParam[] FieldParams(object ID, KeyValuePair<string, object>[] Fields)
