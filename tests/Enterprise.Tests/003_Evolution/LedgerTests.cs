@@ -30,7 +30,8 @@ namespace Enterprise.Tests.Evolution
 			var ctx = new CallatorContainer(new EntityConnection(workspace, new NoServerConnection { ConnectionString = "Data Source=none" }));
 			ctx.ContextOptions.LazyLoadingEnabled = false;
 			var cache = (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ApplicationSettings.Settings);
-			cache["Prefix"] = "PO";
+			// The purchase order's prefix is a Database setting, read from this cache when present.
+			if (!cache.ContainsKey("Prefix")) cache["Prefix"] = string.Empty;
 			return ctx;
 		}
 
@@ -158,6 +159,31 @@ namespace Enterprise.Tests.Evolution
 				Assert.Equal(59.999m, po.SubTotal);
 				Assert.Equal(71.25m, po.GrandTotal);
 				Assert.Equal(0.001m, po.Rounding);
+			}
+		}
+
+		[Fact]
+		public void ManualJournalEntryPostsEachLine()
+		{
+			using (var ctx = NewContext())
+			{
+				var entry = JournalEntry.CreateJournalEntry(ctx);
+				var bank = JournalEntryDetail.CreateJournalEntryDetail(entry);
+				bank.AccountID = Guid.NewGuid();
+				bank.Debit = 100m;
+				var rent = JournalEntryDetail.CreateJournalEntryDetail(entry);
+				rent.AccountID = Guid.NewGuid();
+				rent.Credit = 60m;
+				Assert.Equal(ValidationResults.Invalid, entry.Saving());
+				Assert.Contains("Debits must equal credits.", entry.Error);
+
+				rent.Credit = 100m;
+				Assert.Equal(ValidationResults.Valid, entry.Saving());
+				entry.Saved();
+				var lines = Postings(ctx);
+				Assert.Equal(100m, lines.Single(l => l.CompanyDivisionAccountID == bank.AccountID).Debit);
+				Assert.Equal(100m, lines.Single(l => l.CompanyDivisionAccountID == rent.AccountID).Credit);
+				Assert.All(lines, l => Assert.Equal(entry.ID, l.ItemID));
 			}
 		}
 
