@@ -228,12 +228,15 @@ namespace Evolution.API
             else if (EntityState == System.Data.EntityState.Modified)
             {
                 DbDataRecord Original = DataContext.ObjectStateManager.GetObjectStateEntry(this).OriginalValues;
-                // Original times are written as yyyy-MM-dd HH:mm, the value before the change.
-                if (Original["From"].ToDate() != From) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryFromToTimeChanged, Original["From"].ToDate().ToString("yyyy-MM-dd HH:mm")), "\r\n");
-                if (Original["To"].ToDate() != To) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryFromToTimeChanged, Original["To"].ToDate().ToString("yyyy-MM-dd HH:mm")), "\r\n");
-                if ((Guid)Original["CategoryID"] != CategoryID) StringEx.Append(ref HistoryDescription, Resources.Appointment.HistoryCategoryChanged, "\r\n");
-                if (Original["Subject"].ToStringEx() != Subject) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistorySubjectChangedFrom, Original["Subject"].ToStringEx()), "\r\n");
-                if (Original["Location"].ToStringEx() != Location) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryLocationChangedFrom, Original["Location"].ToStringEx()), "\r\n");
+                // The old and new times are written as yyyy-MM-dd HH:mm, in one line for both.
+                if (Original["From"].ToDate() != From || Original["To"].ToDate() != To.ToDate()) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryFromToTimeChanged, Original["From"].ToDate().ToString("yyyy-MM-dd HH:mm"), Original["To"].ToDate().ToString("yyyy-MM-dd HH:mm"), From.ToString("yyyy-MM-dd HH:mm"), To.ToDate().ToString("yyyy-MM-dd HH:mm")), "\r\n");
+                if ((Guid)Original["CategoryID"] != CategoryID)
+                {
+                    Guid OldCategoryID = (Guid)Original["CategoryID"], NewCategoryID = CategoryID;
+                    StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryCategoryChanged, DataContext.CategorySet.Where(c => c.ID == OldCategoryID).Select(c => c.Name).FirstOrDefault(), DataContext.CategorySet.Where(c => c.ID == NewCategoryID).Select(c => c.Name).FirstOrDefault()), "\r\n");
+                }
+                if (Original["Subject"].ToStringEx() != Subject) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistorySubjectChangedFrom, Original["Subject"].ToStringEx(), Subject), "\r\n");
+                if (Original["Location"].ToStringEx() != Location) StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryLocationChangedFrom, Original["Location"].ToStringEx(), Location), "\r\n");
                 // Only a change into Attended, Confirmed, NoShow or Cancelled adds a line. Any
                 // other new status changes nothing in the history.
                 if ((AppointmentStatuses)Original["Status"] != Status)
@@ -248,10 +251,10 @@ namespace Evolution.API
                 }
                 // Guest and attendee changes are read from each child's own entity state, so they
                 // must still be Added or Deleted in the context when this runs.
-                Guests.Where(g => g.EntityState == System.Data.EntityState.Added).ForEach(g => StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryWasAdded, g.ContactPerson.Name), "\r\n"));
-                Guests.Where(g => g.EntityState == System.Data.EntityState.Deleted).ForEach(g => StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryWasDeleted, g.ContactPerson.Name), "\r\n"));
-                Attendees.Where(aa => aa.EntityState == System.Data.EntityState.Added).ForEach(aa => StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryWasAdded, aa.Schedule.Name), "\r\n"));
-                Attendees.Where(aa => aa.EntityState == System.Data.EntityState.Deleted).ForEach(aa => StringEx.Append(ref HistoryDescription, string.Format(Resources.Appointment.HistoryWasDeleted, aa.Schedule.Name), "\r\n"));
+                Guests.Where(g => g.EntityState == System.Data.EntityState.Added).ForEach(g => StringEx.Append(ref HistoryDescription, g.ContactPerson.Name + Resources.Appointment.HistoryWasAdded, "\r\n"));
+                Guests.Where(g => g.EntityState == System.Data.EntityState.Deleted).ForEach(g => StringEx.Append(ref HistoryDescription, g.ContactPerson.Name + Resources.Appointment.HistoryWasDeleted, "\r\n"));
+                Attendees.Where(aa => aa.EntityState == System.Data.EntityState.Added).ForEach(aa => StringEx.Append(ref HistoryDescription, aa.Schedule.Name + Resources.Appointment.HistoryWasAdded, "\r\n"));
+                Attendees.Where(aa => aa.EntityState == System.Data.EntityState.Deleted).ForEach(aa => StringEx.Append(ref HistoryDescription, aa.Schedule.Name + Resources.Appointment.HistoryWasDeleted, "\r\n"));
             }
             if (!HistoryDescription.Empty()) History.CreateHistory(DataContext, ID, HistoryDescription);
         }

@@ -1205,17 +1205,17 @@ namespace Evolution.API
 
             if (State == EntityState.Added)
             {
-                StatusUpdate = API.Resources.ContactInteraction.NewIncidentCreated;
+                StatusUpdate = String.Format(API.Resources.ContactInteraction.NewIncidentCreated, FileNo);
             }
             else
             {
                 // A null original status counts as changed. For an existing incident, a new chat
                 // entry takes priority over a status change message.
-                if ((OriginalStatusID == null || (Guid)OriginalStatusID != StatusID)) StatusUpdate = API.Resources.ContactInteraction.IncidentStatusChanged;
+                if ((OriginalStatusID == null || (Guid)OriginalStatusID != StatusID)) StatusUpdate = String.Format(API.Resources.ContactInteraction.IncidentStatusChanged, Status == null ? string.Empty : Status.Description);
                 // Only the first chat entry added in this save is quoted. It is reduced to plain
                 // text and HTML-encoded because {StatusUpdate} is inserted into the body without
                 // encoding.
-                if (this.Conversation.Where(c => c.EntityState == EntityState.Added).Count() > 0) StatusUpdate = String.Format(API.Resources.ContactInteraction.IncidentChatUpdate, System.Net.WebUtility.HtmlEncode(Caltanex.Text.HTML.PlainText(this.Conversation.Where(c => c.EntityState == EntityState.Added).First().Note)));
+                if (this.Conversation.Where(c => c.EntityState == EntityState.Added).Count() > 0) StatusUpdate = String.Format(API.Resources.ContactInteraction.IncidentChatUpdate, System.Net.WebUtility.HtmlEncode(Caltanex.Text.HTML.PlainText(this.Conversation.Where(c => c.EntityState == EntityState.Added).First().Note)), System.Net.WebUtility.HtmlEncode(CurrentUser.Employee.Name));
             }
 
             // An existing incident with no status change and no new chat entry sends nothing.

@@ -12,10 +12,11 @@ namespace Evolution.API
     {
         public Radius(double Latitude, double Longitude, double Distance, DistanceUnits Unit)
         {
-            double latDelta = Distance / Distances.EarthRadius(Unit) * 180.0 / Math.PI;
-            double cosLat = Math.Cos(Distances.ToRadians(Latitude));
-            // Near the poles the circle spans every longitude.
-            double lngDelta = cosLat < 1e-9 ? 180.0 : Math.Min(180.0, latDelta / cosLat);
+            double angle = Distance / Distances.EarthRadius(Unit);
+            double latDelta = angle * 180.0 / Math.PI;
+            // The circle's eastmost and westmost points; near a pole the circle spans every longitude.
+            double sinRatio = Math.Sin(angle) / Math.Cos(Distances.ToRadians(Latitude));
+            double lngDelta = sinRatio >= 1 || angle >= Math.PI / 2 ? 180.0 : Math.Asin(sinRatio) * 180.0 / Math.PI;
             MinLatitude = Math.Max(-90.0, Latitude - latDelta);
             MaxLatitude = Math.Min(90.0, Latitude + latDelta);
             MinLongitude = Longitude - lngDelta;
