@@ -187,6 +187,25 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
+		[Fact]
+		public void CatchAllTaxMapMustBeTheChannelsOnlyMap()
+		{
+			using (var ctx = NewContext())
+			{
+				var channel = Channel.CreateChannel(ctx, Guid.NewGuid());
+				var any = ChannelTaxMap.CreateChannelTaxMap(channel);
+				any.SalesTaxID = Guid.NewGuid();
+				Assert.Equal(ValidationResults.Valid, any.Saving());
+				Assert.Equal(" => (None)", any.ToString());
+
+				var state = ChannelTaxMap.CreateChannelTaxMap(channel);
+				state.Descriptor = "CA";
+				state.SalesTaxID = Guid.NewGuid();
+				Assert.Equal(ValidationResults.Invalid, any.Saving());
+				Assert.Contains("only one tax mapping", any.Error);
+			}
+		}
+
 		/// <summary>
 		/// An item of stock in a warehouse owned by a division, with the product's accounting rule
 		/// for that division, booked as a line of an inventory adjustment.

@@ -67,7 +67,7 @@ namespace Evolution.API {
 		}
 
 		public override string ToString() {
-			return Descriptor + " => " + SalesTax ?? "(None)";
+			return Descriptor + " => " + ((object)SalesTax ?? "(None)");
 		}
 
 		/// <summary>
