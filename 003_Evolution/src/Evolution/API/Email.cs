@@ -917,7 +917,7 @@ namespace Evolution.API
                         string replaceTag = m.Value;
                         // Rewrites the tag to point at cid:<id>; the dictionary returned maps that
                         // same id to the physical path so the caller can attach the file under it.
-                        Caltanex.Text.HTML.SetTagAttribute(ref replaceTag, "SRC", tag + "=\"cid:" + imageID.Replace("New",""));
+                        Caltanex.Text.HTML.SetTagAttribute(ref replaceTag, tag, tag + "=\"cid:" + imageID.Replace("New",""));
                         // Splices the new tag over the old one by position; this relies on the
                         // backwards loop keeping m.Index accurate.
                         message = message.Substring(0, m.Index) + replaceTag + message.Substring(m.Index + m.Length);
