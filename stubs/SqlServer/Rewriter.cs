@@ -46,6 +46,11 @@ namespace SqlServerStandIn
             "FROM", "INTO", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT", "FOR", "OPTION",
         };
 
+        static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT", "WITH", "ORDER", "CROSS", "OUTER", "COLLATE", "CURRENT_TIMESTAMP",
+        };
+
         static bool IsSetOp(Node n) => n.Is("UNION") || n.Is("EXCEPT") || n.Is("INTERSECT");
 
         /// <summary>Maps a T-SQL type (a name and its optional argument group) to a PostgreSQL type.</summary>
@@ -225,7 +230,7 @@ namespace SqlServerStandIn
                         break;
                     case TK.Ident:
                         if (prev != null && prev.Kind == TK.Dot) break;
-                        if (next != null && next.Kind == TK.Group && !(prev != null && prev.Kind == TK.Ident && NotAfterForCall.Contains(prev.Text)))
+                        if (!Keywords.Contains(n.Text) && next != null && next.Kind == TK.Group && !(prev != null && prev.Kind == TK.Ident && NotAfterForCall.Contains(prev.Text)))
                         {
                             Call(l, ref i);
                             break;

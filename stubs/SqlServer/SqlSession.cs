@@ -381,7 +381,7 @@ namespace SqlServerStandIn
                     {
                         int k = 1;
                         if (n.Count > 2 && n[1].Is("OR")) k = 3;
-                        if (n.Count > k && n[k].Is("FUNCTION")) { CreateFunction(n, k + 1); RememberNames(n); Done(0, 0, 0); return; }
+                        if (n.Count > k && n[k].Is("FUNCTION")) { var spelled = Names(n).Values; CreateFunction(n, k + 1); RememberNames(spelled); Done(0, 0, 0); return; }
                         if (n.Count > k && (n[k].Is("PROCEDURE") || n[k].Is("PROC") || n[k].Is("TRIGGER")))
                             throw new TsqlException(50000, "This SQL Server stand-in runs no stored procedures or triggers.");
                         break;
@@ -618,13 +618,14 @@ namespace SqlServerStandIn
 
         void Execute(List<Node> n)
         {
+            var names = Names(n);
             var b = new Binder();
             string sql = MakeRewriter(b).Statement(n);
             string verb = n[0].Up ?? "";
             bool isSelect = verb == "SELECT" || verb == "WITH";
             if (fmtonly && !isSelect) { Done(0, 0, 0); return; }
-            var res = RunPg(sql, b.Params, n);
-            if (verb == "CREATE" || verb == "ALTER") RememberNames(n);
+            var res = RunPg(sql, b.Params, names);
+            if (verb == "CREATE" || verb == "ALTER") RememberNames(names.Values);
             ushort cmd = verb switch
             {
                 "SELECT" or "WITH" => TdsWriter.CmdSelect, "INSERT" => TdsWriter.CmdInsert, "UPDATE" => TdsWriter.CmdUpdate,
@@ -645,22 +646,22 @@ namespace SqlServerStandIn
             }
         }
 
-        Result RunPg(string sql, List<Variable> ps, List<Node> source)
+        Result RunPg(string sql, List<Variable> ps, Dictionary<string, string> names)
         {
             if (Verbose) Console.Error.WriteLine("pg: " + sql);
             try
             {
-                return RunPgOnce(sql, ps, source, false);
+                return RunPgOnce(sql, ps, names, false);
             }
             catch (PostgresException e) when (e.SqlState == "42P18" || e.SqlState == "42725" || e.SqlState == "42883" || e.SqlState == "42804")
             {
                 // A string parameter left untyped could not be placed: send strings as text this time.
                 if (!ps.Any(p => p.PgType == null && p.Value is string)) throw;
-                return RunPgOnce(sql, ps, source, true);
+                return RunPgOnce(sql, ps, names, true);
             }
         }
 
-        Result RunPgOnce(string sql, List<Variable> ps, List<Node> source, bool typedStrings)
+        Result RunPgOnce(string sql, List<Variable> ps, Dictionary<string, string> names, bool typedStrings)
         {
             using var cmd = new NpgsqlCommand(sql, pg);
             foreach (var v in ps)
@@ -683,9 +684,8 @@ namespace SqlServerStandIn
                     if (r.FieldCount > 0)
                     {
                         var schema = r.GetColumnSchema();
-                        var names = Names(source);
                         for (int i = 0; i < r.FieldCount; i++)
-                            res.Columns.Add(new ResultColumn { Name = OutputName(r.GetName(i), names) });
+                            res.Columns.Add(new ResultColumn { Name = OutputName(r.GetName(i), names ?? new Dictionary<string, string>()) });
                         while (r.Read())
                         {
                             var row = new object[r.FieldCount];
@@ -740,9 +740,9 @@ namespace SqlServerStandIn
             return pgName;
         }
 
-        void RememberNames(List<Node> source)
+        void RememberNames(IEnumerable<string> spelled)
         {
-            var names = Names(source).Values.Where(x => x.Any(char.IsUpper)).ToList();
+            var names = spelled.Where(x => x.Any(char.IsUpper)).ToList();
             if (names.Count == 0) return;
             try
             {
@@ -807,7 +807,7 @@ namespace SqlServerStandIn
             var key = (s.TableOID, (short)s.ColumnAttributeNumber.Value);
             if (TinyIntColumns.TryGetValue(key, out bool tiny)) return tiny;
             using var cmd = new NpgsqlCommand("SELECT t.typname FROM pg_attribute a JOIN pg_type t ON t.oid = a.atttypid WHERE a.attrelid = $1 AND a.attnum = $2", pg);
-            cmd.Parameters.Add(new NpgsqlParameter { Value = (long)s.TableOID, NpgsqlDbType = NpgsqlDbType.Oid });
+            cmd.Parameters.Add(new NpgsqlParameter { Value = s.TableOID, NpgsqlDbType = NpgsqlDbType.Oid });
             cmd.Parameters.Add(new NpgsqlParameter { Value = key.Item2 });
             tiny = Convert.ToString(cmd.ExecuteScalar()) == "tinyint";
             TinyIntColumns[key] = tiny;

@@ -133,3 +133,14 @@ CREATE FUNCTION dbo.square(double precision) RETURNS double precision LANGUAGE s
 -- catalog
 CREATE FUNCTION dbo.object_id(text) RETURNS integer LANGUAGE sql STABLE AS
   $$ SELECT COALESCE(to_regclass(lower(replace(replace($1, '[', ''), ']', '')))::oid, to_regproc(lower(replace(replace($1, '[', ''), ']', '')))::oid)::integer $$;
+
+-- datetime as a number of days since 1900-01-01, as CAST(... AS FLOAT) and back
+CREATE FUNCTION dbo.tsql_datetime_to_float(timestamp) RETURNS double precision LANGUAGE sql IMMUTABLE AS
+  $$ SELECT extract(epoch FROM $1 - timestamp '1900-01-01') / 86400.0 $$;
+CREATE FUNCTION dbo.tsql_float_to_datetime(double precision) RETURNS timestamp LANGUAGE sql IMMUTABLE AS
+  $$ SELECT timestamp '1900-01-01' + $1 * interval '1 day' $$;
+CREATE FUNCTION dbo.tsql_int_to_datetime(integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS
+  $$ SELECT timestamp '1900-01-01' + $1 * interval '1 day' $$;
+CREATE CAST (timestamp AS double precision) WITH FUNCTION dbo.tsql_datetime_to_float(timestamp);
+CREATE CAST (double precision AS timestamp) WITH FUNCTION dbo.tsql_float_to_datetime(double precision);
+CREATE CAST (integer AS timestamp) WITH FUNCTION dbo.tsql_int_to_datetime(integer);
