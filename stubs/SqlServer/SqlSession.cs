@@ -691,7 +691,12 @@ namespace SqlServerStandIn
                             var row = new object[r.FieldCount];
                             for (int i = 0; i < row.Length; i++)
                             {
-                                try { row[i] = r.GetValue(i); }
+                                try
+                                {
+                                    row[i] = r.GetValue(i);
+                                    if (row[i] is DateOnly d) row[i] = d.ToDateTime(TimeOnly.MinValue);
+                                    else if (row[i] is TimeOnly t) row[i] = t.ToTimeSpan();
+                                }
                                 catch (OverflowException) { row[i] = (decimal)r.GetFieldValue<double>(i); }
                                 catch (InvalidCastException) { row[i] = r.GetFieldValue<string>(i); }
                             }
@@ -761,6 +766,8 @@ namespace SqlServerStandIn
         {
             var t = s.DataType;
             string dt = s.DataTypeName ?? "";
+            if (t == typeof(DateOnly)) t = typeof(DateTime);
+            else if (t == typeof(TimeOnly)) t = typeof(TimeSpan);
             if (t == typeof(int)) c.Kind = ColKind.Int4;
             else if (t == typeof(long)) c.Kind = ColKind.Int8;
             else if (t == typeof(short)) c.Kind = IsTinyInt(s) ? ColKind.Int1 : ColKind.Int2;
