@@ -142,12 +142,12 @@ namespace Evolution.PaymentServices
             // The transaction key starts empty and must be filled in. The bool and int defaults
             // are stored as text, for example "False" and "120".
             AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_TransactionKey, AuthorizeNetAIMService_Resources.SettingName_TransactionKey, String.Empty, API.Design.CustomDataTypes.String, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_TestMode, AuthorizeNetAIMService_Resources.SettingName_TestModeActive, false.ToString(), API.Design.CustomDataTypes.Bool, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_DelimitData, AuthorizeNetAIMService_Resources.SettingName_DelimitData, true.ToString(), API.Design.CustomDataTypes.Bool, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_TestMode, AuthorizeNetAIMService_Resources.SettingName_TestModeActive, false.ToString(), API.Design.CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_DelimitData, AuthorizeNetAIMService_Resources.SettingName_DelimitData, true.ToString(), API.Design.CustomDataTypes.YesNo, true);
             AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_DelimitCharacter, AuthorizeNetAIMService_Resources.SettingName_DelimitCharacter, DEFAULT_delimitCharacter, API.Design.CustomDataTypes.String, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_DuplicateTransactionCheckingPeriod, AuthorizeNetAIMService_Resources.SettingName_DupTransactionCheckingPeriod, DEFAULT_dupTrxCheckingPeriod.ToString(), API.Design.CustomDataTypes.Int, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_ServiceSendsConfirmationEmail, AuthorizeNetAIMService_Resources.SettingName_EmailPaymentConfirmation, false.ToString(), API.Design.CustomDataTypes.Bool, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_CIMEnabled, AuthorizeNetAIMService_Resources.SettingName_CIMenabled, false.ToString(), API.Design.CustomDataTypes.Bool, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_DuplicateTransactionCheckingPeriod, AuthorizeNetAIMService_Resources.SettingName_DupTransactionCheckingPeriod, DEFAULT_dupTrxCheckingPeriod.ToString(), API.Design.CustomDataTypes.String, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_ServiceSendsConfirmationEmail, AuthorizeNetAIMService_Resources.SettingName_EmailPaymentConfirmation, false.ToString(), API.Design.CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_CIMEnabled, AuthorizeNetAIMService_Resources.SettingName_CIMenabled, false.ToString(), API.Design.CustomDataTypes.YesNo, true);
 
             return dt;
         }
@@ -349,14 +349,14 @@ namespace Evolution.PaymentServices
             // Business savings throws. Any other account type sets neither field.
             switch (accountType)
             {
-                case API.Design.BankAccountType.Cheque:
-                case API.Design.BankAccountType.Savings:
-                    _queryPropertyBag.SetProperty("x_bank_acct_type", (accountType == API.Design.BankAccountType.Savings ? "SAVINGS" : "CHECKING"));
+                case API.Design.BankAccountType.PersonalChecking:
+                case API.Design.BankAccountType.PersonalSavings:
+                    _queryPropertyBag.SetProperty("x_bank_acct_type", (accountType == API.Design.BankAccountType.PersonalSavings ? "SAVINGS" : "CHECKING"));
                     _queryPropertyBag.SetProperty("x_echeck_type", "WEB");
                     break;
                 case API.Design.BankAccountType.BusinessSavings:
                     throw new NotSupportedException(AuthorizeNetAIMService_Resources.Exception_BusinessSavingNotSupported);
-                case API.Design.BankAccountType.BusinessCheque:
+                case API.Design.BankAccountType.BusinessChecking:
                     _queryPropertyBag.SetProperty("x_bank_acct_type", "BUSINESSCHECKING");
                     _queryPropertyBag.SetProperty("x_echeck_type", "CCD");
                     break;

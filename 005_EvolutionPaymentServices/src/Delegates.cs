@@ -2,8 +2,6 @@ using System.Data;
 
 namespace Evolution.PaymentServices
 {
-	public delegate void ConfigurationSettingDelegate(DataRow row);
-	
 	/// <summary>
 	/// Pairs a setting key with an action and the callback that adjusts that setting's row.
 	/// </summary>

@@ -128,18 +128,18 @@ namespace Evolution.PaymentServices {
         public override DataTable CreateDefaultConfiguration() {
             DataTable dt = CreateEmptyConfigurationTable();
 
-            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsCreditCard", ResourceFiles.FakePaymentService.SettingName_AcceptsCreditCard, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsChecking", ResourceFiles.FakePaymentService.SettingName_AcceptsChecks, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsDebitCreditCardsWithIssueNo", ResourceFiles.FakePaymentService.SettingName_AcceptsDebitCardsWithIssueNo, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "supportsDeferredPayments", ResourceFiles.FakePaymentService.SettingName_SupportsDeferred, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "supportsPaymentCredit", ResourceFiles.FakePaymentService.SettingName_SupportsCrediting, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "supportsPaymentVoid", ResourceFiles.FakePaymentService.SettingName_SupportsVoid, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "validateCreditcardNumbers", ResourceFiles.FakePaymentService.SettingName_ValidateCreditCardNumbers, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "settleAfter24Hours", ResourceFiles.FakePaymentService.SettingName_SettledAfter24hrs, bool.TrueString, CustomDataTypes.Boolean, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "maxVoidDurationInDays", ResourceFiles.FakePaymentService.SettingName_MaxVoidDuration, "30", CustomDataTypes.Integer, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "supportsUnlinkedCredit", ResourceFiles.FakePaymentService.SettingName_SupportsUnlinkedCredit, bool.TrueString, CustomDataTypes.Boolean, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsCreditCard", ResourceFiles.FakePaymentService.SettingName_AcceptsCreditCard, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsChecking", ResourceFiles.FakePaymentService.SettingName_AcceptsChecks, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "acceptsDebitCreditCardsWithIssueNo", ResourceFiles.FakePaymentService.SettingName_AcceptsDebitCardsWithIssueNo, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "supportsDeferredPayments", ResourceFiles.FakePaymentService.SettingName_SupportsDeferred, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "supportsPaymentCredit", ResourceFiles.FakePaymentService.SettingName_SupportsCrediting, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "supportsPaymentVoid", ResourceFiles.FakePaymentService.SettingName_SupportsVoid, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "validateCreditcardNumbers", ResourceFiles.FakePaymentService.SettingName_ValidateCreditCardNumbers, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "settleAfter24Hours", ResourceFiles.FakePaymentService.SettingName_SettledAfter24hrs, bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "maxVoidDurationInDays", ResourceFiles.FakePaymentService.SettingName_MaxVoidDuration, "30", CustomDataTypes.String, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "supportsUnlinkedCredit", ResourceFiles.FakePaymentService.SettingName_SupportsUnlinkedCredit, bool.TrueString, CustomDataTypes.YesNo, true);
 
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_EnablePaymentProfiles, ResourceFiles.FakePaymentService.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.Boolean, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_EnablePaymentProfiles, ResourceFiles.FakePaymentService.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.YesNo, true);
 
             return dt;
         }
@@ -526,6 +526,11 @@ namespace Evolution.PaymentServices {
         /// <returns>Returns the keypair of data that would form the post data.</returns>
         protected override string ProvideQueryStringPostData() {
             return _queryPropertyBag.ToQueryString(false);
+        }
+
+        /// <summary>Parses a reply of name=value pairs, the form ProvideQueryStringPostData writes.</summary>
+        protected override PaymentResponse ParseServiceResponseString(string responseString) {
+            return new FakePaymentResponse(responseString);
         }
 
         /// <summary>

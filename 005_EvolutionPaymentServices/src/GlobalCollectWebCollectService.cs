@@ -87,8 +87,8 @@ namespace Evolution.PaymentServices
             AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_MerchantID, "Merchant ID", string.Empty, CustomDataTypes.String, true);
             AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_DefaultCurrencyCode, "Default ISO 4217 Currency Code", string.Empty, CustomDataTypes.String, true);
             AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_DefaultLanguageCode, "Default ISO 639 Language Code", string.Empty, CustomDataTypes.String, true);
-            AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_UseTestService, "Use Test Service", bool.TrueString, CustomDataTypes.Bool, true);
-            AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_EnablePaymentProfiles, Evolution.PaymentServices.ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.Bool, true);
+            AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_UseTestService, "Use Test Service", bool.TrueString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, configTable, ConfigKey_EnablePaymentProfiles, Evolution.PaymentServices.ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.YesNo, true);
 
             return configTable;
         }

@@ -452,10 +452,10 @@ namespace Evolution.PaymentServices
             AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_DefaultCurrency, ResourceFiles.GoogleCheckoutService.SettingName_DefaultCurrency, string.Empty);
             // New configurations start in test mode, so live charges need TestMode changed
             // explicitly.
-            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_UseTestService, ResourceFiles.GoogleCheckoutService.SettingName_UseTestService, bool.TrueString, Evolution.API.Design.CustomDataTypes.Boolean);
+            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_UseTestService, ResourceFiles.GoogleCheckoutService.SettingName_UseTestService, bool.TrueString, Evolution.API.Design.CustomDataTypes.YesNo);
             AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_MerchantCalculationUrl, ResourceFiles.GoogleCheckoutService.SettingName_MerchantCalculationUrl, string.Empty);
-            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_SetGoogleOrderNumberAsPO, ResourceFiles.GoogleCheckoutService.SettingName_SetGoogleOrderNumberAsPO, bool.FalseString, Evolution.API.Design.CustomDataTypes.Boolean);
-            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_DefaultShippingCost, ResourceFiles.GoogleCheckoutService.SettingName_DefaultShippingCost, "0.00", Evolution.API.Design.CustomDataTypes.Decimal);
+            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_SetGoogleOrderNumberAsPO, ResourceFiles.GoogleCheckoutService.SettingName_SetGoogleOrderNumberAsPO, bool.FalseString, Evolution.API.Design.CustomDataTypes.YesNo);
+            AddNewConfigurationRow(Guid.Empty, configTable, GoogleCheckoutService.ConfigKey_DefaultShippingCost, ResourceFiles.GoogleCheckoutService.SettingName_DefaultShippingCost, "0.00", Evolution.API.Design.CustomDataTypes.Currency);
             
             return configTable;
         }

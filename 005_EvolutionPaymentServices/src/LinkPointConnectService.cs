@@ -397,22 +397,22 @@ namespace Evolution.PaymentServices
 			// read. Renaming a key here means changing it in those places too.
 			DataTable returnTable = CreateEmptyConfigurationTable();
 
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "storename", ResourceFiles.LinkPointConnectService.SettingName_MerchantId, string.Empty, CustomDataTypes.Text, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "linkpointUserId", ResourceFiles.LinkPointConnectService.SettingName_UserId, string.Empty, CustomDataTypes.Text, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "mode", ResourceFiles.LinkPointConnectService.SettingName_Mode, DEFAULT_mode, CustomDataTypes.Text, false);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "trxOrigin", ResourceFiles.LinkPointConnectService.SettingName_TrxOrigin, DEFAULT_trxOrigin, CustomDataTypes.Text, false);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "trxType", ResourceFiles.LinkPointConnectService.SettingName_TrxType, DEFAULT_trxType, CustomDataTypes.Text, false);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "submissionUrl", ResourceFiles.LinkPointConnectService.SettingName_SubmissionUrl, string.Empty, CustomDataTypes.Text, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "responseUrl", ResourceFiles.LinkPointConnectService.SettingName_ResponseUrl, string.Empty, CustomDataTypes.Text, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "successUrl", ResourceFiles.LinkPointConnectService.SettingName_SuccessUrl, string.Empty, CustomDataTypes.Text, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "failureUrl", ResourceFiles.LinkPointConnectService.SettingName_FailureUrl, string.Empty, CustomDataTypes.Text, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "storename", ResourceFiles.LinkPointConnectService.SettingName_MerchantId, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "linkpointUserId", ResourceFiles.LinkPointConnectService.SettingName_UserId, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "mode", ResourceFiles.LinkPointConnectService.SettingName_Mode, DEFAULT_mode, CustomDataTypes.String, false);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "trxOrigin", ResourceFiles.LinkPointConnectService.SettingName_TrxOrigin, DEFAULT_trxOrigin, CustomDataTypes.String, false);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "trxType", ResourceFiles.LinkPointConnectService.SettingName_TrxType, DEFAULT_trxType, CustomDataTypes.String, false);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "submissionUrl", ResourceFiles.LinkPointConnectService.SettingName_SubmissionUrl, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "responseUrl", ResourceFiles.LinkPointConnectService.SettingName_ResponseUrl, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "successUrl", ResourceFiles.LinkPointConnectService.SettingName_SuccessUrl, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "failureUrl", ResourceFiles.LinkPointConnectService.SettingName_FailureUrl, string.Empty, CustomDataTypes.String, true);
 			// Booleans are seeded as their string form, such as "False", and read back as bool by
 			// GetConfigurationSetting.
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "includeDebug", ResourceFiles.LinkPointConnectService.SettingName_IncludeDebugInfo, false.ToString(), CustomDataTypes.TrueFalse, true);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "authenticateTransaction", ResourceFiles.LinkPointConnectService.SettingName_AuthenticateTrx, false.ToString(), CustomDataTypes.TrueFalse, false);
-			AddNewConfigurationRow(_paymentServiceId, returnTable, "useStagingServer", ResourceFiles.LinkPointConnectService.SettingName_UseStagingServer, false.ToString(), CustomDataTypes.TrueFalse, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "includeDebug", ResourceFiles.LinkPointConnectService.SettingName_IncludeDebugInfo, false.ToString(), CustomDataTypes.YesNo, true);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "authenticateTransaction", ResourceFiles.LinkPointConnectService.SettingName_AuthenticateTrx, false.ToString(), CustomDataTypes.YesNo, false);
+			AddNewConfigurationRow(_paymentServiceId, returnTable, "useStagingServer", ResourceFiles.LinkPointConnectService.SettingName_UseStagingServer, false.ToString(), CustomDataTypes.YesNo, true);
 
-            AddNewConfigurationRow(_paymentServiceId, returnTable, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.TrueFalse, true);
+            AddNewConfigurationRow(_paymentServiceId, returnTable, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.YesNo, true);
 
 			// return the seeded configuration data table...
 			return returnTable;
@@ -571,7 +571,7 @@ namespace Evolution.PaymentServices
 				case CardTypes.Visa:						lcardType = "V";		break;
 				case CardTypes.MasterCard:					lcardType = "M";		break;
 				case CardTypes.DinersClub:					lcardType = "D";		break;					
-				case CardTypes.AmericanExpress:				lcardType = "A";		break;
+				case CardTypes.Amex:				lcardType = "A";		break;
 			}
 			_queryPropertyBag.SetProperty("cctype", lcardType);
 

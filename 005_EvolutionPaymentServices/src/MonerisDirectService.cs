@@ -442,9 +442,9 @@ namespace Evolution.PaymentServices
 
             // The host, store id and API token are read from settings on every call, so changes to
             // the configuration apply to the next request.
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
 
             validateResult = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (validateResult != null)
@@ -502,9 +502,9 @@ namespace Evolution.PaymentServices
             if (validateResult != null)
                 return validateResult;
 
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
 
             validateResult = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (validateResult != null)
@@ -588,9 +588,9 @@ namespace Evolution.PaymentServices
 
 
 
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
 
             BaseFailurePaymentResponse configFailure = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (configFailure != null)
@@ -636,9 +636,9 @@ namespace Evolution.PaymentServices
                 return new BaseFailurePaymentResponse(ResourceFiles.MonerisDirectService.Missing_OriginalReceiptId);
 
 
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
 
             BaseFailurePaymentResponse configFailure = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (configFailure != null)
@@ -714,9 +714,9 @@ namespace Evolution.PaymentServices
                 return new BaseFailurePaymentResponse(ResourceFiles.MonerisDirectService.Exception_OriginalTrxAmountNotDetermined);
 
 
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
             
             BaseFailurePaymentResponse configFailure = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (configFailure != null)
@@ -758,9 +758,9 @@ namespace Evolution.PaymentServices
                 return new BaseFailurePaymentResponse(ResourceFiles.MonerisDirectService.Missing_CreditCardExpiry);
 
 
-            string host = GetConfigurationSetting(_settings, "monerisdirect.host");
-            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id");
-            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token");
+            string host = GetConfigurationSetting(_settings, "monerisdirect.host", string.Empty);
+            string storeId = GetConfigurationSetting(_settings, "monerisdirect.store_id", string.Empty);
+            string apiToken = GetConfigurationSetting(_settings, "monerisdirect.api_token", string.Empty);
 
             BaseFailurePaymentResponse configFailure = ValidateRequiredConfigurationSettingsBeforeRequest(host, storeId, apiToken);
             if (configFailure != null)
@@ -789,6 +789,17 @@ namespace Evolution.PaymentServices
             }
 
             return result;
+        }
+
+        // The Moneris API sends and reads each request itself (HttpsPostRequest), as in MonerisUSDirectService.
+        protected override string ProvideQueryStringPostData()
+        {
+            throw new NotSupportedException();
+        }
+
+        protected override PaymentResponse ParseServiceResponseString(string responseString)
+        {
+            throw new NotSupportedException();
         }
 
         public override IPaymentResponse ProcessPayment(Order order, Guid profileID, string ccv, Guid paymentTypeID, bool authorizeOnly)

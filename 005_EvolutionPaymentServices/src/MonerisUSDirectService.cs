@@ -111,10 +111,10 @@ namespace Evolution.PaymentServices
         {
             DataTable dt = CreateEmptyConfigurationTable();
 
-            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.host", TPE.SettingName_HostDomain, String.Empty, Evolution.API.Design.CustomDataTypes.Text, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.store_id", TPE.SettingName_StoreID, String.Empty, Evolution.API.Design.CustomDataTypes.Text, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.api_token", TPE.SettingName_APIToken, String.Empty, Evolution.API.Design.CustomDataTypes.Text, true);
-            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_EnablePaymentProfiles, TPC.SettingName_EnablePaymentProfiles, Boolean.FalseString, Evolution.API.Design.CustomDataTypes.Boolean, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.host", TPE.SettingName_HostDomain, String.Empty, Evolution.API.Design.CustomDataTypes.String, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.store_id", TPE.SettingName_StoreID, String.Empty, Evolution.API.Design.CustomDataTypes.String, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, "monerisdirect.api_token", TPE.SettingName_APIToken, String.Empty, Evolution.API.Design.CustomDataTypes.String, true);
+            AddNewConfigurationRow(_paymentServiceId, dt, ConfigKey_EnablePaymentProfiles, TPC.SettingName_EnablePaymentProfiles, Boolean.FalseString, Evolution.API.Design.CustomDataTypes.YesNo, true);
 
             return dt;
         }

@@ -280,10 +280,10 @@ namespace Evolution.PaymentServices
              ConfigKey_SoftDescriptor, ResourceFiles.PayPalProService.SettingName_SoftDescriptor, string.Empty, CustomDataTypes.String, true);
 
          AddNewConfigurationRow(Guid.Empty, dtConfig,
-             ConfigKey_UseTestService, ResourceFiles.PayPalProService.SettingName_UseTestService, Boolean.TrueString, CustomDataTypes.Boolean, true);
+             ConfigKey_UseTestService, ResourceFiles.PayPalProService.SettingName_UseTestService, Boolean.TrueString, CustomDataTypes.YesNo, true);
 
          AddNewConfigurationRow(_paymentServiceId, dtConfig,
-             ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, CustomDataTypes.Boolean, true);
+             ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, CustomDataTypes.YesNo, true);
 
          return dtConfig;
       }

@@ -7,7 +7,6 @@ using System.Security.Authentication;
 using System.Collections;
 using System.Collections.Generic;
 
-using eSelectPlusAPI;
 
 
 namespace Evolution.PaymentServices

@@ -144,13 +144,13 @@ namespace Evolution.PaymentServices
         {
             DataTable newTableStructure = PaymentService.CreateEmptyConfigurationTable();
 
-            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_User, ResourceFiles.PayflowProService.SettingName_User, String.Empty, CustomDataTypes.Text, true);
-            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Partner, ResourceFiles.PayflowProService.SettingName_Partner, String.Empty, CustomDataTypes.Text, true);
-            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Vendor, ResourceFiles.PayflowProService.SettingName_Vendor, String.Empty, CustomDataTypes.Text, true);
-            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Password, ResourceFiles.PayflowProService.SettingName_Password, String.Empty, CustomDataTypes.Text, true);
+            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_User, ResourceFiles.PayflowProService.SettingName_User, String.Empty, CustomDataTypes.String, true);
+            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Partner, ResourceFiles.PayflowProService.SettingName_Partner, String.Empty, CustomDataTypes.String, true);
+            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Vendor, ResourceFiles.PayflowProService.SettingName_Vendor, String.Empty, CustomDataTypes.String, true);
+            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_Password, ResourceFiles.PayflowProService.SettingName_Password, String.Empty, CustomDataTypes.String, true);
             // A fresh configuration starts in test mode.
             AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_UseTestService, ResourceFiles.PayflowProService.SettingName_UseTestService, Boolean.TrueString, CustomDataTypes.YesNo, true);
-            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_HttpsPort, ResourceFiles.PayflowProService.SettingName_HttpsPort, DefaultHttpsPort.ToString(), CustomDataTypes.Text, true);
+            AddNewConfigurationRow(Guid.Empty, newTableStructure, ConfigKey_HttpsPort, ResourceFiles.PayflowProService.SettingName_HttpsPort, DefaultHttpsPort.ToString(), CustomDataTypes.String, true);
             AddNewConfigurationRow(_paymentServiceId, newTableStructure, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, CustomDataTypes.YesNo, true);
 
             return newTableStructure;
@@ -225,8 +225,8 @@ namespace Evolution.PaymentServices
 
             switch (accountType)
             {
-                case BankAccountType.ChequingAccount:
-                case BankAccountType.SavingsAccount:
+                case BankAccountType.PersonalChecking:
+                case BankAccountType.PersonalSavings:
                     _queryPropertyBag.SetProperty("AccountType", "S");
                     break;
 

@@ -14,7 +14,7 @@ namespace Evolution.PaymentServices
     /// Common shape for a card processor's reply. Subclasses supply the parsed fields and decide
     /// how their property bag is stored as text.
     /// </summary>
-    public abstract class PaymentResponse
+    public abstract class PaymentResponse : Evolution.API.IPaymentResponse
     {
         public abstract bool IsSuccess { get; }
         public abstract string ReasonCode { get; }

@@ -589,7 +589,7 @@ namespace Evolution.PaymentServices
         }
 
         public static void AddNewConfigurationRow(Guid serviceID, DataTable settings, string key, string friendlyName, string initialValue, 
-            Evolution.API.Design.CustomDataTypes dataType, bool userEditable)
+            Evolution.API.Design.CustomDataTypes dataType = Evolution.API.Design.CustomDataTypes.String, bool userEditable = true)
         {
             if (Eval.Null(settings)) throw new ArgumentNullException("settings", ResourceFiles.PaymentService.Exception_ConfigurationTableIsNull);
 
@@ -674,6 +674,20 @@ namespace Evolution.PaymentServices
                 return defaultValue;
 
             return ConvertEx.ToInt(val);
+        }
+
+        /// <summary>
+        /// Typed form of the overloads above: a missing key gives defaultValue, a bool goes through
+        /// ConvertEx.ToBool and any other type is converted from the stored text.
+        /// </summary>
+        public static T GetConfigurationSetting<T>(DataTable settings, string lookupValue, T defaultValue)
+        {
+            object val = GetConfigurationSetting(settings, lookupValue);
+
+            if (val == null)
+                return defaultValue;
+
+            return (T)(typeof(T) == typeof(bool) ? (object)ConvertEx.ToBool(val) : Convert.ChangeType(ConvertEx.ToStringEx(val), typeof(T)));
         }
 
         internal static string GetQualifiedBaseTypeName(Type t)

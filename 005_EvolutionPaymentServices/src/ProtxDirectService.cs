@@ -356,15 +356,15 @@ namespace Evolution.PaymentServices
 		public override DataTable CreateDefaultConfiguration()
 		{
 			DataTable dtConfiguration	= PaymentService.CreateEmptyConfigurationTable();
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_Vendor,			FriendlyName_Vendor, string.Empty,		CustomDataTypes.Char,			true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_Vendor,			FriendlyName_Vendor, string.Empty,		CustomDataTypes.String,			true);
 			// The currency defaults to "USD". The vendor setting starts empty and must be filled
 			// in before any request can be valid.
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_Currency,		FriendlyName_Currency, "USD",			CustomDataTypes.Char,			true);
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_3DAuthEnabled,	FriendlyName_3DAuthEnabled, bool.FalseString,	CustomDataTypes.BitFlag,		true);
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_3DAuthLevel,		FriendlyName_3DAuthLevel, ((int)0).ToString(),	CustomDataTypes.ProtxVPS3DLevel,true);
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_UseTestServer,	FriendlyName_UseTestServer, bool.FalseString,	CustomDataTypes.BitFlag,		true);
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_UseSimulator,	FriendlyName_UseSimulator, bool.FalseString,	CustomDataTypes.BitFlag,		true);
-			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString,	CustomDataTypes.BitFlag,		true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_Currency,		FriendlyName_Currency, "USD",			CustomDataTypes.String,			true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_3DAuthEnabled,	FriendlyName_3DAuthEnabled, bool.FalseString,	CustomDataTypes.YesNo,		true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_3DAuthLevel,		FriendlyName_3DAuthLevel, ((int)0).ToString(),	CustomDataTypes.EnumeratedList,true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_UseTestServer,	FriendlyName_UseTestServer, bool.FalseString,	CustomDataTypes.YesNo,		true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_UseSimulator,	FriendlyName_UseSimulator, bool.FalseString,	CustomDataTypes.YesNo,		true);
+			PaymentService.AddNewConfigurationRow(_paymentServiceId, dtConfiguration, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString,	CustomDataTypes.YesNo,		true);
 
 			return dtConfiguration;
 		}
@@ -392,7 +392,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_Vendor, FriendlyName_Vendor, string.Empty, (int)CustomDataTypes.Char, true);
+									PaymentService.SetRowValues(row1, ConfigKey_Vendor, FriendlyName_Vendor, string.Empty, (int)CustomDataTypes.String, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -409,7 +409,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_Currency, FriendlyName_Currency, "USD", (int)CustomDataTypes.Char, true);
+									PaymentService.SetRowValues(row1, ConfigKey_Currency, FriendlyName_Currency, "USD", (int)CustomDataTypes.String, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -426,7 +426,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_3DAuthEnabled, FriendlyName_3DAuthEnabled, bool.FalseString, (int)CustomDataTypes.BitFlag, true);
+									PaymentService.SetRowValues(row1, ConfigKey_3DAuthEnabled, FriendlyName_3DAuthEnabled, bool.FalseString, (int)CustomDataTypes.YesNo, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -443,7 +443,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_3DAuthLevel, FriendlyName_3DAuthLevel, ((int)0).ToString(), (int)CustomDataTypes.ProtxVPS3DLevel, true);
+									PaymentService.SetRowValues(row1, ConfigKey_3DAuthLevel, FriendlyName_3DAuthLevel, ((int)0).ToString(), (int)CustomDataTypes.EnumeratedList, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -460,7 +460,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_UseTestServer, FriendlyName_UseTestServer, bool.FalseString, (int)CustomDataTypes.BitFlag, true);
+									PaymentService.SetRowValues(row1, ConfigKey_UseTestServer, FriendlyName_UseTestServer, bool.FalseString, (int)CustomDataTypes.YesNo, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -477,7 +477,7 @@ namespace Evolution.PaymentServices
 								if(row1 == null)
 								{
 									row1	= _settings.NewRow();
-									PaymentService.SetRowValues(row1, ConfigKey_UseSimulator, FriendlyName_UseSimulator, bool.FalseString, (int)CustomDataTypes.BitFlag, true);
+									PaymentService.SetRowValues(row1, ConfigKey_UseSimulator, FriendlyName_UseSimulator, bool.FalseString, (int)CustomDataTypes.YesNo, true);
 									_settings.Rows.Add(row1);
 								}
 
@@ -494,7 +494,7 @@ namespace Evolution.PaymentServices
 							if(row1 == null)
 							{
 								row1	= _settings.NewRow();
-								PaymentService.SetRowValues(row1, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString, (int)CustomDataTypes.BitFlag, true);
+								PaymentService.SetRowValues(row1, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString, (int)CustomDataTypes.YesNo, true);
 								_settings.Rows.Add(row1);
 							}
 
@@ -1237,7 +1237,7 @@ namespace Evolution.PaymentServices
 				case PaymentTypeMapType.MasterCard:
 					cardType = MasterCardTypeAbbrev;
 					break;
-				case PaymentTypeMapType.AmEx:
+				case PaymentTypeMapType.AmericanExpress:
 					cardType = AmexCardTypeAbbrev;
 					break;
 				case PaymentTypeMapType.Discover:
@@ -1322,7 +1322,7 @@ namespace Evolution.PaymentServices
 				case PaymentTypeMapType.MasterCard:
 					cardType = MasterCardTypeAbbrev;
 					break;
-				case PaymentTypeMapType.AmEx:
+				case PaymentTypeMapType.AmericanExpress:
 					cardType = AmexCardTypeAbbrev;
 					break;
 				case PaymentTypeMapType.Discover:

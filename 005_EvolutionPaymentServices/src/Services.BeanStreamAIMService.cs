@@ -53,7 +53,7 @@ namespace Evolution.PaymentServices
 			// The note is not user-editable, and validation overwrites its value each time.
 			AddNewConfigurationRow(_paymentServiceId, table, "note", Evolution.PaymentServices.ResourceFiles.BeanStreamAIMService.SettingName_Notes, Evolution.PaymentServices.ResourceFiles.BeanStreamAIMService.SettingValue_Notes, CustomDataTypes.String, false);
 			// Payment profiles are off by default, stored as the Boolean false string.
-			AddNewConfigurationRow(_paymentServiceId, table, ConfigKey_EnablePaymentProfiles, Evolution.PaymentServices.ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.Boolean, true);
+			AddNewConfigurationRow(_paymentServiceId, table, ConfigKey_EnablePaymentProfiles, Evolution.PaymentServices.ResourceFiles.Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.YesNo, true);
 
 			return table;
 		}
@@ -305,7 +305,7 @@ namespace Evolution.PaymentServices
 				return new BaseFailurePaymentResponse("Specified payment profile not found.");
 			}
 
-			NewCreditCardProfile ccProfile = PaymentService.DeserializeDefaultPaymentProfileInformation(profile);
+			NewCreditCardProfile ccProfile = DeserializeDefaultPaymentProfileInformation(profile);
 			Address billAddress = new Address(ccProfile.BillingAddress);
 
 			// always use recalculating queries.
@@ -337,7 +337,7 @@ namespace Evolution.PaymentServices
 				return new BaseFailurePaymentResponse("Specified payment profile not found.");
 			}
 
-			NewCreditCardProfile ccProfile = PaymentService.DeserializeDefaultPaymentProfileInformation(profile);
+			NewCreditCardProfile ccProfile = DeserializeDefaultPaymentProfileInformation(profile);
 			Address billAddress = new Address(ccProfile.BillingAddress);
 
 			// always use recalculating queries.

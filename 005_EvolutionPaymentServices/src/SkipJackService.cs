@@ -157,7 +157,7 @@ namespace Evolution.PaymentServices
                                 // The defaults here must match those in
                                 // CreateDefaultConfiguration; both use False for the test server
                                 // and payment profile flags.
-                                SetRowValues(row, "UseTestServer", ResourceFiles.SkipJackService.SettingName_UseTestService, Boolean.FalseString, (int)CustomDataTypes.Booleon, true);
+                                SetRowValues(row, "UseTestServer", ResourceFiles.SkipJackService.SettingName_UseTestService, Boolean.FalseString, (int)CustomDataTypes.YesNo, true);
                                 _settings.Rows.Add(row);
                             }
                             row["PaymentServiceID"] = _paymentServiceId;
@@ -169,7 +169,7 @@ namespace Evolution.PaymentServices
                         if (row == null)
                         {
                             row = _settings.NewRow();
-                            SetRowValues(row, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, (int)CustomDataTypes.Booleon, true);
+                            SetRowValues(row, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, (int)CustomDataTypes.YesNo, true);
                             _settings.Rows.Add(row);
                         }
                         row["PaymentServiceID"] = _paymentServiceId;
@@ -207,8 +207,8 @@ namespace Evolution.PaymentServices
 
             AddNewConfigurationRow(_paymentServiceId, table, "SerialNumber", ResourceFiles.SkipJackService.SettingName_SerialNumber, string.Empty, CustomDataTypes.String, true);
             AddNewConfigurationRow(_paymentServiceId, table, "DeveloperSerialNumber", ResourceFiles.SkipJackService.SettingName_DeveloperSerialNumber, string.Empty, CustomDataTypes.String, true);
-            AddNewConfigurationRow(_paymentServiceId, table, "UseTestServer", ResourceFiles.SkipJackService.SettingName_UseTestService, Boolean.FalseString, CustomDataTypes.Booleon, true);
-            AddNewConfigurationRow(_paymentServiceId, table, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, CustomDataTypes.Booleon, true);
+            AddNewConfigurationRow(_paymentServiceId, table, "UseTestServer", ResourceFiles.SkipJackService.SettingName_UseTestService, Boolean.FalseString, CustomDataTypes.YesNo, true);
+            AddNewConfigurationRow(_paymentServiceId, table, ConfigKey_EnablePaymentProfiles, ResourceFiles.Common.SettingName_EnablePaymentProfiles, Boolean.FalseString, CustomDataTypes.YesNo, true);
 
             return table;
         }

@@ -157,31 +157,31 @@ namespace Evolution.PaymentServices
 				_paymentServiceId, configTable,
 				ConfigKey_MerchantID,
 				ResourceFiles.YesPayService.SettingName_MerchantID,
-				string.Empty, CustomDataTypes.TEXT, true);
+				string.Empty, CustomDataTypes.String, true);
 
 			AddNewConfigurationRow(
 				_paymentServiceId, configTable,
 				ConfigKey_MerchantPassword,
 				ResourceFiles.YesPayService.SettingName_MerchantPassword,
-				string.Empty, CustomDataTypes.TEXT, true);
+				string.Empty, CustomDataTypes.String, true);
 			
 			AddNewConfigurationRow(
 				_paymentServiceId, configTable,
 				ConfigKey_CurrencyCode,
 				ResourceFiles.YesPayService.SettingName_CurrencyCode,
-				string.Empty, CustomDataTypes.TEXT, true);
+				string.Empty, CustomDataTypes.String, true);
 
 			AddNewConfigurationRow(
 				_paymentServiceId, configTable,
 				ConfigKey_AlternatePostUrl,
 				ResourceFiles.YesPayService.SettingName_AlternatePostURL,
-				string.Empty, CustomDataTypes.TEXT, true);
+				string.Empty, CustomDataTypes.String, true);
 
 			AddNewConfigurationRow(
 				_paymentServiceId, configTable,
 				ConfigKey_EnablePaymentProfiles,
 				Common.SettingName_EnablePaymentProfiles,
-				bool.FalseString, CustomDataTypes.TRUEFALSE, true);
+				bool.FalseString, CustomDataTypes.YesNo, true);
 
 			return configTable;
 		}

@@ -7,10 +7,7 @@ using System.Xml;
 using Caltanex;
 using Caltanex.Text;
 using Evolution.API;
-using Evolution.API.Data;
 using Evolution.API.Design;
-using Evolution.API.Profile;
-using Evolution.API.Specialization;
 using Evolution.PaymentServices.ResourceFiles;
 
 namespace Evolution.PaymentServices
@@ -184,8 +181,8 @@ namespace Evolution.PaymentServices
 			AddNewConfigurationRow(Guid.Empty, config, ConfigKey_CustomerID, ResourceFiles.eWayPaymentService.SettingName_CustomerID, string.Empty, CustomDataTypes.String, true);
 			AddNewConfigurationRow(Guid.Empty, config, ConfigKey_RefundPassword, ResourceFiles.eWayPaymentService.SettingName_RefundPassword, string.Empty, CustomDataTypes.String, true);
 			// New configurations start in test mode.
-			AddNewConfigurationRow(Guid.Empty, config, ConfigKey_UseTestService, ResourceFiles.eWayPaymentService.SettingName_UseTestService, bool.TrueString, CustomDataTypes.Boolean, true);
-			AddNewConfigurationRow(_paymentServiceId, config, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.Boolean, true);
+			AddNewConfigurationRow(Guid.Empty, config, ConfigKey_UseTestService, ResourceFiles.eWayPaymentService.SettingName_UseTestService, bool.TrueString, CustomDataTypes.YesNo, true);
+			AddNewConfigurationRow(_paymentServiceId, config, ConfigKey_EnablePaymentProfiles, Common.SettingName_EnablePaymentProfiles, bool.FalseString, CustomDataTypes.YesNo, true);
 			return config;
 		}
 
