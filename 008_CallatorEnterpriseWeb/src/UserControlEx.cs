@@ -67,7 +67,7 @@ namespace Callator.Enterprise.Web {
         protected String ReturnPrimaryCategoryURL(Object Name, Object URL) {
             if(Empty(URL)) {
                 // Ampersands become "and", so "Tea & Cups" routes as "Tea_and_Cups".
-                return GetRouteUrl("PrimaryCategoryName", new { Name = ConvertEx.ToStringEx(Name).Replace(" ", "_").Replace("&", "and") });
+                return GetRouteUrl("PrimaryCategoryName", new { categoryname = ConvertEx.ToStringEx(Name).Replace(" ", "_").Replace("&", "and") });
             } else {
                 return ConvertEx.ToStringEx(URL);
             }
@@ -75,7 +75,7 @@ namespace Callator.Enterprise.Web {
 
         protected String ReturnSecondaryCategoryURL(Object Name, Object ParentName, Object URL) {
             if(Empty(URL)) {
-                return GetRouteUrl("SecondaryCategoryName", new { ParentName = ConvertEx.ToStringEx(ParentName).Replace(" ", "_").Replace("&", "and"), SubCatName = ConvertEx.ToStringEx(Name).Replace(" ", "_").Replace("&", "and") });
+                return GetRouteUrl("SecondaryCategoryName", new { primarycategoryname = ConvertEx.ToStringEx(ParentName).Replace(" ", "_").Replace("&", "and"), categoryname = ConvertEx.ToStringEx(Name).Replace(" ", "_").Replace("&", "and") });
             } else {
                 return ConvertEx.ToStringEx(URL);
             }

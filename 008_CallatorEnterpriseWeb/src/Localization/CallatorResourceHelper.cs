@@ -74,7 +74,7 @@ namespace Callator.Enterprise.Web.Localization
         public static string GetSetting(string Setting, IServiceProvider serviceProvider)
         {
             if (serviceProvider == null)
-                return ApplicationSettings.Settings[ConfigLocation.AppConfig, Setting];
+                return ApplicationSettings.Settings[ConfigLocation.Instance, Setting];
             else
             {
                 IWebApplication webApplication = (IWebApplication)serviceProvider.GetService(typeof(IWebApplication));
@@ -89,11 +89,12 @@ namespace Callator.Enterprise.Web.Localization
         public static IDictionary GetResources(string virtualPath, Guid? LanguageID, IServiceProvider serviceProvider)
         {
             IDictionary resources = null; 
+            string cacheKey = "ResourceCache" + virtualPath + LanguageID;
 
             if (HttpContext.Current != null)
             {
                 //Get the resources from the cache
-                resources = (IDictionary)HttpContext.Current.Cache["ResourceCache" + virtualPath + LanguageID];
+                resources = (IDictionary)HttpContext.Current.Cache[cacheKey];
 
                 // An empty cached dictionary counts as a miss, so a page with no text is queried
                 // again on every call.
@@ -125,19 +126,18 @@ namespace Callator.Enterprise.Web.Localization
                         .DistinctBy(kv => kv.ValueKey)
                         .ToDictionary(k => k.ValueKey, v => v.Value);
 
-                    // The entry is stored under the resolved language id, which may differ from
-                    // the id passed in. The absolute expiry defaults to 5 minutes through
-                    // StaticTextCache, so a value of 10 keeps the text for ten minutes after it
-                    // loads.
+                    // The entry is stored under the id passed in, which the next read uses. The
+                    // absolute expiry defaults to 5 minutes through StaticTextCache, so a value of
+                    // 10 keeps the text for ten minutes after it loads.
                     if (HttpContext.Current != null)
                         HttpContext.Current.Cache.Insert(
-                            "ResourceCache" + virtualPath + LanguageID.Value,
+                            cacheKey,
                             resources,
                             null,
                             DateTime.UtcNow.AddMinutes(
                                 ConvertEx.ToInt(
                                     ApplicationSettings.Settings[
-                                        ConfigLocation.AppConfig,
+                                        ConfigLocation.Instance,
                                         "StaticTextCache", "5"])),
                             System.Web.Caching.Cache.NoSlidingExpiration);
 

@@ -15,7 +15,6 @@ using System.ComponentModel.Design;
 using System.Web.UI.WebControls;
 using Caltanex.Text;
 using Caltanex;
-using Evolution.API.Interfaces;
 using System.Configuration.Provider;
 using Evolution.API.Design;
 

@@ -93,7 +93,8 @@ namespace Callator.Enterprise.Web.Localization {
 						if (languageID.HasValue && identity != null)
 							identity.LanguageID = languageID.Value;
 					}
-				}
+				} else if (identity != null)
+					identity.LanguageID = languageID.Value;
 			}
 		}
 	}

@@ -30,9 +30,9 @@ namespace Callator.Enterprise.Web.Security
         {
             using (CallatorContainer DataContext = ApplicationSettings.CreateDataContext())
             {
-                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == UserName && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => e.ID).FirstOrDefault();
-                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.User));
-                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == UserName && p.WebAccessType != null).Select(p => p.ID).FirstOrDefault();
+                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == UserName && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => (Guid?)e.ID).FirstOrDefault();
+                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.Employee));
+                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == UserName && p.WebAccessType != null).Select(p => (Guid?)p.ID).FirstOrDefault();
                 if (ContactID.HasValue) return new WebUser(new WebIdentity(ContactID.Value, ContactTypes.ContactPerson));
             }
             return default(WebUser);
@@ -41,9 +41,9 @@ namespace Callator.Enterprise.Web.Security
         {
             using (CallatorContainer DataContext = ApplicationSettings.CreateDataContext())
             {
-                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == UserName && e.Password == Password && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => e.ID).FirstOrDefault();
-                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.User));
-                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == UserName && p.Password == Password && p.WebAccessType != null).Select(p => p.ID).FirstOrDefault();
+                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == UserName && e.Password == Password && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => (Guid?)e.ID).FirstOrDefault();
+                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.Employee));
+                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == UserName && p.Password == Password && p.WebAccessType != null).Select(p => (Guid?)p.ID).FirstOrDefault();
                 if (ContactID.HasValue) return new WebUser(new WebIdentity(ContactID.Value, ContactTypes.ContactPerson));
             }
             return default(WebUser);
@@ -52,9 +52,9 @@ namespace Callator.Enterprise.Web.Security
         {
             using (CallatorContainer DataContext = ApplicationSettings.CreateDataContext())
             {
-                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.ID == WebUserID && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => e.ID).FirstOrDefault();
-                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.User));
-                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.ID == WebUserID && p.WebAccessType != null).Select(p => p.ID).FirstOrDefault();
+                Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.ID == WebUserID && e.WebAccessType != null && e.ActivationDate <= DateTime.Today && (e.DeactivationDate == default(DateTime?) || e.DeactivationDate >= DateTime.Today)).Select(e => (Guid?)e.ID).FirstOrDefault();
+                if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.Employee));
+                Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.ID == WebUserID && p.WebAccessType != null).Select(p => (Guid?)p.ID).FirstOrDefault();
                 if (ContactID.HasValue) return new WebUser(new WebIdentity(ContactID.Value, ContactTypes.ContactPerson));
             }
             return default(WebUser);
@@ -62,9 +62,9 @@ namespace Callator.Enterprise.Web.Security
         internal static WebUser GetUser(IPrincipal User, CallatorContainer DataContext)
         {
             if (!User.Identity.IsAuthenticated) return null;
-            Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == User.Identity.Name).Select(e => e.ID).FirstOrDefault();
-            if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.User));
-            Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == User.Identity.Name).Select(p => p.ID).FirstOrDefault();
+            Guid? EmployeeID = DataContext.EmployeeSet.Where(e => e.UserName == User.Identity.Name).Select(e => (Guid?)e.ID).FirstOrDefault();
+            if (EmployeeID.HasValue) return new WebUser(new WebIdentity(EmployeeID.Value, ContactTypes.Employee));
+            Guid? ContactID = DataContext.ContactPersonSet.Where(p => p.UserName == User.Identity.Name).Select(p => (Guid?)p.ID).FirstOrDefault();
             if (ContactID.HasValue) return new WebUser(new WebIdentity(ContactID.Value, ContactTypes.ContactPerson));
             return default(WebUser);
         }
