@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using Caltanex.SQL;
+using Caltanex.Text;
+using Evolution.API;
+using Xunit;
+
+namespace Enterprise.Tests.SqlServer
+{
+	/// <summary>
+	/// The program's own database code against its database: SQL Server played by the stand-in in
+	/// stubs/SqlServer on PostgreSQL, which stubs/SqlServer/start.sh starts (.ci/run runs it first).
+	/// ApplicationSettings is static, so each case runs in an AppDomain of its own, configured as a web
+	/// site whose Instance settings point at the stand-in.
+	/// </summary>
+	public class SqlServerDatabaseTests
+	{
+		static string Env(string name, string value)
+		{
+			string set = Environment.GetEnvironmentVariable(name);
+			return string.IsNullOrEmpty(set) ? value : set;
+		}
+
+		static readonly string Server = "127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433");
+		static readonly string DatabaseName = Env("SQLSERVER_STANDIN_DATABASE", "Callator");
+		static readonly string User = Env("SQLSERVER_STANDIN_USER", "sa");
+		static readonly string Password = Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433");
+
+		static string[] RunInDomain(CrossAppDomainDelegate Body, params string[] Input)
+		{
+			string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
+			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
+				+ "<add key=\"ApplicationType\" value=\"1\"/>"
+				+ "<add key=\"ServerName\" value=\"" + Server + "\"/>"
+				+ "<add key=\"DatabaseName\" value=\"" + DatabaseName + "\"/>"
+				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(User) + "\"/>"
+				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Password) + "\"/>"
+				+ "</appSettings></configuration>");
+			AppDomain domain = AppDomain.CreateDomain("sqlserver", null,
+				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+			try
+			{
+				domain.SetData("in", Input);
+				domain.DoCallBack(Body);
+				return (string[])domain.GetData("out");
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+				File.Delete(config);
+			}
+		}
+
+		static string[] In { get { return (string[])AppDomain.CurrentDomain.GetData("in"); } }
+
+		static void Out(params string[] values)
+		{
+			AppDomain.CurrentDomain.SetData("out", values);
+		}
+
+		static KeyValuePair<string, object> Field(string Name, object Value)
+		{
+			return new KeyValuePair<string, object>(Name, Value);
+		}
+
+		static string ApplicationName(IDbConnection con)
+		{
+			return new SqlConnectionStringBuilder(con.ConnectionString).ApplicationName;
+		}
+
+		static void OpenConnection()
+		{
+			using (IDbConnection con = ApplicationSettings.Connection)
+				Out(con.State.ToString(), ApplicationName(con),
+					Database.StringValue("SELECT Value FROM Settings WHERE Name = 'DatabaseID'", con),
+					Database.IntValue("SELECT COUNT(*) FROM Settings WHERE Name = 'DatabaseID'", con).ToString());
+		}
+
+		static void ClearDatabaseID()
+		{
+			using (IDbConnection con = ApplicationSettings.Connection)
+				Out(Database.ExecuteCmd("DELETE FROM Settings WHERE Name = 'DatabaseID'", con).ToString());
+		}
+
+		[Fact]
+		public void ConnectionStoresThenReadsBackTheDatabaseID()
+		{
+			RunInDomain(ClearDatabaseID);
+
+			// First run: no DatabaseID yet, so one is made, stored, and named in the connection.
+			string[] first = RunInDomain(OpenConnection);
+			Assert.Equal("Open", first[0]);
+			Guid id = new Guid(first[1]);
+			Assert.NotEqual(Guid.Empty, id);
+			Assert.Equal(id.ToString(), first[2]);
+			Assert.Equal("1", first[3]);
+
+			// A later run reads the stored ID back instead of making another one.
+			string[] second = RunInDomain(OpenConnection);
+			Assert.Equal(id.ToString(), second[1]);
+			Assert.Equal("1", second[3]);
+		}
+
+		static void SaveAndRead()
+		{
+			Guid id = new Guid(In[0]);
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Coupons", id, con,
+					Field("CouponCode", "SPRING-10"), Field("StartDate", new DateTime(2024, 3, 1, 9, 30, 0)),
+					Field("AmountOff", 12.3456m), Field("AllProducts", true), Field("AllContacts", false), Field("Type", 2));
+				// The second save finds the record and updates it.
+				Database.SaveRecordToDB("Coupons", id, con, Field("Description", "Spring sale"));
+				DataTable dt = Database.DataTable("SELECT * FROM Coupons WHERE ID = @ID", con, new DBParam("ID", id));
+				DataRow row = dt.Rows[0];
+				Out(dt.Rows.Count.ToString(), ((Guid)row["ID"]).ToString(), (string)row["CouponCode"],
+					((DateTime)row["StartDate"]).ToString("yyyy-MM-dd HH:mm:ss"), ((decimal)row["AmountOff"]).ToString(System.Globalization.CultureInfo.InvariantCulture),
+					((bool)row["AllProducts"]).ToString(), ((bool)row["AllContacts"]).ToString(), (string)row["Description"],
+					dt.Columns["AmountOff"].DataType.Name, Database.IntValue("SELECT COUNT(*) FROM Coupons WHERE AllProducts = 1 AND ID = @ID", con, new DBParam("ID", id)).ToString());
+				Database.ExecuteCmd("DELETE FROM Coupons WHERE ID = @ID", con, new DBParam("ID", id));
+			}
+		}
+
+		[Fact]
+		public void SaveRecordToDBThenDataTableRoundTripsTheRow()
+		{
+			Guid id = Guid.NewGuid();
+			string[] got = RunInDomain(SaveAndRead, id.ToString());
+			Assert.Equal(new[] { "1", id.ToString(), "SPRING-10", "2024-03-01 09:30:00", "12.3456", "True", "False", "Spring sale", "Decimal", "1" }, got);
+		}
+
+		static void SaveAndRollBack()
+		{
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Guid id;
+				using (SQLTransactionEx trans = new SQLTransactionEx(con))
+				{
+					id = Database.SaveRecordToDB(trans, "Coupons", Field("CouponCode", "ROLLBACK"), Field("StartDate", DateTime.Today));
+					IDbCommand seen = con.CreateCommand();
+					seen.CommandText = "UPDATE Coupons SET Description = 'seen' WHERE CouponCode = 'rollback'";
+					int inside = trans.AddCommand(seen);
+					trans.RollBack();
+					Out(inside.ToString(), Database.IntValue("SELECT COUNT(*) FROM Coupons WHERE ID = @ID", con, new DBParam("ID", id)).ToString());
+				}
+			}
+		}
+
+		[Fact]
+		public void RolledBackTransactionLeavesNothing()
+		{
+			Assert.Equal(new[] { "1", "0" }, RunInDomain(SaveAndRollBack));
+		}
+
+		static void RejectedStatement()
+		{
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				try
+				{
+					Database.ExecuteCmd("UPDATE NoSuchTable SET Name = 'x'", con);
+					Out("no error");
+				}
+				catch (DataException e)
+				{
+					SqlException inner = e.InnerException as SqlException;
+					Out(inner == null ? "not a SqlException" : inner.Number.ToString(), inner == null ? e.Message : inner.Message,
+						Database.IntValue("SELECT COUNT(*) FROM Settings WHERE Name = 'DatabaseID'", con).ToString());
+				}
+			}
+		}
+
+		[Fact]
+		public void RejectedStatementComesBackAsSqlException()
+		{
+			string[] got = RunInDomain(RejectedStatement);
+			Assert.Equal("208", got[0]);
+			Assert.Contains("nosuchtable", got[1]);
+			// the connection still works after the error
+			Assert.Equal("1", got[2]);
+		}
+	}
+}
