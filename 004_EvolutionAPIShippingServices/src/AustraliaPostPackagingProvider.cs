@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Evolution.API;
-using Evolution.API.Shipping;
 using Evolution.API.ShippingServices;
 using Evolution.API.ShippingServices.ResourceFiles;
 using AustraliaPostShippingService_SL = Evolution.API.ShippingServices.ResourceFiles.AustraliaPostShippingService;

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Evolution.API.Design;
-using Evolution.API.International;
-using Evolution.API.ShippingServices.Helpers;
 using Evolution.API.ShippingServices.ResourceFiles;
 using Evolution.API.ShippingServices.Shipments;
-using Evolution.API.Shipping;
 using AustraliaPostShippingService_SL = Evolution.API.ShippingServices.ResourceFiles.AustraliaPostShippingService;
 using Common_SL = Evolution.API.ShippingServices.ResourceFiles.Common;
 
@@ -83,15 +80,15 @@ namespace Evolution.API.ShippingServices
             // made in the other.
             DataTable configTable = ShippingServiceBase.CreateEmptyConfigurationTable();
             AddNewConfigurationRow(configTable, ConfigKey_AccountNo, AustraliaPostShippingService_SL.SettingName_AccountNo,
-                string.Empty, CustomDataTypes.DropDown, true);
+                string.Empty, CustomDataTypes.EnumeratedList, true);
             AddNewConfigurationRow(configTable, ConfigKey_AddConsigneeToAddressBook, AustraliaPostShippingService_SL.SettingName_AddConsigneeToAddressBook,
-                Boolean.FalseString, CustomDataTypes.Boolean_YesNo, true);
+                Boolean.FalseString, CustomDataTypes.YesNo, true);
             AddNewConfigurationRow(configTable, ConfigKey_ServiceSchedulesShipments, Common_SL.SettingName_AllowServiceToScheduleShipments, 
-                Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                Boolean.TrueString, CustomDataTypes.YesNo, true);
             AddNewConfigurationRow(configTable, ConfigKey_PrintPhoneNoOnLabel, AustraliaPostShippingService_SL.SettingName_PrintPhoneNoOnLabel,
-                Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                Boolean.TrueString, CustomDataTypes.YesNo, true);
             AddNewConfigurationRow(configTable, ConfigKey_PrintReferenceOnLabel, AustraliaPostShippingService_SL.SettingName_PrintReferenceOnLabel,
-                Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                Boolean.TrueString, CustomDataTypes.YesNo, true);
             return configTable;
         }
 
@@ -113,19 +110,19 @@ namespace Evolution.API.ShippingServices
             // reported as an error.
             if (!currentSettings.ContainsKey(ConfigKey_AccountNo))
                 AddNewConfigurationRow(settings, ConfigKey_AccountNo, AustraliaPostShippingService_SL.SettingName_AccountNo,
-                    string.Empty, CustomDataTypes.DropDown, true);
+                    string.Empty, CustomDataTypes.EnumeratedList, true);
             if (!currentSettings.ContainsKey(ConfigKey_AddConsigneeToAddressBook))
                 AddNewConfigurationRow(settings, ConfigKey_AddConsigneeToAddressBook, AustraliaPostShippingService_SL.SettingName_AddConsigneeToAddressBook,
-                    Boolean.FalseString, CustomDataTypes.Boolean_YesNo, true);
+                    Boolean.FalseString, CustomDataTypes.YesNo, true);
             if (!currentSettings.ContainsKey(ConfigKey_PrintPhoneNoOnLabel))
                 AddNewConfigurationRow(settings, ConfigKey_PrintPhoneNoOnLabel, AustraliaPostShippingService_SL.SettingName_PrintPhoneNoOnLabel, 
-                    Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                    Boolean.TrueString, CustomDataTypes.YesNo, true);
             if (!currentSettings.ContainsKey(ConfigKey_PrintReferenceOnLabel))
                 AddNewConfigurationRow(settings, ConfigKey_PrintReferenceOnLabel, AustraliaPostShippingService_SL.SettingName_PrintReferenceOnLabel, 
-                    Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                    Boolean.TrueString, CustomDataTypes.YesNo, true);
             if (!currentSettings.ContainsKey(ConfigKey_ServiceSchedulesShipments))
                 AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, Common_SL.SettingName_AllowServiceToScheduleShipments, 
-                    Boolean.TrueString, CustomDataTypes.Boolean_YesNo, true);
+                    Boolean.TrueString, CustomDataTypes.YesNo, true);
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace Evolution.API.ShippingServices
             DataTable dt = CreateEmptyConfigurationTable();
             AddNewConfigurationRow(shippingServiceId, dt, "MerchantId", CanadaPostShippingService_LocalizableResources.SettingName_MerchantID, String.Empty);
             AddNewConfigurationRow(shippingServiceId, dt, "Language", CanadaPostShippingService_LocalizableResources.SettingName_LanguageCode, "en");
-            AddNewConfigurationRow(shippingServiceId, dt, "ProductionUrl", CanadaPostShippingService_LocalizableResources.SettingName_ProductionServiceUrl, "http://sellonline.canadapost.ca:30000", Design.CustomDataTypes.UnencryptedData, false);
+            AddNewConfigurationRow(shippingServiceId, dt, "ProductionUrl", CanadaPostShippingService_LocalizableResources.SettingName_ProductionServiceUrl, "http://sellonline.canadapost.ca:30000", Design.CustomDataTypes.String, false);
 
             return dt;
         }

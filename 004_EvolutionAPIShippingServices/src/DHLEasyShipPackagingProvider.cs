@@ -23,7 +23,7 @@ namespace Evolution.API.ShippingServices
 		{
 			Packaging.Add(PackageId, new ServiceProvidedPackaging(PackageId,
 																  DHLEasyShip_v52_AutoTransfer_LocalizableResources.DefaultPackageName,
-																  packageIdentifierPrefix: Common_LocalizableResources.DefaultPackageIdentifierPrefix));
+																  null, string.Empty));
 		}
 
 		/// <summary>

@@ -9,7 +9,6 @@ using System.Linq;
 using Evolution.API.ShippingServices.Shipments;
 using System.IO;
 using System.Threading;
-using Evolution.API.ShippingServices.Shipments.Scanning;
 using System.Text;
 using Caltanex.Text;
 using Evolution.API.ShippingServices.Shipments.DHLEasyShip;
@@ -112,43 +111,43 @@ namespace Evolution.API.ShippingServices
 			Dictionary<string, string> lookUp = GetConfigurationAsLookup(settings);
 
 			if (!lookUp.ContainsKey(ConfigKey_ResultLocation))
-				AddNewConfigurationRow(settings, ConfigKey_ResultLocation, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ResultLocation, string.Empty, CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_ResultLocation, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ResultLocation, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_RequestTimeout))
-				AddNewConfigurationRow(settings, ConfigKey_RequestTimeout, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_RequestTimeoutValue, (30).ToString(), CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_RequestTimeout, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_RequestTimeoutValue, (30).ToString(), CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_AllowScheduleShipments))
-				AddNewConfigurationRow(settings, ConfigKey_AllowScheduleShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.Boolean, true);
+				AddNewConfigurationRow(settings, ConfigKey_AllowScheduleShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.YesNo, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_DeleteResultFileOnError))
-				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnError, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DeleteResultOnError, false.ToString(), CustomDataTypes.Boolean, true);
+				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnError, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DeleteResultOnError, false.ToString(), CustomDataTypes.YesNo, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_DeleteResultFileOnSuccess))
-				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnSuccess, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DeleteResultOnSuccess, true.ToString(), CustomDataTypes.Boolean, true);
+				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnSuccess, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DeleteResultOnSuccess, true.ToString(), CustomDataTypes.YesNo, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_ShipperID))
-				AddNewConfigurationRow(settings, ConfigKey_ShipperID, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperID, string.Empty, CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_ShipperID, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperID, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_AirportCode))
-				AddNewConfigurationRow(settings, ConfigKey_AirportCode, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperAirportCode, string.Empty, CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_AirportCode, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperAirportCode, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_ShipperAccountNo))
-				AddNewConfigurationRow(settings, ConfigKey_ShipperAccountNo, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperAccountNumber, string.Empty, CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_ShipperAccountNo, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ShipperAccountNumber, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_ScheduleNumber))
-				AddNewConfigurationRow(settings, ConfigKey_ScheduleNumber, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ScheduleNumber, string.Empty, CustomDataTypes.Number, true);
+				AddNewConfigurationRow(settings, ConfigKey_ScheduleNumber, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_ScheduleNumber, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_CurrencyCode))
-				AddNewConfigurationRow(settings, ConfigKey_CurrencyCode, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_CurrencyCodeForCharges, string.Empty, CustomDataTypes.Number, true);
+				AddNewConfigurationRow(settings, ConfigKey_CurrencyCode, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_CurrencyCodeForCharges, string.Empty, CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_FileDelimiter))
-				AddNewConfigurationRow(settings, ConfigKey_FileDelimiter, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_FileDelimiter, "|", CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_FileDelimiter, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_FileDelimiter, "|", CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_DefaultAttentionToValue))
-				AddNewConfigurationRow(settings, ConfigKey_DefaultAttentionToValue, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DefaultAttentionToValue, "NA", CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_DefaultAttentionToValue, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DefaultAttentionToValue, "NA", CustomDataTypes.String, true);
 
 			if (!lookUp.ContainsKey(ConfigKey_DefaultSenderName))
-				AddNewConfigurationRow(settings, ConfigKey_DefaultSenderName, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DefaultSenderName, "Despatch", CustomDataTypes.Text, true);
+				AddNewConfigurationRow(settings, ConfigKey_DefaultSenderName, ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.SettingName_DefaultSenderName, "Despatch", CustomDataTypes.String, true);
 
 			// Any setting whose key is not listed here is removed from the table.
 			RemoveInvalidConfigurationSettings(settings, new List<string>()
@@ -599,7 +598,7 @@ namespace Evolution.API.ShippingServices
 			details.Add(contractCode);
 			details.Add(shipment.PackageCount.ToString("F0")); //1 packages
 			// Whole kilograms with rounding. For example, 2.6 kg is written as "3".
-			details.Add(shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kg).ToString("F0"));		
+			details.Add(shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kilograms).ToString("F0"));		
 			if(!Validation.Null(shipment.ShipmentItems) && !Validation.Null(shipment.ShipmentItems.Items))
 			{
 				// Writes a count followed by one description per item row, so the number of

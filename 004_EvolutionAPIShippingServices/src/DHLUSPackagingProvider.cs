@@ -18,8 +18,8 @@ namespace Evolution.API.ShippingServices
         {
             // Each entry is stored under its own Guid, so DefaultPackaging and FindPackaging can
             // look it up by that id.
-            Packaging.Add(PackageId, new ServiceProvidedPackaging(PackageId, DHLShippingService.PackageType_Package, (decimal?)null, "P"));
-            Packaging.Add(LetterId, new ServiceProvidedPackaging(LetterId, DHLShippingService.PackageType_Letter, (decimal?)null, "L"));
+            Packaging.Add(PackageId, new ServiceProvidedPackaging(PackageId, DHLShippingService.PackageType_Package, null, "P"));
+            Packaging.Add(LetterId, new ServiceProvidedPackaging(LetterId, DHLShippingService.PackageType_Letter, null, "L"));
         }
 
         /// <summary>

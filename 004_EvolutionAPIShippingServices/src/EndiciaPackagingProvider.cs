@@ -43,7 +43,7 @@ namespace Evolution.API.ShippingServices
             Packaging.Add(ParcelId, new ServiceProvidedPackaging(ParcelId,
                 ResourceFiles.EndiciaShippingService.PackageType_Parcel, null, "Parcel"));
             Packaging.Add(FlatRateBoxId, new ServiceProvidedPackaging(FlatRateBoxId,
-                ResourceFiles.EndiciaShippingService.PackageType_FlatRateBox, new PackageDimensions(SizeUnits.Inch, 11M, 8.5M, 5.5M),
+                ResourceFiles.EndiciaShippingService.PackageType_FlatRateBox, new PackageDimensions(SizeUnits.Inches, 11M, 8.5M, 5.5M),
                 "FlatRateBox"));
             Packaging.Add(FlatRateEnvelopeId, new ServiceProvidedPackaging(FlatRateEnvelopeId,
                 ResourceFiles.EndiciaShippingService.PackageType_FlatRateEnvelope, null,
@@ -54,7 +54,7 @@ namespace Evolution.API.ShippingServices
                                                                   ResourceFiles.EndiciaShippingService.PackageType_FlatRatePaddedEnvelope, null,
                                                                   "FlateRatePaddedEnvelope"));
             Packaging.Add(LargeFlatRateBox, new ServiceProvidedPackaging(LargeFlatRateBox,
-                ResourceFiles.EndiciaShippingService.PackageType_LargeFlatRateBox, new PackageDimensions(SizeUnits.Inch, 12M, 12M, 5.5M),
+                ResourceFiles.EndiciaShippingService.PackageType_LargeFlatRateBox, new PackageDimensions(SizeUnits.Inches, 12M, 12M, 5.5M),
                 "LargeFlatRateBox"));
             Packaging.Add(IrregularParcelId, new ServiceProvidedPackaging(IrregularParcelId,
                 ResourceFiles.EndiciaShippingService.PackageType_IrregularParcel, null,
@@ -68,7 +68,7 @@ namespace Evolution.API.ShippingServices
             // inches, against 514.25 for the 11 x 8.5 x 5.5 box.
             Packaging.Add(SmallFlatRateBoxId, new ServiceProvidedPackaging(SmallFlatRateBoxId,
                 ResourceFiles.EndiciaShippingService.PackageType_SmallFlatRateBox,
-                new PackageDimensions(SizeUnits.Inch, 8.625M, 5.375M, 1.625M),
+                new PackageDimensions(SizeUnits.Inches, 8.625M, 5.375M, 1.625M),
                 "SmallFlatRateBox"));
         }
 

@@ -57,14 +57,14 @@ namespace Evolution.API.ShippingServices
 
 			// The integrator ID is always "ldar" for any Endicia Partner API.
 
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_PartnerCustomerID, EndiciaShippingService_ResourceKeys.SettingName_CustomerIdentifier, string.Empty, CustomDataTypes.StringAndNAOption, true);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_AccountId, EndiciaShippingService_ResourceKeys.SettingName_AccountId, string.Empty, CustomDataTypes.StringAndNAOption);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_Passphrase, EndiciaShippingService_ResourceKeys.SettingName_Passphrase, string.Empty, CustomDataTypes.StringAndNAOption);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_ServiceSchedulesShipments, Common_ResourceKeys.SettingName_AllowServiceToScheduleShipments, bool.TrueString, CustomDataTypes.TrueOrFalse);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_UseTestServer, Common_ResourceKeys.SettingName_UseTestService, bool.TrueString, CustomDataTypes.TrueOrFalse);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_IncludeReferrerNameAsReferenceID, EndiciaShippingService_ResourceKeys.SettingName_IncludeReferrerNameAsReferenceID, bool.FalseString, CustomDataTypes.TrueOrFalse);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_EntryFacility, EndiciaShippingService_ResourceKeys.SettingName_EntryFacility, string.Empty, CustomDataTypes.StringAndNAOption);
-			AddNewConfigurationRow(serviceId, dt, ConfigKey_POZipCode, EndiciaShippingService_ResourceKeys.SettingName_PostOfficePostalCode, string.Empty, CustomDataTypes.StringAndNAOption);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_PartnerCustomerID, EndiciaShippingService_ResourceKeys.SettingName_CustomerIdentifier, string.Empty, CustomDataTypes.String, true);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_AccountId, EndiciaShippingService_ResourceKeys.SettingName_AccountId, string.Empty, CustomDataTypes.String);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_Passphrase, EndiciaShippingService_ResourceKeys.SettingName_Passphrase, string.Empty, CustomDataTypes.String);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_ServiceSchedulesShipments, Common_ResourceKeys.SettingName_AllowServiceToScheduleShipments, bool.TrueString, CustomDataTypes.YesNo);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_UseTestServer, Common_ResourceKeys.SettingName_UseTestService, bool.TrueString, CustomDataTypes.YesNo);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_IncludeReferrerNameAsReferenceID, EndiciaShippingService_ResourceKeys.SettingName_IncludeReferrerNameAsReferenceID, bool.FalseString, CustomDataTypes.YesNo);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_EntryFacility, EndiciaShippingService_ResourceKeys.SettingName_EntryFacility, string.Empty, CustomDataTypes.String);
+			AddNewConfigurationRow(serviceId, dt, ConfigKey_POZipCode, EndiciaShippingService_ResourceKeys.SettingName_PostOfficePostalCode, string.Empty, CustomDataTypes.String);
 
 			return dt;
 		}
@@ -85,45 +85,45 @@ namespace Evolution.API.ShippingServices
 			// 5-6-2009 - We must enforce these settings
 			if (!existingSetting.ContainsKey(ConfigKey_PartnerCustomerID))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_PartnerCustomerID, EndiciaShippingService_ResourceKeys.SettingName_CustomerIdentifier, string.Empty, CustomDataTypes.StringAndNAOption, true);
+				AddNewConfigurationRow(settings, ConfigKey_PartnerCustomerID, EndiciaShippingService_ResourceKeys.SettingName_CustomerIdentifier, string.Empty, CustomDataTypes.String, true);
 			}
 
 			if (!existingSetting.ContainsKey(ConfigKey_AccountId))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_AccountId, EndiciaShippingService_ResourceKeys.SettingName_AccountId, string.Empty, CustomDataTypes.StringAndNAOption);
+				AddNewConfigurationRow(settings, ConfigKey_AccountId, EndiciaShippingService_ResourceKeys.SettingName_AccountId, string.Empty, CustomDataTypes.String);
 			}
 
 			if (!existingSetting.ContainsKey(ConfigKey_Passphrase))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_Passphrase, EndiciaShippingService_ResourceKeys.SettingName_Passphrase, string.Empty, CustomDataTypes.StringAndNAOption);
+				AddNewConfigurationRow(settings, ConfigKey_Passphrase, EndiciaShippingService_ResourceKeys.SettingName_Passphrase, string.Empty, CustomDataTypes.String);
 			}
 
 			// 6-16-09 added this setting
 			if (!existingSetting.ContainsKey(ConfigKey_ServiceSchedulesShipments))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, Common_ResourceKeys.SettingName_AllowServiceToScheduleShipments, bool.TrueString, CustomDataTypes.TrueOrFalse);
+				AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, Common_ResourceKeys.SettingName_AllowServiceToScheduleShipments, bool.TrueString, CustomDataTypes.YesNo);
 			}
 
 			if (!existingSetting.ContainsKey(ConfigKey_UseTestServer))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_UseTestServer, Common_ResourceKeys.SettingName_UseTestService, bool.TrueString, CustomDataTypes.TrueOrFalse);
+				AddNewConfigurationRow(settings, ConfigKey_UseTestServer, Common_ResourceKeys.SettingName_UseTestService, bool.TrueString, CustomDataTypes.YesNo);
 			}
 
 			// 2-7-2011 - New setting
 			if (!existingSetting.ContainsKey(ConfigKey_IncludeReferrerNameAsReferenceID))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_IncludeReferrerNameAsReferenceID, EndiciaShippingService_ResourceKeys.SettingName_IncludeReferrerNameAsReferenceID, bool.FalseString, CustomDataTypes.TrueOrFalse);
+				AddNewConfigurationRow(settings, ConfigKey_IncludeReferrerNameAsReferenceID, EndiciaShippingService_ResourceKeys.SettingName_IncludeReferrerNameAsReferenceID, bool.FalseString, CustomDataTypes.YesNo);
 			}
 
 			// 6-8-2011 - New settings
 			if (!existingSetting.ContainsKey(ConfigKey_EntryFacility))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_EntryFacility, EndiciaShippingService_ResourceKeys.SettingName_EntryFacility, string.Empty, CustomDataTypes.StringAndNAOption);
+				AddNewConfigurationRow(settings, ConfigKey_EntryFacility, EndiciaShippingService_ResourceKeys.SettingName_EntryFacility, string.Empty, CustomDataTypes.String);
 			}
 
 			if (!existingSetting.ContainsKey(ConfigKey_POZipCode))
 			{
-				AddNewConfigurationRow(settings, ConfigKey_POZipCode, EndiciaShippingService_ResourceKeys.SettingName_PostOfficePostalCode, string.Empty, CustomDataTypes.StringAndNAOption);
+				AddNewConfigurationRow(settings, ConfigKey_POZipCode, EndiciaShippingService_ResourceKeys.SettingName_PostOfficePostalCode, string.Empty, CustomDataTypes.String);
 			}
 		}
 

@@ -33,8 +33,8 @@ namespace Evolution.API.ShippingServices {
       Packaging.Add( TubeId, new ServiceProvidedPackaging( TubeId, ResourceFiles.FedExShippingService.PackageType_Tube, null, "FEDEX_TUBE" ) );
       Packaging.Add( CustomId, new ServiceProvidedPackaging( CustomId, ResourceFiles.FedExShippingService.PackageType_YourPackaging, null, "YOUR_PACKAGING" ) );
       // English units, so 13.625 by 13 by 10 inches.
-      Packaging.Add( Box10KgId, new ServiceProvidedPackaging( Box10KgId, ResourceFiles.FedExShippingService.PackageType_10kgBox, new PackageDimensions( SizeUnits.English, 13.625m, 13, 10 ), "FEDEX_10KG_BOX" ) );
-      Packaging.Add( Box25KgId, new ServiceProvidedPackaging( Box25KgId, ResourceFiles.FedExShippingService.PackageType_25kgBox, new PackageDimensions( SizeUnits.English, 19.5m, 16.75m, 12.75m ), "FEDEX_25KG_BOX" ) );
+      Packaging.Add( Box10KgId, new ServiceProvidedPackaging( Box10KgId, ResourceFiles.FedExShippingService.PackageType_10kgBox, new PackageDimensions( SizeUnits.Inches, 13.625m, 13, 10 ), "FEDEX_10KG_BOX" ) );
+      Packaging.Add( Box25KgId, new ServiceProvidedPackaging( Box25KgId, ResourceFiles.FedExShippingService.PackageType_25kgBox, new PackageDimensions( SizeUnits.Inches, 19.5m, 16.75m, 12.75m ), "FEDEX_25KG_BOX" ) );
     }
 
     /// <summary>

@@ -316,7 +316,7 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_AccountNumber,
                 ResourceFiles.FedExShippingService.SettingName_AccountNumber,
                 string.Empty,
-                CustomDataTypes.FreeForm,
+                CustomDataTypes.String,
                 required: true);
 
             AddNewConfigurationRow(shippingServiceId,
@@ -324,7 +324,7 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_MeterNumber,
                 ResourceFiles.FedExShippingService.SettingName_AccountMeterNumber,
                 string.Empty,
-                CustomDataTypes.FreeForm,
+                CustomDataTypes.String,
                 required: true);
 
             AddNewConfigurationRow(shippingServiceId,
@@ -332,7 +332,7 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_ServiceKey,
                 ResourceFiles.FedExShippingService.SettingName_ServiceKey,
                 string.Empty,
-                CustomDataTypes.FreeForm,
+                CustomDataTypes.String,
                 required: true);
 
             AddNewConfigurationRow(shippingServiceId,
@@ -340,7 +340,7 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_ServicePassword,
                 ResourceFiles.FedExShippingService.SettingName_ServicePassword,
                 string.Empty,
-                CustomDataTypes.FreeForm,
+                CustomDataTypes.String,
                 required: true);
 
             AddNewConfigurationRow(shippingServiceId,
@@ -356,7 +356,7 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_DefaultCurrenceyCode,
                 ResourceFiles.FedExShippingService.SettingName_DefaultCurrencyCode,
                 string.Empty,
-                Design.CustomDataTypes.FreeForm,
+                Design.CustomDataTypes.String,
                 required:true);
 
             AddNewConfigurationRow(shippingServiceId,
@@ -390,7 +390,7 @@ namespace Evolution.API.ShippingServices
                     ConfigKey_AccountNumber,
                     ResourceFiles.FedExShippingService.SettingName_AccountNumber,
                     string.Empty,
-                    CustomDataTypes.FreeForm,
+                    CustomDataTypes.String,
                     required: true);
             }
 
@@ -401,7 +401,7 @@ namespace Evolution.API.ShippingServices
                     ConfigKey_MeterNumber,
                     ResourceFiles.FedExShippingService.SettingName_AccountMeterNumber,
                     string.Empty,
-                    CustomDataTypes.FreeForm,
+                    CustomDataTypes.String,
                     required: true);
             }
 
@@ -412,7 +412,7 @@ namespace Evolution.API.ShippingServices
                     ConfigKey_ServiceKey,
                     ResourceFiles.FedExShippingService.SettingName_ServiceKey,
                     string.Empty,
-                    CustomDataTypes.FreeForm,
+                    CustomDataTypes.String,
                     required: true);
             }
 
@@ -422,7 +422,7 @@ namespace Evolution.API.ShippingServices
                     ConfigKey_ServicePassword,
                     ResourceFiles.FedExShippingService.SettingName_ServicePassword,
                     string.Empty,
-                    CustomDataTypes.FreeForm,
+                    CustomDataTypes.String,
                     required: true);
             }
 
@@ -442,7 +442,7 @@ namespace Evolution.API.ShippingServices
                     ConfigKey_DefaultCurrenceyCode,
                     ResourceFiles.FedExShippingService.SettingName_DefaultCurrencyCode,
                     string.Empty,
-                    Design.CustomDataTypes.FreeForm,
+                    Design.CustomDataTypes.String,
                     required: true);
             }
 

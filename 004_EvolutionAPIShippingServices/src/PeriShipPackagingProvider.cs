@@ -49,7 +49,7 @@ namespace Evolution.API.ShippingServices
         /// <returns>
         /// The packaging that can be used with the service type specified.
         /// </returns>
-        public override IEnumerable<ShippingServiceBase.IPackaging> ApplicablePackaging(
+        public override IEnumerable<IPackaging> ApplicablePackaging(
             ShippingServiceBase.ShippingServiceTypeConfiguration serviceType)
         {
             // Every service type gets the same single packaging, so serviceType is never
@@ -61,7 +61,7 @@ namespace Evolution.API.ShippingServices
         /// Gets the default packaging identifier.
         /// </summary>
         /// <value>The default identifier.</value>
-        public override ShippingServiceBase.IPackaging DefaultPackaging
+        public override IPackaging DefaultPackaging
         {
             // Returns the only entry added in InitializePacking, so the default always matches
             // what ApplicablePackaging offers.

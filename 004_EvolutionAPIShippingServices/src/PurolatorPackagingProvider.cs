@@ -148,7 +148,7 @@ namespace Evolution.API.ShippingServices
         /// <returns>
         /// The packaging that can be used with the service type specified.
         /// </returns>
-        public override IEnumerable<ShippingServiceBase.IPackaging> ApplicablePackaging(
+        public override IEnumerable<IPackaging> ApplicablePackaging(
             ShippingServiceBase.ShippingServiceTypeConfiguration serviceType)
         {
             // A service type found in any of the three lists gets all four packagings. A type
@@ -176,7 +176,7 @@ namespace Evolution.API.ShippingServices
         /// Gets the default packaging identifier.
         /// </summary>
         /// <value>The default identifier.</value>
-        public override ShippingServiceBase.IPackaging DefaultPackaging
+        public override IPackaging DefaultPackaging
         {
             // Custom is offered for every service type, so the default is always among the
             // applicable packagings.

@@ -12,13 +12,11 @@ using ShippingDocumentsRef = Evolution.API.ShippingServices.Purolator.ShippingDo
 using Caltanex;
 using Caltanex.Text;
 
-using Evolution.API.ShippingServices.Design;
 using Evolution.API.Design;
 using Evolution.API.ShippingServices.Shipments;
 using Evolution.API.ShippingServices.Shipments.Purolator;
 using Evolution.API.ShippingServices.RateRequest;
 using Evolution.API.ShippingServices.Purolator;
-using Evolution.API.ShippingServices.Serialization;
 
 
 namespace Evolution.API.ShippingServices
@@ -403,22 +401,22 @@ namespace Evolution.API.ShippingServices
             AddNewConfigurationRow(serviceId, dt, ConfigKey_developerKey, ResourceFiles.PurolatorShippingService.SettingName_DeveloperKey, string.Empty);
             AddNewConfigurationRow(serviceId, dt, ConfigKey_Password, ResourceFiles.PurolatorShippingService.SettingName_DeveloperPassword, string.Empty);
             AddNewConfigurationRow(serviceId, dt, ConfigKey_AccountNo, ResourceFiles.PurolatorShippingService.SettingName_AccountNumber, string.Empty);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_ServiceSchedulesShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_useTest, ResourceFiles.Common.SettingName_UseTestService, false.ToString(), CustomDataTypes.Boolean);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_ServiceSchedulesShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_useTest, ResourceFiles.Common.SettingName_UseTestService, false.ToString(), CustomDataTypes.YesNo);
             AddNewConfigurationRow(serviceId, dt, ConfigKey_pickupType, ResourceFiles.PurolatorShippingService.SettingName_PickupType, string.Empty);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_BillDutiesToReceiver, ResourceFiles.PurolatorShippingService.SettingName_BillDutiesToReceiver, true.ToString(), CustomDataTypes.Boolean);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_BillDutiesToReceiver, ResourceFiles.PurolatorShippingService.SettingName_BillDutiesToReceiver, true.ToString(), CustomDataTypes.YesNo);
             AddNewConfigurationRow(serviceId, dt, ConfigKey_PreferredUSGroundBroker, ResourceFiles.PurolatorShippingService.SettingName_PreferredUSGroundBroker, string.Empty);
             // "CAD" matches the fallback used in BuildShipmentProxy; only "USD" changes the duty
             // currency.
             AddNewConfigurationRow(serviceId, dt, ConfigKey_DutiesCurrency, ResourceFiles.PurolatorShippingService.SettingName_DutiesCurrency, "CAD");
             AddNewConfigurationRow(serviceId, dt, ConfigKey_PrintDocumentType, ResourceFiles.PurolatorShippingService.SettingName_PrintDocumentType, "");
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_UseImperialUnitsForWeight, ResourceFiles.PurolatorShippingService.SettingName_UseImperialUnitsForWeight, false.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_AdjustForMinWeight, ResourceFiles.PurolatorShippingService.SettingName_AdjustForMinWeight, true.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_OriginSignatureNotRequired, ResourceFiles.PurolatorShippingService.SettingName_OriginSignatureNotRequired, false.ToString(),CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestFCCDocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFCCDocuments, false.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestFDADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFDADocuments, false.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestNAFTADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestNAFTADocuments, false.ToString(), CustomDataTypes.Boolean);
-            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestCommercialInvoice, ResourceFiles.PurolatorShippingService.SettingName_RequestCommercialInvoice, false.ToString(), CustomDataTypes.Boolean);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_UseImperialUnitsForWeight, ResourceFiles.PurolatorShippingService.SettingName_UseImperialUnitsForWeight, false.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_AdjustForMinWeight, ResourceFiles.PurolatorShippingService.SettingName_AdjustForMinWeight, true.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_OriginSignatureNotRequired, ResourceFiles.PurolatorShippingService.SettingName_OriginSignatureNotRequired, false.ToString(),CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestFCCDocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFCCDocuments, false.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestFDADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFDADocuments, false.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestNAFTADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestNAFTADocuments, false.ToString(), CustomDataTypes.YesNo);
+            AddNewConfigurationRow(serviceId, dt, ConfigKey_RequestCommercialInvoice, ResourceFiles.PurolatorShippingService.SettingName_RequestCommercialInvoice, false.ToString(), CustomDataTypes.YesNo);
             
 
             return dt;
@@ -437,20 +435,20 @@ namespace Evolution.API.ShippingServices
             if (!configurationSettings.ContainsKey(ConfigKey_AccountNo)) AddNewConfigurationRow(settings, ConfigKey_AccountNo, ResourceFiles.PurolatorShippingService.SettingName_AccountNumber, string.Empty);
             // A stored configuration that lacks this key gets it as true, so it then uses the test
             // endpoints. CreateDefaultConfiguration starts new configurations at false.
-            if (!configurationSettings.ContainsKey(ConfigKey_useTest)) AddNewConfigurationRow(settings, ConfigKey_useTest, ResourceFiles.Common.SettingName_UseTestService, true.ToString(),  CustomDataTypes.Boolean);
+            if (!configurationSettings.ContainsKey(ConfigKey_useTest)) AddNewConfigurationRow(settings, ConfigKey_useTest, ResourceFiles.Common.SettingName_UseTestService, true.ToString(),  CustomDataTypes.YesNo);
             if (!configurationSettings.ContainsKey(ConfigKey_pickupType)) AddNewConfigurationRow(settings, ConfigKey_pickupType, ResourceFiles.PurolatorShippingService.SettingName_PickupType, string.Empty);
-            if (!configurationSettings.ContainsKey(ConfigKey_ServiceSchedulesShipments)) AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_BillDutiesToReceiver)) AddNewConfigurationRow(settings, ConfigKey_BillDutiesToReceiver, ResourceFiles.PurolatorShippingService.SettingName_BillDutiesToReceiver, true.ToString(), CustomDataTypes.Boolean);
+            if (!configurationSettings.ContainsKey(ConfigKey_ServiceSchedulesShipments)) AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_BillDutiesToReceiver)) AddNewConfigurationRow(settings, ConfigKey_BillDutiesToReceiver, ResourceFiles.PurolatorShippingService.SettingName_BillDutiesToReceiver, true.ToString(), CustomDataTypes.YesNo);
             if (!configurationSettings.ContainsKey(ConfigKey_PreferredUSGroundBroker)) AddNewConfigurationRow(settings, ConfigKey_PreferredUSGroundBroker, ResourceFiles.PurolatorShippingService.SettingName_PreferredUSGroundBroker, string.Empty);
             if (!configurationSettings.ContainsKey(ConfigKey_DutiesCurrency)) AddNewConfigurationRow(settings, ConfigKey_DutiesCurrency, ResourceFiles.PurolatorShippingService.SettingName_DutiesCurrency, "CAD");
             if (!configurationSettings.ContainsKey(ConfigKey_PrintDocumentType)) AddNewConfigurationRow(settings, ConfigKey_PrintDocumentType, ResourceFiles.PurolatorShippingService.SettingName_PrintDocumentType, string.Empty);
-            if (!configurationSettings.ContainsKey(ConfigKey_OriginSignatureNotRequired)) AddNewConfigurationRow(settings, ConfigKey_OriginSignatureNotRequired, ResourceFiles.PurolatorShippingService.SettingName_OriginSignatureNotRequired, false.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_UseImperialUnitsForWeight)) AddNewConfigurationRow(settings, ConfigKey_UseImperialUnitsForWeight, ResourceFiles.PurolatorShippingService.SettingName_UseImperialUnitsForWeight, false.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_AdjustForMinWeight)) AddNewConfigurationRow(settings, ConfigKey_AdjustForMinWeight, ResourceFiles.PurolatorShippingService.SettingName_AdjustForMinWeight, true.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_RequestCommercialInvoice)) AddNewConfigurationRow(settings, ConfigKey_RequestCommercialInvoice, ResourceFiles.PurolatorShippingService.SettingName_RequestCommercialInvoice, false.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_RequestFCCDocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestFCCDocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFCCDocuments, false.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_RequestFDADocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestFDADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFDADocuments, false.ToString(), CustomDataTypes.Boolean);
-            if (!configurationSettings.ContainsKey(ConfigKey_RequestNAFTADocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestNAFTADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestNAFTADocuments, false.ToString(), CustomDataTypes.Boolean);
+            if (!configurationSettings.ContainsKey(ConfigKey_OriginSignatureNotRequired)) AddNewConfigurationRow(settings, ConfigKey_OriginSignatureNotRequired, ResourceFiles.PurolatorShippingService.SettingName_OriginSignatureNotRequired, false.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_UseImperialUnitsForWeight)) AddNewConfigurationRow(settings, ConfigKey_UseImperialUnitsForWeight, ResourceFiles.PurolatorShippingService.SettingName_UseImperialUnitsForWeight, false.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_AdjustForMinWeight)) AddNewConfigurationRow(settings, ConfigKey_AdjustForMinWeight, ResourceFiles.PurolatorShippingService.SettingName_AdjustForMinWeight, true.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_RequestCommercialInvoice)) AddNewConfigurationRow(settings, ConfigKey_RequestCommercialInvoice, ResourceFiles.PurolatorShippingService.SettingName_RequestCommercialInvoice, false.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_RequestFCCDocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestFCCDocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFCCDocuments, false.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_RequestFDADocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestFDADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestFDADocuments, false.ToString(), CustomDataTypes.YesNo);
+            if (!configurationSettings.ContainsKey(ConfigKey_RequestNAFTADocuments)) AddNewConfigurationRow(settings, ConfigKey_RequestNAFTADocuments, ResourceFiles.PurolatorShippingService.SettingName_RequestNAFTADocuments, false.ToString(), CustomDataTypes.YesNo);
             
 
             // Keep this list in step with the keys added above and in CreateDefaultConfiguration.
@@ -932,11 +930,11 @@ namespace Evolution.API.ShippingServices
                     Dim.DimensionUnit = EstimateRef.DimensionUnit.@in;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Inches, value), 0, MidpointRounding.AwayFromZero));
                     break;
-                case SizeUnits.ImperialFeet:
+                case SizeUnits.Feet:
                     Dim.DimensionUnit = EstimateRef.DimensionUnit.@in;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Inches, value), 0, MidpointRounding.AwayFromZero));
                     break;
-                case SizeUnits.MetricFeet:
+                case SizeUnits.Millimeters:
                     Dim.DimensionUnit = EstimateRef.DimensionUnit.cm;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Centimeters, value), 0, MidpointRounding.AwayFromZero));
                     break;
@@ -1655,11 +1653,11 @@ namespace Evolution.API.ShippingServices
                     Dim.DimensionUnit = ShippingRef.DimensionUnit.@in;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Inches, value),0, MidpointRounding.AwayFromZero));
                     break;
-                case SizeUnits.ImperialFeet:
+                case SizeUnits.Feet:
                     Dim.DimensionUnit = ShippingRef.DimensionUnit.@in;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Inches, value),0,MidpointRounding.AwayFromZero));
                     break;
-                case SizeUnits.MetricFeet:
+                case SizeUnits.Millimeters:
                     Dim.DimensionUnit = ShippingRef.DimensionUnit.cm;
                     Dim.Value = ConvertEx.ToInt(Math.Round(PackageDimensions.Convert(units, SizeUnits.Centimeters, value), 0, MidpointRounding.AwayFromZero));
                     break;

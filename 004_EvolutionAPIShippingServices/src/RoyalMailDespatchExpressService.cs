@@ -9,9 +9,6 @@ using Caltanex;
 using Caltanex.Text;
 
 using Evolution.API.Design;
-using Evolution.API.Identifiers;
-using Evolution.API.ShippingServices.Addresses;
-using Evolution.API.ShippingServices.Scheduling;
 using Evolution.API.ShippingServices.Shipments;
 using Evolution.API.ShippingServices.Shipments.RoyalMail;
 
@@ -240,23 +237,23 @@ namespace Evolution.API.ShippingServices
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_IncludeCustomerID)) {
-				AddNewConfigurationRow(settings, ConfigKey_IncludeCustomerID, ExR.SettingName_IncludeCustomerID, true.ToString(), CustomDataTypes.Boolean);
+				AddNewConfigurationRow(settings, ConfigKey_IncludeCustomerID, ExR.SettingName_IncludeCustomerID, true.ToString(), CustomDataTypes.YesNo);
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_IncludeOrderNo)) {
-				AddNewConfigurationRow(settings, ConfigKey_IncludeOrderNo, ExR.SettingName_IncludeOrderNo, true.ToString(), CustomDataTypes.Boolean);
+				AddNewConfigurationRow(settings, ConfigKey_IncludeOrderNo, ExR.SettingName_IncludeOrderNo, true.ToString(), CustomDataTypes.YesNo);
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_AllowScheduleShipments)) {
-				AddNewConfigurationRow(settings, ConfigKey_AllowScheduleShipments, ExR.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.Boolean);
+				AddNewConfigurationRow(settings, ConfigKey_AllowScheduleShipments, ExR.Common.SettingName_AllowServiceToScheduleShipments, true.ToString(), CustomDataTypes.YesNo);
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_DeleteResultFileOnError)) {
-				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnError, ExR.SettingName_DeleteResultFileOnError, false.ToString(), CustomDataTypes.Boolean);
+				AddNewConfigurationRow(settings, ConfigKey_DeleteResultFileOnError, ExR.SettingName_DeleteResultFileOnError, false.ToString(), CustomDataTypes.YesNo);
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_SatDeliveryGuaranteedForSpecialServices)) {
-				AddNewConfigurationRow(settings, ConfigKey_SatDeliveryGuaranteedForSpecialServices, ExR.SettingName_SatDeliveryGuaranteed, false.ToString(), CustomDataTypes.Boolean);
+				AddNewConfigurationRow(settings, ConfigKey_SatDeliveryGuaranteedForSpecialServices, ExR.SettingName_SatDeliveryGuaranteed, false.ToString(), CustomDataTypes.YesNo);
 			}
 
 			if(!configuration.ContainsKey(ConfigKey_WaitForBlockingDuration)) {

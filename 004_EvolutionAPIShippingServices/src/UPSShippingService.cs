@@ -295,28 +295,28 @@ namespace Evolution.API.ShippingServices
 
             // The final argument separates the user-facing settings (true) from the endpoint URLs
             // (false). The URL rows still hold the built-in constants as their defaults.
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_AccountNo,                        Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_AccountNumber,         String.Empty,           CustomDataTypes.AlphaNumeric, true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_XMLAccessKey,                     Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_XmlAccessKey,           String.Empty,           CustomDataTypes.AlphaNumeric, true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UserId,                           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UserId,                 String.Empty,           CustomDataTypes.AlphaNumeric, true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_Password,                         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_Password,               String.Empty,           CustomDataTypes.AlphaNumeric, true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ServiceSchedulesShipments,        Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments,    Boolean.TrueString,      CustomDataTypes.Boolean,      true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_AccountNo,                        Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_AccountNumber,         String.Empty,           CustomDataTypes.String, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_XMLAccessKey,                     Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_XmlAccessKey,           String.Empty,           CustomDataTypes.String, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UserId,                           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UserId,                 String.Empty,           CustomDataTypes.String, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_Password,                         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_Password,               String.Empty,           CustomDataTypes.String, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ServiceSchedulesShipments,        Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments,    Boolean.TrueString,      CustomDataTypes.YesNo,      true);
 
 
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UseTestServer,                  Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_UseTestService,                     Boolean.FalseString,    CustomDataTypes.Boolean,      true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UseTestServer,                  Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_UseTestService,                     Boolean.FalseString,    CustomDataTypes.YesNo,      true);
 
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_RatingServiceTestUrl,            Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingTestUrl,          RatingServiceTestUrl,   CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_RatingServiceProductionUrl,      Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingProductionUrl,    RatingServiceProductionUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentConfirmTestUrl,          Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmTestUrl,  ShipmentConfirmTestUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentConfirmProductionUrl,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl,      ShipmentConfirmProductionUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentAcceptTestUrl,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptTestUrl,  ShipmentAcceptTestUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentAcceptProdutionUrl,     Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl,      ShipmentAcceptProductionUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentVoidTestUrl,           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidTestUrl,    ShipmentVoidTestUrl, CustomDataTypes.AlphaNumeric, false);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentVoidProductionUrl,       Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidProductionUrl,      ShipmentVoidProductionUrl, CustomDataTypes.AlphaNumeric, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_RatingServiceTestUrl,            Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingTestUrl,          RatingServiceTestUrl,   CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_RatingServiceProductionUrl,      Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingProductionUrl,    RatingServiceProductionUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentConfirmTestUrl,          Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmTestUrl,  ShipmentConfirmTestUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentConfirmProductionUrl,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl,      ShipmentConfirmProductionUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentAcceptTestUrl,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptTestUrl,  ShipmentAcceptTestUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentAcceptProdutionUrl,     Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl,      ShipmentAcceptProductionUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentVoidTestUrl,           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidTestUrl,    ShipmentVoidTestUrl, CustomDataTypes.String, false);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_ShipmentVoidProductionUrl,       Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidProductionUrl,      ShipmentVoidProductionUrl, CustomDataTypes.String, false);
             
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_EnableNegotiatedRates,           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_EnableNegotiatedRates,     Boolean.FalseString,    CustomDataTypes.Boolean,      true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UseMetricUnits,                  Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UseMetricUnits,            Boolean.FalseString,    CustomDataTypes.Boolean,      true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_DefaultCurrency,                 Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_DefaultCurrency,           String.Empty,           CustomDataTypes.AlphaNumeric, true);
-            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_IncludeReferrerNameAsReference2, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_IncludeReferrerNameAsReference2, Boolean.FalseString, CustomDataTypes.Boolean, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_EnableNegotiatedRates,           Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_EnableNegotiatedRates,     Boolean.FalseString,    CustomDataTypes.YesNo,      true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_UseMetricUnits,                  Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UseMetricUnits,            Boolean.FalseString,    CustomDataTypes.YesNo,      true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_DefaultCurrency,                 Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_DefaultCurrency,           String.Empty,           CustomDataTypes.String, true);
+            AddNewConfigurationRow(shippingServiceId, dt, UPSShippingService.ConfigKey_IncludeReferrerNameAsReference2, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_IncludeReferrerNameAsReference2, Boolean.FalseString, CustomDataTypes.YesNo, true);
 
             return dt;
         }
@@ -351,26 +351,26 @@ namespace Evolution.API.ShippingServices
             Dictionary<string, string> settingsLookup = GetConfigurationAsLookup(settings);
 
             if (!settingsLookup.ContainsKey(ConfigKey_AccountNo)) { 
-                AddNewConfigurationRow(settings, ConfigKey_AccountNo,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_AccountNumber,     String.Empty,         CustomDataTypes.AlphaNumeric, true); 
+                AddNewConfigurationRow(settings, ConfigKey_AccountNo,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_AccountNumber,     String.Empty,         CustomDataTypes.String, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_XMLAccessKey)) {
-                AddNewConfigurationRow(settings, ConfigKey_XMLAccessKey,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_XmlAccessKey,     String.Empty,         CustomDataTypes.AlphaNumeric, true); 
+                AddNewConfigurationRow(settings, ConfigKey_XMLAccessKey,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_XmlAccessKey,     String.Empty,         CustomDataTypes.String, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_UserId)) { 
-                AddNewConfigurationRow(settings, ConfigKey_UserId,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UserId,             String.Empty,         CustomDataTypes.AlphaNumeric, true); 
+                AddNewConfigurationRow(settings, ConfigKey_UserId,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UserId,             String.Empty,         CustomDataTypes.String, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_Password)) { 
-                AddNewConfigurationRow(settings, ConfigKey_Password,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_Password,             String.Empty,         CustomDataTypes.AlphaNumeric, true); 
+                AddNewConfigurationRow(settings, ConfigKey_Password,         Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_Password,             String.Empty,         CustomDataTypes.String, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_ServiceSchedulesShipments)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments,    Boolean.TrueString,    CustomDataTypes.Boolean, true); 
+                AddNewConfigurationRow(settings, ConfigKey_ServiceSchedulesShipments, Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_AllowServiceToScheduleShipments,    Boolean.TrueString,    CustomDataTypes.YesNo, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_UseTestServer)) { 
-                AddNewConfigurationRow(settings, ConfigKey_UseTestServer,     Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_UseTestService,        Boolean.FalseString,   CustomDataTypes.Boolean, true); 
+                AddNewConfigurationRow(settings, ConfigKey_UseTestServer,     Evolution.API.ShippingServices.ResourceFiles.Common.SettingName_UseTestService,        Boolean.FalseString,   CustomDataTypes.YesNo, true); 
             }
             
             if (!settingsLookup.ContainsKey(ConfigKey_RatingServiceTestUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_RatingServiceTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingTestUrl, RatingServiceTestUrl, CustomDataTypes.AlphaNumeric, false); 
+                AddNewConfigurationRow(settings, ConfigKey_RatingServiceTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingTestUrl, RatingServiceTestUrl, CustomDataTypes.String, false); 
                 settingsLookup.Add(ConfigKey_RatingServiceTestUrl, RatingServiceTestUrl);
             }
             // Each endpoint URL is reset to its built-in constant on every validation, so an
@@ -381,7 +381,7 @@ namespace Evolution.API.ShippingServices
             }
             
             if (!settingsLookup.ContainsKey(ConfigKey_RatingServiceProductionUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_RatingServiceProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingProductionUrl, RatingServiceProductionUrl, CustomDataTypes.AlphaNumeric, false); 
+                AddNewConfigurationRow(settings, ConfigKey_RatingServiceProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_RatingProductionUrl, RatingServiceProductionUrl, CustomDataTypes.String, false); 
                 settingsLookup.Add(ConfigKey_RatingServiceProductionUrl, RatingServiceProductionUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_RatingServiceProductionUrl], RatingServiceProductionUrl)) {
@@ -389,7 +389,7 @@ namespace Evolution.API.ShippingServices
             }
 
             if (!settingsLookup.ContainsKey(ConfigKey_ShipmentConfirmTestUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ShipmentConfirmTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmTestUrl, ShipmentConfirmTestUrl, CustomDataTypes.AlphaNumeric, false);
+                AddNewConfigurationRow(settings, ConfigKey_ShipmentConfirmTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmTestUrl, ShipmentConfirmTestUrl, CustomDataTypes.String, false);
                 settingsLookup.Add(ConfigKey_ShipmentConfirmTestUrl, ShipmentConfirmTestUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_ShipmentConfirmTestUrl], ShipmentConfirmTestUrl)) {
@@ -397,7 +397,7 @@ namespace Evolution.API.ShippingServices
             }
             
             if (!settingsLookup.ContainsKey(ConfigKey_ShipmentConfirmProductionUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ShipmentConfirmProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl, ShipmentConfirmProductionUrl, CustomDataTypes.AlphaNumeric, false);
+                AddNewConfigurationRow(settings, ConfigKey_ShipmentConfirmProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentConfirmProductionUrl, ShipmentConfirmProductionUrl, CustomDataTypes.String, false);
                 settingsLookup.Add(ConfigKey_ShipmentConfirmProductionUrl, ShipmentConfirmProductionUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_ShipmentConfirmProductionUrl], ShipmentConfirmProductionUrl)) {
@@ -405,7 +405,7 @@ namespace Evolution.API.ShippingServices
             }
 
             if (!settingsLookup.ContainsKey(ConfigKey_ShipmentAcceptTestUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ShipmentAcceptTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptTestUrl, ShipmentAcceptTestUrl, CustomDataTypes.AlphaNumeric, false);
+                AddNewConfigurationRow(settings, ConfigKey_ShipmentAcceptTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptTestUrl, ShipmentAcceptTestUrl, CustomDataTypes.String, false);
                 settingsLookup.Add(ConfigKey_ShipmentAcceptTestUrl, ShipmentAcceptTestUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_ShipmentAcceptTestUrl], ShipmentAcceptTestUrl)) {
@@ -413,7 +413,7 @@ namespace Evolution.API.ShippingServices
             }
 
             if (!settingsLookup.ContainsKey(ConfigKey_ShipmentAcceptProdutionUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ShipmentAcceptProdutionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptProductionUrl, ShipmentAcceptProductionUrl, CustomDataTypes.AlphaNumeric, false);
+                AddNewConfigurationRow(settings, ConfigKey_ShipmentAcceptProdutionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentAcceptProductionUrl, ShipmentAcceptProductionUrl, CustomDataTypes.String, false);
                 settingsLookup.Add(ConfigKey_ShipmentAcceptProdutionUrl, ShipmentAcceptProductionUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_ShipmentAcceptProdutionUrl], ShipmentAcceptProductionUrl)) {
@@ -421,7 +421,7 @@ namespace Evolution.API.ShippingServices
             }
 
             if (!settingsLookup.ContainsKey(UPSShippingService.ConfigKey_ShipmentVoidTestUrl)) { 
-                AddNewConfigurationRow(settings, UPSShippingService.ConfigKey_ShipmentVoidTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidTestUrl, ShipmentVoidTestUrl, CustomDataTypes.AlphaNumeric, false); 
+                AddNewConfigurationRow(settings, UPSShippingService.ConfigKey_ShipmentVoidTestUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidTestUrl, ShipmentVoidTestUrl, CustomDataTypes.String, false); 
                 settingsLookup.Add(ConfigKey_ShipmentVoidTestUrl, ShipmentVoidTestUrl);
             }
             if (!Object.Equals(settingsLookup[UPSShippingService.ConfigKey_ShipmentVoidTestUrl], ShipmentVoidTestUrl)) {
@@ -429,7 +429,7 @@ namespace Evolution.API.ShippingServices
             }
                 
             if (!settingsLookup.ContainsKey(ConfigKey_ShipmentVoidProductionUrl)) { 
-                AddNewConfigurationRow(settings, ConfigKey_ShipmentVoidProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidProductionUrl, ShipmentVoidProductionUrl, CustomDataTypes.AlphaNumeric, false);
+                AddNewConfigurationRow(settings, ConfigKey_ShipmentVoidProductionUrl, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_ShipmentVoidProductionUrl, ShipmentVoidProductionUrl, CustomDataTypes.String, false);
                 settingsLookup.Add(ConfigKey_ShipmentVoidProductionUrl, ShipmentVoidProductionUrl);
             }
             if (!Object.Equals(settingsLookup[ConfigKey_ShipmentVoidProductionUrl], ShipmentVoidProductionUrl)) {
@@ -439,16 +439,16 @@ namespace Evolution.API.ShippingServices
             // These keys get their defaults only when they are absent. Existing values, including
             // empty ones, are left unchanged.
             if (!settingsLookup.ContainsKey(ConfigKey_EnableNegotiatedRates)) { 
-                AddNewConfigurationRow(settings, ConfigKey_EnableNegotiatedRates, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_EnableNegotiatedRates, Boolean.FalseString, CustomDataTypes.Boolean, true); 
+                AddNewConfigurationRow(settings, ConfigKey_EnableNegotiatedRates, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_EnableNegotiatedRates, Boolean.FalseString, CustomDataTypes.YesNo, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_UseMetricUnits)) {
-                AddNewConfigurationRow(settings, ConfigKey_UseMetricUnits, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UseMetricUnits, Boolean.FalseString, CustomDataTypes.Boolean, true); 
+                AddNewConfigurationRow(settings, ConfigKey_UseMetricUnits, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_UseMetricUnits, Boolean.FalseString, CustomDataTypes.YesNo, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_DefaultCurrency)) { 
-                AddNewConfigurationRow(settings, ConfigKey_DefaultCurrency, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_DefaultCurrency, String.Empty, CustomDataTypes.AlphaNumeric, true); 
+                AddNewConfigurationRow(settings, ConfigKey_DefaultCurrency, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_DefaultCurrency, String.Empty, CustomDataTypes.String, true); 
             }
             if (!settingsLookup.ContainsKey(ConfigKey_IncludeReferrerNameAsReference2)) { 
-                AddNewConfigurationRow(settings, ConfigKey_IncludeReferrerNameAsReference2, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_IncludeReferrerNameAsReference2, Boolean.FalseString, CustomDataTypes.Boolean, true); 
+                AddNewConfigurationRow(settings, ConfigKey_IncludeReferrerNameAsReference2, Evolution.API.ShippingServices.ResourceFiles.UPSShippingService.SettingName_IncludeReferrerNameAsReference2, Boolean.FalseString, CustomDataTypes.YesNo, true); 
             }
 
             // This list must name every key this service uses. Any setting whose key is not listed

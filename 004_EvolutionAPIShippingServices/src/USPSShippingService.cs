@@ -87,8 +87,8 @@ namespace Evolution.API.ShippingServices
 		public override System.Data.DataTable CreateDefaultConfiguration(Guid shippingServiceId)
 		{
 			DataTable dt = CreateEmptyConfigurationTable();
-			AddNewConfigurationRow(shippingServiceId, dt, ConfigKey_UserId, ResourceFiles.USPSShippingService.SettingName_UserId, string.Empty, Design.CustomDataTypes._String, true);
-			AddNewConfigurationRow(shippingServiceId, dt, ConfigKey_UseTestServer, ResourceFiles.Common.SettingName_UseTestService, string.Empty, Design.CustomDataTypes._Boolean, true);
+			AddNewConfigurationRow(shippingServiceId, dt, ConfigKey_UserId, ResourceFiles.USPSShippingService.SettingName_UserId, string.Empty, Design.CustomDataTypes.String, true);
+			AddNewConfigurationRow(shippingServiceId, dt, ConfigKey_UseTestServer, ResourceFiles.Common.SettingName_UseTestService, string.Empty, Design.CustomDataTypes.YesNo, true);
  			return dt;
 		}
 

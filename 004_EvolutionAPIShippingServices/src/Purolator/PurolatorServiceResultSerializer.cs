@@ -7,7 +7,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using Caltanex;
-using Evolution.API.ShippingServices.Purolator.ShippingDocumentService_v1;
 using Evolution.API.ShippingServices.Purolator.ShippingService_v1;
 using Exception = System.Exception;
 

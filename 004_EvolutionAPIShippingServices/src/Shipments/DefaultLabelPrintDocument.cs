@@ -61,7 +61,7 @@ namespace Evolution.API.ShippingServices.Shipments
         {
             get
             {
-                return ShippingDocumentType.ShippingLabel;
+                return ShippingDocumentType.Label;
             }
         }
 

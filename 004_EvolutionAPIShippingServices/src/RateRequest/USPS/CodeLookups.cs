@@ -1,7 +1,6 @@
 using System.Collections.Specialized;
 using System.Data;
 using Caltanex;
-using Evolution.API.DataServices;
 using Evolution.API.Design;
 using Evolution.API.ShippingServices;
 

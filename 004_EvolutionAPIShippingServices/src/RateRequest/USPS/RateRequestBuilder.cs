@@ -146,8 +146,8 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
                 writer.WriteElementString("ZipDestination", p.DestinationAddress.PostalCode);
                 // For easier transfer between the weight unit types, convert this package to the required
                 // decimal format for USPS:
-                writer.WriteElementString("Pounds", p.Weight.GetPartialWeight(WeightUnits.Pound).ToString("F0"));
-                writer.WriteElementString("Ounces", p.Weight.GetPartialWeight(WeightUnits.Ounce).ToString("F1"));
+                writer.WriteElementString("Pounds", p.Weight.GetPartialWeight(WeightUnits.Pounds).ToString("F0"));
+                writer.WriteElementString("Ounces", p.Weight.GetPartialWeight(WeightUnits.Ounces).ToString("F1"));
                 // The size class is worked out from the dimensions before the container rules,
                 // because those rules depend on it.
                 string sizeLabel = DeterminePackageSize(p.Dimensions);

@@ -46,7 +46,7 @@ namespace Evolution.API.ShippingServices.Shipments.DHLUS
 			writer.WriteEndElement();
 
 			// F0 rounds the kilo total to a whole number, so 0.4 kg is sent as "0".
-			writer.WriteElementString("Weight", shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kilo).ToString("F0"));
+			writer.WriteElementString("Weight", shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kilograms).ToString("F0"));
 
             //Contents - domestic label does not allow them
             if(!Validation.Empty(shipment.Packages[0].ContentsDescription)) writer.WriteElementString("ContentDesc", string.Empty);
@@ -56,9 +56,9 @@ namespace Evolution.API.ShippingServices.Shipments.DHLUS
 			{
 				writer.WriteStartElement("Dimensions");
                 // Each side is converted to centimetres and rounded up, so 10.2 cm becomes 11.
-                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Length)).ToString());
-                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Width)).ToString());
-                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Height)).ToString());
+                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Length)).ToString());
+                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Width)).ToString());
+                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Height)).ToString());
 				 writer.WriteEndElement();
 			}
 

@@ -53,22 +53,22 @@ namespace Evolution.API.ShippingServices.Shipments.DHLUS
             else writer.WriteElementString("ContentDesc", "Order from " + shipment.SenderName);
 
 			// Shipment weight and piece weight both round to whole kilos with F0.
-			writer.WriteElementString("Weight", shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kilo).ToString("F0"));
+			writer.WriteElementString("Weight", shipment.ShipmentWeight.GetTotalWeight(WeightUnits.Kilograms).ToString("F0"));
 			
 			writer.WriteElementString("TotalPieces", "1");
 
 			writer.WriteStartElement("ShipmentPieces");
 			writer.WriteStartElement("Piece");
 			writer.WriteElementString("PieceNum", "1");
-			writer.WriteElementString("Weight", shipment.Packages[0].Weight.GetTotalWeight(WeightUnits.Kilo).ToString("F0"));
+			writer.WriteElementString("Weight", shipment.Packages[0].Weight.GetTotalWeight(WeightUnits.Kilograms).ToString("F0"));
 
 			PackageDimensions dims = shipment.Packages[0].Dimensions;
 			if(!Validation.Null(dims) && !dims.IsEmpty())
 			{
 				writer.WriteStartElement("Dimensions");
-                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Length)).ToString());
-                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Width)).ToString());
-                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Height)).ToString());
+                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Length)).ToString());
+                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Width)).ToString());
+                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Height)).ToString());
 				 writer.WriteEndElement();
 			}
 
@@ -81,9 +81,9 @@ namespace Evolution.API.ShippingServices.Shipments.DHLUS
 			if(!Validation.Null(dims) && !dims.IsEmpty())
 			{
 				writer.WriteStartElement("Dimensions");
-                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Length)).ToString());
-                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Width)).ToString());
-                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeter, dims.Height)).ToString());
+                writer.WriteElementString("Length", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Length)).ToString());
+                writer.WriteElementString("Width", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Width)).ToString());
+                writer.WriteElementString("Height", Math.Ceiling(PackageDimensions.Convert(dims.SizeUnits, SizeUnits.Centimeters, dims.Height)).ToString());
 				 writer.WriteEndElement();
 			}
 			writer.WriteEndElement();

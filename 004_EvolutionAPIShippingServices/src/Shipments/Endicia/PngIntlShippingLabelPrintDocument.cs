@@ -53,7 +53,7 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
         public ShippingDocumentType DocumentType
         {
             get {
-                return ShippingDocumentType.ShippingLabel;
+                return ShippingDocumentType.Label;
             }
         }
 

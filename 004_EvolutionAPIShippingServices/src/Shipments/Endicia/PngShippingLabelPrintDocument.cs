@@ -41,7 +41,7 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
         {
             get
             {
-                return ShippingDocumentType.Shipment;
+                return ShippingDocumentType.Label;
             }
         }
 

@@ -4,10 +4,11 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 
 using Evolution.API.ShippingServices;
-using Evolution.API.ShippingServices.FedEx.ShipService_v5;
 
 namespace Evolution.API.ShippingServices.Shipments.FedEx
 {
+	using Evolution.API.ShippingServices.FedEx.ShipService_v5;
+
 	public class FedEx_v5CertificationScenarioController
 	{
 		#region Inner Types

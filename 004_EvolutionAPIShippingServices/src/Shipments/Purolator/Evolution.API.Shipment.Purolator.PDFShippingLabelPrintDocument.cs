@@ -3,13 +3,14 @@ using System.Text;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
-using Evolution.API.ShippingServices.Purolator.ShippingDocumentsService_v1;
 using Caltanex;
 using Evolution.API.ShippingServices.ResourceFiles;
 using Evolution.API.ShippingServices.Purolator;
 
 namespace Evolution.API.ShippingServices.Shipments.Purolator
 {
+    using Evolution.API.ShippingServices.Purolator.ShippingDocumentsService_v1;
+
     /// <summary>
     /// Label document that asks the Purolator documents service for the shipment's labels and opens
     /// each returned document URL with the shell.

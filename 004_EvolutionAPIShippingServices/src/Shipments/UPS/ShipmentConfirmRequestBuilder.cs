@@ -59,7 +59,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                     cod.AddElement("CODCode").InnerText = "3";
                     // Shipment-level COD funds codes differ from package-level ones (1/9 here, 0/8
                     // there).
-                    cod.AddElement("CODFundsCode").InnerText = shipment.Packages[0].CODInformation.PaymentMethod == CODPaymentMethod.Check ? "1" : "9"; // 1 = Check, 9  = All valid US forms of payments
+                    cod.AddElement("CODFundsCode").InnerText = shipment.Packages[0].CODInformation.PaymentMethod == CODPaymentMethod.Cash ? "1" : "9"; // 1 = Check, 9  = All valid US forms of payments
                     XmlNode amount = cod.AddElement("CODAmount");
                     amount.AddElement("CurrencyCode").InnerText = shipment.Packages[0].CODInformation.CurrencyCode.ToStringEx();
                     amount.AddElement("MonetaryValue").InnerText = shipment.Packages[0].CODInformation.Amount.ToString("F2");
@@ -369,8 +369,8 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
             if (!Validation.Null(p.Dimensions) && !p.Dimensions.IsEmpty())
             {
                 XmlNode dim = package.AddElement("Dimensions");
-                SizeUnits unit = (_useMetricUnits) ? SizeUnits.Centimeter : SizeUnits.Inch;
-                dim.AddElement("UnitOfMeasurement").AddElement("Code").InnerText = (unit == SizeUnits.Centimeter) ? "CM" : "IN";
+                SizeUnits unit = (_useMetricUnits) ? SizeUnits.Centimeters : SizeUnits.Inches;
+                dim.AddElement("UnitOfMeasurement").AddElement("Code").InnerText = (unit == SizeUnits.Centimeters) ? "CM" : "IN";
 
                 decimal length = Evolution.API.ShippingServices.PackageDimensions.Convert(p.Dimensions.SizeUnits, unit, p.Dimensions.Length);
                 decimal width = Evolution.API.ShippingServices.PackageDimensions.Convert(p.Dimensions.SizeUnits, unit, p.Dimensions.Width);
@@ -384,7 +384,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
 
             XmlNode weight = package.AddElement("PackageWeight");
             weight.AddElement("UnitOfMeasurement").AddElement("Code").InnerText = (_useMetricUnits ? "KGS" : "LBS");
-            decimal packageWeight = p.Weight.GetTotalWeight(_useMetricUnits ? WeightUnits.Kilogram : WeightUnits.Imperial);
+            decimal packageWeight = p.Weight.GetTotalWeight(_useMetricUnits ? WeightUnits.Kilograms : WeightUnits.Pounds);
             // Weight has a floor of 0.1 and one decimal; e.g. 0.04 becomes "0.1", 2.35 becomes
             // about "2.4".
             weight.AddElement("Weight").InnerText = (packageWeight > 0.1m) ? packageWeight.ToString("F1") : "0.1";
@@ -420,7 +420,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                 {
                     XmlNode cod = serviceOptions.AddElement("COD");
                     cod.AddElement("CODCode").InnerText = "3";
-                    cod.AddElement("CODFundsCode").InnerText = p.CODInformation.PaymentMethod == CODPaymentMethod.Check ? "0" : "8"; // 0 = Check, 8 = Any valid US form of payment
+                    cod.AddElement("CODFundsCode").InnerText = p.CODInformation.PaymentMethod == CODPaymentMethod.Cash ? "0" : "8"; // 0 = Check, 8 = Any valid US form of payment
                     XmlNode amount = cod.AddElement("CODAmount");
                     amount.AddElement("CurrencyCode").InnerText = p.CODInformation.CurrencyCode.ToStringEx();
                     amount.AddElement("MonetaryValue").InnerText = p.CODInformation.Amount.ToString("F2");

@@ -222,7 +222,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPSWorldShip
             {
                 writer.WriteStartElement("COD");
 
-                if (package.CODInformation.PaymentMethod == CODPaymentMethod.CashierCheck_MoneyOrder)
+                if (package.CODInformation.PaymentMethod == CODPaymentMethod.SecuredPayment)
                 {
                     writer.WriteElementString("CashierCheckorMoneyOrderOnlyIndicator", string.Empty);
                 }
