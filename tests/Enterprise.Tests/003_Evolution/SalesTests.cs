@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Data.EntityClient;
+using System.Data.Metadata.Edm;
+using System.Data.Objects.DataClasses;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using Evolution.API;
+using Evolution.API.Accounting;
+using Evolution.API.Design;
+using Evolution.API.ShippingServices;
+using Xunit;
+
+namespace Enterprise.Tests.Evolution
+{
+	/// <summary>
+	/// Quotes, orders, invoices and coupons of Evolution.API, on a container built from the embedded
+	/// metadata over a connection that reaches no server: the documents are only added, and what
+	/// they refer to is attached as if read from the database.
+	/// </summary>
+	public class SalesTests
+	{
+		static readonly Lazy<MetadataWorkspace> Workspace = new Lazy<MetadataWorkspace>(() => new MetadataWorkspace(
+			new[] { "res://Evolution.API/Callator.csdl", "res://Evolution.API/Callator.ssdl", "res://Evolution.API/Callator.msl" },
+			new[] { typeof(CallatorContainer).Assembly }));
+
+		/// <summary>
+		/// A container whose store connection opens without a server: the documents' factories open
+		/// their context's connection, and any query would fail on it. Lazy loading is off, since
+		/// reading a reference of a new document would otherwise ask the database.
+		/// </summary>
+		static CallatorContainer NewContext()
+		{
+			var ctx = new CallatorContainer(new EntityConnection(Workspace.Value, new NoServerConnection { ConnectionString = "Data Source=none" }));
+			ctx.ContextOptions.LazyLoadingEnabled = false;
+			return ctx;
+		}
+
+		/// <summary>
+		/// A SqlClient connection that opens without a server and runs no command.
+		/// </summary>
+		class NoServerConnection : DbConnection
+		{
+			ConnectionState state = ConnectionState.Closed;
+			public override string ConnectionString { get; set; }
+			public override string Database { get { return "Callator"; } }
+			public override string DataSource { get { return "none"; } }
+			public override string ServerVersion { get { return "10.00.0000"; } }
+			public override ConnectionState State { get { return state; } }
+			protected override DbProviderFactory DbProviderFactory { get { return SqlClientFactory.Instance; } }
+			public override void Open() { state = ConnectionState.Open; }
+			public override void Close() { state = ConnectionState.Closed; }
+			public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
+			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
+			protected override DbCommand CreateDbCommand() { throw new NotSupportedException("no database"); }
+		}
+
+		/// <summary>
+		/// The factories take their defaults from the signed-in division and the document prefix from
+		/// the Database settings; both are set here as a signed-in client holds them.
+		/// </summary>
+		static CompanyDivision SignIn(CallatorContainer ctx)
+		{
+			var division = new CompanyDivision { ID = Guid.NewGuid(), DisplayDecimalPlaces = 2, DefaultWebwarehouseID = Guid.NewGuid() };
+			ctx.AttachTo("CompanyDivisionSet", division);
+			CurrentUser.Division = division;
+			var cache = (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ApplicationSettings.Settings);
+			cache["Prefix"] = "SO";
+			return division;
+		}
+
+		/// <summary>
+		/// A coupon as read from the database, with its (empty) contact and product lists loaded.
+		/// </summary>
+		static Coupon NewCoupon(CallatorContainer ctx, CouponTypes type)
+		{
+			var coupon = new Coupon { ID = Guid.NewGuid(), CouponCode = type.ToString(), CouponType = type, AllContacts = true, AllProducts = true };
+			ctx.AttachTo("CouponSet", coupon);
+			foreach (RelatedEnd end in new RelatedEnd[] { coupon.Contacts, coupon.Products })
+				typeof(RelatedEnd).GetField("_isLoaded", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(end, true);
+			return coupon;
+		}
+
+		static OrderDetail AddLine(Order order, double units, decimal cost)
+		{
+			var line = OrderDetail.CreateOrderDetail(order);
+			line.Units = units;
+			line.Cost = cost;
+			return line;
+		}
+
+		[Fact]
+		public void OrderWithPercentCouponRefreshesItsTotals()
+		{
+			using (var ctx = NewContext())
+			{
+				SignIn(ctx);
+				var order = Order.CreateOrder(ctx);
+				AddLine(order, 2, 10m);
+				AddLine(order, 1, 5.5m);
+				var coupon = NewCoupon(ctx, CouponTypes.PercentEntireOrder);
+				coupon.PercentOff = 0.25f;
+				OrderCoupon.CreateOrderCoupon(order, coupon.ID);
+
+				Assert.Equal("SO", order.Prefix);
+				Assert.Equal(25.50m, order.SubTotal);
+				Assert.Equal(6.375m, order.Discount);
+				Assert.Equal(19.13m, order.GrandTotal);
+				Assert.Equal(0.005m, order.Rounding);
+			}
+		}
+
+		[Fact]
+		public void QuoteBecomesAnOrderWithItsLinesAndCoupons()
+		{
+			using (var ctx = NewContext())
+			{
+				var division = SignIn(ctx);
+				var quote = Quote.CreateQuote(ctx);
+				// as a factory fills it: a division change otherwise reads the exchange rate
+				quote._Updating = true;
+				quote.CompanyDivisionID = division.ID;
+				quote._Updating = false;
+				var kit = QuoteDetail.CreateQuoteDetail(quote);
+				kit.Units = 2;
+				kit.Cost = 10m;
+				var part = QuoteDetail.CreateQuoteDetail(kit);
+				part.Units = 4;
+				var extra = QuoteDetail.CreateQuoteDetail(quote);
+				extra.Cost = 5.5m;
+				var coupon = NewCoupon(ctx, CouponTypes.AmountEntireOrder);
+				coupon.AmountOff = 3m;
+				QuoteCoupon.CreateQuoteCoupon(quote).CouponID = coupon.ID;
+
+				var order = Order.CreateOrder(ctx, quote);
+
+				Assert.Equal(3, order.Details.Count);
+				var kitLine = order.Details.Single(d => d.Cost == 10m);
+				Assert.Equal(2d, kitLine.Units);
+				Assert.Equal(4d, kitLine.ChildDetails.Single().Units);
+				Assert.True(order.Details.All(d => d.PriceModified && d.QuoteID == quote.ID));
+				Assert.Equal(coupon.ID, order.Coupons.Single().CouponID);
+				Assert.Equal(25.50m, order.SubTotal);
+				Assert.Equal(3m, order.Discount);
+				Assert.Equal(22.50m, order.GrandTotal);
+			}
+		}
+
+		[Fact]
+		public void InvoiceForAShipmentCarriesTheShippedOrderLines()
+		{
+			using (var ctx = NewContext())
+			{
+				SignIn(ctx);
+				var order = Order.CreateOrder(ctx);
+				var shipped = AddLine(order, 2, 10m);
+				var waiting = AddLine(order, 1, 5.5m);
+				foreach (var line in order.Details)
+				{
+					var product = new Product { ID = Guid.NewGuid(), Type = ProductTypes.Inventoried };
+					ctx.AttachTo("ProductSet", product);
+					// as the order screen picks it, without the stock lookups a product change makes
+					line._Updating = true;
+					line.ProductID = product.ID;
+					line._Updating = false;
+				}
+				var shipment = Shipment.CreateShipment(order);
+				ShipmentManifest.CreateShipmentManifest(shipment, shipped, 2);
+
+				var invoice = Invoice.CreateInvoice(shipment, order);
+
+				var detail = invoice.Details.Single();
+				Assert.Equal(shipped.ID, detail.OrderDetailID);
+				Assert.Equal(shipped.ProductID, detail.ProductID);
+				Assert.Equal(2d, detail.Units);
+				Assert.Equal(2d, detail.InventoryRemoved);
+				Assert.Equal(10m, detail.Cost);
+				Assert.Equal(20m, invoice.SubTotal);
+				Assert.Equal(20m, invoice.GrandTotal);
+			}
+		}
+
+		/// <summary>
+		/// A shipping method's MaxChargableOrderAmount is the largest subtotal that still pays for
+		/// shipping: an order of exactly that amount pays, a larger one ships free unless a line's
+		/// product is excluded from free shipping.
+		/// </summary>
+		[Fact]
+		public void FreeShippingOnlyAboveTheMaximumChargeableAmount()
+		{
+			var method = new ShippingMethod { MaxChargableOrderAmount = 100m };
+			var rate = new ShippingMethodWithCost(method, 12.5m);
+			var rule = typeof(ARTools).GetMethod("IsFreeShippingApplicable", BindingFlags.NonPublic | BindingFlags.Static);
+			Func<decimal, bool, bool> free = (subTotal, excluded) => (bool)rule.Invoke(null, new object[] { new Order { SubTotal = subTotal, _Updating = true },
+				new IARObjectDetail[] { new OrderDetail { Product = new Product { NoFreeShipping = excluded } } }, method, rate });
+
+			Assert.False(free(100m, false));
+			Assert.True(free(100.01m, false));
+			Assert.False(free(150m, true));
+		}
+
+		[Fact]
+		public void CreditClearedOrderKeepsItsTotalsAndReportsTheStatusChange()
+		{
+			using (var ctx = NewContext())
+			{
+				SignIn(ctx);
+				var order = Order.CreateOrder(ctx);
+				AddLine(order, 1, 10m);
+				int raised = 0;
+				order.StatusChanged += (sender, e) => raised++;
+
+				order.Status = SalesOrderStatuses.CreditCleared;
+				AddLine(order, 1, 5m);
+
+				Assert.Equal(1, raised);
+				Assert.Equal(10m, order.GrandTotal);
+				Assert.True(order.ShouldSendStatusEmail);
+
+				order.Status = SalesOrderStatuses.Submitted;
+				order.Refresh();
+				Assert.Equal(15m, order.GrandTotal);
+			}
+		}
+
+		[Fact]
+		public void QuoteIsLockedOnceAcceptedOrTransferred()
+		{
+			foreach (var status in new[] { QuoteStatuses.Accepted, QuoteStatuses.Transferred })
+			{
+				var quote = new Quote { Status = (byte)status };
+				Assert.Equal(ValidationResults.Invalid, quote.Saving());
+				Assert.Contains("locked status", quote.Error);
+			}
+		}
+	}
+}
