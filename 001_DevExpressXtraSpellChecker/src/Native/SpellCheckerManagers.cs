@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraSpellChecker;
-using DevExpress.XtraSpellChecker.Dialog;
 using DevExpress.XtraSpellChecker.Localization;
-using DevExpress.Utils.Controls;
 using DevExpress.XtraSpellChecker.Menu;
 namespace DevExpress.XtraSpellChecker.Native {
 	/// <summary>
@@ -226,9 +224,7 @@ namespace DevExpress.XtraSpellChecker.Native {
 				// Removed from the list even if disposed. Descendants are then handled
 				// recursively.
 				controls.Remove(container.Controls[i]);
-				for (int j = 0; j < container.Controls[i].Controls.Count; j++) {
-					UnsubscribeFromEvents(container.Controls[i].Controls[j]);
-				}
+				UnsubscribeFromEvents(container.Controls[i]);
 			}
 		}
 		#region IDisposable Members
