@@ -265,8 +265,8 @@ namespace Callator.Enterprise.Web
 			}
 			set
 			{
-				// Any assigned value, Guid.Empty included, makes HasPackaging return true.
-				this._PackageID = value;
+				// Guid.Empty (what the XML of an item without a package holds) means no package.
+				this._PackageID = value == Guid.Empty ? (Guid?)null : value;
 			}
 		}
 
@@ -280,9 +280,9 @@ namespace Callator.Enterprise.Web
 			}
 			set
 			{
-				// Each assignment reads the factor from the database and replaces any
-				// UnitOfMeasureQuantity set earlier. Guid.Empty also counts as a value here.
-				this._UnitOfMeasureID = value;
+				// Each assignment of a unit reads the factor from the database and replaces any
+				// UnitOfMeasureQuantity set earlier. Guid.Empty means no unit.
+				this._UnitOfMeasureID = value == Guid.Empty ? (Guid?)null : value;
 				if (_UnitOfMeasureID.HasValue == true)
 				{
 					using (var connection = ApplicationSettings.Connection)
@@ -365,7 +365,7 @@ namespace Callator.Enterprise.Web
 		
 
 		/// <summary>
-		/// Reports whether a package ID was assigned, not whether it is non-empty.
+		/// Reports whether the item has a package (Guid.Empty is none).
 		/// </summary>
 		public bool HasPackaging()
 		{
