@@ -766,7 +766,7 @@ namespace Evolution.API.ShippingServices
                     // placeholder package, and its postage lines are collected into one list.
                     foreach (XmlNode node in doc.DocumentElement.SelectNodes("RatedShipment")) {
                         RateEstimateResult pkgResult = new RateEstimateResult();
-                        Package pkg = new Package("Package1");
+                        Package pkg = new Package(ResourceFiles.Common.DefaultPackageIdentifierPrefix + 1);
                         pkgResult.AddPackageResult(pkg, new List<PostageResult>());
 
                         RateResponseParser.ParseShipmentNode(node, pkgResult);
