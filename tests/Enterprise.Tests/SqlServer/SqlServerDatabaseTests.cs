@@ -156,6 +156,32 @@ namespace Enterprise.Tests.SqlServer
 			Assert.Equal(new[] { "1", "0" }, RunInDomain(SaveAndRollBack));
 		}
 
+		static void SaveContactThroughEntityFramework()
+		{
+			Guid id;
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+			{
+				Contact contact = Contact.CreateContact(ContactTypes.Customer, In[0], true, ctx);
+				id = contact.ID;
+				try { ctx.SaveChanges(); } catch (Exception e) { Out(e.GetType().Name, e.Message, e.InnerException == null ? "" : e.InnerException.Message); return; }
+			}
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+			{
+				string name = In[0];
+				var found = ctx.ContactSet.Where(c => c.Name == name && c.Individual).Select(c => new { c.ID, c.Name, c.OpenDate }).ToList();
+				Out(found.Count.ToString(), found[0].ID == id ? "same id" : found[0].ID.ToString(), found[0].Name, (found[0].OpenDate == DateTime.Today).ToString());
+			}
+			using (IDbConnection con = ApplicationSettings.Connection)
+				Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", id));
+		}
+
+		[Fact]
+		public void DataContextSavesAContactAndLinqReadsItBack()
+		{
+			string name = "Stand-in contact " + Guid.NewGuid();
+			Assert.Equal(new[] { "1", "same id", name, "True" }, RunInDomain(SaveContactThroughEntityFramework, name));
+		}
+
 		static void RejectedStatement()
 		{
 			using (IDbConnection con = ApplicationSettings.Connection)
