@@ -236,5 +236,41 @@ namespace Enterprise.Tests.Evolution
 				Assert.Contains("locked status", quote.Error);
 			}
 		}
+
+		/// <summary>
+		/// A completed order needs its stocked lines taken out of inventory, less what the customer
+		/// returned on credit memos against the invoices of those lines.
+		/// </summary>
+		[Fact]
+		public void ReturnedUnitsCountTowardACompletedOrder()
+		{
+			using (var ctx = NewContext())
+			{
+				SignIn(ctx);
+				var contact = new Contact { ID = Guid.NewGuid() };
+				ctx.AttachTo("ContactSet", contact);
+				var product = new Product { ID = Guid.NewGuid() };
+				ctx.AttachTo("ProductSet", product);
+				var order = Order.CreateOrder(ctx);
+				var line = AddLine(order, 3, 10m);
+				// as the order screen fills them, without the refresh and stock lookups their changes make
+				order._Updating = line._Updating = true;
+				order.ContactID = contact.ID;
+				line.ProductID = product.ID;
+				line.WarehouseID = order.WarehouseID;
+				line.InventoryRemoved = 2;
+				order.Status = SalesOrderStatuses.Complete;
+				order._Updating = line._Updating = false;
+
+				Assert.Equal(ValidationResults.Invalid, order.Saving());
+				Assert.Contains("not have enough inventory", order.Error);
+
+				var invoice = new Invoice { ID = Guid.NewGuid() };
+				new InvoiceDetail { ID = Guid.NewGuid(), Invoice = invoice, OrderDetail = line };
+				new CreditMemoDetail { ID = Guid.NewGuid(), ProductID = product.ID, Units = 1, CreditMemo = new CreditMemo { ID = Guid.NewGuid(), Invoice = invoice } };
+
+				Assert.Equal(ValidationResults.Valid, order.Saving());
+			}
+		}
 	}
 }
