@@ -272,6 +272,7 @@ namespace Evolution.API.ShippingServices
                 // Rates are parsed for the first package's service type only, so all packages are
                 // assumed to share one service type.
                 var rates = RateResponseParser.ParseRates(rateNode, packages[0].ServiceType);
+                rates.ForEach(r => r.Rate += handlingFees);
                 if (rates.Count > 0)
                 {
                     // All rates are reported under a single synthetic package rather than per

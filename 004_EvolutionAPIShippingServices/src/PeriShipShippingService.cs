@@ -381,7 +381,7 @@ namespace Evolution.API.ShippingServices
                 
                 // The XML is sent as the value of a single "shipment" parameter.
                 var response = PerformHttpRequest(ServiceUrl,
-                    "shipment=" + sb.ToString());
+                    "shipment=" + Uri.EscapeDataString(sb.ToString()));
 
                 if (response == null || response.DocumentElement == null)
                 {

@@ -76,7 +76,7 @@ namespace Evolution.API.ShippingServices.RateRequest.CanadaPost
                 writer.WriteElementString("quantity", "1");
                 // Weights in kilograms, sizes in centimetres.
                 decimal kg = p.Weight == null ? 0m : p.Weight.GetTotalWeight(WeightUnits.Kilograms);
-                writer.WriteElementString("weight", Math.Round(kg, 3, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture));
+                writer.WriteElementString("weight", Math.Round(kg, 3, MidpointRounding.AwayFromZero).ToString("0.###", CultureInfo.InvariantCulture));
                 PackageDimensions d = p.Dimensions;
                 bool hasSize = d != null && !d.IsEmpty();
                 writer.WriteElementString("length", hasSize ? Centimetres(d, d.Length) : "1");
