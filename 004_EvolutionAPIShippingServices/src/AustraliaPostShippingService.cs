@@ -269,7 +269,7 @@ namespace Evolution.API.ShippingServices
             }
 
             // Return the addresses
-            result.SenderAddress = shipment.SendAsAddress;
+            result.SenderAddress = shipment.SenderAddress;
             // The result only echoes the shipment's addresses; nothing is sent to the carrier and
             // no reference number is set here.
             result.DestinationAddress = shipment.ReceiverAddress;

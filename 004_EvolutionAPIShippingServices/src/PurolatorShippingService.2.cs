@@ -593,7 +593,7 @@ namespace Evolution.API.ShippingServices
             // first space, and it must pass IsValidStreetNumber. The receiver street is not
             // checked.
             int spaceposition = sender.Street.IndexOf(" ");
-            String streetnumb = sender.Street.Substring(0, spaceposition);
+            String streetnumb = spaceposition < 0 ? sender.Street : sender.Street.Substring(0, spaceposition);
             if (!Validation.Null(streetnumb))
             {
                 if (IsValidStreetNumber(streetnumb) == true)

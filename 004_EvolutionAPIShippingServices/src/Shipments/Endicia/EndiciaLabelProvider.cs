@@ -99,9 +99,8 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
                     }
                     label.PrintDocument = new PngIntlShippingLabelPrintDocument();
                     labels.Add(label);
-                    // A third part is taken as the start of a second pair, so it also reads the
-                    // fourth part and throws if there are exactly three.
-                    if (imageNodeList.Count > 2)
+                    // A second pair of parts is printed as a second label.
+                    if (imageNodeList.Count > 3)
                     {
                         //if custom forms has created then (imageNodeList.count>2) so in this condition 
                         //custom form document should be printed along with shipping label

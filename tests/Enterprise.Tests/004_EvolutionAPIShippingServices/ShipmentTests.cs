@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Evolution.API.Design;
+using Evolution.API.ShippingServices;
+using Evolution.API.ShippingServices.FedEx;
+using Evolution.API.ShippingServices.Purolator;
+using Evolution.API.ShippingServices.Shipments;
+using Evolution.API.ShippingServices.Shipments.Endicia;
+using Evolution.API.ShippingServices.Shipments.Purolator;
+using Xunit;
+using Endicia = Evolution.API.ShippingServices.Endicia.LabelService;
+using FedExLabels = Evolution.API.ShippingServices.Shipments.FedEx;
+using FedExShip = Evolution.API.ShippingServices.FedEx.ShipService_v5;
+using PurolatorShip = Evolution.API.ShippingServices.Purolator.ShippingService_v1;
+
+namespace Enterprise.Tests.ShippingServices
+{
+    // Shipment jobs: the requests a carrier gets for a shipment and a void, and the labels read back from
+    // the shipment replies (the replies come from the test, in place of the carrier).
+    public class ShipmentTests
+    {
+        internal static byte[] Png(int width, int height)
+        {
+            using (var bitmap = new Bitmap(width, height))
+            using (var stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        internal static ShipmentInformation Shipment(ShippingServiceBase service, Guid serviceType, Address from, Address to)
+        {
+            var shipment = new ShipmentInformation("S-1")
+            {
+                OrderNo = "A100",
+                ShipmentDate = DateTime.Today,
+                SenderName = "Ann Sender",
+                SenderCompanyName = "Sender Ltd",
+                SenderPhone = "404-555-0100",
+                SenderAddress = from,
+                ReceiverName = "Bob Receiver",
+                ReceiverPhone = "303-555-0199",
+                ReceiverAddress = to,
+                ServiceTypeConfiguration = service.LoadShippingServiceTypeConfiguration(serviceType)
+            };
+            shipment.CreateAndAddPackage().Weight = new UnitWeight().Add(WeightUnits.Pounds, 4);
+            return shipment;
+        }
+
+        class OfflineUps : UPSShippingService
+        {
+            public readonly List<string> Urls = new List<string>(), Requests = new List<string>();
+            public readonly Queue<string> Replies = new Queue<string>();
+            protected override XmlDocument PerformHttpRequest(string url, string requestString)
+            {
+                Urls.Add(url); Requests.Add(requestString);
+                var doc = new XmlDocument(); doc.LoadXml(Replies.Dequeue()); return doc;
+            }
+        }
+
+        // UPS shipment: ship-confirm, ship-accept with the confirm's digest, the label of the accept
+        // reply, then the void of the tracking number.
+        [Fact]
+        public void UpsShipConfirmAcceptLabelAndVoid()
+        {
+            var ups = new OfflineUps();
+            var config = ups.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, UPSShippingService.ConfigKey_AccountNo, "A1B2C3");
+            ups.SetConfigurationTable(config);
+            var shipment = Shipment(ups, UPSShippingService.ServiceTypes.Ground, RateQuoteTests.Atlanta, RateQuoteTests.Denver);
+            ups.Replies.Enqueue("<ShipmentConfirmResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response><ShipmentDigest>DIGEST42</ShipmentDigest></ShipmentConfirmResponse>");
+            ups.Replies.Enqueue("<ShipmentAcceptResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response><ShipmentResults>"
+                + "<ShipmentCharges><TotalCharges><MonetaryValue>18.20</MonetaryValue></TotalCharges></ShipmentCharges>"
+                + "<ShipmentIdentificationNumber>1Z999AA10123456784</ShipmentIdentificationNumber>"
+                + "<PackageResults><LabelImage><GraphicImage>" + Convert.ToBase64String(Png(40, 20)) + "</GraphicImage></LabelImage></PackageResults>"
+                + "</ShipmentResults></ShipmentAcceptResponse>");
+
+            ShipmentResult result = ups.ScheduleShipment(shipment);
+
+            Assert.Empty(result.ErrorMessages);
+            Assert.Equal(new[] { "https://www.ups.com/ups.app/xml/ShipConfirm", "https://www.ups.com/ups.app/xml/ShipAccept" }, ups.Urls);
+            Assert.Contains("<ShipmentConfirmRequest>", ups.Requests[0]);
+            Assert.Contains("<ShipperNumber>A1B2C3</ShipperNumber>", ups.Requests[0]);
+            Assert.Contains("<Service><Code>03</Code>", ups.Requests[0]);
+            Assert.Contains("<ShipmentDigest>DIGEST42</ShipmentDigest>", ups.Requests[1]);
+            Assert.Equal("1Z999AA10123456784", result.ReferenceNo);
+            Assert.Equal(18.20m, result.TotalCharge);
+            ShippingLabel label = Assert.Single(result.GetLabelImages());
+            Assert.Equal(40, label.Image.Width);
+
+            ups.Replies.Enqueue("<VoidShipmentResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response></VoidShipmentResponse>");
+            VoidShipmentResult voided = ups.VoidShipment(result);
+
+            Assert.Empty(voided.ErrorMessages);
+            Assert.Equal("https://www.ups.com/ups.app/xml/Void", ups.Urls[2]);
+            Assert.Contains("<VoidShipmentRequest>", ups.Requests[2]);
+            Assert.Contains("<ShipmentIdentificationNumber>1Z999AA10123456784</ShipmentIdentificationNumber>", ups.Requests[2]);
+        }
+
+        // FedEx label: the ship reply is stored as its XmlSerializer text and the label provider reads
+        // the PNG label, and the C.O.D. return label, back from it.
+        [Fact]
+        public void FedExLabelsFromTheStoredShipReply()
+        {
+            var reply = new FedExShip.ProcessShipmentReply
+            {
+                HighestSeverity = FedExShip.NotificationSeverityType.SUCCESS,
+                Version = new FedExShip.VersionId(),
+                CompletedShipmentDetail = new FedExShip.CompletedShipmentDetail
+                {
+                    CompletedPackageDetails = new[] { new FedExShip.CompletedPackageDetail {
+                        TrackingId = new FedExShip.TrackingId { TrackingNumber = "794644790132" },
+                        Label = new FedExShip.ShippingDocument { Parts = new[] { new FedExShip.ShippingDocumentPart { Image = Png(60, 30) } } },
+                        CodReturnDetail = new FedExShip.CodReturnPackageDetail { Label = new FedExShip.ShippingDocument { Parts = new[] { new FedExShip.ShippingDocumentPart { Image = Png(50, 25) } } } } } }
+                }
+            };
+            var spec = new FedExShip.LabelSpecification { ImageType = FedExShip.LabelSpecificationImageType.PNG, ImageTypeSpecified = true };
+
+            XmlDocument stored = new ServiceResultSerializer_v5().SerializeShipmentSchedulingResult(reply, spec);
+            var raw = new XmlDocument();
+            raw.LoadXml("<?xml version=\"1.0\" ?>" + stored.OuterXml);
+            ShippingLabel[] labels = new FedExLabels.FedExLabelProvider_v5().ParseImage(raw);
+
+            Assert.Equal("5.0.0", stored.SelectSingleNode("EvolutionShipping/SchedulingResult/@webserviceVersion").Value);
+            Assert.Equal(2, labels.Length);
+            Assert.Equal(60, labels[0].Image.Width);
+            Assert.Equal(50, labels[1].Image.Width);
+            Assert.IsType<FedExLabels.PngShippingLabelPrintDocument>(labels[0].PrintDocument);
+        }
+
+        static XmlDocument EndiciaStored(Endicia.LabelRequestResponse response, bool international)
+        {
+            var attributes = new LabelImageAttributes("4x6", "PNG", 300, 0) { IsInternationalLabel = international };
+            XmlDocument stored = new EndiciaResponseSerializer().SerializeShipmentSchedulingResponse(new Endicia.GetVersionResults { Version = "6.5" }, response, attributes);
+            var raw = new XmlDocument();
+            raw.LoadXml("<?xml version=\"1.0\" ?>" + stored.OuterXml);
+            return raw;
+        }
+
+        // Endicia label: the stored label reply holds one base64 image.
+        [Fact]
+        public void EndiciaLabelFromTheStoredLabelReply()
+        {
+            var response = new Endicia.LabelRequestResponse { Status = 0, TrackingNumber = "9400110200881234567890", Base64LabelImage = Convert.ToBase64String(Png(30, 45)) };
+
+            ShippingLabel label = Assert.Single(new EndiciaLabelProvider().ParseImage(EndiciaStored(response, false)));
+
+            Assert.Empty(label.ErrorMessages);
+            Assert.Equal(45, label.Image.Height);
+            Assert.IsType<PngShippingLabelPrintDocument>(label.PrintDocument);
+        }
+
+        // An international label of three parts: the first two make the label; the third no longer
+        // makes the provider read a fourth part that is not there (it threw).
+        [Fact]
+        public void EndiciaInternationalLabelOfThreeParts()
+        {
+            var parts = new[] { Png(20, 10), Png(20, 15), Png(20, 12) }.Select(p => new Endicia.ImageData { Value = Convert.ToBase64String(p) }).ToArray();
+            var response = new Endicia.LabelRequestResponse { Status = 0, Label = new Endicia.ImageArray { Image = parts } };
+
+            ShippingLabel label = Assert.Single(new EndiciaLabelProvider().ParseImage(EndiciaStored(response, true)));
+
+            Assert.Equal(25, label.Image.Height);
+            Assert.IsType<PngIntlShippingLabelPrintDocument>(label.PrintDocument);
+        }
+
+        // Purolator label: the stored create reply gives one document that fetches the labels itself.
+        [Fact]
+        public void PurolatorLabelFromTheStoredShipmentReply()
+        {
+            var reply = new PurolatorShip.CreateShipmentResponseContainer
+            {
+                ResponseInformation = new PurolatorShip.ResponseInformation { Errors = new PurolatorShip.Error[0] },
+                PiecePINs = new[] { new PurolatorShip.PIN { Value = "329014521622" } }
+            };
+            XmlDocument stored = new PurolatorServiceResultSerializer().SerializePurolatorShipmentSchedulingResult(reply);
+            var ns = new XmlNamespaceManager(stored.NameTable);
+            ns.AddNamespace("p", PurolatorServiceResultSerializer.ScheduledShipmentSerializationNamespace);
+
+            ShippingLabel label = Assert.Single(new PurolatorShippingLabelImage(new PurolatorShippingService()).ParseImage(stored));
+
+            Assert.Equal("329014521622", stored.SelectSingleNode("//p:CreateShipmentResponseContainer/p:PiecePINs/p:PIN/p:Value", ns).InnerText);
+            Assert.True(label.DoesNotRequirePrinterSettings);
+            Assert.Equal(PDFShippingLabelPrintDocument.DocumentIdentifier, label.PrintDocument.DocumentId);
+        }
+
+        // A sender street without a space failed the address check with an exception instead of the
+        // street-number message.
+        [Fact]
+        public void PurolatorSenderStreetMustStartWithANumber()
+        {
+            var purolator = new PurolatorShippingService();
+            var type = purolator.LoadShippingServiceTypeConfiguration(PurolatorShippingService.ServiceTypes.purolatorExpress);
+            var toronto = new Address("100 Queen St W", "", "Toronto", "ON", "M5H 2N2", "CA");
+
+            Assert.Equal(string.Empty, purolator.ValidateServiceTypeToAddresses(type, new Address("12-14 King St", "", "Ottawa", "ON", "K1A 0A9", "CA"), toronto));
+            string noNumber = purolator.ValidateServiceTypeToAddresses(type, new Address("Broadway", "", "Ottawa", "ON", "K1A 0A9", "CA"), toronto);
+            Assert.Equal(purolator.ValidateServiceTypeToAddresses(type, new Address("12B King St", "", "Ottawa", "ON", "K1A 0A9", "CA"), toronto), noNumber);
+            Assert.NotEqual(string.Empty, noNumber);
+        }
+
+        // Australia Post scheduling hands back the shipment's addresses; the sender was the (empty)
+        // send-as address.
+        [Fact]
+        public void AustraliaPostSchedulingEchoesTheAddresses()
+        {
+            var post = new AustraliaPostShippingService();
+            var sydney = new Address("1 Martin Pl", "", "Sydney", "NSW", "2000", "AU");
+            var perth = new Address("3 Murray St", "", "Perth", "WA", "6000", "AU");
+
+            ShipmentResult result = post.ScheduleShipment(Shipment(post, AustraliaPostShippingService.ServiceTypes.RegularParcel, sydney, perth));
+
+            Assert.Empty(result.ErrorMessages);
+            Assert.Equal("Sydney", result.SenderAddress.City);
+            Assert.Equal("Perth", result.DestinationAddress.City);
+            Assert.False(result.HasPrintables);
+        }
+    }
+}
