@@ -58,7 +58,7 @@ namespace Evolution.PaymentServices.Web
             //Get the email parameters to build the email ... mostly to, from, subject and body (HTML valid!)
             Guid customerGuid = Guid.Empty;
             // Default pairs hold null keys and values until CanSendStatusEmail fills them through
-            // ref.
+            // out.
             KeyValuePair<String, String> fromEmailInfo = new KeyValuePair<String, String>();
             KeyValuePair<String, String> toEmailInfo = new KeyValuePair<String, String>();
             KeyValuePair<String, String> parsedEmailBody = new KeyValuePair<String, String>();
@@ -66,7 +66,7 @@ namespace Evolution.PaymentServices.Web
             // The connection is disposed before the mail is built, so every later database step
             // goes through order.DataContext.
             using (IDbConnection cn = ApplicationSettings.Connection)
-                if (Order.CanSendStatusEmail(order.ID, cn, ref customerGuid, ref fromEmailInfo, ref toEmailInfo))
+                if (Order.CanSendStatusEmail(order.ID, cn, out customerGuid, out fromEmailInfo, out toEmailInfo))
                     parsedEmailBody = Order.BuildOrderEmail(order.ID, customerGuid, cn);
 
             // Mail is built only when a body came back and a customer was found; otherwise the
@@ -104,7 +104,7 @@ namespace Evolution.PaymentServices.Web
                 String bodyHtml = null;
                 // bodyHtml gets the HTML with image references rewritten for linked resources; the
                 // stored Email keeps that version, not bodyAsHtml.
-                var linkedResources = Email.ParseMessageForImages(bodyAsHtml, ref bodyHtml);
+                var linkedResources = Email.ParseMessageForImages(bodyAsHtml, out bodyHtml);
 
                 //Finish building the email
                 Email email = Email.CreateEmail(order.ContactID, fromEmailInfo.Key, fromEmailInfo.Value, parsedEmailBody.Key, bodyHtml, order.DataContext);
@@ -114,7 +114,7 @@ namespace Evolution.PaymentServices.Web
                 //Create the "Reply-To" email address from the Vendor's record
                 EmailAddress.CreateEmailAddress(email, toEmailInfo.Key, toEmailInfo.Value, EmailAddressTypes.ReplyTo);
                 //Create the "Cc Recepient" address to store a copy of the email
-                EmailAddress.CreateEmailAddress(email, fromEmailInfo.Key, fromEmailInfo.Value, EmailAddressTypes.CcRecepient);
+                EmailAddress.CreateEmailAddress(email, fromEmailInfo.Key, fromEmailInfo.Value, EmailAddressTypes.CC);
 
                 // A null return from CreateEmailAttachment means the image is skipped without
                 // error.

@@ -35,17 +35,17 @@ namespace Evolution.PaymentServices.Web
                     {
                         // An order that already has payment terms is placed at once; one without
                         // terms waits for approval.
-                        order.Status = SalesOrderStatuses.Ordered;
+                        order.Status = SalesOrderStatuses.CreditCleared;
                         
                     }
-                    else order.Status = SalesOrderStatuses.ApprovalPending;
+                    else order.Status = SalesOrderStatuses.Submitted;
                         
                     //Set the order number
                     if (order.Number == 0)
                         order.Number = Company.returnOrderNo();
 
                     //Update the prefix if needed
-                    if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.app, "Prefix", "", false];
+                    if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.Database, "Prefix", "", false];
                     // PaymentTerm is checked here while PaymentTermID decided the status above, so
                     // contact terms fill in only when no term entity is loaded.
                     order.WebOrder = true;
@@ -100,7 +100,7 @@ namespace Evolution.PaymentServices.Web
         public override Boolean AlreadyBeenProcessed(Order order)
         {
             // Every status other than Unordered and ProcessingPayment counts as processed.
-            if (order.Status == SalesOrderStatuses.Unordered || order.Status == SalesOrderStatuses.ProcessingPayment) return false;
+            if (order.Status == SalesOrderStatuses.Submitted || order.Status == SalesOrderStatuses.Submitted) return false;
             else return true;
         }
 

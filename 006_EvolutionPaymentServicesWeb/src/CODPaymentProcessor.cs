@@ -41,13 +41,13 @@ namespace Evolution.PaymentServices.Web
                     // The COD term always replaces any terms already on the order.
                     order.PaymentTermID = order.ShippingMethod.CODPaymentTermID;
 
-                    order.Status = SalesOrderStatuses.Ordered;
+                    order.Status = SalesOrderStatuses.CreditCleared;
                     //Set the order number
                     if (order.Number == 0)
                         order.Number = Company.returnOrderNo();
 
                     //Update the prefix if needed
-                    if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.app, "Prefix", "", false];
+                    if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.Database, "Prefix", "", false];
                     // Freight terms are copied from the contact only when the order has none.
                     order.WebOrder = true;
 
@@ -90,7 +90,7 @@ namespace Evolution.PaymentServices.Web
         /// <returns></returns>
         public override Boolean AlreadyBeenProcessed(Order order)
         {
-            if (order.Status == SalesOrderStatuses.Unordered || order.Status == SalesOrderStatuses.ProcessingPayment) return false;
+            if (order.Status == SalesOrderStatuses.Submitted || order.Status == SalesOrderStatuses.Submitted) return false;
             else return true;
         }
     }

@@ -39,10 +39,10 @@ namespace Evolution.PaymentServices.Web
             
             // An order already Ordered skips the update and the email but still gets the contact
             // check below.
-            if (order.Status != SalesOrderStatuses.Ordered)
+            if (order.Status != SalesOrderStatuses.CreditCleared)
             {
                 order.AuthorizationCode = responseSummary.ApprovalCode;
-                order.Status = SalesOrderStatuses.Ordered;
+                order.Status = SalesOrderStatuses.CreditCleared;
                 // Null capture state is stored as it is, marking the payment as not known to be
                 // cleared.
                 order.PaymentCleared = paymentWasCaptured;
@@ -69,7 +69,7 @@ namespace Evolution.PaymentServices.Web
 
 
                 //Update prefix if needed
-                if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.app, "Prefix", "", false];
+                if (Validation.Empty(order.Prefix)) order.Prefix = ApplicationSettings.Settings[ConfigLocation.Database, "Prefix", "", false];
                 
                 // Card encryption and CVV clearing share a save with the status change, so a
                 // failed save leaves no half-updated order.

@@ -59,7 +59,7 @@ namespace Evolution.PaymentServices.Web
 				using( CallatorContainer database = ApplicationSettings.CreateDataContext() )
 				{
 				
-					Guid websiteID = new Guid( ApplicationSettings.Settings[ ConfigLocation.Web, "WebSiteID" ] );
+					Guid websiteID = new Guid( ApplicationSettings.Settings[ ConfigLocation.Instance, "WebSiteID" ] );
 					var websiteSettings = database.CompanyDivisionWebSiteSet
 						.Where( w => w.ID == websiteID )
 						.Select( w => new 
@@ -240,9 +240,9 @@ namespace Evolution.PaymentServices.Web
 				{
 
 					// Only change the state if it hasn't been confirmed then..
-					if( ConvertEx.ToInt( reader[ "Status" ] ) == ConvertEx.ToInt( SalesOrderStatuses.NotConfirmed ) )
+					if( ConvertEx.ToInt( reader[ "Status" ] ) == ConvertEx.ToInt( SalesOrderStatuses.Submitted ) )
 					{
-						update.Add( new KeyValuePair<string, object>("Status", ConvertEx.ToInt( SalesOrderStatuses.Confirmed ) ) );
+						update.Add( new KeyValuePair<string, object>("Status", ConvertEx.ToInt( SalesOrderStatuses.CreditCleared ) ) );
 					}
 					update.Add( new KeyValuePair<string,object>( "PaymentCleared", false ) );
 
@@ -353,7 +353,7 @@ namespace Evolution.PaymentServices.Web
 			
 			//If the order status is ReadyForProcessing and the google notification is either payment
 			//declined, cancelled or cancelled by google
-			else if(orderStatus == (int) SalesOrderStatuses.ReadyForProcessing 
+			else if(orderStatus == (int) SalesOrderStatuses.CreditCleared 
 				&& (Caltanex.Text.StringEx.Equals( "PAYMENT_DECLINED", newState ) || 
 				Caltanex.Text.StringEx.Equals( "CANCELLED", newState ) ||
 				Caltanex.Text.StringEx.Equals( "CANCELLED_BY_GOOGLE", newState ) ))
@@ -397,7 +397,7 @@ namespace Evolution.PaymentServices.Web
 				if( Caltanex.Text.StringEx.Equals( "CHARGING", newState ) || Caltanex.Text.StringEx.Equals( "CHARGED", newState ) ) 
 				{
 					// Set the status to confirmed if this order hasn't been confirmed
-					if( orderStatus == ConvertEx.ToInt( SalesOrderStatuses.NotConfirmed ) )
+					if( orderStatus == ConvertEx.ToInt( SalesOrderStatuses.Submitted ) )
 					{
 						update.Add( new KeyValuePair<string, object>("Status", 1) );
 						confirmed = true;
@@ -484,7 +484,7 @@ namespace Evolution.PaymentServices.Web
 			KeyValuePair<string,string> subject = new KeyValuePair<string, string>();
 			using( IDbConnection connection = ApplicationSettings.Connection )
 			{
-				if( Order.CanSendStatusEmail( orderID, connection, ref websiteID, ref from, ref to ) )
+				if( Order.CanSendStatusEmail( orderID, connection, out websiteID, out from, out to ) )
 					subject = Order.BuildOrderEmail( orderID, websiteID, connection );
 			}
 

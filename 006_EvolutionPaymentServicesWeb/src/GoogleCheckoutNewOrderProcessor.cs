@@ -12,6 +12,7 @@ using Caltanex;
 using Caltanex.Text;
 using Evolution.API;
 using Evolution.PaymentServices.Web;
+using Accounting = Evolution.API.Accounting;
 
 #endregion
 
@@ -164,11 +165,11 @@ namespace Evolution.PaymentServices.Web
                         //The line above will clear the Details if the ShippingMethod changes.
                         if (!Order.Details.IsLoaded) Order.Details.Load();
                         Order.EndEdit();
-                        Order.Refresh(Accounting.RefreshOptions.Netting | Accounting.RefreshOptions.Details);
+                        Order.Refresh(Accounting.RefreshOptions.SubTotal | Accounting.RefreshOptions.Taxes);
                     }
                     else
                     {
-                        Order.Status = SalesOrderStatuses.Hold;
+                        Order.Status = SalesOrderStatuses.OnHold;
                         AppendToOrderNotes("<div>A shipping method has either not been specified by Google Checkout or the shipping method could not be matched.</div>");
                     }
                 }
@@ -203,7 +204,7 @@ namespace Evolution.PaymentServices.Web
 
                     if (coupon == null)
                     {
-                        Order.Status = SalesOrderStatuses.Hold;
+                        Order.Status = SalesOrderStatuses.OnHold;
                         AppendToOrderNotes(String.Format("<div>Unable to determine coupon based on the coupon code specified:<br/>{0}</div>", HttpUtility.HtmlEncode(node.OuterXml)));
                     }
                     else
@@ -215,7 +216,7 @@ namespace Evolution.PaymentServices.Web
                         Order.EndEdit();
                         // Totals are refreshed after each coupon, so the totals include every
                         // coupon added so far.
-                        Order.Refresh(Accounting.RefreshOptions.Totals);
+                        Order.Refresh(Accounting.RefreshOptions.Coupons);
                     }
                 }
             }
@@ -237,7 +238,7 @@ namespace Evolution.PaymentServices.Web
                     Order.PaymentTypeID = paymentTypeID;
                 else
                 {
-                    Order.Status = SalesOrderStatuses.Hold;
+                    Order.Status = SalesOrderStatuses.OnHold;
                     AppendToOrderNotes("The payment type specified for google checkout in the web.config is not valid, and unable to determine GoogleCheckout payment type by query.");
                 }
             }
@@ -250,8 +251,8 @@ namespace Evolution.PaymentServices.Web
 
             SetFinacialState();
             //Google lets you sell to Contact.ContactType = (Clients = 5), Set to stepChild = (Contacts = 4)
-            if (Order.Contact.ContactType == ContactTypes.Clients)
-                Order.Contact.ContactType = ContactTypes.Contacts;
+            if (Order.Contact.ContactType == ContactTypes.Lead)
+                Order.Contact.ContactType = ContactTypes.Customer;
 
             decimal googleOrderTotal = Math.Round(document.DocumentElement.SelectSingleNode("gc:order-total", namespaceManager).GetNodeInnerText("0.00").ToDecimal().ToDecimal(), 2, MidpointRounding.AwayFromZero);
 
@@ -280,7 +281,7 @@ namespace Evolution.PaymentServices.Web
                 Order.PaymentTypeID = paymentTypeID;
             else
             {
-                Order.Status = SalesOrderStatuses.Hold;
+                Order.Status = SalesOrderStatuses.OnHold;
                 AppendToOrderNotes("The payment type specified for google checkout in the web.config is not valid, and unable to determine GoogleCheckout payment type by query.");
             }
 
@@ -385,7 +386,7 @@ namespace Evolution.PaymentServices.Web
                     // and a note records the encoded item XML.
                     if (product == null)
                     {
-                        Order.Status = SalesOrderStatuses.Hold;
+                        Order.Status = SalesOrderStatuses.OnHold;
                         AppendToOrderNotes(String.Format("<div>Unable to determine product based on the model number specified:<br/>{0}</div>", HttpUtility.HtmlEncode(node.OuterXml)));
                     }
                     else
@@ -426,7 +427,7 @@ namespace Evolution.PaymentServices.Web
                     var coupon = DataContext.CouponSet.Where(c => c.CouponCode == couponCode && (!c.EndDate.HasValue || c.EndDate >= Order.EnteredOn) && c.StartDate <= Order.EnteredOn && (c.AllContacts || DataContext.CouponContactSet.Any(cc => cc.ContactID == Order.ContactID && cc.CouponID == c.ID)) && (c.AllProducts || DataContext.CouponProductSet.Where(cp => cp.CouponID == c.ID).Any(cp => Order.Details.Any(od => od.ProductID == cp.ProductID && ((od.PackageID == null && cp.PackageID == null) || (od.PackageID == cp.PackageID)))))).FirstOrDefault();
                     if (coupon == null)
                     {
-                        Order.Status = SalesOrderStatuses.Hold;
+                        Order.Status = SalesOrderStatuses.OnHold;
                         AppendToOrderNotes(String.Format("<div>Unable to determine coupon based on the coupon code specified:<br/>{0}</div>", HttpUtility.HtmlEncode(node.OuterXml)));
                     }
                     else
@@ -459,7 +460,7 @@ namespace Evolution.PaymentServices.Web
             // made up only of drop-ship or non-inventory items pass without it.
             if (shippingNode == null && hasStockedItems)
             {
-                Order.Status = SalesOrderStatuses.Hold;
+                Order.Status = SalesOrderStatuses.OnHold;
                 AppendToOrderNotes("<div>A shipping method has either not been specified by Google Checkout or the shipping method could not be matched.</div>");
             }
             else if (shippingNode != null)
@@ -475,15 +476,15 @@ namespace Evolution.PaymentServices.Web
                 }
                 else
                 {
-                    Order.Status = SalesOrderStatuses.Hold;
+                    Order.Status = SalesOrderStatuses.OnHold;
                     AppendToOrderNotes("<div>A shipping method has been specified by Google Checkout and the shipping method could not be matched.</div>");
                 }
             }
 
             Order.EndEdit();
-            // Every refresh option except Details is used, so totals and netting are recalculated
-            // while the detail lines just added from the cart keep the prices set on them.
-            Order.Refresh(Accounting.RefreshOptions.All & ~Accounting.RefreshOptions.Details);
+            // Coupons (with the subtotal and tax totals) and taxes are recalculated; shipping is
+            // not, so the cost Google charged stays, and the detail lines keep their prices.
+            Order.Refresh(Accounting.RefreshOptions.Coupons | Accounting.RefreshOptions.Taxes);
 
             decimal googleOrderTotal = Math.Round(googleOrderTotalNode.NodeValue().ToDecimal(), 2, MidpointRounding.AwayFromZero);
 
@@ -496,7 +497,7 @@ namespace Evolution.PaymentServices.Web
             // 100.00 does not.
             if (googleGrandTotal < Order.DisplayGrandTotal)
             {
-                Order.Status = SalesOrderStatuses.Hold;
+                Order.Status = SalesOrderStatuses.OnHold;
 
                 var sb = new System.Text.StringBuilder();
                 sb.AppendLine("<div>The GrandTotal that was charged by Google is LESS than what was calculated by Callator for this order!<br/>");
@@ -522,7 +523,7 @@ namespace Evolution.PaymentServices.Web
             // were. AuthorizationCode and PaymentTrxResponse are written for every state.
             if (StringEx.Equals("CHARGEABLE", financialState))
             {
-                Order.Status = SalesOrderStatuses.Default;
+                Order.Status = SalesOrderStatuses.CreditCleared;
                 Order.PaymentCleared = new bool?(false);
                 // The cleared amount is the raw order total with no rounding. "0.00" is the
                 // fallback text passed in when the total node is missing.
@@ -530,7 +531,7 @@ namespace Evolution.PaymentServices.Web
             }
             else if (StringEx.Equals("CHARGING", financialState) || StringEx.Equals("CHARGED", financialState))
             {
-                Order.Status = SalesOrderStatuses.Default;
+                Order.Status = SalesOrderStatuses.CreditCleared;
                 Order.PaymentCleared = new bool?(true);
                 Order.PaymentAmountCleared = new decimal?(document.DocumentElement.SelectSingleNode("gc:order-total", this.namespaceManager).GetNodeInnerText("0.00").ToDecimal());
             }
@@ -538,7 +539,7 @@ namespace Evolution.PaymentServices.Web
             {
                 // A declined payment sets the order to Alert and blanks both payment fields.
                 // Neither field keeps a value from an earlier state.
-                Order.Status = SalesOrderStatuses.Alert;
+                Order.Status = SalesOrderStatuses.UnderReview;
                 Order.PaymentCleared = new bool?();
                 Order.PaymentAmountCleared = new decimal?();
             }
@@ -620,7 +621,7 @@ namespace Evolution.PaymentServices.Web
 
             if (memberID.HasValue == false)
             {
-                Contact c = Contact.CreateContact(ContactTypes.Contacts, (isIndividual) ? StringEx.FullName(values["BillingFirstName"], values["BillingLastName"]) : values["BillingCompany"], isIndividual, DataContext);
+                Contact c = Contact.CreateContact(ContactTypes.Customer, (isIndividual) ? StringEx.FullName(values["BillingFirstName"], values["BillingLastName"]) : values["BillingCompany"], isIndividual, DataContext);
                 c.Address = StringEx.Address(values["BillingStreet"], values["BillingStreet2"], values["BillingCity"], values["BillingState"], values["BillingPostal"], values["BillingCountry"]);
                 c.Phone1 = values["BillingPhone"];
                 c.Email = values["BillingEmail"];
@@ -632,7 +633,7 @@ namespace Evolution.PaymentServices.Web
                 ContactPerson cp = ContactPerson.CreateContactPerson(c, StringEx.FullName(values["BillingFirstName"], values["BillingLastName"]), true);
                 // A new person is primary (true). For a company it is also attached as the order's
                 // ContactPerson.
-                cp.PersonType = (isIndividual) ? PersonTypes.Billing : PersonTypes.SalesRepresentative;
+                cp.PersonType = (isIndividual) ? PersonTypes.Individual : PersonTypes.Personnel;
                 cp.Address = c.Address;
                 cp.Phone1 = c.Phone1;
                 cp.Email = c.Email;
@@ -653,7 +654,7 @@ namespace Evolution.PaymentServices.Web
                     {
                         // The new person is made primary only when the contact has no persons yet.
                         ContactPerson cp = ContactPerson.CreateContactPerson(Order.Contact, StringEx.FullName(values["BillingFirstName"], values["BillingLastName"]), DataContext.ContactPersonSet.Where(p => p.ContactID == Order.ContactID).Any() == false);
-                        cp.PersonType = (isIndividual) ? PersonTypes.Billing : PersonTypes.SalesRepresentative;
+                        cp.PersonType = (isIndividual) ? PersonTypes.Individual : PersonTypes.Personnel;
                         cp.Address = Order.Contact.Address;
                         cp.Phone1 = Order.Contact.Phone1;
                         cp.Email = Order.Contact.Email;
@@ -665,8 +666,8 @@ namespace Evolution.PaymentServices.Web
 
             // Clients are moved down to Contacts so the web buyer is stored with the Contacts
             // type.
-            if (Order.Contact.ContactType == ContactTypes.Clients)
-                Order.Contact.ContactType = ContactTypes.Contacts;
+            if (Order.Contact.ContactType == ContactTypes.Lead)
+                Order.Contact.ContactType = ContactTypes.Customer;
         }
         private Guid? FindIndividual(Dictionary<string, string> values)
         {

@@ -10,10 +10,6 @@ using System.Collections.Generic;
 using Caltanex;
 using Caltanex.Text;
 
-using Callator.Enterprise.EmailLibrary;
-using Callator.Enterprise.EnterpriseXml;
-using Callator.Enterprise.Web.LiveControls;
-
 using Evolution.API;
 
 namespace Evolution.PaymentServices.Web 
@@ -67,11 +63,11 @@ where PaymentTypeAccounts.PaymentTypeID='" + paymentTypeId.ToString() + "' and P
 						{
 							int mapType = Database.IntValue( "PaymentTypes", "MapType", paymentTypeId, conn );
 							
-							if( mapType >= 0 && mapType <= (int)PaymentMapTypes.Amex)
+							if( mapType >= 0 && mapType <= (int)PaymentMapTypes.OtherCreditCard)
 							{
 								if( !service.AcceptsCreditCard ) service = null;
 							}
-							else if( mapType > (int)PaymentMapTypes.Amex && mapType <= (int)PaymentMapTypes.Financing )
+							else if( mapType > (int)PaymentMapTypes.Amex && mapType <= (int)PaymentMapTypes.Other )
 							{
 								if( !service.AcceptsChecking ) service = null;
 							}
@@ -123,11 +119,11 @@ where PaymentTypeAccounts.PaymentTypeID='" + paymentTypeId.ToString() + "' and P
 				service = Activator.CreateInstance( serviceObjType ) as PaymentService;
 				if( service != null )
 				{
-					if( ConvertEx.ToInt(serviceInfo.MapType) >= 0 && ConvertEx.ToInt(serviceInfo.MapType) <= (int)PaymentMapTypes.Amex)
+					if( ConvertEx.ToInt(serviceInfo.MapType) >= 0 && ConvertEx.ToInt(serviceInfo.MapType) <= (int)PaymentMapTypes.OtherCreditCard)
 					{
 						if( !service.AcceptsCreditCard ) service = null;
 					}
-					else if( ConvertEx.ToInt(serviceInfo.MapType) > (int)PaymentMapTypes.Amex && ConvertEx.ToInt(serviceInfo.MapType) <= (int)PaymentMapTypes.Financing )
+					else if( ConvertEx.ToInt(serviceInfo.MapType) > (int)PaymentMapTypes.Amex && ConvertEx.ToInt(serviceInfo.MapType) <= (int)PaymentMapTypes.Other )
 					{
 						if( !service.AcceptsChecking ) service = null;
 					}

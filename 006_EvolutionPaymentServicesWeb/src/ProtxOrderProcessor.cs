@@ -32,10 +32,10 @@ namespace Evolution.PaymentServices.Web
 				return false;
 			}
 
-			if( order.Status != SalesOrderStatuses.Final )
+			if( order.Status != SalesOrderStatuses.CreditCleared )
 			{
 				order.AuthorizationCode = responseSummary.ApprovalCode;
-				order.Status = SalesOrderStatuses.Final;
+				order.Status = SalesOrderStatuses.CreditCleared;
 				order.PaymentCleared = paymentWasCaptured;  //null if payment was authorized only
 				order.PaymentAmountCleared = order.GrandTotal;
 				
@@ -59,7 +59,7 @@ namespace Evolution.PaymentServices.Web
 					//assign new one
 					order.Number = Company.returnOrderNo();
 				}
-				if( Validation.Empty( order.Prefix ) ) order.Prefix = ApplicationSettings.Settings[ Design.ConfigLocation.CompanyDivisionConfig, "Prefix", string.Empty, false ];
+				if( Validation.Empty( order.Prefix ) ) order.Prefix = ApplicationSettings.Settings[ API.Design.ConfigLocation.Database, "Prefix", string.Empty, false ];
 				
 				//save order or else email data is lost, receiving error
 				try

@@ -227,46 +227,46 @@ namespace Evolution.PaymentServices.Web.WebCtrls {
 				paymentService.SetCustomerInformation(
 					firstName: Parse.Name(contactName, NameParts.FirstName),
 					lastName: Parse.Name(contactName, NameParts.LastName),
-					address1: Parse.Address(billingAddress, AddressParts.Address1),
-					address2: Parse.Address(billingAddress, AddressParts.Address2),
-					cityTown: Parse.Address(billingAddress, AddressParts.CityTown),
+					street: Parse.Address(billingAddress, AddressParts.Address1),
+					street2: Parse.Address(billingAddress, AddressParts.Address2),
+					city: Parse.Address(billingAddress, AddressParts.CityTown),
 					state: this.ParseStateCode(billingAddress),
-					countryCode: Parse.Address(billingAddress, AddressParts.Country),
-					postalZipCode: Parse.Address(billingAddress, AddressParts.PostCode),
+					country: Parse.Address(billingAddress, AddressParts.Country),
+					postal: Parse.Address(billingAddress, AddressParts.PostCode),
 					email: email,
-					phone: phoneNumber);
+					phoneNumber: phoneNumber);
 
 				paymentService.SetShippingInformation(
 					firstName: Parse.Name(contactName, NameParts.FirstName),
 					lastName: Parse.Name(contactName, NameParts.LastName),
-					address1: Parse.Address(shippingAddress, AddressParts.Address1),
-					address2: Parse.Address(shippingAddress, AddressParts.Address2),
-					cityTown: Parse.Address(shippingAddress, AddressParts.CityTown),
+					street: Parse.Address(shippingAddress, AddressParts.Address1),
+					street2: Parse.Address(shippingAddress, AddressParts.Address2),
+					city: Parse.Address(shippingAddress, AddressParts.CityTown),
 					state: this.ParseStateCode(shippingAddress),
-					countryCode: Parse.Address(shippingAddress, AddressParts.Country),
-					postalZipCode: Parse.Address(shippingAddress, AddressParts.PostCode),
+					country: Parse.Address(shippingAddress, AddressParts.Country),
+					postal: Parse.Address(shippingAddress, AddressParts.PostCode),
 					phone: phoneNumber);
 			} else {
 
 				paymentService.SetCustomerInformation(
 					firstName: string.Empty,
 					lastName: contactName,
-					address1: Parse.Address(billingAddress, AddressParts.Address1),
-					address2: Parse.Address(billingAddress, AddressParts.Address2),
-					cityTown: Parse.Address(billingAddress, AddressParts.CityTown),
-					state: this.ParseStateCode(billingAddress), countryCode: Parse.Address(billingAddress, AddressParts.Country),
-					postalZipCode: Parse.Address(billingAddress, AddressParts.PostCode),
+					street: Parse.Address(billingAddress, AddressParts.Address1),
+					street2: Parse.Address(billingAddress, AddressParts.Address2),
+					city: Parse.Address(billingAddress, AddressParts.CityTown),
+					state: this.ParseStateCode(billingAddress), country: Parse.Address(billingAddress, AddressParts.Country),
+					postal: Parse.Address(billingAddress, AddressParts.PostCode),
 					email: email,
-					phone: phoneNumber);
+					phoneNumber: phoneNumber);
 
 				paymentService.SetShippingInformation(
 					firstName: this.User.FirstName,
 					lastName: this.User.LastName,
-					address1: Parse.Address(shippingAddress, AddressParts.Address1),
-					address2: Parse.Address(shippingAddress, AddressParts.Address2),
-					cityTown: Parse.Address(shippingAddress, AddressParts.CityTown),
-					state: this.ParseStateCode(shippingAddress), countryCode: Parse.Address(shippingAddress, AddressParts.Country),
-					postalZipCode: Parse.Address(shippingAddress, AddressParts.PostCode),
+					street: Parse.Address(shippingAddress, AddressParts.Address1),
+					street2: Parse.Address(shippingAddress, AddressParts.Address2),
+					city: Parse.Address(shippingAddress, AddressParts.CityTown),
+					state: this.ParseStateCode(shippingAddress), country: Parse.Address(shippingAddress, AddressParts.Country),
+					postal: Parse.Address(shippingAddress, AddressParts.PostCode),
 					phone: phoneNumber);
 			}
 		}
@@ -310,16 +310,16 @@ namespace Evolution.PaymentServices.Web.WebCtrls {
 		protected static CardTypes GetCreditCardType(byte? mapType) {
 			if (mapType.HasValue) {
 				switch (ConvertEx.ToInt(mapType)) {
-					case (int)PaymentMapTypes.AMEX:
+					case (int)PaymentMapTypes.Amex:
 					return CardTypes.Amex;
 
-					case (int)PaymentMapTypes.VISA:
+					case (int)PaymentMapTypes.Visa:
 					return CardTypes.Visa;
 
-					case (int)PaymentMapTypes.MASTERCARD:
+					case (int)PaymentMapTypes.MasterCard:
 					return CardTypes.MasterCard;
 
-					case (int)PaymentMapTypes.SWITCHSOLO:
+					case (int)PaymentMapTypes.DebitCardWithIssueNo:
 					return CardTypes.SwitchSolo;
 
 					default:
