@@ -5179,3 +5179,181 @@ CREATE TABLE [dbo].[SyncOrder] (
   CONSTRAINT [PK_SyncOrder] PRIMARY KEY ([ID])
 )
 GO
+
+-- Store functions. Each is worked out from its name, its callers and the tables it reads; an AsOf of
+-- NULL means "no date limit". Each body is a single RETURN.
+
+-- What the invoice still owes: its grand total less the payments allocated to it up to AsOf.
+CREATE FUNCTION [dbo].[InvoiceBalance] (@InvoiceID uniqueidentifier, @AsOf datetime)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT GrandTotal FROM Invoices WHERE ID = @InvoiceID), 0)
+    - ISNULL((SELECT SUM(Amount) FROM PaymentDetails WHERE ItemID = @InvoiceID AND (@AsOf IS NULL OR [Date] <= @AsOf)), 0)
+END
+GO
+-- The same with every allocated payment, post-dated ones included.
+CREATE FUNCTION [dbo].[InvoiceBalanceWithPD] (@InvoiceID uniqueidentifier)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT GrandTotal FROM Invoices WHERE ID = @InvoiceID), 0)
+    - ISNULL((SELECT SUM(Amount) FROM PaymentDetails WHERE ItemID = @InvoiceID), 0)
+END
+GO
+-- What is still owed on a supplier's bill.
+CREATE FUNCTION [dbo].[BillBalance] (@MemberBillID uniqueidentifier, @AsOf datetime)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT GrandTotal FROM MemberBills WHERE ID = @MemberBillID), 0)
+    - ISNULL((SELECT SUM(Amount) FROM PaymentDetails WHERE ItemID = @MemberBillID AND (@AsOf IS NULL OR [Date] <= @AsOf)), 0)
+END
+GO
+-- A customer's balance: what was invoiced, less what was paid and credited, up to AsOf, in one
+-- division or one company when given.
+CREATE FUNCTION [dbo].[ContactBalance] (@ContactID uniqueidentifier, @AsOf datetime, @DivisionID uniqueidentifier, @CompanyID uniqueidentifier)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(i.GrandTotal) FROM Invoices i INNER JOIN CompanyDivisions d ON d.ID = i.CompanyDivisionID
+      WHERE i.BillToMemberID = @ContactID AND (@AsOf IS NULL OR i.InvoiceDate <= @AsOf)
+      AND (@DivisionID IS NULL OR i.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
+    - ISNULL((SELECT SUM(p.Amount) FROM Payments p INNER JOIN CompanyDivisions d ON d.ID = p.CompanyDivisionID
+      WHERE p.MemberID = @ContactID AND (@AsOf IS NULL OR p.DateOfPayment <= @AsOf)
+      AND (@DivisionID IS NULL OR p.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
+    - ISNULL((SELECT SUM(r.GrandTotal) FROM MemberReturns r INNER JOIN CompanyDivisions d ON d.ID = r.CompanyDivisionID
+      WHERE r.MemberID = @ContactID AND (@AsOf IS NULL OR r.[Date] <= @AsOf)
+      AND (@DivisionID IS NULL OR r.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
+END
+GO
+-- What is owed to a supplier: its bills less the payments allocated to them.
+CREATE FUNCTION [dbo].[ContactOwed] (@ContactID uniqueidentifier, @AsOf datetime, @DivisionID uniqueidentifier, @CompanyID uniqueidentifier)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(b.GrandTotal - ISNULL((SELECT SUM(pd.Amount) FROM PaymentDetails pd WHERE pd.ItemID = b.ID AND (@AsOf IS NULL OR pd.[Date] <= @AsOf)), 0))
+      FROM MemberBills b INNER JOIN CompanyDivisions d ON d.ID = b.CompanyDivisionID
+      WHERE b.MemberID = @ContactID AND (@AsOf IS NULL OR b.BillDate <= @AsOf)
+      AND (@DivisionID IS NULL OR b.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
+END
+GO
+-- An account's balance on a date: its opening balance and its journal's debits less credits, with
+-- its child accounts when asked. The raw SQL passes a fourth argument, always 1: every journal row
+-- counts; 0 would count only the posted ones.
+CREATE FUNCTION [dbo].[AccountBalance] (@AccountID uniqueidentifier, @AsOf datetime, @IncludeSubAccounts bit, @IncludeUnposted bit = 1)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(OpeningBalance) FROM CompanyDivisionAccounts
+      WHERE ID = @AccountID OR (@IncludeSubAccounts = 1 AND ParentAccountID = @AccountID)), 0)
+    + ISNULL((SELECT SUM(j.Debit - j.Credit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
+      WHERE (a.ID = @AccountID OR (@IncludeSubAccounts = 1 AND a.ParentAccountID = @AccountID))
+      AND (@AsOf IS NULL OR j.[Date] <= @AsOf) AND (@IncludeUnposted = 1 OR j.PostedOn IS NOT NULL)), 0)
+END
+GO
+-- An account's debits less credits between two dates.
+CREATE FUNCTION [dbo].[AccountActivity] (@AccountID uniqueidentifier, @dtFrom datetime, @dtTo datetime, @IncludeSubAccounts bit)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(j.Debit - j.Credit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
+      WHERE (a.ID = @AccountID OR (@IncludeSubAccounts = 1 AND a.ParentAccountID = @AccountID))
+      AND (@dtFrom IS NULL OR j.[Date] >= @dtFrom) AND (@dtTo IS NULL OR j.[Date] <= @dtTo)), 0)
+END
+GO
+-- Units on hand of an inventory record: the sum of its items (shipments and adjustments out are
+-- negative rows) dated up to AsOf.
+CREATE FUNCTION [dbo].[InventoryQuantity] (@InventoryID uniqueidentifier, @AsOf datetime)
+RETURNS float
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(Quantity) FROM InventoryItems WHERE InventoryID = @InventoryID AND (@AsOf IS NULL OR [Date] <= @AsOf)), 0)
+END
+GO
+-- The value of Units taken from an inventory record: the average unit valuation of its stock.
+CREATE FUNCTION [dbo].[InventoryValuation] (@InventoryID uniqueidentifier, @Units float, @CompanyDivisionID uniqueidentifier)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL(@Units * (SELECT SUM(Valuation * Quantity) / NULLIF(SUM(Quantity), 0) FROM InventoryItems WHERE InventoryID = @InventoryID AND Quantity > 0), 0)
+END
+GO
+-- A product's selling price: its discount price when asked for and set, else its list price.
+CREATE FUNCTION [dbo].[ProductPrice] (@ProductID uniqueidentifier, @CompanyDivisionID uniqueidentifier, @RegionID int, @MemberID uniqueidentifier, @DiscountPrice bit, @AsOf datetime, @Quantity int)
+RETURNS money
+AS
+BEGIN
+  RETURN (SELECT CASE WHEN @DiscountPrice = 1 AND ISNULL(DiscountPrice, 0) > 0 THEN DiscountPrice ELSE ListPrice END FROM Products WHERE ID = @ProductID)
+END
+GO
+-- A package's price: the product's price times the units in the package.
+CREATE FUNCTION [dbo].[ProductTypePrice] (@PackageID uniqueidentifier, @MemberID uniqueidentifier, @DiscountPrice bit, @AsOf datetime, @Quantity int)
+RETURNS money
+AS
+BEGIN
+  RETURN (SELECT dbo.ProductPrice(pp.ProductID, NULL, NULL, @MemberID, @DiscountPrice, @AsOf, @Quantity) * ISNULL(NULLIF(pp.NoOfProducts, 0), 1)
+    FROM ProductPackaging pp WHERE pp.ID = @PackageID)
+END
+GO
+CREATE FUNCTION [dbo].[ProductTypeName] (@PackageID uniqueidentifier)
+RETURNS nvarchar(max)
+AS
+BEGIN
+  RETURN (SELECT Name FROM ProductPackaging WHERE ID = @PackageID)
+END
+GO
+CREATE FUNCTION [dbo].[ProductTypeModel] (@PackageID uniqueidentifier)
+RETURNS nvarchar(max)
+AS
+BEGIN
+  RETURN (SELECT PackageID FROM ProductPackaging WHERE ID = @PackageID)
+END
+GO
+-- A product's (or package's) cost.
+CREATE FUNCTION [dbo].[ProductValuation] (@ProductID uniqueidentifier, @PackageID uniqueidentifier, @CompanyDivisionID uniqueidentifier, @Region int, @AsOf datetime, @PurchaseOrderID uniqueidentifier)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT pp.Cost FROM ProductPackaging pp WHERE pp.ID = @PackageID AND pp.Cost > 0),
+    (SELECT p.Cost * ISNULL((SELECT NULLIF(pp.NoOfProducts, 0) FROM ProductPackaging pp WHERE pp.ID = @PackageID), 1) FROM Products p WHERE p.ID = @ProductID))
+END
+GO
+CREATE FUNCTION [dbo].[RealToMoney] (@FromReal real)
+RETURNS money
+AS
+BEGIN
+  RETURN CAST(ROUND(@FromReal, 4) AS money)
+END
+GO
+CREATE FUNCTION [dbo].[MoneyToString] (@FromMoney money)
+RETURNS nvarchar(max)
+AS
+BEGIN
+  RETURN CONVERT(nvarchar(max), CAST(ROUND(@FromMoney, 2) AS decimal(19, 2)))
+END
+GO
+-- A UTC date in local time, by the difference between the local and UTC clocks given.
+CREATE FUNCTION [dbo].[LocalDate] (@Date datetime, @LocalDate datetime, @UTCDate datetime)
+RETURNS datetime
+AS
+BEGIN
+  RETURN DATEADD(minute, DATEDIFF(minute, @UTCDate, @LocalDate), @Date)
+END
+GO
+-- A document number with its prefix, as the lists show it.
+CREATE FUNCTION [dbo].[GetItemIdentifier] (@Prefix nvarchar(max), @Number bigint)
+RETURNS nvarchar(max)
+AS
+BEGIN
+  RETURN ISNULL(@Prefix, '') + CAST(@Number AS nvarchar(max))
+END
+GO
+-- The exchange adjustment booked on a payment allocation up to AsOf.
+CREATE FUNCTION [dbo].[PaymentAdjustmentsTotal] (@PaymentDetailID uniqueidentifier, @AsOf datetime)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(ExchangeDelta) FROM PaymentDetails WHERE ID = @PaymentDetailID AND (@AsOf IS NULL OR [Date] <= @AsOf)), 0)
+END
+GO

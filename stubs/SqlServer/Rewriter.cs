@@ -266,7 +266,7 @@ namespace SqlServerStandIn
                     if (next != null && next.Is("BY")) OrderBy(l, i + 2);
                     return;
             }
-            if (PgOnlyReserved.Contains(n.Text)) l[i] = new Node { Kind = TK.QIdent, Text = n.Text.ToLowerInvariant(), Space = n.Space };
+            if (PgOnlyReserved.Contains(n.Text) || n.Text.Contains('#')) l[i] = new Node { Kind = TK.QIdent, Text = n.Text.ToLowerInvariant(), Space = n.Space };
         }
 
         void Call(List<Node> l, ref int i)

@@ -844,7 +844,10 @@ namespace SqlServerStandIn
                 int k = 1;
                 if (item[k].Is("AS")) k++;
                 paramNames.Add(item[0].Text.ToLowerInvariant());
-                paramTypes.Add(Rewriter.TakeType(item, ref k));
+                string type = Rewriter.TakeType(item, ref k);
+                // a default lets PostgreSQL callers leave the parameter out
+                if (k + 1 < item.Count && item[k].IsOp("=")) type += " DEFAULT " + TSql.Emit(item.Skip(k + 1).ToList());
+                paramTypes.Add(type);
             }
             i++;
             if (!n[i].Is("RETURNS")) throw new TsqlException(102, "Incorrect syntax near the function's parameters.");
@@ -874,7 +877,7 @@ namespace SqlServerStandIn
                 using var probe = new NpgsqlCommand(sql, pg);
                 for (int k = 0; k < paramTypes.Count; k++)
                 {
-                    var dbt = DbType(paramTypes[k]);
+                    var dbt = DbType(paramTypes[k].Split(" DEFAULT ")[0]);
                     var p = new NpgsqlParameter { Value = DBNull.Value };
                     if (dbt != null) p.NpgsqlDbType = dbt.Value; else p.DataTypeName = "citext";
                     probe.Parameters.Add(p);
@@ -887,6 +890,23 @@ namespace SqlServerStandIn
             }
             string ddl = $"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", paramTypes)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ {sql} $body$";
             RunPg(ddl, new List<Variable>(), null);
+            // T-SQL passes bit arguments as 1 and 0: each mix of integer for the bit parameters gets a
+            // function that hands on to the one above.
+            var bits = Enumerable.Range(0, paramTypes.Count).Where(k => paramTypes[k].StartsWith("boolean")).ToList();
+            for (int mask = 1; mask < (1 << bits.Count); mask++)
+            {
+                var types = new List<string>(paramTypes);
+                var args = Enumerable.Range(1, paramTypes.Count).Select(k => "$" + k).ToList();
+                for (int b = 0; b < bits.Count; b++)
+                    if ((mask & (1 << b)) != 0)
+                    {
+                        types[bits[b]] = "integer"; // without the default, so a call that leaves it out stays unambiguous
+                        args[bits[b]] += "::boolean";
+                    }
+                string call = $"{name}({string.Join(", ", args)})";
+                RunPg($"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", types)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ SELECT {(table ? "* FROM " + call : call)} $body$",
+                    new List<Variable>(), null);
+            }
         }
     }
 }

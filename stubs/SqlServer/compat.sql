@@ -144,3 +144,9 @@ CREATE FUNCTION dbo.tsql_int_to_datetime(integer) RETURNS timestamp LANGUAGE sql
 CREATE CAST (timestamp AS double precision) WITH FUNCTION dbo.tsql_datetime_to_float(timestamp);
 CREATE CAST (double precision AS timestamp) WITH FUNCTION dbo.tsql_float_to_datetime(double precision);
 CREATE CAST (integer AS timestamp) WITH FUNCTION dbo.tsql_int_to_datetime(integer);
+
+-- strings stand for dates where T-SQL converts them implicitly (a date written with CONVERT(varchar, ..., 112))
+CREATE CAST (citext AS timestamp) WITH INOUT AS IMPLICIT;
+CREATE CAST (citext AS date) WITH INOUT AS IMPLICIT;
+CREATE FUNCTION dbo.tsql_to_datetime(citext) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT dbo.tsql_to_datetime($1::text)';
+CREATE FUNCTION dbo.tsql_convert_str(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT $1';

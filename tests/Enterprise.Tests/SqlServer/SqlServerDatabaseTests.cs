@@ -182,6 +182,32 @@ namespace Enterprise.Tests.SqlServer
 			Assert.Equal(new[] { "1", "same id", name, "True" }, RunInDomain(SaveContactThroughEntityFramework, name));
 		}
 
+		static void AccountBalances()
+		{
+			Guid parent = Guid.NewGuid(), child = Guid.NewGuid(), division = Guid.NewGuid();
+			DateTime day = new DateTime(2024, 5, 10);
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("CompanyDivisionAccounts", parent, con, Field("Name", "Bank"), Field("CompanyDivisionID", division), Field("OpeningBalance", 100m));
+				Database.SaveRecordToDB("CompanyDivisionAccounts", child, con, Field("Name", "Petty cash"), Field("CompanyDivisionID", division), Field("ParentAccountID", parent), Field("OpeningBalance", 5m));
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day), Field("Debit", 40m), Field("Credit", 0m));
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day.AddDays(5)), Field("Debit", 0m), Field("Credit", 15m));
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", child), Field("Date", day), Field("Debit", 2.5m), Field("Credit", 0m));
+				Out(CompanyDivision.AccountBalance(parent, day, false, con).ToString(System.Globalization.CultureInfo.InvariantCulture),
+					CompanyDivision.AccountBalance(parent, day.AddDays(10), false, con).ToString(System.Globalization.CultureInfo.InvariantCulture),
+					CompanyDivision.AccountBalance(parent, day.AddDays(10), con).ToString(System.Globalization.CultureInfo.InvariantCulture));
+				Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE CompanyDivisionAccountID IN (@P, @C)", con, new DBParam("P", parent), new DBParam("C", child));
+				Database.ExecuteCmd("DELETE FROM CompanyDivisionAccounts WHERE ID IN (@P, @C)", con, new DBParam("P", parent), new DBParam("C", child));
+			}
+		}
+
+		[Fact]
+		public void AccountBalanceAddsTheJournalUpToTheDateAndTheChildAccountsWhenAsked()
+		{
+			// opening 100 + debit 40 by the 10th; the credit of 15 on the 15th; the child's 5 + 2.5
+			Assert.Equal(new[] { "140.0000", "125.0000", "132.5000" }, RunInDomain(AccountBalances));
+		}
+
 		static void RejectedStatement()
 		{
 			using (IDbConnection con = ApplicationSettings.Connection)
