@@ -46,7 +46,7 @@ if ! as_pg "$pgbin/pg_ctl" -D "$data" status >/dev/null 2>&1; then
   as_pg "$pgbin/pg_ctl" -D "$data" -l "$dir/postgresql.log" -w \
     -o "-c listen_addresses=127.0.0.1 -p $pgport -k $dir" start >/dev/null
 fi
-psql() { as_pg "$pgbin/psql" -h "$dir" -p "$pgport" -U postgres -v ON_ERROR_STOP=1 -q -X "$@"; }
+psql() { PGOPTIONS="-c client_min_messages=warning" as_pg "$pgbin/psql" -h "$dir" -p "$pgport" -U postgres -v ON_ERROR_STOP=1 -q -X "$@"; }
 
 # the login: a superuser, as sa is SQL Server's
 psql -d postgres -v user="$user" -v pw="$password" <<'SQL'
