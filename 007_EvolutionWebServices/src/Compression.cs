@@ -304,9 +304,8 @@ namespace Evolution.Web.Services
 
                     //Get the reference value of the element
                     string referenceValue = testElement.GetAttribute("Id");
-                    // The match is on Id against "#" plus the reference, so the reference value
-                    // must already carry "#" for this to succeed.
-                    if (referenceValue != "#" + firstReference) throw new CompressionFault("Referenced element not found in document", CompressionFault.ReferencedDataNotFoundCode);
+                    // The element's Id is the reference itself (the header writes it as URI "#Id").
+                    if (referenceValue != firstReference) throw new CompressionFault("Referenced element not found in document", CompressionFault.ReferencedDataNotFoundCode);
                     compressedBodyElement = testElement;
                 }
             }

@@ -51,7 +51,7 @@ namespace Evolution.Web.Services
                     }
 
                     StackTrace = ex.StackTrace + "\r\nCurrent Version: " +
-                                 ApplicationSettings.Settings[ConfigLocation.File, "CurrentVersion", "1.0.0.0"];
+                                 ApplicationSettings.Settings[ConfigLocation.Application, "CurrentVersion", "1.0.0.0"];
 
                     var ErrorID = return1Service.ReportError(
                         ex.Message + "\r\nOriginating In: " + ConvertEx.ToStringEx(ex.TargetSite),

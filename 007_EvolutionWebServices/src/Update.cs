@@ -67,7 +67,7 @@ namespace Evolution.Web.Services
                 var UseCaltanex = false;
                 CurrentPercent = 0;
 
-                if (Updating) return UpdateResults.FailedWithError;
+                if (Updating) return UpdateResults.Failed;
 
                 Updating = true;
 
@@ -81,7 +81,7 @@ namespace Evolution.Web.Services
 
                     Updating = false;
 
-                    return UpdateResults.FailedWithError;
+                    return UpdateResults.Failed;
                 }
 
                 if (m_bw != null) m_bw.ReportProgress(5, "Checking for Updates", "The Update Manager is logging into the web service.", 0);
@@ -108,7 +108,7 @@ Error: " + webc.Message);
 
                     Updating = false;
 
-                    return UpdateResults.FailedWithError;
+                    return UpdateResults.Failed;
                 }
                 catch (ArgumentOutOfRangeException argExp)
                 {
@@ -119,7 +119,7 @@ Error: " + argExp.Message);
 
                     Updating = false;
 
-                    return UpdateResults.FailedWithError;
+                    return UpdateResults.Failed;
                 }
                 catch (ResponseProcessingException respExp)
                 {
@@ -136,7 +136,7 @@ Error: " + respExp.Message;
 
                     Updating = false;
 
-                    return UpdateResults.FailedWithError;
+                    return UpdateResults.Failed;
                 }
                 catch (Exception exp)
                 {
@@ -147,7 +147,7 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
 
                     Updating = false;
 
-                    return UpdateResults.FailedWithError;
+                    return UpdateResults.Failed;
                 }
 
                 var UpdatesFolder = Path.Combine(Path.GetDirectoryName(ApplicationSettings.Settings.m_ConfigLocation), "Updates");
@@ -169,7 +169,7 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
                     try
                     {
                         //Make sure we have the latest version information.
-                        string CurrentVersion = ApplicationSettings.Settings[ConfigLocation.File, "CurrentVersion", "1.0.0.0"];
+                        string CurrentVersion = ApplicationSettings.Settings[ConfigLocation.Application, "CurrentVersion", "1.0.0.0"];
                         string DBVersion = ApplicationSettings.Settings[ConfigLocation.Database, "DatabaseVersion", "2.0.0.1"];
 
                         if (Validation.Empty(DBVersion)) DBVersion = "2.0.0.0";
@@ -238,12 +238,17 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
                             }
                         }
 
+                        UpdateErrored = false;
+
                         //If there are updates, download them if they do not exist, else continue on.
                         if (files.Count > 0)
                         {
                             job.JobProgress += job_JobProgress;
                             job.JobCompleted += job_JobCompleted;
                             job.JobErrored += job_JobErrored;
+
+                            //The wait handle exists before the job starts, so a download that ends at once still signals it.
+                            mre = new[] { new ManualResetEvent(false) };
 
                             job.Start();
                         }
@@ -270,16 +275,12 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
 
                         #region DownloadMonitoring
 
-                        UpdateErrored = false;
-
                         if (files.Count > 0)
                         {
                             //Wait for the download to finish.
-                            mre = new[] { new ManualResetEvent(false) };
-
                             WaitHandle.WaitAny(mre);
 
-                            if (UpdateErrored) return UpdateResults.FailedWithError;
+                            if (UpdateErrored) return UpdateResults.Failed;
 
                             //Extract the files.
                             for (int fs = 0; fs < files.Count; fs++)
@@ -307,7 +308,7 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
                                     if (m_bw != null) m_bw.ReportError(0, "Update Failed Extracting File", "File: " + files[fs] + @"
 Error: " + exp.ToString());
 
-                                    return UpdateResults.FailedWithError;
+                                    return UpdateResults.Failed;
                                 }
                             }
                         }
@@ -329,7 +330,7 @@ Error: " + exp.ToString());
 
                                 dsUpdate.WriteXml(Path.Combine(UpdatesFolder, "DataChanges.ds"), XmlWriteMode.WriteSchema);
                             }
-                            else return UpdateResults.FailedWithError;
+                            else return UpdateResults.Failed;
                         }
                         finally
                         {
@@ -346,7 +347,7 @@ Error: " + exp.ToString());
 
                         if (m_bw != null) m_bw.ReportError(0, "Update Failed", exp.ToString());
 
-                        return UpdateResults.FailedWithError;
+                        return UpdateResults.Failed;
                     }
                     finally
                     {
@@ -354,7 +355,7 @@ Error: " + exp.ToString());
                     }
                 }
 
-                return UpdateResults.Successful;
+                return UpdateResults.Successfull;
             }
         }
 

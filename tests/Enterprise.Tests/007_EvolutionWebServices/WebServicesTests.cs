@@ -1,0 +1,150 @@
+using System;
+using System.IO;
+using System.Xml;
+using Caltanex;
+using Caltanex.Text;
+using Evolution.Web.Services;
+using Microsoft.Web.Services3;
+using Microsoft.Web.Services3.Design;
+using Xunit;
+
+namespace Enterprise.Tests.WebServices
+{
+    /// <summary>
+    /// The policy filters of Evolution.Web.Services as the proxy pipeline runs them: the client's output
+    /// filters over a request, the service's input filters over it as received (and back for the reply).
+    /// </summary>
+    public class WebServicesTests
+    {
+        const string Services = "http://www.vendor.example/services/";
+
+        static SoapEnvelope Envelope(string header, string body)
+        {
+            SoapEnvelope envelope = new SoapEnvelope();
+            envelope.LoadXml("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Header>"
+                + "<wsa:Action xmlns:wsa=\"http://schemas.xmlsoap.org/ws/2004/08/addressing\">" + Services + "VersionNumber</wsa:Action>"
+                + header + "</soap:Header><soap:Body>" + body + "</soap:Body></soap:Envelope>");
+            return envelope;
+        }
+
+        /// <summary>
+        /// The envelope as the other side reads it off the wire, in the given operation.
+        /// </summary>
+        static SoapEnvelope Received(SoapEnvelope sent, OperationState operation)
+        {
+            SoapEnvelope envelope = new SoapEnvelope(operation);
+            envelope.LoadXml(sent.OuterXml);
+            return envelope;
+        }
+
+        [Fact]
+        public void BodyIsCompressedByTheOutputFilterAndRestoredByTheInputFilter()
+        {
+            CompressionAssertion assertion = new CompressionAssertion(CompressionMode.BZip2, CompressionLevel.Maximum, 128);
+            string body = "<ReportError xmlns=\"" + Services + "\"><ErrorMessage>" + new string('x', 150) + " &amp; Ünïcode</ErrorMessage></ReportError>";
+            SoapEnvelope request = Envelope("", body);
+
+            assertion.CreateClientOutputFilter(new FilterCreationContext()).ProcessMessage(request);
+            Assert.Equal("CompressedData", request.Body.FirstChild.LocalName);
+            Assert.DoesNotContain("xxxx", request.OuterXml);
+
+            SoapEnvelope received = Received(request, new OperationState());
+            assertion.CreateServiceInputFilter(new FilterCreationContext()).ProcessMessage(received);
+            Assert.Equal(body, received.Body.InnerXml);
+            Assert.Null(received.Header["Compression", "http://www.vendor.example/WSCompression"]);
+
+            // A body shorter than the threshold goes as it is.
+            SoapEnvelope small = Envelope("", "<VersionNumber xmlns=\"" + Services + "\" />");
+            assertion.CreateClientOutputFilter(new FilterCreationContext()).ProcessMessage(small);
+            Assert.Equal("VersionNumber", small.Body.FirstChild.LocalName);
+        }
+
+        /// <summary>
+        /// Runs Body in an AppDomain whose configuration file names ClientTokenManager as the
+        /// username-token manager (as the service's configuration does), with Input as data "in".
+        /// </summary>
+        static string RunAsService(CrossAppDomainDelegate Body, params string[] Input)
+        {
+            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><configSections>"
+                + "<section name=\"microsoft.web.services3\" type=\"Microsoft.Web.Services3.Configuration.WebServicesConfiguration, Microsoft.Web.Services3\"/>"
+                + "</configSections><microsoft.web.services3><security><securityTokenManager>"
+                + "<add type=\"Evolution.Web.Services.ClientTokenManager, Evolution.Web.Services\" localName=\"UsernameToken\""
+                + " namespace=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\"/>"
+                + "</securityTokenManager></security></microsoft.web.services3></configuration>");
+            AppDomain domain = AppDomain.CreateDomain("service", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            try
+            {
+                domain.SetData("in", Input);
+                domain.DoCallBack(Body);
+                return (string)domain.GetData("out");
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
+
+        /// <summary>
+        /// The client signs the request with its username token (and encrypts the services header);
+        /// the service checks it with the password its token manager holds, and the reply it signs
+        /// with the caller's token passes the client's check. Output: "accepted" or the service's error.
+        /// </summary>
+        static void SecuredRoundTrip()
+        {
+            string[] input = (string[])AppDomain.CurrentDomain.GetData("in");
+            ClientTokenManager.AddKey("office1", "right");
+
+            UsernameAssertion client = new UsernameAssertion("office1", StringEx.Hash(input[0]));
+            SoapEnvelope request = Envelope("<Session xmlns=\"" + Services + "\">42</Session>", "<VersionNumber xmlns=\"" + Services + "\" />");
+            client.CreateClientOutputFilter(new FilterCreationContext()).ProcessMessage(request);
+            string outcome;
+            if (request.OuterXml.Contains("<Session") || request.OuterXml.Contains("right"))
+                outcome = "services header or password sent in clear";
+            else
+            {
+                UsernameAssertion service = new UsernameAssertion();
+                OperationState operation = new OperationState();
+                SoapEnvelope received = Received(request, operation);
+                try
+                {
+                    service.CreateServiceInputFilter(new FilterCreationContext()).ProcessMessage(received);
+                    outcome = received.Header["Session", Services].InnerText == "42" ? "accepted" : "header not decrypted";
+
+                    SoapEnvelope reply = Envelope("", "<VersionNumberResponse xmlns=\"" + Services + "\"><VersionNumberResult>2.0.0.10</VersionNumberResult></VersionNumberResponse>");
+                    SoapEnvelope replyState = new SoapEnvelope(operation);
+                    replyState.LoadXml(reply.OuterXml);
+                    service.CreateServiceOutputFilter(new FilterCreationContext()).ProcessMessage(replyState);
+                    client.CreateClientInputFilter(new FilterCreationContext()).ProcessMessage(Received(replyState, request.Context.OperationState));
+                }
+                catch (Exception fault)
+                {
+                    outcome = fault.Message;
+                }
+            }
+            AppDomain.CurrentDomain.SetData("out", outcome);
+        }
+
+        [Fact]
+        public void UsernameTokenAddedByTheClientIsCheckedByTheService()
+        {
+            Assert.Equal("accepted", RunAsService(SecuredRoundTrip, "right"));
+            Assert.Equal("The signature or decryption was invalid", RunAsService(SecuredRoundTrip, "wrong"));
+        }
+
+        [Fact]
+        public void UpdaterComparesTheOlderOfItsVersionsWithTheServicesVersion()
+        {
+            // Update.UpdateCallator: the older of the file and database versions is used, and an update
+            // is fetched only when the service's version is newer than it.
+            string file = "2.0.0.9", database = "2.0.0.10";
+            string versionToUse = Validation.VersionNewer(file, database) ? file : database;
+            Assert.Equal("2.0.0.9", versionToUse);
+            Assert.True(Validation.VersionNewer(versionToUse, "2.0.0.10"));
+            Assert.False(Validation.VersionNewer("2.0.0.10", "2.0.0.10"));
+            Assert.False(Validation.VersionNewer("2.1.0.0", "2.0.9.9"));
+        }
+    }
+}
