@@ -262,9 +262,9 @@ namespace Evolution.API.ShippingServices
 			if (serviceTypeConfig.Id== ServiceTypes.EuropackUK_OffshoreIslesAndHighlands)
 			{
 				var postal = destination.PostalCode.Trim();
-				// The test is whether a listed district starts with the given code. For example,
-				// "IV1" and "IV" both pass.
-				if (!HighlandsAndIslesPostals().Any(eq => eq.StartsWith(postal, StringComparison.OrdinalIgnoreCase)))
+				// The postcode's district, the part before the space, must be a listed one. For
+				// example, "IV1 2AB" passes and "IV35 1AA" does not.
+				if (!HighlandsAndIslesPostals().Any(eq => (postal + " ").StartsWith(eq + " ", StringComparison.OrdinalIgnoreCase)))
 				{
 					return "The postal code for the destination is not available for the selected service: " + serviceTypeConfig.ServiceTypeName;
 				}
@@ -761,7 +761,7 @@ namespace Evolution.API.ShippingServices
 					result.ErrorMessages.Add(string.Format("{0} (code: {1})", fields[2], fields[1]));
 				}
 				// At least 23 fields are needed before field 21 is accepted as the reference.
-				if (fields.Length > 22)
+				if (fields.Length > 21)
 					result.ReferenceNo = fields[21];
 				else result.ErrorMessages.Add(ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.Exception_InvalidResultFileFormat_NotEnoughFields);
 
@@ -832,11 +832,11 @@ namespace Evolution.API.ShippingServices
 			dt.Rows.Add("Germany", "DE",true, true);
 			dt.Rows.Add("Gibraltar","GI", false, true);
 			dt.Rows.Add("Greece","GR", false, true);
-			dt.Rows.Add("Guernsey","GY", true, true);
+			dt.Rows.Add("Guernsey","GG", true, true);
 			dt.Rows.Add("Hungary", "HU",true, true);
 			dt.Rows.Add("Ireland","IE", true, true);
 			dt.Rows.Add("Italy", "IT",true, true);
-			dt.Rows.Add("Jersey","JY", true, true);
+			dt.Rows.Add("Jersey","JE", true, true);
 			dt.Rows.Add("Latvia","LV", true, true);
 			dt.Rows.Add("Liechtenstein","LI", false, true);
 			dt.Rows.Add("Lithuania", "LT",true, true);

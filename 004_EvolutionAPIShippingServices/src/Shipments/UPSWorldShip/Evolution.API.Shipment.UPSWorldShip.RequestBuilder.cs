@@ -227,9 +227,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPSWorldShip
                     writer.WriteElementString("CashierCheckorMoneyOrderOnlyIndicator", string.Empty);
                 }
 
-                // The COD amount is formatted with no decimals, so 25.60 becomes 26 with
-                // away-from-zero rounding.
-                writer.WriteElementString("Amount", package.CODInformation.Amount.ToString("F0"));
+                writer.WriteElementString("Amount", package.CODInformation.Amount.ToString("F2"));
                 // The package currency wins, then the builder's default; with neither, no Currency
                 // element is written.
                 string codCurrencyCode = Validation.Empty(package.CODInformation.CurrencyCode) ? this.DefaultCurrencyCode : package.CODInformation.CurrencyCode;
