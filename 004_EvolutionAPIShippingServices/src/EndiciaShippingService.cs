@@ -1332,7 +1332,6 @@ namespace Evolution.API.ShippingServices
 			// The form field XMLInput carries a RefundRequest document. RefundList is appended
 			// only after a tracking number has been found, and the document is closed just before
 			// the request is sent.
-			sb.Append("method=RefundRequest&XMLInput=");
 			sb.Append("<RefundRequest>");
 			sb.Append("<AccountID>" + GetConfigurationSetting(_configurationSettings, ConfigKey_AccountId, string.Empty) + "</AccountID>");
 			sb.Append("<PassPhrase>" + GetConfigurationSetting(_configurationSettings, ConfigKey_Passphrase, string.Empty) + "</PassPhrase>");
@@ -1385,7 +1384,7 @@ namespace Evolution.API.ShippingServices
 
 			try
 			{
-				XmlDocument responseDoc = PerformHttpRequest("https://www.endicia.com/ELS/ELSServices.cfc?wsdl", sb.ToString());
+				XmlDocument responseDoc = PerformHttpRequest("https://www.endicia.com/ELS/ELSServices.cfc?wsdl", "method=RefundRequest&XMLInput=" + Uri.EscapeDataString(sb.ToString()));
 
 				result.RawResponse = responseDoc.OuterXml;
 

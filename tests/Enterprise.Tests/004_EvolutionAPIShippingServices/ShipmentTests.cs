@@ -170,6 +170,40 @@ namespace Enterprise.Tests.ShippingServices
             Assert.IsType<PngIntlShippingLabelPrintDocument>(label.PrintDocument);
         }
 
+        class OfflineEndicia : EndiciaShippingService
+        {
+            public string Url, Request, Reply;
+            protected override XmlDocument PerformHttpRequest(string url, string requestString)
+            {
+                Url = url; Request = requestString;
+                var doc = new XmlDocument(); doc.LoadXml(Reply); return doc;
+            }
+        }
+
+        // Endicia void: the refund request for the tracking number of the stored label reply goes as
+        // the form field XMLInput; a '+' in the passphrase reached the carrier as a space while the
+        // XML went unencoded in the form body.
+        [Fact]
+        public void EndiciaVoidSendsTheRefundRequestAsAFormField()
+        {
+            var endicia = new OfflineEndicia { Reply = "<RefundResponse><RefundList><PICNumber>9400110200881234567890<IsApproved>YES</IsApproved><ErrorMsg/></PICNumber></RefundList></RefundResponse>" };
+            var config = endicia.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_AccountId, "700123");
+            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_Passphrase, "pass+phrase");
+            endicia.SetConfigurationTable(config);
+            XmlDocument stored = EndiciaStored(new Endicia.LabelRequestResponse { Status = 0, TrackingNumber = "9400110200881234567890" }, false);
+
+            VoidShipmentResult result = endicia.VoidShipment(new ShipmentResult { RawResponse = stored.OuterXml });
+
+            Assert.Empty(result.ErrorMessages);
+            var form = System.Web.HttpUtility.ParseQueryString(endicia.Request);
+            Assert.Equal("RefundRequest", form["method"]);
+            var request = new XmlDocument();
+            request.LoadXml(form["XMLInput"]);
+            Assert.Equal("pass+phrase", request.SelectSingleNode("/RefundRequest/PassPhrase").InnerText);
+            Assert.Equal("9400110200881234567890", request.SelectSingleNode("/RefundRequest/RefundList/PICNumber").InnerText);
+        }
+
         // Purolator label: the stored create reply gives one document that fetches the labels itself.
         [Fact]
         public void PurolatorLabelFromTheStoredShipmentReply()
