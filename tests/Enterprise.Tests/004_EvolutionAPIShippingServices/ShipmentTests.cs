@@ -204,6 +204,48 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal("9400110200881234567890", request.SelectSingleNode("/RefundRequest/RefundList/PICNumber").InnerText);
         }
 
+        class OfflineDhlUs : DHLUSShippingService
+        {
+            public string Url, Request, Reply;
+            protected override XmlDocument PerformHttpRequest(string url, string requestString)
+            {
+                Url = url; Request = requestString;
+                var doc = new XmlDocument(); doc.LoadXml(Reply); return doc;
+            }
+        }
+
+        // DHL (US) label: the ShipIT label request with the domestic shipping key goes to the test
+        // URL; the airbill and the label come from the reply.
+        [Fact]
+        public void DhlUsLabelRequestAndLabel()
+        {
+            var dhl = new OfflineDhlUs();
+            var config = dhl.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, DHLUSShippingService.ConfigKey_AccountNumber, "800000000");
+            ShippingServiceBase.SetConfigurationSetting(config, DHLUSShippingService.ConfigKey_DomesticShippingKey, "KEY-DOM");
+            ShippingServiceBase.SetConfigurationSetting(config, DHLUSShippingService.ConfigKey_TestServiceUrl, "http://127.0.0.1:8080/ApiLanding");
+            dhl.SetConfigurationTable(config);
+            dhl.Reply = "<Shipment action=\"GenerateLabel\" version=\"1.0\"><ShipmentDetail><ShipDate>2026-03-02</ShipDate><AirbillNbr>12345678901</AirbillNbr>"
+                + "<RateEstimate><TotalChargeEstimate>21.75</TotalChargeEstimate></RateEstimate></ShipmentDetail>"
+                + "<Label><ImageType>PNG</ImageType><Image>" + Convert.ToBase64String(Png(35, 20)) + "</Image></Label></Shipment>";
+            var shipment = Shipment(dhl, DHLUSShippingService.ServiceTypes.Express1030am, RateQuoteTests.Atlanta, RateQuoteTests.Denver);
+
+            ShipmentResult result = dhl.ScheduleShipment(shipment);
+
+            Assert.Empty(result.ErrorMessages);
+            Assert.Equal("http://127.0.0.1:8080/ApiLanding", dhl.Url);
+            var request = new XmlDocument();
+            request.LoadXml(dhl.Request);
+            Assert.Equal("KEY-DOM", request.SelectSingleNode("/Shipment/ShippingCredentials/ShippingKey").InnerText);
+            Assert.Equal("E", request.SelectSingleNode("//ShipmentDetail/Service/Code").InnerText);
+            Assert.Equal("1030", request.SelectSingleNode("//SpecialServices/SpecialService/Code").InnerText);
+            Assert.Equal("12345678901", result.ReferenceNo);
+            Assert.Equal(new DateTime(2026, 3, 2), result.ShipDate);
+            Assert.Equal(21.75m, result.TotalCharge);
+            ShippingLabel label = Assert.Single(result.GetLabelImages());
+            Assert.Equal(35, label.Image.Width);
+        }
+
         // Purolator label: the stored create reply gives one document that fetches the labels itself.
         [Fact]
         public void PurolatorLabelFromTheStoredShipmentReply()
