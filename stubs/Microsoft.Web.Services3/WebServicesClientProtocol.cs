@@ -82,6 +82,8 @@ namespace Microsoft.Web.Services3
 
             byte[] received;
             string contentType = response.ContentType;
+            WebHeaderCollection headers = response.Headers;
+            Uri responseUri = response.ResponseUri;
             using (response)
             using (Stream stream = response.GetResponseStream())
             using (MemoryStream buffer = new MemoryStream())
@@ -116,7 +118,7 @@ namespace Microsoft.Web.Services3
                 received = SoapXml.Serialize(reply);
                 contentType = contentType.Split(';')[0] + "; charset=utf-8";
             }
-            return new BufferedWebResponse(response, contentType, received);
+            return new BufferedWebResponse(headers, responseUri, contentType, received);
         }
 
         static bool IsFault(SoapEnvelope envelope)
@@ -174,12 +176,12 @@ namespace Microsoft.Web.Services3
             readonly WebHeaderCollection _headers;
             readonly Uri _responseUri;
 
-            public BufferedWebResponse(WebResponse response, string contentType, byte[] body)
+            public BufferedWebResponse(WebHeaderCollection headers, Uri responseUri, string contentType, byte[] body)
             {
                 _body = body;
                 _contentType = contentType;
-                _headers = response.Headers;
-                _responseUri = response.ResponseUri;
+                _headers = headers;
+                _responseUri = responseUri;
             }
 
             public override string ContentType { get { return _contentType; } set { } }

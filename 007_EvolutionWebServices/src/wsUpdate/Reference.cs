@@ -101,11 +101,14 @@ namespace Evolution.Web.Services.wsUpdate {
     }
     
     /// <summary>
-    /// A section of the help the service sends in chunks (no section is named by the callers).
+    /// A section of the help the service sends in chunks. No caller names a section; the proxy's XML
+    /// serializer, built for every operation when a proxy is created, needs one member, so the enum
+    /// holds only the default (0).
     /// </summary>
     [Serializable()]
     [XmlType(Namespace="http://www.vendor.example/services/")]
     public enum HelpSections {
+        Default,
     }
     
     /// <summary>
