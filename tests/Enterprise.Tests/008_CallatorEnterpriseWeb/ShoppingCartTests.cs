@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Callator.Enterprise.Web;
 using Callator.Enterprise.Web.Security;
-using Caltanex.Text;
 using Xunit;
 
 namespace Enterprise.Tests.Web
@@ -14,22 +13,6 @@ namespace Enterprise.Tests.Web
 	/// </summary>
 	public class ShoppingCartTests
 	{
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
-		static string AppSettings()
-		{
-			return "<appSettings><add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ "</appSettings>";
-		}
-
 		public class Site : MarshalByRefObject
 		{
 			/// <summary>Saves a cart in one request and loads it from the cookie sent back in the next.</summary>
@@ -54,7 +37,7 @@ namespace Enterprise.Tests.Web
 		public void CartComesBackFromItsCookie()
 		{
 			Guid lamp = Guid.NewGuid(), shade = Guid.NewGuid(), box = Guid.NewGuid();
-			string[] items = WebSite.Host<Site>(AppSettings()).SaveAndLoad(lamp, shade, box);
+			string[] items = WebSite.Host<Site>(WebSite.StandInSettings()).SaveAndLoad(lamp, shade, box);
 			Assert.Equal(new[] {
 				"Lamp|" + lamp + "|" + Guid.Empty + "|2|10.5|True",
 				"Shade - Box of 6|" + shade + "|" + box + "|3|4|True" }, items);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
+using Caltanex.Text;
 
 namespace Enterprise.Tests.Web
 {
@@ -22,6 +23,23 @@ namespace Enterprise.Tests.Web
 			using (Process link = Process.Start("ln", "-s \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + Path.Combine(site, "bin") + "\""))
 				link.WaitForExit();
 			return (T)ApplicationHost.CreateApplicationHost(typeof(T), "/", site);
+		}
+
+		static string Env(string name, string value)
+		{
+			string set = Environment.GetEnvironmentVariable(name);
+			return string.IsNullOrEmpty(set) ? value : set;
+		}
+
+		/// <summary>appSettings of a web site whose database is the SQL Server stand-in (stubs/SqlServer).</summary>
+		public static string StandInSettings()
+		{
+			return "<appSettings><add key=\"ApplicationType\" value=\"1\"/>"
+				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
+				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
+				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
+				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
+				+ "</appSettings>";
 		}
 	}
 
