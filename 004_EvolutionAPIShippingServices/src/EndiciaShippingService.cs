@@ -266,6 +266,8 @@ namespace Evolution.API.ShippingServices
 		// 6-8-2011 - New settings
 		public const string ConfigKey_EntryFacility = "Endicia.EntryFacility";
 		public const string ConfigKey_POZipCode = "Endicia.POZipCode";		
+		/// <summary>Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.</summary>
+		public const string ConfigKey_ServerUrl = "Endicia.ServerUrl";
 		#endregion
 
 		#region Implementation of IPurchasePostageService and IShippingServiceCanChangePassphrase
@@ -275,6 +277,13 @@ namespace Evolution.API.ShippingServices
 		/// </summary>
 		private const string LiveServiceUrl = "https://labelserver.endicia.com/LabelService/EwsLabelService.asmx";
 		private const string TestServiceUrl = "https://www.envmgr.com/LabelService/EwsLabelService.asmx";
+
+		/// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+		private string OnServer(string url)
+		{
+			string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, string.Empty);
+			return server.Empty() ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
+		}
 
 		public string ChangePassphrase(string newPassphrase)
 		{
@@ -296,11 +305,11 @@ namespace Evolution.API.ShippingServices
 
 			if (!GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, true))
 			{
-				ws.Url = LiveServiceUrl;
+				ws.Url = OnServer(LiveServiceUrl);
 			}
 			else
 			{				
-				ws.Url = TestServiceUrl;
+				ws.Url = OnServer(TestServiceUrl);
 			}
 
 			Evolution.API.ShippingServices.Endicia.LabelService.ChangePassPhraseRequestResponse response;
@@ -347,11 +356,11 @@ namespace Evolution.API.ShippingServices
 
 			if (!GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, true))
 			{
-				ws.Url = LiveServiceUrl;
+				ws.Url = OnServer(LiveServiceUrl);
 			}
 			else
 			{
-				ws.Url = TestServiceUrl;
+				ws.Url = OnServer(TestServiceUrl);
 			}
 
 			Evolution.API.ShippingServices.Endicia.LabelService.AccountStatusResponse response = null;
@@ -395,11 +404,11 @@ namespace Evolution.API.ShippingServices
 
 			if (!GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, true))
 			{
-				ws.Url = LiveServiceUrl;
+				ws.Url = OnServer(LiveServiceUrl);
 			}
 			else
 			{
-				ws.Url = TestServiceUrl;
+				ws.Url = OnServer(TestServiceUrl);
 			}
 
 			Endicia.LabelService.RecreditRequestResponse response = null;
@@ -620,12 +629,12 @@ namespace Evolution.API.ShippingServices
 
 			if (!GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, true))
 			{
-				ws.Url = LiveServiceUrl;
+				ws.Url = OnServer(LiveServiceUrl);
 			}
 			else
 			{
 
-				ws.Url = TestServiceUrl;
+				ws.Url = OnServer(TestServiceUrl);
 			}
 
 			foreach (var rateRequest in packages)
@@ -1215,11 +1224,11 @@ namespace Evolution.API.ShippingServices
 
 			if (!GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, true))
 			{
-				ws.Url = LiveServiceUrl;
+				ws.Url = OnServer(LiveServiceUrl);
 			}
 			else
 			{
-				ws.Url = TestServiceUrl;
+				ws.Url = OnServer(TestServiceUrl);
 			}
 
 			Endicia.LabelService.LabelRequestResponse response = null;
@@ -1384,7 +1393,7 @@ namespace Evolution.API.ShippingServices
 
 			try
 			{
-				XmlDocument responseDoc = PerformHttpRequest("https://www.endicia.com/ELS/ELSServices.cfc?wsdl", "method=RefundRequest&XMLInput=" + Uri.EscapeDataString(sb.ToString()));
+				XmlDocument responseDoc = PerformHttpRequest(OnServer("https://www.endicia.com/ELS/ELSServices.cfc?wsdl"), "method=RefundRequest&XMLInput=" + Uri.EscapeDataString(sb.ToString()));
 
 				result.RawResponse = responseDoc.OuterXml;
 

@@ -109,6 +109,11 @@ namespace Evolution.API.ShippingServices
         public const string ConfigKey_UseTestServer = "FedEx.UseTestServer";
 
         ///<summary>
+        ///Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.
+        ///</summary>
+        public const string ConfigKey_ServerUrl = "FedEx.ServerUrl";
+
+        ///<summary>
         ///Location of the Fedex's test server.
         ///The value should be changed to the Fedex production
         ///server information once an account is validated and/or
@@ -237,12 +242,19 @@ namespace Evolution.API.ShippingServices
         {
             if (UseTestServer)
             {
-                return TestServiceUrl;
+                return OnServer(TestServiceUrl);
             }
             else
             {
-                return ProductionServiceUrl;
+                return OnServer(ProductionServiceUrl);
             }
+        }
+
+        /// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+        private string OnServer(string url)
+        {
+            string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, String.Empty);
+            return Validation.Empty(server) ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
         }
 
         #endregion
@@ -464,7 +476,8 @@ namespace Evolution.API.ShippingServices
                                                       ConfigKey_ServicePassword,
                                                       ConfigKey_ServiceSchedulesShipments,
                                                       ConfigKey_DefaultCurrenceyCode,
-                                                      ConfigKey_UseTestServer};
+                                                      ConfigKey_UseTestServer,
+                                                      ConfigKey_ServerUrl};
 
             RemoveInvalidConfigurationSettings(settings, keepers);
         }

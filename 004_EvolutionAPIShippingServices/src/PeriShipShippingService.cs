@@ -45,7 +45,17 @@ namespace Evolution.API.ShippingServices
                             ConfigKey_Password = "PeriShip.Password",
                             ConfigKey_ShipperZip = "PeriShip.ShipperZipCode";
 
+        /// <summary>Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.</summary>
+        public const string ConfigKey_ServerUrl = "PeriShip.ServerUrl";
+
         public const string ServiceUrl = "https://www.periship.com/invoicing/controller/PeriShip.php";
+
+        /// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+        private string OnServer(string url)
+        {
+            string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, string.Empty);
+            return Validation.Empty(server) ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
+        }
 
         private readonly PeriShipPackagingProvider _packagingProvider;
 
@@ -142,7 +152,8 @@ namespace Evolution.API.ShippingServices
 											{
 												ConfigKey_ShipperID,
                                                 ConfigKey_Password,
-												ConfigKey_ShipperZip
+												ConfigKey_ShipperZip,
+												ConfigKey_ServerUrl
 											});
             // Removes any stored key not in this list, so a setting added above must also be
             // listed here or it is dropped.
@@ -380,7 +391,7 @@ namespace Evolution.API.ShippingServices
 
                 
                 // The XML is sent as the value of a single "shipment" parameter.
-                var response = PerformHttpRequest(ServiceUrl,
+                var response = PerformHttpRequest(OnServer(ServiceUrl),
                     "shipment=" + Uri.EscapeDataString(sb.ToString()));
 
                 if (response == null || response.DocumentElement == null)

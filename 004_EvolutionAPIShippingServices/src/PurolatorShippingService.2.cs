@@ -48,6 +48,8 @@ namespace Evolution.API.ShippingServices
         public const string ConfigKey_RequestFDADocuments = "purolator.RequestFDADocuments";
         public const string ConfigKey_RequestNAFTADocuments = "purolator.RequestNAFTADocuments";
         public const string ConfigKey_RequestCommercialInvoice = "purolator.RequestCommercialInvoice";
+        /// <summary>Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.</summary>
+        public const string ConfigKey_ServerUrl = "purolator.serverUrl";
         /// <summary>
         /// Service type IDs. ValidateServiceTypeToAddresses and IsValidShipmentWeight compare
         /// serviceTypeConfig.Id against these values, so each must match the GUID registered in
@@ -470,7 +472,8 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_RequestCommercialInvoice,
                 ConfigKey_RequestFCCDocuments,
                 ConfigKey_RequestFDADocuments,
-                ConfigKey_RequestNAFTADocuments
+                ConfigKey_RequestNAFTADocuments,
+                ConfigKey_ServerUrl
             };
             RemoveInvalidConfigurationSettings(settings, requiredSettings);
         }
@@ -1729,6 +1732,13 @@ namespace Evolution.API.ShippingServices
             return safeString + "-" + DateTime.Now.ToString("MMddyyyy hh:mm:ss:ff");
         }
 
+        /// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+        private string OnServer(string url)
+        {
+            string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, string.Empty);
+            return Validation.Empty(server) ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
+        }
+
         private EstimateRef.EstimatingService CreateEstimatingService()
         {
             EstimateRef.EstimatingService proxy = new EstimateRef.EstimatingService();
@@ -1746,11 +1756,11 @@ namespace Evolution.API.ShippingServices
             // other two proxy builders follow the same rule.
             if (GetConfigurationSetting(_configurationSettings, ConfigKey_useTest, false))
             {
-                proxy.Url = @"https://devwebservices.purolator.com/EWS/V1/Estimating/EstimatingService.asmx";
+                proxy.Url = OnServer(@"https://devwebservices.purolator.com/EWS/V1/Estimating/EstimatingService.asmx");
             }
             else
             {
-                proxy.Url = @"https://webservices.purolator.com/EWS/V1/Estimating/EstimatingService.asmx";
+                proxy.Url = OnServer(@"https://webservices.purolator.com/EWS/V1/Estimating/EstimatingService.asmx");
             }
 
             return proxy;
@@ -1770,11 +1780,11 @@ namespace Evolution.API.ShippingServices
             proxy.RequestContextValue.RequestReference = CreateRequestReference(devKey);
             if (GetConfigurationSetting(_configurationSettings, ConfigKey_useTest, false))
             {
-                proxy.Url = @"https://devwebservices.purolator.com/EWS/V1/Shipping/ShippingService.asmx";
+                proxy.Url = OnServer(@"https://devwebservices.purolator.com/EWS/V1/Shipping/ShippingService.asmx");
             }
             else
             {
-                proxy.Url = @"https://webservices.purolator.com/EWS/V1/Shipping/ShippingService.asmx";
+                proxy.Url = OnServer(@"https://webservices.purolator.com/EWS/V1/Shipping/ShippingService.asmx");
             }
 
             return proxy;
@@ -1794,11 +1804,11 @@ namespace Evolution.API.ShippingServices
             proxy.RequestContextValue.RequestReference = CreateRequestReference(devKey);
             if (GetConfigurationSetting(_configurationSettings, ConfigKey_useTest, false))
             {
-                proxy.Url = @"https://devwebservices.purolator.com/EWS/V1/ShippingDocuments/ShippingDocumentsService.asmx";
+                proxy.Url = OnServer(@"https://devwebservices.purolator.com/EWS/V1/ShippingDocuments/ShippingDocumentsService.asmx");
             }
             else
             {
-                proxy.Url = @"https://webservices.purolator.com/EWS/V1/ShippingDocuments/ShippingDocumentsService.asmx";
+                proxy.Url = OnServer(@"https://webservices.purolator.com/EWS/V1/ShippingDocuments/ShippingDocumentsService.asmx");
             }
             return proxy;
         }

@@ -254,6 +254,9 @@ namespace Evolution.API.ShippingServices
         public const string ConfigKey_DefaultCurrency                = "UPS.DefaultCurrency";
         public const string ConfigKey_IncludeReferrerNameAsReference2 ="UPS.IncludeReferrerNameAsReference2";
 
+        /// <summary>Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.</summary>
+        public const string ConfigKey_ServerUrl                      = "UPS.ServerUrl";
+
         #endregion
 
 		public UPSShippingService() : base(ResourceFiles.UPSShippingService.ServiceName)
@@ -327,10 +330,17 @@ namespace Evolution.API.ShippingServices
             // production URL setting. A missing URL setting becomes empty, and the callers stop
             // when the URL is empty.
             if (GetConfigurationSetting(_configurationSettings, useTestServerKey, false)) {
-                return GetConfigurationSetting(_configurationSettings, testServerUrlConfigKey, String.Empty);
+                return OnServer(GetConfigurationSetting(_configurationSettings, testServerUrlConfigKey, String.Empty));
             } else {
-                return GetConfigurationSetting(_configurationSettings, productionServerUrlCongfigKey, String.Empty);
+                return OnServer(GetConfigurationSetting(_configurationSettings, productionServerUrlCongfigKey, String.Empty));
             }
+        }
+
+        /// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+        private string OnServer(string url)
+        {
+            string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, String.Empty);
+            return Validation.Empty(server) || Validation.Empty(url) ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
         }
         
         //* Added the following changes to maintain backward comaptibility with built in defaults
@@ -471,7 +481,8 @@ namespace Evolution.API.ShippingServices
                 ConfigKey_EnableNegotiatedRates, 
                 ConfigKey_UseMetricUnits,
                 ConfigKey_DefaultCurrency, 
-                ConfigKey_IncludeReferrerNameAsReference2
+                ConfigKey_IncludeReferrerNameAsReference2,
+                ConfigKey_ServerUrl
             });
 
             // Removal runs after the missing rows are added, so nothing added above is dropped.

@@ -20,6 +20,8 @@ namespace Evolution.API.ShippingServices
 
 		public const string ConfigKey_UserId = "UserId";
 		public const string ConfigKey_UseTestServer = "UseTestServer";
+		/// <summary>Optional: a server (scheme://host:port) that takes the requests in place of the carrier's.</summary>
+		public const string ConfigKey_ServerUrl = "USPS.ServerUrl";
 
 		public const string ProductionUrl = "http://production.shippingapis.com/ShippingAPI.dll";
 		public const string TestUrl = "http://testing.shippingapis.com/ShippingAPITest.dll";
@@ -101,7 +103,7 @@ namespace Evolution.API.ShippingServices
 			settings.AcceptChanges();
 
 			List<string> settingCheck = new List<string>(new string[] {
-				ConfigKey_UserId, ConfigKey_UseTestServer
+				ConfigKey_UserId, ConfigKey_UseTestServer, ConfigKey_ServerUrl
 			});
 
 			this.RemoveInvalidConfigurationSettings(settings, settingCheck);
@@ -379,9 +381,16 @@ namespace Evolution.API.ShippingServices
 			// If the setting is missing it defaults to false, so requests go to production.
 			if (GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, false))
 			{
-				return TestUrl;
+				return OnServer(TestUrl);
 			}
-			return ProductionUrl;
+			return OnServer(ProductionUrl);
+		}
+
+		/// <summary>The URL, or its path on the server of the ServerUrl setting when one is set.</summary>
+		private string OnServer(string url)
+		{
+			string server = GetConfigurationSetting(_configurationSettings, ConfigKey_ServerUrl, string.Empty);
+			return Validation.Empty(server) ? url : new Uri(new Uri(server), new Uri(url).PathAndQuery).ToString();
 		}
 
 		public override string ToString()
