@@ -293,7 +293,7 @@ namespace Enterprise.Tests.CarrierServers
 					output.Add(string.Join(" | ", result.ErrorMessages));
 					output.Add(service is PurolatorShippingService
 						? Sizes(PurolatorLabels((PurolatorShippingService)service, result.ReferenceNo))
-						: Sizes(result.GetLabelImages().Select(l => l.Image)));
+						: Sizes((result.GetLabelImages() ?? new ShippingLabel[0]).Select(l => l.Image)));
 					output.Add(string.Join(" | ", manager.VoidShipment(result).ErrorMessages));
 					output.Add(string.Join(" | ", manager.VoidShipment(result).ErrorMessages));
 				}
@@ -362,6 +362,23 @@ namespace Enterprise.Tests.CarrierServers
 		{
 			AssertShipsAndVoidsOnce(Endicia, EndiciaShippingService.ServiceTypes.Priority, Atlanta, Denver, "50", EndiciaShippingService.ConfigKey_AccountId, "700" + Guid.NewGuid().ToString("N").Substring(0, 6),
 				EndiciaShippingService.ConfigKey_Passphrase, "first phrase", EndiciaShippingService.ConfigKey_ServerUrl, StandIn);
+		}
+
+		/// <summary>
+		/// An account without postage gets no label: the carrier's message comes back and there is
+		/// no tracking number to void.
+		/// </summary>
+		[Fact]
+		public void EndiciaLabelWithoutPostageIsRefused()
+		{
+			string[] got = RunInDomain(ShipThenVoidTwice, Endicia, EndiciaShippingService.ServiceTypes.Priority.ToString(), Atlanta, Denver, "4", "",
+				EndiciaShippingService.ConfigKey_AccountId, "702" + Guid.NewGuid().ToString("N").Substring(0, 6), EndiciaShippingService.ConfigKey_Passphrase, "first phrase",
+				EndiciaShippingService.ConfigKey_ServerUrl, StandIn);
+			string all = string.Join(" || ", got);
+			Assert.True(got.Length == 7, all);
+			Assert.True(got[1] == "" && got[4] == "", all);
+			Assert.True(got[3].StartsWith("Insufficient postage"), all);
+			Assert.True(got[5] != "", all);
 		}
 
 		/// <summary>
