@@ -24,6 +24,10 @@ namespace Callator.Enterprise.Web.Localization {
 			if (context.Modules["Session"] != null) {
 				System.Web.SessionState.SessionStateModule m = (System.Web.SessionState.SessionStateModule)context.Modules["Session"];
 				m.Start += new EventHandler(session_Start);
+			} else {
+				// Mono fills Modules only after every module's Init: there the first request of a
+				// new session, once its session is acquired, stands for the session start.
+				context.PostAcquireRequestState += (sender, e) => { if (App.Context.Session != null && App.Context.Session.IsNewSession) session_Start(sender, e); };
 			}
 		}
 

@@ -32,14 +32,14 @@ namespace Enterprise.Tests.Web
 		}
 
 		/// <summary>appSettings of a web site whose database is the SQL Server stand-in (stubs/SqlServer).</summary>
-		public static string StandInSettings()
+		public static string StandInSettings(string more = "")
 		{
 			return "<appSettings><add key=\"ApplicationType\" value=\"1\"/>"
 				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
 				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
 				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
 				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ "</appSettings>";
+				+ more + "</appSettings>";
 		}
 	}
 
@@ -54,12 +54,17 @@ namespace Enterprise.Tests.Web
 		private readonly bool _secure;
 		private readonly string _cookie;
 		private readonly ManualResetEvent _done = new ManualResetEvent(false);
+		private readonly StringWriter _output;
 		public int Status;
 		public string Location, SetCookie;
 
 		public TestRequest(string page, bool secure, string cookie)
-			: base(page.Split('?')[0], page.Contains("?") ? page.Split('?')[1] : "", new StringWriter())
+			: this(page, secure, cookie, new StringWriter()) { }
+
+		private TestRequest(string page, bool secure, string cookie, StringWriter output)
+			: base(page.Split('?')[0], page.Contains("?") ? page.Split('?')[1] : "", output)
 		{
+			_output = output;
 			_page = page.Split('?')[0];
 			_secure = secure;
 			_cookie = cookie;
@@ -87,6 +92,7 @@ namespace Enterprise.Tests.Web
 			if (name == "Set-Cookie") SetCookie = value;
 		}
 		public override void EndOfRequest() { _done.Set(); }
+		public string Output { get { return _output.ToString(); } }
 
 		/// <summary>Runs the request through the site's pipeline (its modules) and waits for the end.</summary>
 		public TestRequest Process()
