@@ -149,5 +149,70 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal(23.40m, rate.Rate);
             Assert.Equal("PeriShip FedEx Express Saver", rate.MailServiceName);
         }
+        class OfflineUsps : USPSShippingService
+        {
+            public string Url, Request, Reply;
+            protected override XmlDocument PerformHttpRequest(string url, string requestString)
+            {
+                Url = url; Request = requestString;
+                var doc = new XmlDocument(); doc.LoadXml(Reply); return doc;
+            }
+        }
+
+        static OfflineUsps Usps(string reply)
+        {
+            var usps = new OfflineUsps { Reply = reply };
+            var config = usps.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, USPSShippingService.ConfigKey_UserId, "USER1");
+            usps.SetConfigurationTable(config);
+            return usps;
+        }
+
+        // USPS domestic rate quote: RateV3 request, the postage of each reply package.
+        [Fact]
+        public void UspsDomesticRateQuote()
+        {
+            var usps = Usps("<RateV3Response><Package ID=\"Package1\"><ZipOrigination>30328</ZipOrigination><ZipDestination>80203</ZipDestination>"
+                + "<Pounds>5</Pounds><Ounces>8</Ounces><Postage CLASSID=\"1\"><MailService>Priority Mail</MailService><Rate>11.30</Rate></Postage></Package></RateV3Response>");
+
+            RateEstimateResult result = usps.GetDomesticRateQuote(new List<Package> { Package("PRIORITY", 5.5m, Atlanta, Denver) });
+
+            Assert.Equal("http://production.shippingapis.com/ShippingAPI.dll", usps.Url);
+            Assert.StartsWith("API=RateV3&XML=<RateV3Request USERID=\"USER1\"><Package ID=\"Package1\"><Service>PRIORITY</Service>", usps.Request);
+            Assert.Contains("<ZipOrigination>30328</ZipOrigination><ZipDestination>80203</ZipDestination><Pounds>5</Pounds><Ounces>8.0</Ounces>", usps.Request);
+            var rated = result.Results.Single();
+            Assert.Equal("Package1", rated.Key.Identifier);
+            Assert.Equal(5.5m, rated.Key.Weight.GetTotalWeight(WeightUnits.Pounds));
+            Assert.Equal(11.30m, rated.Value.Single().Rate);
+            Assert.Equal("Priority Mail", rated.Value.Single().MailServiceName);
+        }
+
+        // USPS international rate quote: IntlRate request with the country's name, only the requested
+        // service kept from the reply.
+        [Fact]
+        public void UspsInternationalRateQuoteKeepsTheRequestedService()
+        {
+            var usps = Usps("<IntlRateResponse><Package ID=\"Package1\"><Service ID=\"1\"><Postage>55.10</Postage></Service>"
+                + "<Service ID=\"2\"><Postage>40.25</Postage></Service></Package></IntlRateResponse>");
+            var paris = new Address("5 Avenue Anatole France", "", "Paris", "", "75007", "FR");
+
+            RateEstimateResult result = usps.GetInternationalRateQuote(new List<Package> { Package("2", 3.25m, Atlanta, paris) });
+
+            Assert.Equal("API=IntlRate&XML=<IntlRateRequest USERID=\"USER1\"><Package ID=\"Package1\"><Pounds>3</Pounds><Ounces>4</Ounces><MailType>Package</MailType><Country>France</Country></Package></IntlRateRequest>", usps.Request);
+            PostageResult rate = result.Results.Single().Value.Single();
+            Assert.Equal("2", rate.MailServiceName);
+            Assert.Equal(40.25m, rate.Rate);
+        }
+
+        [Fact]
+        public void UspsErrorReplyGivesDescriptionAndNumber()
+        {
+            var usps = Usps("<Error><Number>-2147219040</Number><Description>Invalid User ID</Description></Error>");
+
+            RateEstimateResult result = usps.GetDomesticRateQuote(new List<Package> { Package("PRIORITY", 1, Atlanta, Denver) });
+
+            Assert.Equal("Invalid User ID [code: -2147219040]", Assert.Single(result.ErrorMessages));
+            Assert.Empty(result.Results);
+        }
     }
 }

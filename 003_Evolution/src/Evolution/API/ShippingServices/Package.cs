@@ -2,8 +2,9 @@ namespace Evolution.API.ShippingServices
 {
     /// <summary>
     /// One package of a rate request or a shipment. The identifier names it within its request
-    /// or shipment; Weight and Dimensions start null until the caller sets them, and a package
-    /// without C.O.D. keeps CODInformation null.
+    /// or shipment; the addresses and Weight start empty (the carriers' reply parsers fill a
+    /// package they make for a reply), Dimensions starts null until the caller sets it, and a
+    /// package without C.O.D. keeps CODInformation null.
     /// </summary>
     public class Package
     {
@@ -13,6 +14,9 @@ namespace Evolution.API.ShippingServices
         {
             _identifier = identifier;
             Machinable = true;
+            SenderAddress = new Evolution.API.Design.Address();
+            DestinationAddress = new Evolution.API.Design.Address();
+            Weight = new UnitWeight();
         }
 
         public string Identifier { get { return _identifier; } }
