@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Web;
 using System.Web.SessionState;
 using Callator.Enterprise.Web.Security;
@@ -56,6 +57,14 @@ namespace Enterprise.Tests.Web
 				+ "<add name=\"LocalizationModule\" type=\"Callator.Enterprise.Web.Localization.LocalizationModule, Callator.Enterprise.Web\"/></httpModules>"
 				+ "<httpHandlers><add verb=\"*\" path=\"*.lang\" type=\"Enterprise.Tests.Web.LocalizationTests+LanguageHandler, Enterprise.Tests\"/></httpHandlers></system.web>");
 			Assert.Equal(french + "|Bonjour", site.Get(webSite, english, french, "CallatorEnterprise=RegionID=3084"));
+		}
+
+		[Fact]
+		public void CountriesComeByCodeInNameOrder()
+		{
+			var countries = Callator.Enterprise.Web.Localization.ControlHelpers.LoadCountries();
+			Assert.Equal("Canada", countries["CA"]);
+			Assert.Equal(countries.Values.OrderBy(n => n).ToArray(), countries.Values.ToArray());
 		}
 	}
 }
