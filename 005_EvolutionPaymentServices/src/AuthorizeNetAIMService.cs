@@ -51,6 +51,8 @@ namespace Evolution.PaymentServices
         public const string ConfigKey_ServiceSendsConfirmationEmail = "emailCustomerConfirmationEmail";
         public const string ConfigKey_UseDeveloperServer = "authorize.net.useTestServer";
         public const string ConfigKey_CIMEnabled = "authorize.net.CIMenabled";
+        /// <summary>Optional: a server (scheme://host:port) that takes the AIM and CIM requests in place of Authorize.Net's.</summary>
+        public const string ConfigKey_ServerUrl = "authorize.net.serverUrl";
 
         #region SIMService initialization methods
 
@@ -195,7 +197,7 @@ namespace Evolution.PaymentServices
             qp.SetProperty("x_version", "3.1");
 
             // Figure out what environment to use
-            _submitUrl = (_useDeveloperTestServer || GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false)) ? SUBMIT_URL_Dev : SUBMIT_URL_Live;
+            _submitUrl = OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, String.Empty), (_useDeveloperTestServer || GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false)) ? SUBMIT_URL_Dev : SUBMIT_URL_Live);
 
             // Add x_test_request flag if, and only if, we are supposed to
             if (GetConfigurationSetting(_settings, ConfigKey_TestMode, false)) {
@@ -1006,7 +1008,8 @@ namespace Evolution.PaymentServices
                 GetConfigurationSetting(_settings, ConfigKey_LoginID, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_TransactionKey, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false),
-                GetConfigurationSetting(_settings, ConfigKey_TestMode, false));
+                GetConfigurationSetting(_settings, ConfigKey_TestMode, false),
+                GetConfigurationSetting(_settings, ConfigKey_ServerUrl, String.Empty));
 
             using (var conn = ApplicationSettings.Connection)
             {
@@ -1131,7 +1134,8 @@ namespace Evolution.PaymentServices
                     GetConfigurationSetting(_settings, ConfigKey_LoginID, String.Empty),
                     GetConfigurationSetting(_settings, ConfigKey_TransactionKey, String.Empty),
                     GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false),
-                    GetConfigurationSetting(_settings, ConfigKey_TestMode, false)
+                    GetConfigurationSetting(_settings, ConfigKey_TestMode, false),
+                    GetConfigurationSetting(_settings, ConfigKey_ServerUrl, String.Empty)
                     );
                 // The gateway copy is removed first. If that fails, the exception leaves the local
                 // record and history untouched.
@@ -1209,7 +1213,8 @@ namespace Evolution.PaymentServices
                 GetConfigurationSetting(_settings, ConfigKey_LoginID, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_TransactionKey, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false),
-                GetConfigurationSetting(_settings, ConfigKey_TestMode, false)
+                GetConfigurationSetting(_settings, ConfigKey_TestMode, false),
+                GetConfigurationSetting(_settings, ConfigKey_ServerUrl, String.Empty)
                 );
             // The card code is sent with each charge because the stored profile does not supply
             // it. authorizeOnly selects authorisation without capture.
@@ -1275,7 +1280,8 @@ namespace Evolution.PaymentServices
                 GetConfigurationSetting(_settings, ConfigKey_LoginID, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_TransactionKey, String.Empty),
                 GetConfigurationSetting(_settings, ConfigKey_UseDeveloperServer, false),
-                GetConfigurationSetting(_settings, ConfigKey_TestMode, false)
+                GetConfigurationSetting(_settings, ConfigKey_TestMode, false),
+                GetConfigurationSetting(_settings, ConfigKey_ServerUrl, String.Empty)
                 );
             var xdoc = nsHelper.ExecutePayment(custProfileId, paymentProfileId, amount, payment.Identifier, ccv, authorizeOnly);
 

@@ -44,13 +44,14 @@ namespace Evolution.PaymentServices
         /// <summary>
         /// loginId and transactionKey are trimmed here, so passing null throws
         /// NullReferenceException. useDeveloperServer picks the endpoint, while testMode only adds
-        /// x_test_request to transaction requests.
+        /// x_test_request to transaction requests. serverUrl, when given, is a server (scheme://host:port)
+        /// that takes the requests in place of Authorize.Net's.
         /// </summary>
-        public AuthorizeNetCIMHelper(string loginId, string transactionKey, bool useDeveloperServer, bool testMode)
+        public AuthorizeNetCIMHelper(string loginId, string transactionKey, bool useDeveloperServer, bool testMode, string serverUrl = null)
         {
             this.LoginId = loginId.Trim();
             this.TransactionKey = transactionKey.Trim();
-            this.SubmitUrl = useDeveloperServer ? CIMSubmit_URL_Dev : CIMSubmit_URL_Live;
+            this.SubmitUrl = PaymentService.OnServer(serverUrl, useDeveloperServer ? CIMSubmit_URL_Dev : CIMSubmit_URL_Live);
             this.TestMode = testMode;
         }
 

@@ -244,6 +244,7 @@ namespace Evolution.PaymentServices {
             _queryPropertyBag.RemoveProperty("t_bankRoutingNo");
             _queryPropertyBag.RemoveProperty("t_bankAccountNo");
             _queryPropertyBag.RemoveProperty("t_accountHolderName");
+            _isCreditCardPayment = true;
             
             return this;
         }

@@ -30,6 +30,8 @@ namespace Evolution.PaymentServices
         public const string ConfigKey_MerchantID = "GCWM.MerchantID";
         public const string ConfigKey_DefaultCurrencyCode = "GCWM.DefaultCurrencyCode";
         public const string ConfigKey_DefaultLanguageCode = "GCWM.DefaultLanguageCode";
+        // Optional: a server (scheme://host:port) that takes the requests in place of GlobalCollect's.
+        public const string ConfigKey_ServerUrl = "GCWM.ServerURL";
 
         #endregion
 
@@ -59,7 +61,7 @@ namespace Evolution.PaymentServices
         {
             // When the setting is missing, this defaults to true, so requests go to the test
             // endpoint unless the setting is explicitly false.
-            get { return PaymentService.GetConfigurationSetting(_settings, ConfigKey_UseTestService, true) ? TestServiceURL : ProductionSeviceURL; }
+            get { return OnServer(PaymentService.GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), PaymentService.GetConfigurationSetting(_settings, ConfigKey_UseTestService, true) ? TestServiceURL : ProductionSeviceURL); }
         }
 
         /// <summary>
@@ -447,7 +449,7 @@ namespace Evolution.PaymentServices
             {
                 // The fallback takes the AMOUNT element from the original request as it was
                 // written there, with no multiplication.
-                amount = Caltanex.ConvertEx.ToDecimal(origRespDoc.DocumentElement.SelectSingleNode("REQUEST/PARAMS/ORDER/AMOUNT"));
+                amount = Caltanex.ConvertEx.ToDecimal(XMLEx.GetNodeInnerText(origRespDoc.DocumentElement.SelectSingleNode("REQUEST/PARAMS/ORDER/AMOUNT"), string.Empty));
             }   
             
             // Zero after both lookups means neither the bag nor the original request gave an
@@ -457,7 +459,7 @@ namespace Evolution.PaymentServices
                       
 
             GlobalCollectPaymentResponse orderStatusResponse = GetOrderStatus(orderID) as GlobalCollectPaymentResponse;
-            int statusId = Caltanex.ConvertEx.ToInt(orderStatusResponse.ResponseDocument.DocumentElement.SelectSingleNode("REQUEST/RESPONSE/STATUS/STATUSID"));
+            int statusId = Caltanex.ConvertEx.ToInt(XMLEx.GetNodeInnerText(orderStatusResponse.ResponseDocument.DocumentElement.SelectSingleNode("REQUEST/RESPONSE/STATUS/STATUSID"), string.Empty));
             // Refunds are only attempted at status 900 or above. Lower statuses have to go through
             // cancel instead.
             if (statusId < 900)

@@ -369,6 +369,8 @@ namespace Evolution.PaymentServices
         public const string ConfigKey_MerchantCalculationUrl   = "GoogleCheckout.MerchantCalculationUrl";
         public const string ConfigKey_SetGoogleOrderNumberAsPO = "GoogleCheckout.SetGoogleNoAsPO";
         public const string ConfigKey_DefaultShippingCost      = "GoogleCheckout.DefaultShippingCost";
+        // Optional: a server (scheme://host:port) that takes the API calls in place of Google's.
+        public const string ConfigKey_ServerUrl                = "GoogleCheckout.ServerURL";
 
         /// <summary>
         /// Should the Google Order number be used as the PO number instead of the eSP order number?
@@ -630,10 +632,10 @@ namespace Evolution.PaymentServices
             // A positive Amount in the query property bag makes this a partial capture in the
             // configured currency, defaulting to USD. A missing bag or an amount of zero or less
             // sends a charge-order with no amount, which charges the full order.
-            if (!Validation.Null(this._queryPropertyBag) && ConvertEx.ToDecimal(_queryPropertyBag["Amount"]) > 0)
+            if (!Validation.Null(this.queryProperties) && ConvertEx.ToDecimal(queryProperties["Amount"]) > 0)
             {
                 //Partial Capture.
-                requestXml.AppendFormat("<charge-order xmlns=\"http://checkout.google.com/schema/2\" google-order-number=\"{0}\"><amount currency=\"{1}\">{2}</amount></charge-order>", googleOrderNo, GetConfigurationSetting(_settings, ConfigKey_DefaultCurrency, "USD"), _queryPropertyBag["Amount"]);
+                requestXml.AppendFormat("<charge-order xmlns=\"http://checkout.google.com/schema/2\" google-order-number=\"{0}\"><amount currency=\"{1}\">{2}</amount></charge-order>", googleOrderNo, GetConfigurationSetting(_settings, ConfigKey_DefaultCurrency, "USD"), queryProperties["Amount"]);
             }
             else
             {
@@ -733,7 +735,7 @@ namespace Evolution.PaymentServices
 
             requestXml.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
             requestXml.AppendFormat("<refund-order xmlns=\"http://checkout.google.com/schema/2\" google-order-number=\"{0}\"><amount currency=\"{1}\">{2}</amount><reason>{3}</reason></refund-order>",
-                googleOrderNo, GetConfigurationSetting(_settings, ConfigKey_DefaultCurrency, "USD"), _queryPropertyBag["Amount"], "Refund From Evolution");
+                googleOrderNo, GetConfigurationSetting(_settings, ConfigKey_DefaultCurrency, "USD"), queryProperties["Amount"], "Refund From Evolution");
 
             //Send the request to the Order Processing API.
             var responseXml = DoWebRequest(GetOrderProcessingAPIUrl(), requestXml.ToString());
@@ -826,10 +828,10 @@ namespace Evolution.PaymentServices
             if (GetConfigurationSetting(_settings, ConfigKey_UseTestService, true))
             {
                 //Sandbox mode.
-                return GoogleCheckoutService.SUBMIT_URL_Development;
+                return OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), GoogleCheckoutService.SUBMIT_URL_Development);
             }
             else
-                return GoogleCheckoutService.SUBMIT_URL_Production;
+                return OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), GoogleCheckoutService.SUBMIT_URL_Production);
         }
 
         /// <summary>

@@ -749,7 +749,7 @@ namespace Evolution.PaymentServices
 				// This posts the fields as a form. _submitUrl is empty until
 				// RefreshQueryProperties has run. Network or HTTP errors are thrown from here, and
 				// nothing in this method catches them.
-				byte[] resp = wc.UploadValues(_submitUrl, "post", data);
+				byte[] resp = wc.UploadValues(OnServer(GetConfigurationSetting(_settings, "serverUrl", string.Empty), _submitUrl), "post", data);
 				using (MemoryStream ms = new MemoryStream(resp))
 				{
 					using (StreamReader sr = new StreamReader(ms))

@@ -148,10 +148,9 @@ namespace Evolution.PaymentServices
                     try 
                     { 
                         String[] parts = expDate.Split('/', '-');
-                        // Month and year are swapped into year-then-month order. "04/27" becomes
-                        // "2704"; a four-digit year such as "4/2027" gives "20274", which the
-                        // length check in ValidateCreditCardInformation rejects.
-                        creditcardExpiry = parts[1] + parts[0]; 
+                        // Month and year are swapped into year-then-month order, both two digits:
+                        // "04/27" and "4/2027" become "2704".
+                        creditcardExpiry = (parts[1].Length == 4 ? parts[1].Substring(2) : parts[1]) + parts[0].PadLeft(2, '0'); 
                     }
                     catch 
                     {

@@ -43,6 +43,8 @@ namespace Evolution.PaymentServices
       internal const string ConfigKey_DefaultCurrency = "PaypalPro.DefaultCurrency";
       internal const string ConfigKey_NotifyUrl = "PaypalPro.NotifyUrl";
       internal const string ConfigKey_SoftDescriptor = "PaypalPro.SoftDescriptor";
+      /// <summary>Optional: a server (scheme://host:port) that takes the API calls in place of PayPal's.</summary>
+      internal const string ConfigKey_ServerUrl = "PaypalPro.ServerURL";
 
       /// <summary>
       /// This is sent as VERSION by the express checkout calls, which use the PAYMENTREQUEST_0_
@@ -149,7 +151,7 @@ namespace Evolution.PaymentServices
          get
          {
             // With the test-mode setting missing, requests go to the sandbox endpoint.
-            return GetConfigurationSetting(_settings, ConfigKey_UseTestService, true) ? SUBMIT_URL_PayPalPro_Test : SUBMIT_URL_PayPalPro_Production;
+            return OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), GetConfigurationSetting(_settings, ConfigKey_UseTestService, true) ? SUBMIT_URL_PayPalPro_Test : SUBMIT_URL_PayPalPro_Production);
          }
       }
       #endregion
@@ -1068,7 +1070,7 @@ namespace Evolution.PaymentServices
       public PaymentResponse GetExpressCheckoutDetails(string token)
       {
          PropertyBag pbReq = CreateNewRequest()
-             .SetProperty("Method", "GetExpressCheckoutDetails")
+             .SetProperty("METHOD", "GetExpressCheckoutDetails")
              .SetProperty("VERSION", ExpressCheckoutVersion)
              .SetProperty("TOKEN", token);
 

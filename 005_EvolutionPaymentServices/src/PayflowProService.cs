@@ -60,6 +60,8 @@ namespace Evolution.PaymentServices
         
         internal const String ConfigKey_UseTestService = "PayflowPro.TestMode";
         internal const String ConfigKey_HttpsPort = "PayflowPro.HttpsPort";
+        // Optional: a host that takes the transactions in place of PayPal's (with the port above).
+        internal const String ConfigKey_Host = "PayflowPro.Host";
         internal const Int32 DefaultHttpsPort = 443;
 
         #endregion
@@ -298,7 +300,8 @@ namespace Evolution.PaymentServices
                 httpsPort = DefaultHttpsPort;
             }
 
-            return new PayflowConnectionData(SubmitUrl, httpsPort);
+            String host = GetConfigurationSetting(_settings, ConfigKey_Host, String.Empty);
+            return new PayflowConnectionData(Validation.Empty(host) ? SubmitUrl : host, httpsPort);
         }
 
         /// <summary>

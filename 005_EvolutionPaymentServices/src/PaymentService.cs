@@ -368,10 +368,8 @@ namespace Evolution.PaymentServices
             webRequest.Headers.Add("Cache", "no-cache");
             webRequest.ContentType = "application/x-www-form-urlencoded";
             webRequest.Timeout = 25000;
-            // ContentLength counts characters here while the writer encodes to bytes, so the two
-            // agree only while postData is single-byte; post data must already be form-encoded
-            // ASCII.
-            webRequest.ContentLength = postData.Length;
+            // ContentLength is the byte count of the UTF-8 text the writer sends.
+            webRequest.ContentLength = System.Text.Encoding.UTF8.GetByteCount(postData);
 
             // Write the request information into the stream
             using (StreamWriter swrtequestWriter = new StreamWriter(webRequest.GetRequestStream()))
@@ -739,6 +737,17 @@ namespace Evolution.PaymentServices
             }
 
             return default(DateTime?);
+        }
+
+        /// <summary>
+        /// The gateway's URL, or its path on the server that a plug-in's server setting names
+        /// (scheme://host:port, e.g. a stand-in's) when one is set.
+        /// </summary>
+        internal static string OnServer(string server, string url)
+        {
+            if (Eval.Empty(server)) return url;
+            int path = url.IndexOf('/', url.IndexOf("//") + 2);
+            return server.TrimEnd('/') + (path < 0 ? string.Empty : url.Substring(path));
         }
         #endregion
 

@@ -48,19 +48,16 @@ namespace Evolution.PaymentServices
             if (Validation.Empty(responseString))
                 return;
 
-            // The whole string is decoded before it is split, so an encoded "&" or "=" inside a
-            // value becomes a real separator and breaks the pair apart.
-            string unescaped = HttpUtility.UrlDecode(responseString);
-            string[] parts = unescaped.Split("&".ToCharArray());
+            // The string is split before each name and value is decoded, so an encoded "&" or "="
+            // inside a value stays in that value. A part with no "=" gives an empty value, and a
+            // repeated key keeps its last value.
+            string[] parts = responseString.Split("&".ToCharArray());
             if (parts != null && parts.Length > 0)
             {
                 foreach (string pair in parts)
                 {
-                    string[] keyValue = pair.Split("=".ToCharArray());
-                    // A part with no "=" has no second element and throws
-                    // IndexOutOfRangeException; anything after a second "=" is dropped. A repeated
-                    // key keeps its last value.
-                    SetProperty(keyValue[0].Trim(), keyValue[1].Trim());
+                    string[] keyValue = pair.Split("=".ToCharArray(), 2);
+                    SetProperty(HttpUtility.UrlDecode(keyValue[0]).Trim(), keyValue.Length > 1 ? HttpUtility.UrlDecode(keyValue[1]).Trim() : string.Empty);
                 }
             }
         }

@@ -66,6 +66,8 @@ namespace Evolution.PaymentServices
 		public const string ConfigKey_3DAuthLevel		= "3DAuthLevel";
 		public const string ConfigKey_UseTestServer		= "UseTestServer";
 		public const string ConfigKey_UseSimulator		= "UseSimulator";
+		/// <summary>Optional: a server (scheme://host:port) that takes the requests in place of Sage Pay's.</summary>
+		public const string ConfigKey_ServerUrl			= "ServerURL";
 
 		// Simulator
 		private const string Simulator_VspDirectUrl	= "https://test.sagepay.com/Simulator/VSPDirectGateway.asp";
@@ -697,9 +699,9 @@ namespace Evolution.PaymentServices
 		}
 
 		/// <summary>
-		/// Digits in even 1-based positions, counted from the left, are doubled, and the digit sum
-		/// of every product is added up. For example "18" gives 1 and 16, so 1+1+6 = 8, which
-		/// fails. This matches the usual Luhn check only when the number has an even length.
+		/// Luhn check: every second digit counted from the right (the check digit not doubled) is
+		/// doubled, and the digit sum of every product is added up. For example "18" gives 2 and 8,
+		/// so 2+8 = 10, which passes.
 		/// </summary>
 		private static bool ValidLuhnNumber(string cardNo)
 		{
@@ -708,7 +710,7 @@ namespace Evolution.PaymentServices
 			for(int i = 0; i < cardNo.Length; i++)
 			{
 				int number			= 0;
-				if(Validation.Odd(i + 1))
+				if(Validation.Odd(cardNo.Length - i))
 				{
 					number			= Convert.ToInt32(cardNo.Substring(i, 1));
 				}
@@ -880,13 +882,15 @@ namespace Evolution.PaymentServices
 
 		private string GetSubmitUrl(VspServiceType serviceType)
 		{
+			string server	= GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty);
+
 			// Simulator
 			if(GetConfigurationSetting(_settings, ConfigKey_UseSimulator, false))
 			{
 				// The simulator uses a single gateway page for these operations and picks the
 				// action from the Service query value. Test and live servers use a separate page
 				// per operation.
-				if(serviceType.Equals(VspServiceType.Direct)) return Simulator_VspDirectUrl;
+				if(serviceType.Equals(VspServiceType.Direct)) return OnServer(server, Simulator_VspDirectUrl);
 
 				string servletName	= string.Empty;
 				switch(serviceType)
@@ -897,14 +901,14 @@ namespace Evolution.PaymentServices
 					case VspServiceType.Refund:		servletName = "VendorRefundTx"; break;
 				}
 
-				return Simulator_VspServerUrl + servletName;
+				return OnServer(server, Simulator_VspServerUrl + servletName);
 			}
 			// Test or Live
 			else
 			{
 				bool useTestServer	= GetConfigurationSetting(_settings, ConfigKey_UseTestServer, false);
 
-				if(serviceType == VspServiceType.Direct) return useTestServer ? Test_VspDirectURL : Live_VspDirectURL;
+				if(serviceType == VspServiceType.Direct) return OnServer(server, useTestServer ? Test_VspDirectURL : Live_VspDirectURL);
 				
 				string servletName	= string.Empty;
 				switch(serviceType)
@@ -915,7 +919,7 @@ namespace Evolution.PaymentServices
 					case VspServiceType.Refund:		servletName = "refund.vsp"; break;
 				}
 
-				return (useTestServer ? Test_VspServerURL : Live_VspServerURL) + servletName;
+				return OnServer(server, (useTestServer ? Test_VspServerURL : Live_VspServerURL) + servletName);
 			}
 		}
 
@@ -969,7 +973,7 @@ namespace Evolution.PaymentServices
 
 			// The callback sends only MD and PARes in a fresh bag. None of the payment fields held
 			// in the query bag are sent with it.
-			return ExecuteQueryStringRequest(servletUrl, bag.ToQueryString(true));
+			return ExecuteQueryStringRequest(OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), servletUrl), bag.ToQueryString(true));
 		}
 
 		#endregion
@@ -1258,7 +1262,7 @@ namespace Evolution.PaymentServices
 				cardType, 
 				creditCardInfo.FullNameForwards,
 				creditCardInfo.CardNumber, 
-				string.Format("{0}{1}", creditCardInfo.ExpiryMonth.ToString(), creditCardInfo.ExpiryYear.ToString()), 
+				string.Format("{0:00}{1:00}", creditCardInfo.ExpiryMonth, creditCardInfo.ExpiryYear % 100), 
 				ccv);
 
 			// When authorizeOnly is true the order is sent as DEFERRED, so it must later be
@@ -1338,7 +1342,7 @@ namespace Evolution.PaymentServices
 				cardType, 
 				creditCardInfo.FullNameForwards, 
 				creditCardInfo.CardNumber, 
-				string.Format("{0}{1}", creditCardInfo.ExpiryMonth.ToString(), creditCardInfo.ExpiryYear.ToString()), 
+				string.Format("{0:00}{1:00}", creditCardInfo.ExpiryMonth, creditCardInfo.ExpiryYear % 100), 
 				ccv);
 
 			if(authorizeOnly)	return ExecuteDeferredPayment();

@@ -214,7 +214,7 @@ namespace Evolution.PaymentServices
 		///<returns>The transaction response.</returns>
 		public override PaymentResponse ExecutePayment()
 		{
-			return ExecuteQueryStringRequest(SUBMIT_URL_Live);
+			return ExecuteQueryStringRequest(OnServer(PaymentService.GetConfigurationSetting(_settings, "server_url", String.Empty), SUBMIT_URL_Live));
 		}
 
 		///<summary>
@@ -226,7 +226,7 @@ namespace Evolution.PaymentServices
 			// PA marks a pre-authorization; its returned transaction id is what a later capture
 			// refers to.
 			_queryPropertyBag.SetProperty("trnType", "PA");
-			return ExecuteQueryStringRequest(SUBMIT_URL_Live);
+			return ExecuteQueryStringRequest(OnServer(PaymentService.GetConfigurationSetting(_settings, "server_url", String.Empty), SUBMIT_URL_Live));
 		}
 
 		///<summary>
@@ -246,7 +246,7 @@ namespace Evolution.PaymentServices
 			if (!Validation.Empty(_queryPropertyBag["trnAmount"])) pb.SetProperty("trnAmount", _queryPropertyBag["trnAmount"]);
 			if (!Validation.Empty(originalTrxResponse.TrxIdentifierNo)) pb.SetProperty("trnOrderNumber", originalTrxResponse.TrxIdentifierNo);
 
-			return ExecuteQueryStringRequest(SUBMIT_URL_Live, pb.ToQueryString());
+			return ExecuteQueryStringRequest(OnServer(PaymentService.GetConfigurationSetting(_settings, "server_url", String.Empty), SUBMIT_URL_Live), pb.ToQueryString());
 		}
 
 		///<summary>

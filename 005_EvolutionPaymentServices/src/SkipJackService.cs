@@ -413,7 +413,7 @@ namespace Evolution.PaymentServices
                     // The argument order matters: GetSubmitUrl is evaluated first, so the
                     // developer serial number it may add is already in the bag when the post data
                     // is built.
-                    string response = client.UploadString(GetSubmitUrl(), ProvideQueryStringPostData());
+                    string response = client.UploadString(OnServer(GetConfigurationSetting<string>(_settings, "ServerURL", string.Empty), GetSubmitUrl()), ProvideQueryStringPostData());
 
                     return ParseServiceResponseString(response);
                 }
@@ -510,7 +510,7 @@ namespace Evolution.PaymentServices
                 {
                     using (WebClient client = new WebClient())
                     {
-                        string submitAddress = (useTest ? ChangeTrxStatus_Test_Url : ChangeTrxStatus_Live_Url);
+                        string submitAddress = OnServer(GetConfigurationSetting<string>(_settings, "ServerURL", string.Empty), useTest ? ChangeTrxStatus_Test_Url : ChangeTrxStatus_Live_Url);
 
                         string response = client.UploadString(submitAddress, postData.ToQueryString(true));
 
@@ -546,7 +546,7 @@ namespace Evolution.PaymentServices
                 {
                     // Note that the live status address ends with a trailing space, unlike its
                     // test counterpart.
-                    string submitAddress = (useTest ? TrxStatus_Test_Url : TrxStatus_Live_Url);
+                    string submitAddress = OnServer(GetConfigurationSetting<string>(_settings, "ServerURL", string.Empty), useTest ? TrxStatus_Test_Url : TrxStatus_Live_Url);
 
                     string response = client.UploadString(submitAddress, postData.ToQueryString(true));
 
@@ -622,7 +622,7 @@ namespace Evolution.PaymentServices
                                       newCCProfile.FullNameForwards,
                                       newCCProfile.CardNumber,
                                       string.Format("{0}/{1}",
-                                                    newCCProfile.ExpiryMonth.ToString(),
+                                                    newCCProfile.ExpiryMonth.ToString("00"),
                                                     newCCProfile.ExpiryYear.ToString()),
                                       ccv);
 
@@ -665,7 +665,7 @@ namespace Evolution.PaymentServices
                                       newCCProfile.FullNameForwards,
                                       newCCProfile.CardNumber,
                                       string.Format("{0}/{1}",
-                                                    newCCProfile.ExpiryMonth.ToString(),
+                                                    newCCProfile.ExpiryMonth.ToString("00"),
                                                     newCCProfile.ExpiryYear.ToString()),
                                       ccv);
             if (authorizeOnly)

@@ -723,7 +723,7 @@ namespace Evolution.PaymentServices
 				this.SetCreditCardPayment(
 					Math.Round(order.DisplayGrandTotal, 2, MidpointRounding.AwayFromZero),
 					CardTypes.MasterCard, creditCard.FullNameForwards, creditCard.CardNumber,
-					string.Format("{0}/{1}", creditCard.ExpiryMonth.ToString(), creditCard.ExpiryYear.ToString()), ccv);
+					string.Format("{0:00}/{1:00}", creditCard.ExpiryMonth, creditCard.ExpiryYear % 100), ccv);
 
 				if(authorizeOnly)
 					return (Evolution.API.IPaymentResponse)this.ExecuteDeferredPayment();
@@ -759,7 +759,7 @@ namespace Evolution.PaymentServices
 				this.SetCreditCardPayment(
 					Math.Round(payment.DisplayAmount, 2, MidpointRounding.AwayFromZero),
 					CardTypes.MasterCard, creditCard.FullNameForwards, creditCard.CardNumber,
-					string.Format("{0}/{1}", creditCard.ExpiryMonth.ToString(), creditCard.ExpiryYear.ToString()), ccv);
+					string.Format("{0:00}/{1:00}", creditCard.ExpiryMonth, creditCard.ExpiryYear % 100), ccv);
 
 				if(authorizeOnly)
 					return (Evolution.API.IPaymentResponse)this.ExecuteDeferredPayment();

@@ -28,6 +28,8 @@ namespace Evolution.PaymentServices
 		internal const string ConfigKey_CustomerID = "eWay.CustomerID";
 		internal const string ConfigKey_UseTestService = "eWay.TestMode";
 		internal const string ConfigKey_RefundPassword = "eWay.RefundPassword";
+		// Optional: a server (scheme://host:port) that takes the requests in place of eWay's.
+		internal const string ConfigKey_ServerUrl = "eWay.ServerURL";
 
 		/// <summary>
 		/// Wraps a gateway XML reply as a flat property bag. Once loaded, it can also be serialised
@@ -464,12 +466,12 @@ namespace Evolution.PaymentServices
 			// data is RequestDocument's XML at the moment of sending.
 			if (Validation.Empty(_queryPropertyBag["CCV"]))
 			{
-				response = ExecuteQueryStringRequest((TestMode ? SubmitUrl_Payments_Test : SubmitUrl_Payments_Live));
+				response = ExecuteQueryStringRequest(OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), TestMode ? SubmitUrl_Payments_Test : SubmitUrl_Payments_Live));
 			}
 			else
 			{
 				XMLEx.AddElement(RequestDocument.DocumentElement, "ewayCVN").InnerText = StringEx.Truncate(_queryPropertyBag["CCV"], 4);
-				response = ExecuteQueryStringRequest((TestMode ? SubmitUrl_PaymentWithCCV_Test : SubmitUrl_PaymentWithCCV_Live));
+				response = ExecuteQueryStringRequest(OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), TestMode ? SubmitUrl_PaymentWithCCV_Test : SubmitUrl_PaymentWithCCV_Live));
 			}
 			// Expiry month and year are copied onto a successful response because ExecuteCredit
 			// reads them from the original response's properties. A refund built from a stored
@@ -562,7 +564,7 @@ namespace Evolution.PaymentServices
 			XMLEx.AddElement(RequestDocument.DocumentElement, "ewayRefundPassword").InnerText = StringEx.Truncate(GetConfigurationSetting(_settings, ConfigKey_RefundPassword, string.Empty), 20);
 
 			// Refunds always post to the single refund address, whatever the test mode setting.
-			return ExecuteQueryStringRequest(SubmitUrl_Refund);
+			return ExecuteQueryStringRequest(OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), SubmitUrl_Refund));
 		}
 
 		protected override PaymentResponse ParseServiceResponseString(string responseString)
@@ -623,7 +625,7 @@ namespace Evolution.PaymentServices
 
 			// set the credit card details
 			SetCreditCardPayment(Math.Round(order.DisplayGrandTotal, 2, MidpointRounding.AwayFromZero), CardTypes.Visa, profile.FullNameForwards, 
-				profile.CardNumber, string.Format("{0}/{1}", profile.ExpiryMonth.ToString(), profile.ExpiryYear.ToString()), ccv);
+				profile.CardNumber, string.Format("{0:00}/{1:00}", profile.ExpiryMonth, profile.ExpiryYear % 100), ccv);
 
 			// Authorise-only requests go to ExecuteDeferredPayment, which returns a not-supported
 			// response, so no charge is made.
@@ -658,7 +660,7 @@ namespace Evolution.PaymentServices
 
 			// set the credit card details
 			SetCreditCardPayment(Math.Round(payment.DisplayAmount, 2, MidpointRounding.AwayFromZero), CardTypes.Visa, profile.FullNameForwards, 
-				profile.CardNumber, string.Format("{0}/{1}", profile.ExpiryMonth.ToString(), profile.ExpiryYear.ToString()), ccv);
+				profile.CardNumber, string.Format("{0:00}/{1:00}", profile.ExpiryMonth, profile.ExpiryYear % 100), ccv);
 
 			if (authorizeOnly) return this.ExecuteDeferredPayment();
 
