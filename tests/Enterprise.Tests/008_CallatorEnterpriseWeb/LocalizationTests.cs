@@ -28,7 +28,8 @@ namespace Enterprise.Tests.Web
 
 		public class Site : MarshalByRefObject
 		{
-			public string Get(Guid webSite, Guid english, Guid french, string cookie)
+			/// <summary>An English default language and a French one (region 3084), each with its "Title" for /Default.aspx.</summary>
+			public void Languages(Guid webSite, Guid english, Guid french)
 			{
 				Guid page = Guid.NewGuid();
 				using (IDbConnection con = ApplicationSettings.Connection)
@@ -43,20 +44,49 @@ namespace Enterprise.Tests.Web
 					Database.ExecuteCmd("INSERT INTO CompanyDivisionWebSitePages (ID, CompanyDivisionWebSiteID, URL) VALUES (@ID, @Site, '/Default.aspx')", con,
 						new DBParam("ID", page), new DBParam("Site", webSite));
 				}
+			}
+
+			public void DropText(Guid language)
+			{
+				using (IDbConnection con = ApplicationSettings.Connection)
+					Database.ExecuteCmd("DELETE FROM CompanyDivisionWebSitePageText WHERE CompanyDivisionWebSiteLanguageID = @Language", con, new DBParam("Language", language));
+			}
+
+			public string Get(string cookie)
+			{
 				return new TestRequest("Default.lang", false, cookie).Process().Output;
 			}
 		}
+
+		static Site Host(Guid webSite, string modules)
+		{
+			return WebSite.Host<Site>(WebSite.StandInSettings("<add key=\"WebSiteID\" value=\"" + webSite + "\"/>")
+				+ "<system.web><globalization resourceProviderFactoryType=\"Callator.Enterprise.Web.Localization.CallatorResourceProviderFactory, Callator.Enterprise.Web\"/>"
+				+ "<httpModules>" + modules + "</httpModules>"
+				+ "<httpHandlers><add verb=\"*\" path=\"*.lang\" type=\"Enterprise.Tests.Web.LocalizationTests+LanguageHandler, Enterprise.Tests\"/></httpHandlers></system.web>");
+		}
+
+		const string SecurityModule = "<add name=\"SecurityModule\" type=\"Callator.Enterprise.Web.Security.SecurityModule, Callator.Enterprise.Web\"/>";
 
 		[Fact]
 		public void NewSessionTakesTheLanguageOfTheCookie()
 		{
 			Guid webSite = Guid.NewGuid(), english = Guid.NewGuid(), french = Guid.NewGuid();
-			Site site = WebSite.Host<Site>(WebSite.StandInSettings("<add key=\"WebSiteID\" value=\"" + webSite + "\"/>")
-				+ "<system.web><globalization resourceProviderFactoryType=\"Callator.Enterprise.Web.Localization.CallatorResourceProviderFactory, Callator.Enterprise.Web\"/>"
-				+ "<httpModules><add name=\"SecurityModule\" type=\"Callator.Enterprise.Web.Security.SecurityModule, Callator.Enterprise.Web\"/>"
-				+ "<add name=\"LocalizationModule\" type=\"Callator.Enterprise.Web.Localization.LocalizationModule, Callator.Enterprise.Web\"/></httpModules>"
-				+ "<httpHandlers><add verb=\"*\" path=\"*.lang\" type=\"Enterprise.Tests.Web.LocalizationTests+LanguageHandler, Enterprise.Tests\"/></httpHandlers></system.web>");
-			Assert.Equal(french + "|Bonjour", site.Get(webSite, english, french, "CallatorEnterprise=RegionID=3084"));
+			Site site = Host(webSite, SecurityModule + "<add name=\"LocalizationModule\" type=\"Callator.Enterprise.Web.Localization.LocalizationModule, Callator.Enterprise.Web\"/>");
+			site.Languages(webSite, english, french);
+			Assert.Equal(french + "|Bonjour", site.Get("CallatorEnterprise=RegionID=3084"));
+		}
+
+		[Fact]
+		public void TextOfAVisitorWithoutLanguageIsServedFromTheCache()
+		{
+			Guid webSite = Guid.NewGuid(), english = Guid.NewGuid(), french = Guid.NewGuid();
+			Site site = Host(webSite, SecurityModule);
+			site.Languages(webSite, english, french);
+			// no language chosen: the site's default language
+			Assert.Equal(Guid.Empty + "|Hello", site.Get(null));
+			site.DropText(english);
+			Assert.Equal(Guid.Empty + "|Hello", site.Get(null));
 		}
 
 		[Fact]
