@@ -16,33 +16,9 @@ namespace Enterprise.Tests.Evolution
 	/// </summary>
 	public class ContactsSchedulingTests
 	{
-		/// <summary>
-		/// An entity's DataContext opens its container's connection, so the store connection here
-		/// opens without a server (any query would fail on it), and lazy loading is off.
-		/// </summary>
 		static CallatorContainer NewContext()
 		{
-			var workspace = new MetadataWorkspace(new[] { "res://Evolution.API/Callator.csdl", "res://Evolution.API/Callator.ssdl", "res://Evolution.API/Callator.msl" },
-				new[] { typeof(CallatorContainer).Assembly });
-			var ctx = new CallatorContainer(new EntityConnection(workspace, new NoServerConnection { ConnectionString = "Data Source=none" }));
-			ctx.ContextOptions.LazyLoadingEnabled = false;
-			return ctx;
-		}
-
-		class NoServerConnection : DbConnection
-		{
-			ConnectionState state = ConnectionState.Closed;
-			public override string ConnectionString { get; set; }
-			public override string Database { get { return "Callator"; } }
-			public override string DataSource { get { return "none"; } }
-			public override string ServerVersion { get { return "10.00.0000"; } }
-			public override ConnectionState State { get { return state; } }
-			protected override DbProviderFactory DbProviderFactory { get { return SqlClientFactory.Instance; } }
-			public override void Open() { state = ConnectionState.Open; }
-			public override void Close() { state = ConnectionState.Closed; }
-			public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
-			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
-			protected override DbCommand CreateDbCommand() { throw new NotSupportedException("no database"); }
+			return Detached.NewContext();
 		}
 
 		static Appointment NewAppointment(AppointmentStatuses Status)

@@ -6,6 +6,7 @@ using System.Data.Common;
 using Caltanex.SQL;
 using Evolution.API;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.Evolution
 {
@@ -27,11 +28,6 @@ namespace Enterprise.Tests.Evolution
 		public void Dispose()
 		{
 			con.Dispose();
-		}
-
-		static KeyValuePair<string, object> Field(string Name, object Value)
-		{
-			return new KeyValuePair<string, object>(Name, Value);
 		}
 
 		[Fact]

@@ -5,6 +5,7 @@ using Caltanex.Text;
 using Evolution.API;
 using Evolution.API.Design;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.Evolution
 {
@@ -15,36 +16,6 @@ namespace Enterprise.Tests.Evolution
 	/// </summary>
 	public class FoundationTests
 	{
-		/// <summary>
-		/// Runs Body in a new AppDomain configured by the given appSettings entries, with Input handed
-		/// in as data "in"; returns what Body put in data "out".
-		/// </summary>
-		static string[] RunInDomain(string appSettings, CrossAppDomainDelegate Body, params string[] Input)
-		{
-			string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
-			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" + appSettings + "</appSettings></configuration>");
-			AppDomain domain = AppDomain.CreateDomain("settings", null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			try
-			{
-				domain.SetData("in", Input);
-				domain.DoCallBack(Body);
-				return (string[])domain.GetData("out");
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-				File.Delete(config);
-			}
-		}
-
-		static string[] In { get { return (string[])AppDomain.CurrentDomain.GetData("in"); } }
-
-		static void Out(params string[] values)
-		{
-			AppDomain.CurrentDomain.SetData("out", values);
-		}
-
 		const string ClientApp = "<add key=\"ApplicationType\" value=\"0\"/>";
 
 		static void WriteClientSettings()

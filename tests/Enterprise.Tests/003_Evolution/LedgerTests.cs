@@ -25,30 +25,11 @@ namespace Enterprise.Tests.Evolution
 		/// </summary>
 		static CallatorContainer NewContext()
 		{
-			var workspace = new MetadataWorkspace(new[] { "res://Evolution.API/Callator.csdl", "res://Evolution.API/Callator.ssdl", "res://Evolution.API/Callator.msl" },
-				new[] { typeof(CallatorContainer).Assembly });
-			var ctx = new CallatorContainer(new EntityConnection(workspace, new NoServerConnection { ConnectionString = "Data Source=none" }));
-			ctx.ContextOptions.LazyLoadingEnabled = false;
+			var ctx = Detached.NewContext();
 			var cache = (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ApplicationSettings.Settings);
 			// The purchase order's prefix is a Database setting, read from this cache when present.
 			if (!cache.ContainsKey("Prefix")) cache["Prefix"] = string.Empty;
 			return ctx;
-		}
-
-		class NoServerConnection : DbConnection
-		{
-			ConnectionState state = ConnectionState.Closed;
-			public override string ConnectionString { get; set; }
-			public override string Database { get { return "Callator"; } }
-			public override string DataSource { get { return "none"; } }
-			public override string ServerVersion { get { return "10.00.0000"; } }
-			public override ConnectionState State { get { return state; } }
-			protected override DbProviderFactory DbProviderFactory { get { return SqlClientFactory.Instance; } }
-			public override void Open() { state = ConnectionState.Open; }
-			public override void Close() { state = ConnectionState.Closed; }
-			public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
-			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
-			protected override DbCommand CreateDbCommand() { throw new NotSupportedException("no database"); }
 		}
 
 		static CompanyDivision NewDivision(CallatorContainer ctx)

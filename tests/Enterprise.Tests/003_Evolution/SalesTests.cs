@@ -23,10 +23,6 @@ namespace Enterprise.Tests.Evolution
 	/// </summary>
 	public class SalesTests
 	{
-		static readonly Lazy<MetadataWorkspace> Workspace = new Lazy<MetadataWorkspace>(() => new MetadataWorkspace(
-			new[] { "res://Evolution.API/Callator.csdl", "res://Evolution.API/Callator.ssdl", "res://Evolution.API/Callator.msl" },
-			new[] { typeof(CallatorContainer).Assembly }));
-
 		/// <summary>
 		/// A container whose store connection opens without a server: the documents' factories open
 		/// their context's connection, and any query would fail on it. Lazy loading is off, since
@@ -34,28 +30,7 @@ namespace Enterprise.Tests.Evolution
 		/// </summary>
 		static CallatorContainer NewContext()
 		{
-			var ctx = new CallatorContainer(new EntityConnection(Workspace.Value, new NoServerConnection { ConnectionString = "Data Source=none" }));
-			ctx.ContextOptions.LazyLoadingEnabled = false;
-			return ctx;
-		}
-
-		/// <summary>
-		/// A SqlClient connection that opens without a server and runs no command.
-		/// </summary>
-		class NoServerConnection : DbConnection
-		{
-			ConnectionState state = ConnectionState.Closed;
-			public override string ConnectionString { get; set; }
-			public override string Database { get { return "Callator"; } }
-			public override string DataSource { get { return "none"; } }
-			public override string ServerVersion { get { return "10.00.0000"; } }
-			public override ConnectionState State { get { return state; } }
-			protected override DbProviderFactory DbProviderFactory { get { return SqlClientFactory.Instance; } }
-			public override void Open() { state = ConnectionState.Open; }
-			public override void Close() { state = ConnectionState.Closed; }
-			public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
-			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
-			protected override DbCommand CreateDbCommand() { throw new NotSupportedException("no database"); }
+			return Detached.NewContext();
 		}
 
 		/// <summary>

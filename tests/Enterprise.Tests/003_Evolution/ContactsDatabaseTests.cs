@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using Caltanex.SQL;
+using Evolution.API;
+using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
+
+namespace Enterprise.Tests.Evolution
+{
+	/// <summary>
+	/// Contacts on the program's database, played by the SQL Server stand-in (stubs/SqlServer).
+	/// </summary>
+	public class ContactsDatabaseTests
+	{
+		static void Merge()
+		{
+			Guid source = Guid.NewGuid(), survivor = Guid.NewGuid(), division = Guid.NewGuid(), person = Guid.NewGuid(), order = Guid.NewGuid(), invoice = Guid.NewGuid();
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Members", source, con, Field("Name", "Acme (old)"), Field("EnteredBy", Guid.Empty));
+				Database.SaveRecordToDB("Members", survivor, con, Field("Name", "Acme"), Field("EnteredBy", Guid.Empty));
+				Database.SaveRecordToDB("MemberPersons", person, con, Field("MemberID", source), Field("Name", "Pat"));
+				Database.SaveRecordToDB("MemberOrders", order, con, Field("MemberID", source), Field("CompanyDivisionID", division));
+				Database.SaveRecordToDB("Invoices", invoice, con, Field("BillToMemberID", source), Field("CompanyDivisionID", division), Field("UserID", Guid.Empty));
+
+				Contact.MergeContacts(source, survivor, true);
+
+				DBParam id = new DBParam("ID", survivor);
+				Out(Database.StringValue("SELECT Name FROM MemberPersons WHERE MemberID = @ID", con, id),
+					Database.IntValue("SELECT COUNT(*) FROM MemberOrders WHERE MemberID = @ID", con, id).ToString(),
+					Database.IntValue("SELECT COUNT(*) FROM Invoices WHERE BillToMemberID = @ID", con, id).ToString(),
+					Database.IntValue("SELECT COUNT(*) FROM Members WHERE ID = @ID AND Deleted = 1", con, new DBParam("ID", source)).ToString(),
+					Database.IntValue("SELECT COUNT(*) FROM Members WHERE ID = @ID AND Deleted = 1", con, id).ToString());
+
+				Database.ExecuteCmd("DELETE FROM Invoices WHERE ID = @ID", con, new DBParam("ID", invoice));
+				Database.ExecuteCmd("DELETE FROM MemberOrders WHERE ID = @ID", con, new DBParam("ID", order));
+				Database.ExecuteCmd("DELETE FROM MemberPersons WHERE ID = @ID", con, new DBParam("ID", person));
+				Database.ExecuteCmd("DELETE FROM Members WHERE ID IN (@S, @D)", con, new DBParam("S", source), new DBParam("D", survivor));
+			}
+		}
+
+		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
+		// survivor, and the other contact is marked deleted.
+		[Fact]
+		public void MergedContactsPersonAndDocumentsMoveToTheSurvivor()
+		{
+			Assert.Equal(new[] { "Pat", "1", "1", "1", "0" }, RunInDomain(StandIn, Merge));
+		}
+	}
+}
