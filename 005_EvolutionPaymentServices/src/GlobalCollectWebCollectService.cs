@@ -245,11 +245,13 @@ namespace Evolution.PaymentServices
                 string orderId = doc.DocumentElement.SelectSingleNode("REQUEST/RESPONSE/ROW/ORDERID").InnerText;
                 string paymentProductId = doc.DocumentElement.SelectSingleNode("REQUEST/PARAMS/PAYMENT/PAYMENTPRODUCTID").InnerText;
                 // If SetPayment fails, the caller gets the successful insert-order reply, so a
-                // pending order can still come back as a success.
+                // pending order can still come back as a success. On success the caller gets the
+                // insert-order reply too: its echoed ORDER is what void, credit and release read
+                // (the SetPayment reply echoes only PAYMENT).
                 PaymentResponse paymentResponse = SetPayment(orderId, paymentProductId);
                 if (paymentResponse.IsSuccess)
                 {
-                    return (paymentResponse);
+                    return (response);
                 }
                 else
                 {

@@ -510,9 +510,9 @@ namespace Evolution.PaymentServices
 		public override PaymentResponse ExecuteVoidTransaction(PaymentResponse originalTrxResponse)
 		{
 			// void and credit are the same for eWay
-			_queryPropertyBag["Amount"] = originalTrxResponse.ResponseProperties["ewayReturnAmount"];
-			// A void is sent as a credit for the original response's ewayReturnAmount. Setting
-			// Amount first makes ExecuteCredit use it instead of its own fallback.
+			_queryPropertyBag["Amount"] = string.Empty;
+			// A void is sent as a credit for the original response's ewayReturnAmount. Clearing
+			// Amount first makes ExecuteCredit use that fallback instead of an amount set before.
 			return ExecuteCredit(originalTrxResponse);
 		}
 
@@ -534,11 +534,11 @@ namespace Evolution.PaymentServices
 			// serialize the information to the provider format and submit to the service URL
 			decimal totalAmount;
 			// An amount already in the query bag takes precedence, which is how a partial credit
-			// or the void path sets it. Otherwise the original response's ewayReturnAmount is
-			// used. Either way it is scaled by 100 before sending.
+			// is set. Otherwise (and on the void path) the original response's ewayReturnAmount,
+			// which is in cents, is used. Either way the dollars are scaled by 100 before sending.
 			if (Validation.Empty(_queryPropertyBag["Amount"]))
 			{
-				totalAmount = ConvertEx.ToDecimal(originalTrxResponse.ResponseProperties["ewayReturnAmount"]);
+				totalAmount = ConvertEx.ToDecimal(originalTrxResponse.ResponseProperties["ewayReturnAmount"]) / 100;
 			}
 			else
 			{
