@@ -326,7 +326,7 @@ namespace Evolution.API.ShippingServices
 					return string.Empty;
 				}
 
-				return string.Format(Common_ResourceKeys.Exception_ServiceErrorMessageAndCode, response.ErrorMessage, response.Status);
+				return string.Format(Common_ResourceKeys.Exception_ServiceErrorMessageAndCode, Endicia_ServiceName, response.Status, response.ErrorMessage);
 			}
 			catch (SoapException s)
 			{

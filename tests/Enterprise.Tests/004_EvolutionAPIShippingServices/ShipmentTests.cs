@@ -246,6 +246,27 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal(35, label.Image.Width);
         }
 
+        // A pass-phrase change the carrier refuses came back as a FormatException dump: the message
+        // text has three places (service, code, message) and was given two values. Runs against the
+        // carrier stand-in (stubs/CarrierServers).
+        [Fact]
+        public void EndiciaRefusedPassphraseChangeGivesTheCarriersMessage()
+        {
+            var endicia = new EndiciaShippingService();
+            var config = endicia.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_AccountId, "704" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_Passphrase, "first phrase");
+            var server = config.NewRow();
+            server["PropertyName"] = EndiciaShippingService.ConfigKey_ServerUrl;
+            server["Value"] = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("CARRIER_STANDIN_PORT") ?? "8780");
+            config.Rows.Add(server);
+            endicia.SetConfigurationTable(config);
+
+            string message = endicia.ChangePassphrase("abc");
+
+            Assert.True(message.StartsWith("Here's what the USPS service responded with. (Error Code: 1003): ```The new pass phrase must have at least 5 characters."), message);
+        }
+
         // Purolator label: the stored create reply gives one document that fetches the labels itself.
         [Fact]
         public void PurolatorLabelFromTheStoredShipmentReply()
