@@ -75,7 +75,7 @@ namespace Enterprise.Tests.GatewayServers
 		/// The plug-in the store would use for a Visa payment type of a new division: its rows written,
 		/// made by PaymentServiceFactory in a request to the site, then the rows removed.
 		/// </summary>
-		static T WithPlugIn<T>(string plugIn, string[] settings, Func<PaymentService, T> use)
+		static T WithPlugIn<T>(string plugIn, string[] settings, Func<PaymentService, Guid, Guid, T> use)
 		{
 			Guid service = Guid.NewGuid(), paymentType = Guid.NewGuid(), division = Guid.NewGuid(), account = Guid.NewGuid();
 			using (IDbConnection con = ApplicationSettings.Connection)
@@ -94,7 +94,7 @@ namespace Enterprise.Tests.GatewayServers
 				new TestRequest("Checkout.aspx", true, null).Context();
 				PaymentService s = PaymentServiceFactory.CreatePaymentService(paymentType, division);
 				if (s == null) throw new InvalidOperationException("PaymentServiceFactory made no " + plugIn);
-				return use(s);
+				return use(s, division, paymentType);
 			}
 			finally
 			{
@@ -128,7 +128,7 @@ namespace Enterprise.Tests.GatewayServers
 			/// </summary>
 			public string[] Job(string plugIn, string job, string order, string card, string standIn, string[] settings)
 			{
-				return WithPlugIn(plugIn, settings, s =>
+				return WithPlugIn(plugIn, settings, (s, division, paymentType) =>
 				{
 					var results = new List<string>();
 					Func<Func<IPaymentResponse>, IPaymentResponse> run = call =>
@@ -167,6 +167,116 @@ namespace Enterprise.Tests.GatewayServers
 					return results.ToArray();
 				});
 			}
+
+			/// <summary>
+			/// A card stored at Authorize.Net (CIM) for a member, charged through its profile, then
+			/// deleted; and a card failing the Luhn check, which is not stored.
+			/// </summary>
+			public string[] StoredCard(string order, string[] settings)
+			{
+				return WithPlugIn("AuthorizeNetAIMService", settings, (s, division, paymentType) =>
+				{
+					Guid member = Guid.NewGuid();
+					var card = new NewCreditCardProfile { FirstName = "Ann", LastOrCompanyName = "Lee", IsIndividual = true, EmailAddress = "ann@example.com",
+						BillingAddress = StringEx.Address("12 King St", "", "Toronto", "ON", "M5V 1A1", "CA"), MapType = PaymentTypeMapType.Visa,
+						CardNumber = ValidCard, ExpiryMonth = 12, ExpiryYear = 2030, CCV = "123" };
+					var results = new List<string>();
+					try
+					{
+						s.RegisterNewProfile(member, card);
+						using (IDbConnection con = ApplicationSettings.Connection)
+						using (DataTable rows = Database.DataTable("SELECT ID, Custom1, Custom2 FROM MemberPaymentProfiles WHERE MemberID = @ID", con, new DBParam("ID", member)))
+						{
+							results.Add(rows.Rows.Count + " stored, ids " + (Regex.IsMatch(rows.Rows[0]["Custom1"] + "/" + rows.Rows[0]["Custom2"], @"^\d+/\d+$") ? "from the gateway" : rows.Rows[0]["Custom1"] + "/" + rows.Rows[0]["Custom2"]));
+							Guid profile = (Guid)rows.Rows[0]["ID"];
+							var payment = new Payment { Identifier = order, ExchangeRate = 1, Amount = 25m };
+							results.Add(Result(s.ProcessPayment(payment, profile, "123", paymentType, false)));
+							results.Add("last four " + payment.CCLast4);
+							s.DeleteProfile(profile);
+							results.Add(Database.IntValue("SELECT COUNT(*) FROM MemberPaymentProfiles WHERE MemberID = @ID", con, new DBParam("ID", member)) + " stored after the delete");
+						}
+						card.CardNumber = LuhnFails;
+						try { s.RegisterNewProfile(member, card); results.Add("stored"); }
+						catch (Exception e) { results.Add(e.Message.Split('\n').Last().Trim()); }
+					}
+					finally
+					{
+						using (IDbConnection con = ApplicationSettings.Connection)
+						{
+							Database.ExecuteCmd("DELETE FROM MemberPaymentProfiles WHERE MemberID = @ID", con, new DBParam("ID", member));
+							Database.ExecuteCmd("DELETE FROM History WHERE ItemID = @ID", con, new DBParam("ID", member));
+						}
+					}
+					return results.ToArray();
+				});
+			}
+
+			/// <summary>
+			/// An order sent to Google Checkout (ExecuteCheckout), paid by the buyer on Google's page,
+			/// charged (capture) and partly refunded (credit) by its Google order number.
+			/// </summary>
+			public string[] GoogleCheckout(string standIn, string[] settings)
+			{
+				return WithPlugIn("GoogleCheckoutService", settings, (s, division, paymentType) =>
+				{
+					var google = (GoogleCheckoutService)s;
+					Guid product = Guid.NewGuid(), order = Guid.NewGuid(), member = Guid.NewGuid();
+					var results = new List<string>();
+					using (IDbConnection con = ApplicationSettings.Connection)
+					{
+						Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", Guid.NewGuid()), Field("Name", "Web division"),
+							Field("Address", StringEx.Address("1 Main St", "", "Springfield", "IL", "62701", "US")));
+						Database.SaveRecordToDB("Products", product, con, Field("CompanyID", Guid.Empty), Field("Name", "Lamp"), Field("Model", "L-" + order.ToString("N")),
+							Field("Active", true), Field("ListPrice", 10m), Field("CanSellWithoutInventory", true));
+						Database.SaveRecordToDB("MemberOrders", order, con, Field("CompanyDivisionID", division), Field("MemberID", member), Field("PaymentTypeID", paymentType),
+							Field("ExchangeRate", 1), Field("Currency", "USD"), Field("GrandTotal", 20m));
+						Database.SaveRecordToDB("MemberOrderDetails", Guid.NewGuid(), con, Field("MemberOrderID", order), Field("ProductID", product), Field("Units", 2.0), Field("Cost", 10m));
+					}
+					try
+					{
+						DateTime start = DateTime.UtcNow.AddMinutes(-1);
+						string redirect;
+						using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+						{
+							var checkout = google.ExecuteCheckout(ctx.OrderSet.First(o => o.ID == order), false);
+							results.Add(checkout.Success + " " + (checkout.RedirectUrl.StartsWith(standIn) ? "to the buyer's page" : checkout.RedirectUrl));
+							redirect = checkout.RedirectUrl;
+						}
+						// the buyer pays on Google's page
+						using (WebClient buyer = new WebClient())
+						{
+							buyer.DownloadString(redirect);
+							buyer.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+							buyer.UploadString(redirect, "card-number=" + ValidCard + "&expiration=12%2F30&buyer-name=Ann+Lee&buyer-email=ann%40example.com");
+						}
+						// Google's order for this one, from the notification history
+						var history = google.GetOrderNotificationHistory(start, DateTime.UtcNow.AddMinutes(1));
+						var ns = new XmlNamespaceManager(history.NameTable);
+						ns.AddNamespace("gc", GoogleCheckoutService.CheckoutSchemaNamespace);
+						string number = history.SelectSingleNode("//gc:new-order-notification[gc:shopping-cart/gc:merchant-private-data/gc:orderID='" + order.ToString("N") + "']/gc:google-order-number", ns).InnerText;
+						var placed = new GoogleCheckoutService.GoogleTransactionResponse("GoogleOrderNo=" + number);
+						results.Add(google.GetCurrentOrderFinancialState(number));
+						results.Add(Result(google.ExecuteReleaseTransaction(placed)));
+						results.Add(google.GetCurrentOrderFinancialState(number));
+						google.RefreshQueryProperties(string.Empty);
+						google.SetCreditCardPayment(5m, CardTypes.Visa, "Ann Lee", ValidCard, "12/30", "123");
+						results.Add(Result(google.ExecuteCredit(placed)));
+						google.SetCreditCardPayment(20m, CardTypes.Visa, "Ann Lee", ValidCard, "12/30", "123");
+						results.Add(Result(google.ExecuteCredit(placed)));
+					}
+					finally
+					{
+						using (IDbConnection con = ApplicationSettings.Connection)
+						{
+							Database.ExecuteCmd("DELETE FROM MemberOrderDetails WHERE MemberOrderID = @ID", con, new DBParam("ID", order));
+							Database.ExecuteCmd("DELETE FROM MemberOrders WHERE ID = @ID", con, new DBParam("ID", order));
+							Database.ExecuteCmd("DELETE FROM Products WHERE ID = @ID", con, new DBParam("ID", product));
+							Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
+						}
+					}
+					return results.ToArray();
+				});
+			}
 		}
 
 		static readonly Lazy<Store> Site = new Lazy<Store>(() => WebSite.Host<Store>(WebSite.StandInSettings()));
@@ -186,6 +296,7 @@ namespace Enterprise.Tests.GatewayServers
 			Assert.NotEqual("", result.Split('|')[3]);
 		}
 
+		// the other plug-ins' sales are approved first in their void and credit cases
 		[Theory]
 		[InlineData("LinkPointConnectService")]
 		[InlineData("BeanStreamAIMService")]
@@ -265,6 +376,28 @@ namespace Enterprise.Tests.GatewayServers
 			Approved(got[0]);
 			Assert.StartsWith("approved|", got[1]);
 			Assert.StartsWith("refused|", got[2]);
+		}
+		[Fact]
+		public void StoredCardIsChargedThroughItsProfileAtTheGateway()
+		{
+			string order = (DateTime.UtcNow.Ticks / 10000 % 10000000000).ToString();
+			string[] got = Site.Value.StoredCard(order, Settings("AuthorizeNetAIMService"));
+			Assert.Equal("1 stored, ids from the gateway", got[0]);
+			Approved(got[1]);
+			Assert.Equal(new[] { "last four 1111", "0 stored after the delete", "Card Number is invalid. (code: E00013)" }, got.Skip(2));
+		}
+
+		[Fact]
+		public void GoogleCheckoutOrderIsChargedAndRefunded()
+		{
+			string[] got = Site.Value.GoogleCheckout(StandIn, new[] { "GoogleCheckout.MerchantID", "123456789012345", "GoogleCheckout.MerchantKey", "key",
+				"GoogleCheckout.DefaultCurrencyCode", "USD", "GoogleCheckout.MerchantCalculationUrl", "https://shop.example.com/GoogleCheckout.ashx", "GoogleCheckout.ServerURL", StandIn });
+			Assert.Equal(new[] { "True to the buyer's page", "CHARGEABLE" }, got.Take(2));
+			Approved(got[2]);
+			Assert.Equal("CHARGED", got[3]);
+			Approved(got[4]);
+			// 5 of the 20 are refunded, so 20 more is more than is left
+			Assert.StartsWith("refused|", got[5]);
 		}
 	}
 }
