@@ -115,9 +115,9 @@ static class PayPal
             }
             case "TransactionSearch":
             {
-                if (!DateTime.TryParse(f.Get("STARTDATE"), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out DateTime start))
+                if (!Date(f.Get("STARTDATE"), out DateTime start))
                     return Failure(f, "10004", "Transaction refused because of an invalid argument.", "Start date is a required parameter");
-                DateTime end = DateTime.TryParse(f.Get("ENDDATE"), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out DateTime e) ? e : DateTime.MaxValue;
+                DateTime end = Date(f.Get("ENDDATE"), out DateTime e) ? e : DateTime.MaxValue;
                 var found = Ledger.All(Gateway).Distinct().Where(t => t.Merchant == user && t.Time >= start && t.Time <= end
                     && (f.Get("TRANSACTIONID") == "" || t.Id == f.Get("TRANSACTIONID")) && (f.Get("INVNUM") == "" || t.Order == f.Get("INVNUM"))
                     && (f.Get("ACCT") == "" || t.Card == Card.Digits(f.Get("ACCT")))).ToList();
@@ -135,6 +135,11 @@ static class PayPal
                 return Failure(f, "81002", "Unspecified Method", "Method Specified is not Supported");
         }
     }
+
+    /// <summary>A date as the API takes it, in UTC: 2024-1-31T0:0:0 or with two digits and a Z.</summary>
+    static bool Date(string s, out DateTime date)
+        => DateTime.TryParseExact(s.TrimEnd('Z'), new[] { "yyyy-M-d'T'H:m:s", "yyyy-MM-dd'T'HH:mm:ss" }, CultureInfo.InvariantCulture,
+            DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out date);
 
     static string Status(Txn t)
         => t.Voided ? "Voided" : t.Refunded > 0 ? (t.Open > 0 ? "Partially-Refunded" : "Refunded") : t.Captured > 0 ? "Completed" : "Pending";
