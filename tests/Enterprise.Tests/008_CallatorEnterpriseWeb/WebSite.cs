@@ -22,7 +22,10 @@ namespace Enterprise.Tests.Web
 			File.WriteAllText(Path.Combine(site, "web.config"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration>" + webConfig + "</configuration>");
 			using (Process link = Process.Start("ln", "-s \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + Path.Combine(site, "bin") + "\""))
 				link.WaitForExit();
-			return (T)ApplicationHost.CreateApplicationHost(typeof(T), "/", site);
+			// Mono's AppDomain.DefaultDomain is set up lazily without a lock: two domains created at
+			// once by tests running in parallel can fail with a NullReferenceException
+			lock (typeof(WebSite))
+				return (T)ApplicationHost.CreateApplicationHost(typeof(T), "/", site);
 		}
 
 		static string Env(string name, string value)
