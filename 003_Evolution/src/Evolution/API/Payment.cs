@@ -346,6 +346,9 @@ namespace Evolution.API
 						{
 							pd.AddError("ExchangeAmount",
 							            string.Format("Please enter an amount less than or equal to the amount owing on the bill: {0:n2}", bal/ConvertEx.ToDecimal(ExchangeRate)));
+							// The container refuses a save on the payment's own errors only, so the
+							// line's message is repeated here.
+							AddError(pd["ExchangeAmount"]);
 							ret = ValidationResults.Invalid;
 						}
 					}
