@@ -1632,7 +1632,7 @@ namespace Evolution.API
         }
         /// <summary>
         /// A greedy fit across the division's custom boxes, taken largest volume first. A box is
-        /// kept while some size combination still fits it, so the last box that fits before the
+        /// kept while every size combination still fits it, so the last box that fits before the
         /// first one that fails is chosen. When no box fits, the last product moves to a carry-over
         /// list and the rest are tried again. Each chosen box takes every product still in the
         /// working list.
@@ -1715,7 +1715,7 @@ namespace Evolution.API
                 for (var boxIndex = 0; boxIndex < chargeSet.Count; boxIndex++)
                 {
                     var box = chargeSet[boxIndex];
-                    if (sizeCombinations.Where(c => c.Width <= box.Width && c.Height <= box.Height && c.Length <= box.Length).AsParallel().Any())
+                    if (sizeCombinations.AsParallel().All(c => c.Width <= box.Width && c.Height <= box.Height && c.Length <= box.Length))
                     {
                         selectedBox = box;
                     }
