@@ -351,7 +351,7 @@ where InvoiceDetails.InvoiceID = @ID", connection, new DBParam("ID", invoice.ID)
                 // Literal dollar signs in the template become an HTML entity before placeholder
                 // substitution.
                 var templateBody = emailTemplate.Replace("$", "&#36;");
-                emailSubject = emailSubject.Replace("$", "&#36");
+                emailSubject = emailSubject.Replace("$", "&#36;");
 
                 // Placeholders are replaced in insertion order, in both the body and the subject.
                 foreach (KeyValuePair<string, string> kvp in templateValues)

@@ -127,7 +127,7 @@ namespace Evolution.PaymentServices.Web
         {
             // This flag decides whether a shipping method and a warehouse are needed for the
             // order.
-            bool hasStockedItems = DataContext.OrderDetailSet.Where(od => (!od.Product.CanSellWithoutInventory && !od.DropShip)).Any();
+            bool hasStockedItems = DataContext.OrderDetailSet.Where(od => od.OrderID == Order.ID && (!od.Product.CanSellWithoutInventory && !od.DropShip)).Any();
 
             if (Order.BillToAddress != values["BillingAddress"]) Order.BillToAddress = values["BillingAddress"];
             // A warehouse is filled in only when none is set and there are stocked items. An
@@ -155,8 +155,7 @@ namespace Evolution.PaymentServices.Web
                     // example, 4.995 becomes 5.00.
                     shippingCost = Math.Round(shippingNode.SelectSingleNode("gc:shipping-cost", namespaceManager).GetNodeInnerText(string.Empty).ToDecimal(), 2, MidpointRounding.AwayFromZero);
                     // The order is updated only when the matched method differs from the current
-                    // one. A matching method and an unmatched method both end up in the hold
-                    // branch.
+                    // one; an unmatched method puts the order on hold.
                     if (shippingMethod != null && shippingMethod.ID != Order.ShippingMethodID)
                     {
                         Order.BeginEdit();
@@ -167,7 +166,7 @@ namespace Evolution.PaymentServices.Web
                         Order.EndEdit();
                         Order.Refresh(Accounting.RefreshOptions.SubTotal | Accounting.RefreshOptions.Taxes);
                     }
-                    else
+                    else if (shippingMethod == null)
                     {
                         Order.Status = SalesOrderStatuses.OnHold;
                         AppendToOrderNotes("<div>A shipping method has either not been specified by Google Checkout or the shipping method could not be matched.</div>");
@@ -517,7 +516,7 @@ namespace Evolution.PaymentServices.Web
         }
         private void SetFinacialState()
         {
-            string financialState = document.DocumentElement.SelectSingleNode("gc:finacial-order-state", this.namespaceManager).GetNodeInnerText(string.Empty);
+            string financialState = document.DocumentElement.SelectSingleNode("gc:financial-order-state", this.namespaceManager).GetNodeInnerText(string.Empty);
             Order.AuthorizationCode = financialState;
             // Any financial state not listed below leaves Status and the payment fields as they
             // were. AuthorizationCode and PaymentTrxResponse are written for every state.

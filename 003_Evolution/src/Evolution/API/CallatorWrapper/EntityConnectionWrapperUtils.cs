@@ -21,12 +21,28 @@ namespace Evolution.API.CallatorWrapper
         /// Loads the csdl, ssdl and msl named in the connection string's metadata (res://assembly/name
         /// or file paths), points the ssdl's Provider at the outermost wrapper, and opens the store
         /// connection through that wrapper's registered factory with the provider connection string.
+        /// The workspace is built once per metadata and wrapper and then shared, so the views EF
+        /// generates for it (the slow part of a first query) are generated once, not per context.
         /// </summary>
         public static EntityConnection CreateEntityConnectionWithWrappers(string entityConnectionString, params string[] wrapperProviders)
         {
             EntityConnectionStringBuilder builder = new EntityConnectionStringBuilder(entityConnectionString);
             string wrapperProvider = wrapperProviders[wrapperProviders.Length - 1];
 
+            MetadataWorkspace workspace;
+            lock (Workspaces)
+                if (!Workspaces.TryGetValue(wrapperProvider + "|" + builder.Metadata, out workspace))
+                    Workspaces[wrapperProvider + "|" + builder.Metadata] = workspace = CreateWorkspace(builder, wrapperProvider);
+
+            DbConnection storeConnection = DbProviderFactories.GetFactory(wrapperProvider).CreateConnection();
+            storeConnection.ConnectionString = builder.ProviderConnectionString;
+            return new EntityConnection(workspace, storeConnection);
+        }
+
+        private static readonly Dictionary<string, MetadataWorkspace> Workspaces = new Dictionary<string, MetadataWorkspace>();
+
+        private static MetadataWorkspace CreateWorkspace(EntityConnectionStringBuilder builder, string wrapperProvider)
+        {
             List<XElement> csdl = new List<XElement>(), ssdl = new List<XElement>(), msl = new List<XElement>();
             foreach (string path in builder.Metadata.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
             {
@@ -51,10 +67,7 @@ namespace Evolution.API.CallatorWrapper
             workspace.RegisterItemCollection(edm);
             workspace.RegisterItemCollection(store);
             workspace.RegisterItemCollection(mapping);
-
-            DbConnection storeConnection = DbProviderFactories.GetFactory(wrapperProvider).CreateConnection();
-            storeConnection.ConnectionString = builder.ProviderConnectionString;
-            return new EntityConnection(workspace, storeConnection);
+            return workspace;
         }
 
         private static Stream OpenMetadata(string path)
