@@ -1,9 +1,12 @@
 #!/usr/bin/env bash
 # Starts the web store on http://127.0.0.1:8080 (README "The web store"):
 #   bash web/start.sh        Entity Framework's resources for Mono, PostgreSQL and the SQL Server stand-in
-#                            (stubs/SqlServer/start.sh: the schema), the build into web/bin, then the site below
+#                            (stubs/SqlServer/start.sh: the schema), the stand-ins of the carriers (Canada Post
+#                            rates) and of the gateways (Moneris), the build into web/bin, then the site below
 #   bash web/start.sh site   only the site, on a stand-in that runs and a web/bin that is built (the store test):
 #                            the store's data (store.sql), fastcgi-mono-server4 and nginx as plain processes
+#   bash web/start.sh data   only the store's data (for the example, examples/)
+#   bash web/start.sh stop   stops the site's fastcgi-mono-server4 and nginx
 # Settings (environment variables, defaults in brackets): STORE_PORT [8080], STORE_DIR (sockets, pids, logs)
 # [/tmp/enterprise-store], and the stand-in's SQLSERVER_STANDIN_* (stubs/SqlServer/start.sh).
 set -euo pipefail
@@ -17,17 +20,27 @@ db=${SQLSERVER_STANDIN_DATABASE:-Callator}
 user=${SQLSERVER_STANDIN_USER:-sa}
 password=${SQLSERVER_STANDIN_PASSWORD:-StandIn-1433}
 
-if [ "${1:-}" != site ]; then
+mode=${1:-all}
+stop() {
+  for pid in "$dir/fastcgi.pid" "$dir/nginx.pid"; do
+    if [ -f "$pid" ] && kill -0 "$(cat "$pid")" 2>/dev/null; then kill "$(cat "$pid")"; fi
+  done
+}
+if [ "$mode" = stop ]; then stop; exit 0; fi
+if [ "$mode" = all ]; then
   # Debian's Mono has no resources in System.Data.Entity.dll; a copy with them goes into a GAC of our own (README).
   dotnet run --project "$root/stubs/MonoEntityResources" -- /tmp/enterprise-mono-gac
   export MONO_GAC_PREFIX=/tmp/enterprise-mono-gac
   bash "$root/stubs/SqlServer/start.sh"
+  bash "$root/stubs/CarrierServers/start.sh"
+  bash "$root/stubs/GatewayServers/start.sh"
   dotnet build "$web/Store.csproj" -v q -nologo
 fi
 
 # the store's data, made anew on each start
 dotnet /tmp/build-sqlserver-standin/bin/SqlServer/SqlServerStandIn.dll --postgres "Host=127.0.0.1;Port=$pgport" \
   --database "$db" --user "$user" --password "$password" --apply "$web/store.sql"
+[ "$mode" != data ] || exit 0
 
 # web.config names the stand-in with its defaults; other settings go into standin.config, which it reads over them
 if [ "$sqlport$db$user$password" != "1433CallatorsaStandIn-1433" ]; then
@@ -47,9 +60,7 @@ fi
 # (re)start Mono's ASP.NET host and nginx
 mkdir -p "$dir/tmp"
 ln -sfn "$web" "$dir/site"
-for pid in "$dir/fastcgi.pid" "$dir/nginx.pid"; do
-  if [ -f "$pid" ] && kill -0 "$(cat "$pid")" 2>/dev/null; then kill "$(cat "$pid")"; fi
-done
+stop
 sleep 0.5
 rm -f "$dir/fastcgi.sock"
 nohup fastcgi-mono-server4 /applications=/:"$web" /socket=unix /filename="$dir/fastcgi.sock" >"$dir/fastcgi.log" 2>&1 &

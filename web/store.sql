@@ -1,11 +1,14 @@
 -- The web store's data (README "The web store"), applied after the schema by start.sh through the SQL Server
--- stand-in; each start removes these rows and writes them anew. A company and its division in Toronto, the
--- division's web site (web.config's WebSiteID) with one language (RegionID 0, the default) and the text of its
--- pages, a warehouse with three products in stock, a Canada Post shipping method, the payment types Visa on the
--- Fake payment service and MasterCard on Moneris (the stand-in of stubs/GatewayServers; both with the card editor), Google Checkout (web.config's
--- GoogleCheckoutPaymentTypeID), and one customer who logs in as shopper / shop-1.
+-- stand-in; each start removes these rows and writes them anew. A company and its division in Toronto (with a
+-- bank and a receivables account), the division's web site (web.config's WebSiteID) with one language
+-- (RegionID 0, the default) and the text of its pages, a warehouse with three products in stock, a Canada Post
+-- shipping method (the carrier stand-in of stubs/CarrierServers) and pick-up at the warehouse, the payment types
+-- Visa on the Fake payment service and MasterCard on Moneris (the gateway stand-in of stubs/GatewayServers),
+-- both with the card editor, Google Checkout (web.config's GoogleCheckoutPaymentTypeID), and one customer who
+-- logs in as shopper / shop-1. The example (examples/) works on the same data.
 DELETE FROM Companies WHERE ID = '10000000-0000-0000-0000-000000000001'
 DELETE FROM CompanyDivisions WHERE ID = '20000000-0000-0000-0000-000000000001'
+DELETE FROM CompanyDivisionAccounts WHERE CompanyDivisionID = '20000000-0000-0000-0000-000000000001'
 DELETE FROM Warehouses WHERE ID = '30000000-0000-0000-0000-000000000001'
 DELETE FROM CompanyDivisionWebSites WHERE ID = '40000000-0000-0000-0000-000000000001'
 DELETE FROM CompanyDivisionWebSiteLanguages WHERE CompanyDivisionWebSiteID = '40000000-0000-0000-0000-000000000001'
@@ -28,13 +31,16 @@ DELETE FROM Settings WHERE Name = 'Prefix'
 GO
 
 INSERT INTO Companies (ID, Name, MassUnits, DimensionalUnits) VALUES ('10000000-0000-0000-0000-000000000001', 'Lakeshore Lamps', 'kg', 'cm')
-INSERT INTO CompanyDivisions (ID, CompanyID, Name, Address, DefaultCurrency, DefaultWebwarehouse, DisplayDecimalPlaces)
+INSERT INTO CompanyDivisions (ID, CompanyID, Name, Address, DefaultCurrency, DefaultWebwarehouse, DisplayDecimalPlaces, DefaultAccountID, ARAccountID)
   VALUES ('20000000-0000-0000-0000-000000000001', '10000000-0000-0000-0000-000000000001', 'Lakeshore Lamps Online',
     '200 Front St W
 
 Toronto, ON
 M5V 3K2
-CA', 'CAD', '30000000-0000-0000-0000-000000000001', 2)
+CA', 'CAD', '30000000-0000-0000-0000-000000000001', 2, '21000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000002')
+-- the division's bank account (where payments are deposited) and its receivables (GLAccountTypes.Asset)
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Bank', 0)
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000002', '20000000-0000-0000-0000-000000000001', 'Accounts receivable', 0)
 INSERT INTO Warehouses (ID, Name, Address, Active) VALUES ('30000000-0000-0000-0000-000000000001', 'Toronto', '200 Front St W
 
 Toronto, ON
@@ -73,6 +79,8 @@ INSERT INTO ShippingServiceSettings (ID, ShippingServiceID, PropertyName, Friend
 INSERT INTO ShippingMethods (ID, CompanyDivisionID, Name, Description, ShippingServiceID, ServiceTypeID, WebsiteEnabled)
   VALUES ('62000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Canada Post Expedited', 'Canada Post Expedited',
     '60000000-0000-0000-0000-000000000001', '788B09BC-3216-4d51-BDA3-8FC8CD9C51AE', 1)
+INSERT INTO ShippingMethods (ID, CompanyDivisionID, Name, Description, WillCall, WebsiteEnabled)
+  VALUES ('62000000-0000-0000-0000-000000000002', '20000000-0000-0000-0000-000000000001', 'Pick-up in Toronto', 'Pick-up at the warehouse', 1, 1)
 GO
 
 -- payment types (ItemType 1: a receivables payment; MapType 0 Visa, 1 MasterCard, 9 other)
