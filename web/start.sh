@@ -29,12 +29,12 @@ stop() {
 if [ "$mode" = stop ]; then stop; exit 0; fi
 if [ "$mode" = all ]; then
   # Debian's Mono has no resources in System.Data.Entity.dll; a copy with them goes into a GAC of our own (README).
-  dotnet run --project "$root/stubs/MonoEntityResources" -- /tmp/enterprise-mono-gac
-  export MONO_GAC_PREFIX=/tmp/enterprise-mono-gac
+  export MONO_GAC_PREFIX=${MONO_GAC_PREFIX:-/tmp/enterprise-mono-gac}
+  dotnet run --project "$root/stubs/MonoEntityResources" -- "$MONO_GAC_PREFIX"
   bash "$root/stubs/SqlServer/start.sh"
   bash "$root/stubs/CarrierServers/start.sh"
   bash "$root/stubs/GatewayServers/start.sh"
-  dotnet build "$web/Store.csproj" -v q -nologo
+  dotnet build "$web/Store.csproj" -v q -nologo -clp:ErrorsOnly
 fi
 
 # the store's data, made anew on each start
