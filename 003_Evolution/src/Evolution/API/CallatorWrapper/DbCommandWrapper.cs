@@ -10,23 +10,11 @@ namespace Evolution.API.CallatorWrapper
     public abstract class DbCommandWrapper : DbCommand
     {
         private readonly DbCommand wrappedCommand;
-        private readonly DbCommandDefinitionWrapper commandDefinition;
         private DbConnection connection;
 
         protected DbCommandWrapper(DbCommand wrappedCommand, DbCommandDefinitionWrapper commandDefinition)
         {
             this.wrappedCommand = wrappedCommand;
-            this.commandDefinition = commandDefinition;
-        }
-
-        public DbCommand WrappedCommand
-        {
-            get { return wrappedCommand; }
-        }
-
-        protected DbCommandDefinitionWrapper Definition
-        {
-            get { return commandDefinition; }
         }
 
         public override string CommandText
