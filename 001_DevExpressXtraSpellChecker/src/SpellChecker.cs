@@ -13,7 +13,6 @@ namespace DevExpress.XtraSpellChecker {
 	public class SpellChecker : SpellCheckerBase {
 		CheckAsYouTypeOptions checkAsYouTypeOptions = new CheckAsYouTypeOptions();
 		SpellCheckMode spellCheckMode = SpellCheckMode.AsYouType;
-		Dictionary<Control, bool> showSpellCheckMenu = new Dictionary<Control, bool>();
 		CheckAsYouTypeOperationsManager manager;
 		public SpellChecker() {
 			manager = new CheckAsYouTypeOperationsManager(this, null);
@@ -27,12 +26,9 @@ namespace DevExpress.XtraSpellChecker {
 		public bool CanCheckControlQuiet(Control control) {
 			return control is TextBoxBase;
 		}
+		/// <summary>Every checked control shows the spelling menu (nothing turns it off for one).</summary>
 		public bool GetShowSpellCheckMenu(Control control) {
-			bool show;
-			return !showSpellCheckMenu.TryGetValue(control, out show) || show;
-		}
-		public void SetShowSpellCheckMenu(Control control, bool show) {
-			showSpellCheckMenu[control] = show;
+			return true;
 		}
 		public void SubscribeToTextEditEvent(Control control) {
 			control.MouseUp += new MouseEventHandler(OnTextEditMouseUp);

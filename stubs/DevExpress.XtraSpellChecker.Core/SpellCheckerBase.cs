@@ -48,19 +48,16 @@ namespace DevExpress.XtraSpellChecker {
 				return words;
 			}
 		}
-		/// <summary>Words added by the user; null when the checker has nowhere to add them.</summary>
-		public HashSet<string> CustomDictionary { get { return customDictionary; } set { customDictionary = value; } }
+		/// <summary>Words added by the user.</summary>
+		public HashSet<string> CustomDictionary { get { return customDictionary; } }
 		public HashSet<string> IgnoredWords { get { return ignoredWords; } }
 		public virtual bool IsCorrect(string word) {
 			foreach(char c in word)
 				if(char.IsDigit(c))
 					return true;
-			return dictionary.Contains(word) || ignoredWords.Contains(word)
-				|| (customDictionary != null && customDictionary.Contains(word));
+			return dictionary.Contains(word) || ignoredWords.Contains(word) || customDictionary.Contains(word);
 		}
 		public void AddToDictionary(string word) {
-			if(customDictionary == null)
-				throw new InvalidOperationException("The spell checker has no custom dictionary.");
 			customDictionary.Add(word);
 		}
 		public List<SpellingError> CheckText(string text) {
