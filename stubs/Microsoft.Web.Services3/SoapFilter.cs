@@ -4,8 +4,7 @@ namespace Microsoft.Web.Services3
 {
     public enum SoapFilterResult
     {
-        Continue,
-        Terminate
+        Continue
     }
 
     public abstract class SoapFilter

@@ -19,7 +19,6 @@ namespace Microsoft.Web.Services3
     public class WebServicesClientProtocol : SoapHttpClientProtocol
     {
         Policy _policy;
-        SecurityToken _clientCredential;
 
         public bool RequireMtom { get; set; }
 
@@ -29,11 +28,11 @@ namespace Microsoft.Web.Services3
         }
 
         /// <summary>
-        /// The token the policy's assertions may use when they hold none of their own.
+        /// The token for assertions that hold none of their own; the policies here (UsernameAssertion)
+        /// carry their own, so nothing reads it.
         /// </summary>
         public void SetClientCredential<TSecurityToken>(TSecurityToken clientToken) where TSecurityToken : SecurityToken
         {
-            _clientCredential = clientToken;
         }
 
         protected override WebRequest GetWebRequest(Uri uri)
@@ -108,7 +107,7 @@ namespace Microsoft.Web.Services3
                     foreach (PolicyAssertion assertion in _policy.Assertions.Reverse())
                     {
                         SoapFilter filter = assertion.CreateClientInputFilter(context);
-                        if (filter != null && filter.ProcessMessage(reply) == SoapFilterResult.Terminate) break;
+                        if (filter != null) filter.ProcessMessage(reply);
                     }
                 }
                 catch (Exception e)

@@ -21,7 +21,6 @@ namespace Microsoft.Web.Services3.Addressing
         public AddressingHeader MessageID { get { return Find("MessageID"); } }
         public AddressingHeader RelatesTo { get { return Find("RelatesTo"); } }
         public AddressingHeader ReplyTo { get { return Find("ReplyTo"); } }
-        public AddressingHeader To { get { return Find("To"); } }
 
         /// <summary>
         /// The header of that name, or null when the envelope carries none.

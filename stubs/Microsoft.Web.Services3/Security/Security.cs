@@ -15,8 +15,6 @@ namespace Microsoft.Web.Services3.Security
     {
         public const string SecextNamespace = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
         public const string UtilityNamespace = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd";
-        public const string PasswordText = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText";
-        public const string PasswordDigest = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordDigest";
         public const string DsigNamespace = "http://www.w3.org/2000/09/xmldsig#";
         public const string XencNamespace = "http://www.w3.org/2001/04/xmlenc#";
     }

@@ -1,6 +1,5 @@
 // Part of the WSE 3.0 stand-in: writes and reads the wsse:Security header of a message (WS-Security
-// element names). Sent: a timestamp, the username tokens (the password only as the token's
-// PasswordOption says), an HMAC-SHA1 signature over exclusive-canonical digests of the signed parts,
+// element names). Sent: a timestamp, the username tokens (without their passwords), an HMAC-SHA1 signature over exclusive-canonical digests of the signed parts,
 // and AES-256 encryption of the referenced elements, both keyed from the token's password.
 // Received: the tokens are given their passwords (the sender's own token, or the configured
 // UsernameTokenManager), the elements decrypted and the signatures checked; a failure is a

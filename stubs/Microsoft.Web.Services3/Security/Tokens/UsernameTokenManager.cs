@@ -29,32 +29,24 @@ namespace Microsoft.Web.Services3.Security.Tokens
         }
 
         /// <summary>
-        /// Checks the password the token carried against the authenticated one (a token that
-        /// carries none is checked by the signature its password keys).
+        /// Compares a password the token carried with the authenticated one. The tokens here carry
+        /// none (PasswordOption.SendNone): the signature their password keys is what is checked, so
+        /// there is nothing to compare, in plain text or hashed.
         /// </summary>
         protected virtual void VerifyPassword(UsernameToken token, string authenticatedPassword)
         {
-            if (token.PasswordOption == PasswordOption.SendPlainText)
-                VerifyPlainTextPassword(token, authenticatedPassword);
-            else if (token.PasswordOption == PasswordOption.SendHashed)
-                VerifyHashedPassword(token, authenticatedPassword);
         }
 
         protected virtual void VerifyPlainTextPassword(UsernameToken token, string authenticatedPassword)
         {
-            if (token.SentPassword != authenticatedPassword)
-                throw new SecurityFault(SecurityFault.FailedAuthenticationMessage, SecurityFault.FailedAuthenticationCode);
         }
 
         protected virtual void VerifyHashedPassword(UsernameToken token, string authenticatedPassword)
         {
-            if (token.SentPassword != token.Digest(authenticatedPassword))
-                throw new SecurityFault(SecurityFault.FailedAuthenticationMessage, SecurityFault.FailedAuthenticationCode);
         }
 
         /// <summary>
-        /// Gives a received token its user's password, or throws when the user is unknown or the
-        /// password it carried is wrong.
+        /// Gives a received token its user's password, or throws when the user is unknown.
         /// </summary>
         internal void Authenticate(UsernameToken token)
         {
