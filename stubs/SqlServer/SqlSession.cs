@@ -593,12 +593,6 @@ namespace SqlServerStandIn
                 "TRANCOUNT" => b.Bind("@@trancount", () => new Variable { Value = tranCount, PgType = NpgsqlDbType.Integer }),
                 "IDENTITY" => "lastval()",
                 "SPID" => "pg_backend_pid()",
-                "ERROR" => "0",
-                "DATEFIRST" => "7",
-                "FETCH_STATUS" => "-1",
-                "VERSION" => b.Bind("@@version", () => new Variable { Value = "Microsoft SQL Server 2012 (SQL Server stand-in on PostgreSQL)", PgType = NpgsqlDbType.Text }),
-                "SERVERNAME" => b.Bind("@@servername", () => new Variable { Value = TdsConnection.ServerName, PgType = NpgsqlDbType.Text }),
-                "LANGUAGE" => "'us_english'",
                 _ => throw new TsqlException(137, $"Must declare the scalar variable \"@@{sys}\"."),
             });
 
