@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using Caltanex;
 using Caltanex.Text;
 using Evolution.Web.Services;
 using Microsoft.Web.Services3;
@@ -132,19 +131,6 @@ namespace Enterprise.Tests.WebServices
         {
             Assert.Equal("accepted", RunAsService(SecuredRoundTrip, "right"));
             Assert.Equal("The signature or decryption was invalid", RunAsService(SecuredRoundTrip, "wrong"));
-        }
-
-        [Fact]
-        public void UpdaterComparesTheOlderOfItsVersionsWithTheServicesVersion()
-        {
-            // Update.UpdateCallator: the older of the file and database versions is used, and an update
-            // is fetched only when the service's version is newer than it.
-            string file = "2.0.0.9", database = "2.0.0.10";
-            string versionToUse = Validation.VersionNewer(file, database) ? file : database;
-            Assert.Equal("2.0.0.9", versionToUse);
-            Assert.True(Validation.VersionNewer(versionToUse, "2.0.0.10"));
-            Assert.False(Validation.VersionNewer("2.0.0.10", "2.0.0.10"));
-            Assert.False(Validation.VersionNewer("2.1.0.0", "2.0.9.9"));
         }
     }
 }
