@@ -4,7 +4,6 @@ using System.IO;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
-using Caltanex.Text;
 
 namespace Enterprise.Tests.Web
 {
@@ -28,21 +27,10 @@ namespace Enterprise.Tests.Web
 				return (T)ApplicationHost.CreateApplicationHost(typeof(T), "/", site);
 		}
 
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
 		/// <summary>appSettings of a web site whose database is the SQL Server stand-in (stubs/SqlServer).</summary>
 		public static string StandInSettings(string more = "")
 		{
-			return "<appSettings><add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ more + "</appSettings>";
+			return "<appSettings>" + Enterprise.Tests.Evolution.Domains.StandIn + more + "</appSettings>";
 		}
 	}
 

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.IO;
 using System.Linq;
 using Caltanex.SQL;
-using Caltanex.Text;
 using Evolution.API;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.SqlServer
 {
@@ -19,54 +18,6 @@ namespace Enterprise.Tests.SqlServer
 	/// </summary>
 	public class SqlServerDatabaseTests
 	{
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
-		static readonly string Server = "127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433");
-		static readonly string DatabaseName = Env("SQLSERVER_STANDIN_DATABASE", "Callator");
-		static readonly string User = Env("SQLSERVER_STANDIN_USER", "sa");
-		static readonly string Password = Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433");
-
-		static string[] RunInDomain(CrossAppDomainDelegate Body, params string[] Input)
-		{
-			string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
-			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
-				+ "<add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"" + Server + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + DatabaseName + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(User) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Password) + "\"/>"
-				+ "</appSettings></configuration>");
-			AppDomain domain = AppDomain.CreateDomain("sqlserver", null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			try
-			{
-				domain.SetData("in", Input);
-				domain.DoCallBack(Body);
-				return (string[])domain.GetData("out");
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-				File.Delete(config);
-			}
-		}
-
-		static string[] In { get { return (string[])AppDomain.CurrentDomain.GetData("in"); } }
-
-		static void Out(params string[] values)
-		{
-			AppDomain.CurrentDomain.SetData("out", values);
-		}
-
-		static KeyValuePair<string, object> Field(string Name, object Value)
-		{
-			return new KeyValuePair<string, object>(Name, Value);
-		}
-
 		static string ApplicationName(IDbConnection con)
 		{
 			return new SqlConnectionStringBuilder(con.ConnectionString).ApplicationName;
@@ -89,10 +40,10 @@ namespace Enterprise.Tests.SqlServer
 		[Fact]
 		public void ConnectionStoresThenReadsBackTheDatabaseID()
 		{
-			RunInDomain(ClearDatabaseID);
+			RunInDomain(StandIn, ClearDatabaseID);
 
 			// First run: no DatabaseID yet, so one is made, stored, and named in the connection.
-			string[] first = RunInDomain(OpenConnection);
+			string[] first = RunInDomain(StandIn, OpenConnection);
 			Assert.Equal("Open", first[0]);
 			Guid id = new Guid(first[1]);
 			Assert.NotEqual(Guid.Empty, id);
@@ -100,7 +51,7 @@ namespace Enterprise.Tests.SqlServer
 			Assert.Equal("1", first[3]);
 
 			// A later run reads the stored ID back instead of making another one.
-			string[] second = RunInDomain(OpenConnection);
+			string[] second = RunInDomain(StandIn, OpenConnection);
 			Assert.Equal(id.ToString(), second[1]);
 			Assert.Equal("1", second[3]);
 		}
@@ -129,7 +80,7 @@ namespace Enterprise.Tests.SqlServer
 		public void SaveRecordToDBThenDataTableRoundTripsTheRow()
 		{
 			Guid id = Guid.NewGuid();
-			string[] got = RunInDomain(SaveAndRead, id.ToString());
+			string[] got = RunInDomain(StandIn, SaveAndRead, id.ToString());
 			Assert.Equal(new[] { "1", id.ToString(), "SPRING-10", "2024-03-01 09:30:00", "12.3456", "True", "False", "Spring sale", "Decimal", "1" }, got);
 		}
 
@@ -153,7 +104,7 @@ namespace Enterprise.Tests.SqlServer
 		[Fact]
 		public void RolledBackTransactionLeavesNothing()
 		{
-			Assert.Equal(new[] { "1", "0" }, RunInDomain(SaveAndRollBack));
+			Assert.Equal(new[] { "1", "0" }, RunInDomain(StandIn, SaveAndRollBack));
 		}
 
 		static void SaveContactThroughEntityFramework()
@@ -179,7 +130,7 @@ namespace Enterprise.Tests.SqlServer
 		public void DataContextSavesAContactAndLinqReadsItBack()
 		{
 			string name = "Stand-in contact " + Guid.NewGuid();
-			Assert.Equal(new[] { "1", "same id", name, "True" }, RunInDomain(SaveContactThroughEntityFramework, name));
+			Assert.Equal(new[] { "1", "same id", name, "True" }, RunInDomain(StandIn, SaveContactThroughEntityFramework, name));
 		}
 
 		static void AccountBalances()
@@ -205,7 +156,7 @@ namespace Enterprise.Tests.SqlServer
 		public void AccountBalanceAddsTheJournalUpToTheDateAndTheChildAccountsWhenAsked()
 		{
 			// opening 100 + debit 40 by the 10th; the credit of 15 on the 15th; the child's 5 + 2.5
-			Assert.Equal(new[] { "140.0000", "125.0000", "132.5000" }, RunInDomain(AccountBalances));
+			Assert.Equal(new[] { "140.0000", "125.0000", "132.5000" }, RunInDomain(StandIn, AccountBalances));
 		}
 
 		static void RejectedStatement()
@@ -229,7 +180,7 @@ namespace Enterprise.Tests.SqlServer
 		[Fact]
 		public void RejectedStatementComesBackAsSqlException()
 		{
-			string[] got = RunInDomain(RejectedStatement);
+			string[] got = RunInDomain(StandIn, RejectedStatement);
 			Assert.Equal("208", got[0]);
 			Assert.Contains("nosuchtable", got[1]);
 			// the connection still works after the error
