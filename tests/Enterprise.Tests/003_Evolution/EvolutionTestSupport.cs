@@ -48,6 +48,14 @@ namespace Enterprise.Tests.Evolution
 			ctx.ContextOptions.LazyLoadingEnabled = false;
 			return ctx;
 		}
+
+		/// <summary>
+		/// The Database settings cache of ApplicationSettings, which is read before the database is asked.
+		/// </summary>
+		public static Dictionary<string, string> DatabaseSettings
+		{
+			get { return (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ApplicationSettings.Settings); }
+		}
 	}
 
 	/// <summary>
@@ -88,7 +96,7 @@ namespace Enterprise.Tests.Evolution
 			AppDomain.CurrentDomain.SetData("out", values);
 		}
 
-		static string Env(string name, string value)
+		public static string Env(string name, string value)
 		{
 			string set = Environment.GetEnvironmentVariable(name);
 			return string.IsNullOrEmpty(set) ? value : set;

@@ -9,6 +9,7 @@ using Evolution.API.Design;
 using Evolution.API.ShippingServices;
 using Evolution.API.ShippingServices.Shipments;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.ShippingServices
 {
@@ -51,29 +52,17 @@ namespace Enterprise.Tests.ShippingServices
         [Fact]
         public void RoyalMailWritesTheRequestAndReadsTheResult()
         {
-            string config = Path.Combine(_folder, "client.config");
-            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings><add key=\"ApplicationType\" value=\"0\"/></appSettings></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("client", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-            try
-            {
-                domain.SetData("folder", _folder);
-                domain.DoCallBack(RoyalMailBooking);
-                var lines = (string[])domain.GetData("out");
+            string[] lines = RunInDomain("<add key=\"ApplicationType\" value=\"0\"/>", RoyalMailBooking, _folder);
 
-                Assert.Equal("TT123456789GB", lines[0]);
-                Assert.Equal(new[] { "ADD", "", "", "", "Bob Receiver", "2 High St", "", "", "Inverness", "IV1 1JQ", "UK", "TP201", "0123456789", "1814", "A100" }, lines.Skip(1).Take(15));
-                Assert.Equal(22, lines.Length);
-                Assert.False(File.Exists(Path.Combine(_folder, "result.txt")));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("TT123456789GB", lines[0]);
+            Assert.Equal(new[] { "ADD", "", "", "", "Bob Receiver", "2 High St", "", "", "Inverness", "IV1 1JQ", "UK", "TP201", "0123456789", "1814", "A100" }, lines.Skip(1).Take(15));
+            Assert.Equal(22, lines.Length);
+            Assert.False(File.Exists(Path.Combine(_folder, "result.txt")));
         }
 
         static void RoyalMailBooking()
         {
-            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+            string folder = In[0];
             var royalMail = new RoyalMailDespatchExpressService();
             var config = royalMail.CreateDefaultConfiguration(Guid.NewGuid());
             ShippingServiceBase.SetConfigurationSetting(config, RoyalMailDespatchExpressService.ConfigKey_DropLocation, folder);
@@ -95,7 +84,7 @@ namespace Enterprise.Tests.ShippingServices
             ShipmentResult result = royalMail.ScheduleShipment(shipment);
             station.Wait();
 
-            AppDomain.CurrentDomain.SetData("out", new[] { result.ReferenceNo + string.Join("\n", result.ErrorMessages) }.Concat(request ?? new string[0]).ToArray());
+            Out(new[] { result.ReferenceNo + string.Join("\n", result.ErrorMessages) }.Concat(request ?? new string[0]).ToArray());
         }
 
         static DHLEasyShip_v52_AutoTransfer_ShippingService EasyShip(string resultFolder)

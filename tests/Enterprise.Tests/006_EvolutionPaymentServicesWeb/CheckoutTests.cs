@@ -115,22 +115,11 @@ namespace Enterprise.Tests.PaymentServicesWeb
 	{
 		public static readonly Guid WebSiteID = Guid.NewGuid(), DivisionID = Guid.NewGuid(), WarehouseID = Guid.NewGuid(), GooglePaymentTypeID = Guid.NewGuid();
 
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
 		public static Store Open()
 		{
-			Store store = WebSite.Host<Store>("<appSettings><add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ "<add key=\"WebSiteID\" value=\"" + WebSiteID + "\"/>"
-				+ "<add key=\"GoogleCheckoutPaymentTypeID\" value=\"" + GooglePaymentTypeID + "\"/>"
-				+ "</appSettings><system.web><httpHandlers>"
+			Store store = WebSite.Host<Store>(WebSite.StandInSettings("<add key=\"WebSiteID\" value=\"" + WebSiteID + "\"/>"
+				+ "<add key=\"GoogleCheckoutPaymentTypeID\" value=\"" + GooglePaymentTypeID + "\"/>")
+				+ "<system.web><httpHandlers>"
 				+ "<add verb=\"POST\" path=\"GoogleCheckout.ashx\" type=\"Evolution.PaymentServices.Web.GoogleCheckoutHandler, Evolution.PaymentServices.Web\"/>"
 				+ "</httpHandlers></system.web>");
 			store.Seed(WebSiteID, DivisionID, WarehouseID);

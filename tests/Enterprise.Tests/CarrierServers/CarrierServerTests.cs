@@ -14,6 +14,7 @@ using Evolution.API.ShippingServices;
 using Evolution.API.ShippingServices.Shipments;
 using Xunit;
 using PurolatorDocuments = Evolution.API.ShippingServices.Purolator.ShippingDocumentsService_v1;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.CarrierServers
 {
@@ -27,12 +28,6 @@ namespace Enterprise.Tests.CarrierServers
 	/// </summary>
 	public class CarrierServerTests
 	{
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
 		static readonly string StandIn = "http://127.0.0.1:" + Env("CARRIER_STANDIN_PORT", "8780");
 		static readonly string CanadaPost = "http://127.0.0.1:" + Env("CARRIER_STANDIN_CANADAPOST_PORT", "30000");
 
@@ -41,43 +36,6 @@ namespace Enterprise.Tests.CarrierServers
 		static readonly string Toronto = new Address("100 Queen St W", "", "Toronto", "ON", "M5H 2N2", "CA").FullAddress;
 		static readonly string Ottawa = new Address("111 Wellington St", "", "Ottawa", "ON", "K1A 0A9", "CA").FullAddress;
 		static readonly string Paris = new Address("5 Avenue Anatole France", "", "Paris", "", "75007", "FR").FullAddress;
-
-		static string[] RunInDomain(CrossAppDomainDelegate Body, params string[] Input)
-		{
-			string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
-			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
-				+ "<add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ "</appSettings></configuration>");
-			AppDomain domain = AppDomain.CreateDomain("carriers", null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			try
-			{
-				domain.SetData("in", Input);
-				domain.DoCallBack(Body);
-				return (string[])domain.GetData("out");
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-				File.Delete(config);
-			}
-		}
-
-		static string[] In { get { return (string[])AppDomain.CurrentDomain.GetData("in"); } }
-
-		static void Out(IEnumerable<string> values)
-		{
-			AppDomain.CurrentDomain.SetData("out", values.ToArray());
-		}
-
-		static KeyValuePair<string, object> Field(string Name, object Value)
-		{
-			return new KeyValuePair<string, object>(Name, Value);
-		}
 
 		/// <summary>
 		/// The plug-in of a ServiceObjectType ("Type, Assembly"), created as ARTools creates it from
@@ -151,13 +109,13 @@ namespace Enterprise.Tests.CarrierServers
 				using (IDbConnection con = ApplicationSettings.Connection)
 					Forget(serviceId, con);
 			}
-			Out(output);
+			Out(output.ToArray());
 		}
 
 		/// <summary>A quote for 3 lb and for 12 lb: both come back, and the heavier costs more.</summary>
 		static void AssertRateFollowsWeight(string serviceObjectType, Guid serviceType, string from, string to, params string[] settings)
 		{
-			string[] got = RunInDomain(QuoteTwoOrders, new[] { serviceObjectType, serviceType.ToString(), from, to, "3", "12" }.Concat(settings).ToArray());
+			string[] got = RunInDomain(Evolution.Domains.StandIn, QuoteTwoOrders, new[] { serviceObjectType, serviceType.ToString(), from, to, "3", "12" }.Concat(settings).ToArray());
 			Assert.True(got.Length == 6, string.Join(" | ", got));
 			Assert.True(got[1] == "True" && got[4] == "True", string.Join(" | ", got));
 			decimal light = decimal.Parse(got[0], System.Globalization.CultureInfo.InvariantCulture);
@@ -306,7 +264,7 @@ namespace Enterprise.Tests.CarrierServers
 					Forget(serviceId, con);
 				}
 			}
-			Out(output);
+			Out(output.ToArray());
 		}
 
 		/// <summary>
@@ -315,7 +273,7 @@ namespace Enterprise.Tests.CarrierServers
 		/// </summary>
 		static string[] AssertShipsAndVoidsOnce(string serviceObjectType, Guid serviceType, string from, string to, string postage, params string[] settings)
 		{
-			string[] got = RunInDomain(ShipThenVoidTwice, new[] { serviceObjectType, serviceType.ToString(), from, to, "4", postage }.Concat(settings).ToArray());
+			string[] got = RunInDomain(Evolution.Domains.StandIn, ShipThenVoidTwice, new[] { serviceObjectType, serviceType.ToString(), from, to, "4", postage }.Concat(settings).ToArray());
 			string all = string.Join(" || ", got);
 			int at = postage == "" ? 0 : 1;
 			Assert.True(got.Length == at + 7, all);
@@ -371,7 +329,7 @@ namespace Enterprise.Tests.CarrierServers
 		[Fact]
 		public void EndiciaLabelWithoutPostageIsRefused()
 		{
-			string[] got = RunInDomain(ShipThenVoidTwice, Endicia, EndiciaShippingService.ServiceTypes.Priority.ToString(), Atlanta, Denver, "4", "",
+			string[] got = RunInDomain(Evolution.Domains.StandIn, ShipThenVoidTwice, Endicia, EndiciaShippingService.ServiceTypes.Priority.ToString(), Atlanta, Denver, "4", "",
 				EndiciaShippingService.ConfigKey_AccountId, "702" + Guid.NewGuid().ToString("N").Substring(0, 6), EndiciaShippingService.ConfigKey_Passphrase, "first phrase",
 				EndiciaShippingService.ConfigKey_ServerUrl, StandIn);
 			string all = string.Join(" || ", got);
@@ -413,13 +371,13 @@ namespace Enterprise.Tests.CarrierServers
 					Forget(serviceId, con);
 				}
 			}
-			Out(output);
+			Out(output.ToArray());
 		}
 
 		[Fact]
 		public void EndiciaPassphraseChangeTakesTheOldOneAway()
 		{
-			string[] got = RunInDomain(ChangePassphrase, "700" + Guid.NewGuid().ToString("N").Substring(0, 6));
+			string[] got = RunInDomain(Evolution.Domains.StandIn, ChangePassphrase, "700" + Guid.NewGuid().ToString("N").Substring(0, 6));
 			Assert.True(got.Length == 4, string.Join(" || ", got));
 			Assert.Equal("0", got[0]);
 			Assert.Equal("", got[1]);

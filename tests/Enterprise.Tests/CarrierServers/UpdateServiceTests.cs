@@ -7,6 +7,7 @@ using Evolution.Web.Services;
 using Evolution.Web.Services.wsUpdate;
 using Microsoft.Web.Services3;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.CarrierServers
 {
@@ -18,12 +19,6 @@ namespace Enterprise.Tests.CarrierServers
 	/// </summary>
 	public class UpdateServiceTests
 	{
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
 		static readonly string Server = "http://127.0.0.1:" + Env("CARRIER_STANDIN_PORT", "8780") + "/evolutionupdate.asmx";
 
 		/// <summary>In: the update server's URL, stored as the office's setting. Out: "logged in", or the error.</summary>
@@ -33,10 +28,8 @@ namespace Enterprise.Tests.CarrierServers
 			using (IDbConnection con = ApplicationSettings.Connection)
 			{
 				Guid server = Guid.NewGuid(), fromVendor = Guid.NewGuid();
-				Database.SaveRecordToDB("Settings", server, con, new System.Collections.Generic.KeyValuePair<string, object>("Name", "UpdateServerLocation"),
-					new System.Collections.Generic.KeyValuePair<string, object>("Value", (string)AppDomain.CurrentDomain.GetData("in")));
-				Database.SaveRecordToDB("Settings", fromVendor, con, new System.Collections.Generic.KeyValuePair<string, object>("Name", "UpdateFromCaltanex"),
-					new System.Collections.Generic.KeyValuePair<string, object>("Value", "False"));
+				Database.SaveRecordToDB("Settings", server, con, Field("Name", "UpdateServerLocation"), Field("Value", In[0]));
+				Database.SaveRecordToDB("Settings", fromVendor, con, Field("Name", "UpdateFromCaltanex"), Field("Value", "False"));
 				try
 				{
 					bool useVendor = false;
@@ -52,7 +45,7 @@ namespace Enterprise.Tests.CarrierServers
 					Database.ExecuteCmd("DELETE FROM Settings WHERE ID IN (@A, @B)", con, new DBParam("A", server), new DBParam("B", fromVendor));
 				}
 			}
-			AppDomain.CurrentDomain.SetData("out", output);
+			Out(output);
 		}
 
 		/// <summary>
@@ -66,28 +59,7 @@ namespace Enterprise.Tests.CarrierServers
 		[Fact]
 		public void UpdaterIsRefusedItsLogIn()
 		{
-			string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
-			File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>"
-				+ "<add key=\"ApplicationType\" value=\"1\"/>"
-				+ "<add key=\"ServerName\" value=\"127.0.0.1," + Env("SQLSERVER_STANDIN_PORT", "1433") + "\"/>"
-				+ "<add key=\"DatabaseName\" value=\"" + Env("SQLSERVER_STANDIN_DATABASE", "Callator") + "\"/>"
-				+ "<add key=\"UserName\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_USER", "sa")) + "\"/>"
-				+ "<add key=\"Password\" value=\"" + StringEx.EncryptString(Env("SQLSERVER_STANDIN_PASSWORD", "StandIn-1433")) + "\"/>"
-				+ "</appSettings></configuration>");
-			AppDomain domain = AppDomain.CreateDomain("update", null,
-				new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
-			string[] got;
-			try
-			{
-				domain.SetData("in", Server);
-				domain.DoCallBack(LogIn);
-				got = (string[])domain.GetData("out");
-			}
-			finally
-			{
-				AppDomain.Unload(domain);
-				File.Delete(config);
-			}
+			string[] got = RunInDomain(StandIn, LogIn, Server);
 			Assert.NotEqual("logged in", got[0]);
 			Assert.Contains("fn_listextendedproperty ('Licience'", got[1]);
 

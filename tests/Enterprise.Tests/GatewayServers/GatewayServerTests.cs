@@ -15,6 +15,7 @@ using Evolution.PaymentServices.Web;
 using Enterprise.Tests.Web;
 using Xunit;
 using PaymentService = Evolution.PaymentServices.PaymentService;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.GatewayServers
 {
@@ -28,12 +29,6 @@ namespace Enterprise.Tests.GatewayServers
 	/// </summary>
 	public class GatewayServerTests
 	{
-		static string Env(string name, string value)
-		{
-			string set = Environment.GetEnvironmentVariable(name);
-			return string.IsNullOrEmpty(set) ? value : set;
-		}
-
 		static readonly string StandIn = "http://127.0.0.1:" + Env("GATEWAY_STANDIN_PORT", "8790");
 
 		const string ValidCard = "4111111111111111", LuhnFails = "4111111111111112";
@@ -58,11 +53,6 @@ namespace Enterprise.Tests.GatewayServers
 				case "BeanStreamAIMService": return new[] { "merchant_id", "300200100", "username", "shop", "password", "pw", "server_url", StandIn };
 				default: throw new ArgumentException(plugIn);
 			}
-		}
-
-		static KeyValuePair<string, object> Field(string Name, object Value)
-		{
-			return new KeyValuePair<string, object>(Name, Value);
 		}
 
 		/// <summary>A response as "approved|reason code|reason text|transaction id".</summary>
