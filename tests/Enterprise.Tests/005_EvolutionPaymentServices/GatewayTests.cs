@@ -5,6 +5,7 @@ using System.Xml;
 using Evolution.API.Design;
 using Evolution.PaymentServices;
 using Xunit;
+using static Enterprise.Tests.PaymentServices.Gateways;
 using PaymentService = Evolution.PaymentServices.PaymentService;
 
 namespace Enterprise.Tests.PaymentServices
@@ -26,11 +27,6 @@ namespace Enterprise.Tests.PaymentServices
 			service.SetTrxIdentifierNumber("1042");
 			service.SetCreditCardPayment(25m, CardTypes.Visa, "Ann Smith", Visa, "03/27", "123");
 			return service;
-		}
-
-		static PropertyBag Form(string body)
-		{
-			return new PropertyBag(body);
 		}
 
 		static XmlDocument Xml(string text)

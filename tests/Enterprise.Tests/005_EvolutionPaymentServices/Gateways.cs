@@ -46,6 +46,12 @@ namespace Enterprise.Tests.PaymentServices
 			service.RefreshQueryProperties(string.Empty);
 			return service;
 		}
+
+		/// <summary>The fields of a name=value body, as the gateway reads them.</summary>
+		public static PropertyBag Form(string body)
+		{
+			return new PropertyBag(body);
+		}
 	}
 
 	class WiredProtx : ProtxDirectService

@@ -5,6 +5,7 @@ using Evolution.API;
 using Evolution.PaymentServices;
 using PaymentService = Evolution.PaymentServices.PaymentService;
 using Xunit;
+using static Enterprise.Tests.PaymentServices.Gateways;
 
 namespace Enterprise.Tests.PaymentServices
 {
@@ -20,11 +21,6 @@ namespace Enterprise.Tests.PaymentServices
 		static IPaymentResponse Charge(PaymentService service)
 		{
 			return service.ProcessPayment(StoredCards.NewPayment(25m, Card), Card.ID, "123", Guid.Empty, false);
-		}
-
-		static PropertyBag Form(string body)
-		{
-			return new PropertyBag(body);
 		}
 
 		[Fact]

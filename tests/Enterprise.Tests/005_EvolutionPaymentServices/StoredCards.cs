@@ -104,21 +104,11 @@ namespace Enterprise.Tests.PaymentServices
 			}
 		}
 
-		class RowsConnection : DbConnection
+		/// <summary>A NoServerConnection whose commands are RowsCommands over the profiles given.</summary>
+		class RowsConnection : Enterprise.Tests.Evolution.NoServerConnection
 		{
 			public ContactPaymentProfile[] Profiles;
-			ConnectionState state = ConnectionState.Closed;
-			public override string ConnectionString { get; set; }
-			public override string Database { get { return "Callator"; } }
-			public override string DataSource { get { return "none"; } }
-			public override string ServerVersion { get { return "10.00.0000"; } }
-			public override ConnectionState State { get { return state; } }
 			protected override DbProviderFactory DbProviderFactory { get { return RowsFactory.Instance; } }
-			public override void Open() { state = ConnectionState.Open; }
-			public override void Close() { state = ConnectionState.Closed; }
-			public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
-			protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { throw new NotSupportedException(); }
-			protected override DbCommand CreateDbCommand() { throw new NotSupportedException(); }
 		}
 
 		/// <summary>
