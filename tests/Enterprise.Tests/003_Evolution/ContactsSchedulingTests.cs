@@ -16,11 +16,6 @@ namespace Enterprise.Tests.Evolution
 	/// </summary>
 	public class ContactsSchedulingTests
 	{
-		static CallatorContainer NewContext()
-		{
-			return Detached.NewContext();
-		}
-
 		static Appointment NewAppointment(AppointmentStatuses Status)
 		{
 			return new Appointment { ID = Guid.NewGuid(), Subject = "Cleaning", Location = "Room 2", CategoryID = Guid.NewGuid(), Status = Status,
@@ -30,7 +25,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void HistoryOfAChangedAppointmentNamesItsNewAttendeeAndTheOldAndNewSubject()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				var schedule = Schedule.CreateSchedule(Guid.NewGuid(), DateTime.UtcNow, Guid.NewGuid(), "Dr Lee", false);
 				ctx.AttachTo("Schedules", schedule);
@@ -51,7 +46,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void HistoryOfMovedTimesGivesTheOldAndNewRangeOnOneLine()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				var appointment = NewAppointment(AppointmentStatuses.Tentative);
 				ctx.AttachTo("Appointments", appointment);

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.EntityClient;
@@ -26,9 +25,8 @@ namespace Enterprise.Tests.Evolution
 		static CallatorContainer NewContext()
 		{
 			var ctx = Detached.NewContext();
-			var cache = (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ApplicationSettings.Settings);
 			// The purchase order's prefix is a Database setting, read from this cache when present.
-			if (!cache.ContainsKey("Prefix")) cache["Prefix"] = string.Empty;
+			if (!Detached.DatabaseSettings.ContainsKey("Prefix")) Detached.DatabaseSettings["Prefix"] = string.Empty;
 			return ctx;
 		}
 

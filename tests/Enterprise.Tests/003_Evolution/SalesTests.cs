@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.EntityClient;
@@ -24,16 +23,6 @@ namespace Enterprise.Tests.Evolution
 	public class SalesTests
 	{
 		/// <summary>
-		/// A container whose store connection opens without a server: the documents' factories open
-		/// their context's connection, and any query would fail on it. Lazy loading is off, since
-		/// reading a reference of a new document would otherwise ask the database.
-		/// </summary>
-		static CallatorContainer NewContext()
-		{
-			return Detached.NewContext();
-		}
-
-		/// <summary>
 		/// The factories take their defaults from the signed-in division and the document prefix from
 		/// the Database settings; both are set here as a signed-in client holds them.
 		/// </summary>
@@ -42,8 +31,7 @@ namespace Enterprise.Tests.Evolution
 			var division = new CompanyDivision { ID = Guid.NewGuid(), DisplayDecimalPlaces = 2, DefaultWebwarehouseID = Guid.NewGuid() };
 			ctx.AttachTo("CompanyDivisionSet", division);
 			CurrentUser.Division = division;
-			var cache = (Dictionary<string, string>)typeof(AppSettings).GetField("htDatabaseSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ApplicationSettings.Settings);
-			cache["Prefix"] = "SO";
+			Detached.DatabaseSettings["Prefix"] = "SO";
 			return division;
 		}
 
@@ -70,7 +58,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void OrderWithPercentCouponRefreshesItsTotals()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				SignIn(ctx);
 				var order = Order.CreateOrder(ctx);
@@ -91,7 +79,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void QuoteBecomesAnOrderWithItsLinesAndCoupons()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				var division = SignIn(ctx);
 				var quote = Quote.CreateQuote(ctx);
@@ -127,7 +115,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void InvoiceForAShipmentCarriesTheShippedOrderLines()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				SignIn(ctx);
 				var order = Order.CreateOrder(ctx);
@@ -180,7 +168,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void CreditClearedOrderKeepsItsTotalsAndReportsTheStatusChange()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				SignIn(ctx);
 				var order = Order.CreateOrder(ctx);
@@ -219,7 +207,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void ReturnedUnitsCountTowardACompletedOrder()
 		{
-			using (var ctx = NewContext())
+			using (var ctx = Detached.NewContext())
 			{
 				SignIn(ctx);
 				var contact = new Contact { ID = Guid.NewGuid() };
