@@ -402,29 +402,19 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		}
 	}
 
-	/// <summary>A POST of an XML body to the hosted site with HTTP Basic credentials; keeps the status and the body answered.</summary>
-	public class PostRequest : SimpleWorkerRequest
+	/// <summary>A POST of an XML body to the hosted site with HTTP Basic credentials.</summary>
+	public class PostRequest : TestRequest
 	{
-		readonly string page, authorization;
+		readonly string authorization;
 		readonly byte[] body;
-		readonly StringWriter output;
-		readonly ManualResetEvent done = new ManualResetEvent(false);
-		public int Status;
 
-		public PostRequest(string page, string body, string credentials) : this(page, body, credentials, new StringWriter()) { }
-
-		PostRequest(string page, string body, string credentials, StringWriter output) : base(page, "", output)
+		public PostRequest(string page, string body, string credentials) : base(page, false, null)
 		{
-			this.page = page;
 			this.body = Encoding.UTF8.GetBytes(body);
 			this.authorization = "Basic " + credentials;
-			this.output = output;
 		}
 
-		public string Output { get { return output.ToString(); } }
 		public override string GetHttpVerbName() { return "POST"; }
-		public override string GetFilePath() { return "/" + page; }
-		public override string GetPathInfo() { return ""; }
 		public override byte[] GetPreloadedEntityBody() { return body; }
 		public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 		public override string GetKnownRequestHeader(int index)
@@ -433,15 +423,6 @@ namespace Enterprise.Tests.PaymentServicesWeb
 			if (index == HeaderContentLength) return body.Length.ToString();
 			if (index == HeaderAuthorization) return authorization;
 			return base.GetKnownRequestHeader(index);
-		}
-		public override void SendStatus(int statusCode, string statusDescription) { Status = statusCode; }
-		public override void EndOfRequest() { done.Set(); }
-
-		public PostRequest Process()
-		{
-			HttpRuntime.ProcessRequest(this);
-			done.WaitOne(TimeSpan.FromSeconds(120));
-			return this;
 		}
 	}
 }
