@@ -760,7 +760,7 @@ namespace Evolution.API.ShippingServices
 				{
 					result.ErrorMessages.Add(string.Format("{0} (code: {1})", fields[2], fields[1]));
 				}
-				// At least 23 fields are needed before field 21 is accepted as the reference.
+				// At least 22 fields are needed before field 21 is accepted as the reference.
 				if (fields.Length > 21)
 					result.ReferenceNo = fields[21];
 				else result.ErrorMessages.Add(ResourceFiles.DHLEasyShip_v52_AutoTransfer_ShippingService.Exception_InvalidResultFileFormat_NotEnoughFields);
