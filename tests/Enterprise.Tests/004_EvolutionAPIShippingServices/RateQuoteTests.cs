@@ -27,34 +27,24 @@ namespace Enterprise.Tests.ShippingServices
         internal static readonly Address Atlanta = new Address("55 Glenlake Pkwy", "", "Atlanta", "GA", "30328", "US");
         internal static readonly Address Denver = new Address("1 Broadway", "", "Denver", "CO", "80203", "US");
 
-        class OfflineUps : UPSShippingService
-        {
-            public string Url, Request, Reply;
-            protected override XmlDocument PerformHttpRequest(string url, string requestString)
-            {
-                Url = url; Request = requestString;
-                var doc = new XmlDocument(); doc.LoadXml(Reply); return doc;
-            }
-        }
-
         // UPS rate quote: access request and rating request in one body, the rated shipments summed.
         [Fact]
         public void UpsRateQuoteSumsTheRatedShipments()
         {
-            var ups = new OfflineUps();
+            var ups = new ShipmentTests.OfflineUps();
             var config = ups.CreateDefaultConfiguration(Guid.NewGuid());
             ShippingServiceBase.SetConfigurationSetting(config, UPSShippingService.ConfigKey_XMLAccessKey, "ACCESSKEY");
             ups.SetConfigurationTable(config);
-            ups.Reply = "<RatingServiceSelectionResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response>"
+            ups.Replies.Enqueue("<RatingServiceSelectionResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response>"
                 + "<RatedShipment><TotalCharges><CurrencyCode>USD</CurrencyCode><MonetaryValue>12.50</MonetaryValue></TotalCharges></RatedShipment>"
                 + "<RatedShipment><TotalCharges><CurrencyCode>USD</CurrencyCode><MonetaryValue>3.25</MonetaryValue></TotalCharges></RatedShipment>"
-                + "</RatingServiceSelectionResponse>";
+                + "</RatingServiceSelectionResponse>");
 
             RateEstimateResult result = ups.GetDomesticRateQuote(new List<Package> { Package("03", 5, Atlanta, Denver) });
 
-            Assert.Equal("https://www.ups.com/ups.app/xml/Rate", ups.Url);
-            Assert.Contains("<AccessLicenseNumber>ACCESSKEY</AccessLicenseNumber>", ups.Request);
-            Assert.Contains("<Service><Code>03</Code>", ups.Request);
+            Assert.Equal("https://www.ups.com/ups.app/xml/Rate", ups.Urls.Single());
+            Assert.Contains("<AccessLicenseNumber>ACCESSKEY</AccessLicenseNumber>", ups.Requests[0]);
+            Assert.Contains("<Service><Code>03</Code>", ups.Requests[0]);
             Assert.Empty(result.ErrorMessages);
             PostageResult rate = result.Results.Single().Value.Single();
             Assert.Equal(15.75m, rate.Rate);

@@ -53,7 +53,8 @@ namespace Enterprise.Tests.ShippingServices
             return shipment;
         }
 
-        class OfflineUps : UPSShippingService
+        // UPS answering from the replies queued, keeping each request's URL and body.
+        internal class OfflineUps : UPSShippingService
         {
             public readonly List<string> Urls = new List<string>(), Requests = new List<string>();
             public readonly Queue<string> Replies = new Queue<string>();
