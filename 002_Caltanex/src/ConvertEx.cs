@@ -26,11 +26,12 @@ namespace Caltanex
         }
 
         /// <summary>
-        /// The text with its single quotes doubled, for a literal inside a SQL statement.
+        /// The text with its single quotes doubled, for a literal inside a SQL statement (as
+        /// SQL.Utils.SQLSafeString gives it).
         /// </summary>
         public static string ToSQLString(object value)
         {
-            return ToStringEx(value).Replace("'", "''");
+            return SQL.Utils.SQLSafeString(value);
         }
 
         private static decimal Number(object value)
