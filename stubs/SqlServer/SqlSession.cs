@@ -1,5 +1,5 @@
 // SQL Server stand-in: the session behind one client connection. Splits a T-SQL batch into
-// statements, runs its control flow (IF/ELSE, WHILE, BEGIN/END, DECLARE, SET, SELECT @v =, EXEC
+// statements, runs its control flow (IF/ELSE, BEGIN/END, DECLARE, SET, SELECT @v =, EXEC
 // sp_executesql, transactions) itself, and hands every other statement, rewritten, to PostgreSQL
 // through Npgsql. Results and errors come back as TDS tokens.
 using System;
@@ -120,10 +120,8 @@ namespace SqlServerStandIn
         abstract class Stmt { }
         sealed class Simple : Stmt { public List<Node> Nodes; }
         sealed class IfStmt : Stmt { public List<Node> Cond; public Stmt Then, Else; }
-        sealed class WhileStmt : Stmt { public List<Node> Cond; public Stmt Body; }
         sealed class Block : Stmt { public List<Stmt> Body = new List<Stmt>(); }
         sealed class ReturnSignal : Exception { }
-        sealed class BreakSignal : Exception { public bool Continue; }
 
         Dictionary<string, Variable> vars;
         TdsWriter w;
@@ -191,9 +189,8 @@ namespace SqlServerStandIn
 
         static readonly HashSet<string> StatementStart = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
-            "SELECT", "INSERT", "UPDATE", "DELETE", "IF", "ELSE", "WHILE", "BEGIN", "END", "DECLARE", "SET", "EXEC", "EXECUTE",
-            "RETURN", "PRINT", "CREATE", "ALTER", "DROP", "TRUNCATE", "COMMIT", "ROLLBACK", "SAVE", "RAISERROR", "THROW",
-            "USE", "MERGE", "GRANT", "BREAK", "CONTINUE",
+            "SELECT", "INSERT", "UPDATE", "DELETE", "IF", "ELSE", "BEGIN", "END", "DECLARE", "SET", "EXEC", "EXECUTE",
+            "RETURN", "CREATE", "ALTER", "DROP", "TRUNCATE", "COMMIT", "ROLLBACK", "SAVE", "USE", "MERGE", "GRANT",
         };
 
         Stmt ParseOne(List<Node> n, ref int p)
@@ -208,13 +205,6 @@ namespace SqlServerStandIn
                 s.Then = ParseOne(n, ref p);
                 while (p < n.Count && n[p].Kind == TK.Semi) p++;
                 if (p < n.Count && n[p].Is("ELSE")) { p++; s.Else = ParseOne(n, ref p); }
-                return s;
-            }
-            if (first.Is("WHILE"))
-            {
-                p++;
-                var s = new WhileStmt { Cond = TakeUntilStart(n, ref p, "WHILE") };
-                s.Body = ParseOne(n, ref p);
                 return s;
             }
             if (first.Is("BEGIN") && !(p + 1 < n.Count && (n[p + 1].Is("TRAN") || n[p + 1].Is("TRANSACTION") || n[p + 1].Is("DISTRIBUTED"))))
@@ -247,7 +237,7 @@ namespace SqlServerStandIn
             return new Simple { Nodes = n.GetRange(start, p - start) };
         }
 
-        /// <summary>Advances p over the rest of a statement (or an IF/WHILE condition) and returns the nodes passed.</summary>
+        /// <summary>Advances p over the rest of a statement (or an IF condition) and returns the nodes passed.</summary>
         static List<Node> TakeUntilStart(List<Node> n, ref int p, string firstWord)
         {
             int start = p, caseDepth = 0;
@@ -263,7 +253,7 @@ namespace SqlServerStandIn
                 if (!StatementStart.Contains(u)) continue;
                 if (caseDepth > 0 && u == "ELSE") continue;
                 var prev = p > 0 ? n[p - 1] : null;
-                if (firstWord == "IF" || firstWord == "WHILE")
+                if (firstWord == "IF")
                 {
                     if (u == "IF" && p == start) continue;
                     break;
@@ -293,13 +283,6 @@ namespace SqlServerStandIn
                     if (Truth(i.Cond)) { if (i.Then != null) Run(i.Then); }
                     else if (i.Else != null) Run(i.Else);
                     break;
-                case WhileStmt wh:
-                    while (Truth(wh.Cond))
-                    {
-                        try { if (wh.Body != null) Run(wh.Body); }
-                        catch (BreakSignal br) { if (!br.Continue) break; }
-                    }
-                    break;
                 case Simple si:
                     RunSimple(si.Nodes);
                     break;
@@ -327,27 +310,6 @@ namespace SqlServerStandIn
                 case "DECLARE": Declare(n); Done(0, 0, 0); return;
                 case "SET": SetStatement(n); Done(0, 0, 0); return;
                 case "RETURN": throw new ReturnSignal();
-                case "BREAK": throw new BreakSignal();
-                case "CONTINUE": throw new BreakSignal { Continue = true };
-                case "PRINT":
-                    {
-                        var v = Scalar(Prefix("SELECT", n.Skip(1)));
-                        w.Message(false, 0, 1, 0, Convert.ToString(v), TdsConnection.ServerName, 1);
-                        Done(0, 0, 0);
-                        return;
-                    }
-                case "RAISERROR":
-                case "THROW":
-                    {
-                        var args = first.Up == "THROW" ? TSql.SplitCommas(n.Skip(1).ToList()) : TSql.SplitCommas(n.Count > 1 && n[1].Kind == TK.Group ? n[1].Kids : new List<Node>());
-                        int msgAt = first.Up == "THROW" ? 1 : 0;
-                        string msg = args.Count > msgAt ? Convert.ToString(Scalar(Prefix("SELECT", args[msgAt]))) : "";
-                        int severity = first.Up == "THROW" ? 16 : args.Count > 1 ? Convert.ToInt32(Scalar(Prefix("SELECT", args[1]))) : 16;
-                        if (first.Up == "THROW") throw new TsqlException(args.Count > 0 ? Convert.ToInt32(Scalar(Prefix("SELECT", args[0]))) : 50000, msg);
-                        w.Message(severity > 10, 50000, 1, (byte)Math.Min(severity, 25), msg, TdsConnection.ServerName, 1);
-                        Done(severity > 10 ? TdsWriter.DoneError : (ushort)0, 0, 0);
-                        return;
-                    }
                 case "BEGIN":
                     Begin(0, w); Done(0, 0xD4, 0); return;
                 case "COMMIT":
