@@ -4,7 +4,8 @@
 // and CAST get PostgreSQL type names, ISNULL/COUNT/SUM keep SQL Server's result types through the
 // functions in compat.sql, variables become $n parameters, and ORDER BY puts NULLs first as SQL
 // Server does. Functions such as GETDATE, NEWID, LEN, CHARINDEX and DATEADD exist in compat.sql
-// under their own names, and string + is an operator there.
+// under their own names, and string + is an operator there. The arguments of a call to one of the
+// schema's own functions are cast to its parameters' types, as T-SQL converts them implicitly.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,11 +16,13 @@ namespace SqlServerStandIn
     {
         readonly Func<string, string> bindVar;
         readonly Func<string, string> bindSys;
+        readonly Func<string, string[]> functionParams;
 
-        public Rewriter(Func<string, string> bindVar, Func<string, string> bindSys)
+        public Rewriter(Func<string, string> bindVar, Func<string, string> bindSys, Func<string, string[]> functionParams)
         {
             this.bindVar = bindVar;
             this.bindSys = bindSys;
+            this.functionParams = functionParams;
         }
 
         static readonly HashSet<string> PgOnlyReserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -218,6 +221,8 @@ namespace SqlServerStandIn
                 var n = l[i];
                 var prev = i > 0 ? l[i - 1] : null;
                 var next = i + 1 < l.Count ? l[i + 1] : null;
+                if ((n.Kind == TK.Ident || n.Kind == TK.QIdent) && prev != null && prev.Kind == TK.Dot && i >= 2 && next != null && next.Kind == TK.Group)
+                    ConvertArguments(l[i - 2].Text + "." + n.Text, next);
                 switch (n.Kind)
                 {
                     case TK.Var: l[i] = Node.Raw(bindVar(n.Text.ToLowerInvariant()), n.Space); break;
@@ -242,6 +247,19 @@ namespace SqlServerStandIn
             foreach (var n in l)
                 if (n.Kind == TK.Group) n.Kids = Level(n.Kids);
             return l;
+        }
+
+        /// <summary>Casts each argument of a call to one of the schema's functions (schema.name) to the
+        /// parameter's type: PostgreSQL looks only for a function that takes the arguments as they are
+        /// (a date written as varchar, a quantity sent as float, a bit as 1).</summary>
+        void ConvertArguments(string function, Node args)
+        {
+            var types = functionParams(function.ToLowerInvariant());
+            if (types == null || args.Kids.Count == 0) return;
+            var parts = TSql.SplitCommas(args.Kids);
+            for (int k = 0; k < parts.Count && k < types.Length; k++)
+                parts[k] = new List<Node> { Node.Raw("CAST", k == 0 ? false : parts[k].FirstOrDefault()?.Space ?? true), Node.Group(new List<Node> { Node.Group(parts[k]), Node.Raw("AS " + types[k]) }) };
+            args.Kids = TSql.JoinCommas(parts);
         }
 
         void Word(List<Node> l, ref int i)

@@ -33,6 +33,8 @@ namespace SqlServerStandIn
 
         // Original spelling of names (PostgreSQL keeps them in lower case), from DDL run through here.
         static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string>> NameCase = new ConcurrentDictionary<string, ConcurrentDictionary<string, string>>();
+        // Declared parameter types of the schema's functions ("dbo.name"), from CREATE FUNCTION run through here.
+        static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>> FunctionParams = new ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>>();
         static readonly ConcurrentDictionary<(uint, short), bool> TinyIntColumns = new ConcurrentDictionary<(uint, short), bool>();
         public static bool Verbose;
 
@@ -69,7 +71,19 @@ namespace SqlServerStandIn
             }
             catch (PostgresException) { }
             NameCase[database] = map;
+            var functions = new ConcurrentDictionary<string, string[]>();
+            try
+            {
+                using var cmd = new NpgsqlCommand("SELECT name, types FROM public.function_params", pg);
+                using var r = cmd.ExecuteReader();
+                while (r.Read()) functions[r.GetString(0)] = r.GetFieldValue<string[]>(1);
+            }
+            catch (PostgresException) { }
+            FunctionParams[database] = functions;
         }
+
+        string[] ParamTypes(string function) =>
+            FunctionParams.TryGetValue(database, out var map) && map.TryGetValue(function, out var types) ? types : null;
 
         // ------------------------------------------------------------------ transactions
 
@@ -556,7 +570,7 @@ namespace SqlServerStandIn
                 "IDENTITY" => "lastval()",
                 "SPID" => "pg_backend_pid()",
                 _ => throw new TsqlException(137, $"Must declare the scalar variable \"@@{sys}\"."),
-            });
+            }, ParamTypes);
 
         sealed class Result
         {
@@ -825,7 +839,7 @@ namespace SqlServerStandIn
                 int k = paramNames.IndexOf(v);
                 if (k < 0) throw new TsqlException(137, $"Must declare the scalar variable \"@{v}\".");
                 return "$" + (k + 1);
-            }, s => throw new TsqlException(137, $"Must declare the scalar variable \"@@{s}\"."));
+            }, s => throw new TsqlException(137, $"Must declare the scalar variable \"@@{s}\"."), ParamTypes);
             string sql = table ? rw.Statement(body) : "SELECT " + rw.Statement(body);
             if (table)
             {
@@ -846,23 +860,12 @@ namespace SqlServerStandIn
             }
             string ddl = $"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", paramTypes)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ {sql} $body$";
             RunPg(ddl, new List<Variable>(), null);
-            // T-SQL passes bit arguments as 1 and 0: each mix of integer for the bit parameters gets a
-            // function that hands on to the one above.
-            var bits = Enumerable.Range(0, paramTypes.Count).Where(k => paramTypes[k].StartsWith("boolean")).ToList();
-            for (int mask = 1; mask < (1 << bits.Count); mask++)
-            {
-                var types = new List<string>(paramTypes);
-                var args = Enumerable.Range(1, paramTypes.Count).Select(k => "$" + k).ToList();
-                for (int b = 0; b < bits.Count; b++)
-                    if ((mask & (1 << b)) != 0)
-                    {
-                        types[bits[b]] = "integer"; // without the default, so a call that leaves it out stays unambiguous
-                        args[bits[b]] += "::boolean";
-                    }
-                string call = $"{name}({string.Join(", ", args)})";
-                RunPg($"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", types)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ SELECT {(table ? "* FROM " + call : call)} $body$",
-                    new List<Variable>(), null);
-            }
+            // A call casts its arguments to these types (Rewriter.ConvertArguments).
+            string key = (nameParts.Count == 1 ? "dbo." : "") + string.Join(".", nameParts);
+            var declared = paramTypes.Select(t => t.Split(" DEFAULT ")[0]).ToArray();
+            RunPg("INSERT INTO public.function_params(name, types) VALUES ($1, $2) ON CONFLICT (name) DO UPDATE SET types = excluded.types",
+                new List<Variable> { new Variable { Value = key, PgType = NpgsqlDbType.Text }, new Variable { Value = declared, PgType = NpgsqlDbType.Array | NpgsqlDbType.Text } }, null);
+            FunctionParams.GetOrAdd(database, _ => new ConcurrentDictionary<string, string[]>())[key] = declared;
         }
     }
 }

@@ -4,6 +4,8 @@ CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
 CREATE SCHEMA IF NOT EXISTS dbo;
 -- original spelling of the names that DDL run through the stand-in used
 CREATE TABLE IF NOT EXISTS public.identifier_case (name text PRIMARY KEY);
+-- declared parameter types of the functions that CREATE FUNCTION run through the stand-in made
+CREATE TABLE IF NOT EXISTS public.function_params (name text PRIMARY KEY, types text[] NOT NULL);
 
 CREATE DOMAIN dbo.tinyint AS smallint CHECK (VALUE BETWEEN 0 AND 255);
 

@@ -47,22 +47,19 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		public void GoogleNewOrderNotificationBecomesAnOrder()
 		{
 			string[] r = Site.Value.GoogleNewOrder(null, "Ground");
-			const string held = "Note <div>Unable to determine product";
 			string address = StringEx.Address("1 Main St", "", "Springfield", "IL", "62701", "US");
 			// The handler answers 200 with the notification's serial number. The order is Google's
 			// buyer as a new customer, Google's shipping and currency; its Google order number is kept
-			// encrypted, and Google is told the store's order number. The cart's item is one the
-			// store does not sell (pricing a known one needs dbo.ProductPrice, which the database
-			// stand-in cannot call yet), so the order waits on hold with the item in its note. Its
-			// warehouse comes from Order.CreateOrder (the signed-in division's, else the first
-			// division's), so it is not compared here.
+			// encrypted, and Google is told the store's order number. The cart's item is the store's
+			// lamp, at the store's price (dbo.ProductPrice). Its warehouse comes from Order.CreateOrder
+			// (the signed-in division's, else the first division's), so it is not compared here.
 			Assert.Equal(new[] {
 				"200", "serial-number=\"" + r[0] + "\"",
-				"Status 7", "AuthorizationCode REVIEWING", "PaymentTypeID " + Store.GooglePaymentTypeID, "CreditCardNo " + r[1],
+				"Status 0", "AuthorizationCode REVIEWING", "PaymentTypeID " + Store.GooglePaymentTypeID, "CreditCardNo " + r[1],
 				"BillToAddress " + address, "ShipToAddress " + address, "ShippingAddressIdentifier Ann " + r[2], "Currency USD",
-				"SubTotal 0.0000", "ShippingCharges 5.0000", "GrandTotal 5.0000", held,
-				"Lines ", "Customer " + r[2] + ", Ann, Individual True, MemberType 4, ann@example.com",
-				"Google add-merchant-order-number " + r[3] + " for " + r[1] }, r.Skip(4).Where(v => !v.StartsWith("WarehouseID ")).Select(v => v.StartsWith(held) ? held : v));
+				"SubTotal 20.0000", "ShippingCharges 5.0000", "GrandTotal 25.0000", "Note ",
+				"Lines 2 x 10.0000", "Customer " + r[2] + ", Ann, Individual True, MemberType 4, ann@example.com",
+				"Google add-merchant-order-number " + r[3] + " for " + r[1] }, r.Skip(4).Where(v => !v.StartsWith("WarehouseID ")));
 		}
 
 		[Fact]
@@ -263,7 +260,7 @@ namespace Enterprise.Tests.PaymentServicesWeb
 				+ "<order-total currency=\"USD\">25.00</order-total>"
 				+ "<order-adjustment><shipping><flat-rate-shipping-adjustment><shipping-name>" + shippingName + "</shipping-name><shipping-cost>5.00</shipping-cost></flat-rate-shipping-adjustment></shipping></order-adjustment>"
 				+ "<shopping-cart>" + (order.HasValue ? "<merchant-private-data><orderID>" + order + "</orderID></merchant-private-data>" : "")
-				+ "<items><item><merchant-item-id>" + (order.HasValue ? "L-" : "UNKNOWN-") + serial + "</merchant-item-id><item-name>Lamp</item-name><unit-price currency=\"USD\">10.00</unit-price><quantity>2</quantity></item></items></shopping-cart>"
+				+ "<items><item><merchant-item-id>L-" + serial + "</merchant-item-id><item-name>Lamp</item-name><unit-price currency=\"USD\">10.00</unit-price><quantity>2</quantity></item></items></shopping-cart>"
 				+ "<financial-order-state>REVIEWING</financial-order-state><fulfillment-order-state>NEW</fulfillment-order-state></new-order-notification>";
 
 			string toGoogle = null;
