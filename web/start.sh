@@ -38,7 +38,7 @@ if [ "$mode" = all ]; then
 fi
 
 # the store's data, made anew on each start
-dotnet /tmp/build-sqlserver-standin/bin/SqlServer/SqlServerStandIn.dll --postgres "Host=127.0.0.1;Port=$pgport" \
+dotnet /tmp/build-${SQLSERVER_STANDIN_BUILDSLOT:-sqlserver-standin}/bin/SqlServer/SqlServerStandIn.dll --postgres "Host=127.0.0.1;Port=$pgport" \
   --database "$db" --user "$user" --password "$password" --apply "$web/store.sql"
 [ "$mode" != data ] || exit 0
 

@@ -10,6 +10,8 @@
 #   SQLSERVER_STANDIN_USER / SQLSERVER_STANDIN_PASSWORD  login for the database [sa / StandIn-1433]
 #   SQLSERVER_STANDIN_DIR       PostgreSQL's data, sockets and the logs [/tmp/sqlserver-standin]
 #   SQLSERVER_STANDIN_SCHEMA    the T-SQL schema script [003_Evolution/sql/schema.sql]
+#   SQLSERVER_STANDIN_BUILDSLOT the stand-in's build goes to /tmp/build-SLOT [sqlserver-standin]; another slot
+#                               lets a second checkout run its own stand-in beside this one
 # The database is made anew when the schema script or the stand-in changes.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -21,6 +23,7 @@ user=${SQLSERVER_STANDIN_USER:-sa}
 password=${SQLSERVER_STANDIN_PASSWORD:-StandIn-1433}
 dir=${SQLSERVER_STANDIN_DIR:-/tmp/sqlserver-standin}
 schema=${SQLSERVER_STANDIN_SCHEMA:-$root/003_Evolution/sql/schema.sql}
+slot=${SQLSERVER_STANDIN_BUILDSLOT:-sqlserver-standin}
 
 pgbin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1 || true)
 if [ -z "$pgbin" ]; then
@@ -55,9 +58,9 @@ SELECT format('ALTER ROLE %I PASSWORD %L', :'user', :'pw') \gexec
 SQL
 
 # the stand-in
-dotnet build "$here/SqlServer.csproj" -c Release -p:BuildSlot=sqlserver-standin -v q -nologo >"$dir/build.log" 2>&1 \
+dotnet build "$here/SqlServer.csproj" -c Release -p:BuildSlot=$slot -v q -nologo >"$dir/build.log" 2>&1 \
   || { cat "$dir/build.log"; exit 1; }
-dll=/tmp/build-sqlserver-standin/bin/SqlServer/SqlServerStandIn.dll
+dll=/tmp/build-$slot/bin/SqlServer/SqlServerStandIn.dll
 pg="Host=127.0.0.1;Port=$pgport"
 
 # the database, from compat.sql (plain PostgreSQL) and then the schema through the stand-in's rewriting
