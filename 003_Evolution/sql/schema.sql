@@ -5211,7 +5211,8 @@ BEGIN
 END
 GO
 -- A customer's balance: what was invoiced, less what was paid and credited, up to AsOf, in one
--- division or one company when given.
+-- division or one company when given. Receivables only: the payments counted are those whose type is
+-- a receivables one (item type below 100); what is owed to a supplier is ContactOwed's.
 CREATE FUNCTION [dbo].[ContactBalance] (@ContactID uniqueidentifier, @AsOf datetime, @DivisionID uniqueidentifier, @CompanyID uniqueidentifier)
 RETURNS money
 AS
@@ -5220,7 +5221,8 @@ BEGIN
       WHERE i.BillToMemberID = @ContactID AND (@AsOf IS NULL OR i.InvoiceDate <= @AsOf)
       AND (@DivisionID IS NULL OR i.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
     - ISNULL((SELECT SUM(p.Amount) FROM Payments p INNER JOIN CompanyDivisions d ON d.ID = p.CompanyDivisionID
-      WHERE p.MemberID = @ContactID AND (@AsOf IS NULL OR p.DateOfPayment <= @AsOf)
+      INNER JOIN PaymentTypes t ON t.ID = p.PaymentTypeID
+      WHERE p.MemberID = @ContactID AND t.ItemType < 100 AND (@AsOf IS NULL OR p.DateOfPayment <= @AsOf)
       AND (@DivisionID IS NULL OR p.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
     - ISNULL((SELECT SUM(r.GrandTotal) FROM MemberReturns r INNER JOIN CompanyDivisions d ON d.ID = r.CompanyDivisionID
       WHERE r.MemberID = @ContactID AND (@AsOf IS NULL OR r.[Date] <= @AsOf)
@@ -5238,26 +5240,27 @@ BEGIN
       AND (@DivisionID IS NULL OR b.CompanyDivisionID = @DivisionID) AND (@CompanyID IS NULL OR d.CompanyID = @CompanyID)), 0)
 END
 GO
--- An account's balance on a date: its opening balance and its journal's debits less credits, with
--- its child accounts when asked. The raw SQL passes a fourth argument, always 1: every journal row
--- counts; 0 would count only the posted ones.
+-- An account's balance on a date: its opening balance and its journal's debits less credits up to the
+-- end of that day, with its child accounts when asked. The model stores a journal entry's debit in the
+-- Credit column and its credit in the Debit column (Callator.msl), so a debit is read from Credit. The
+-- raw SQL passes a fourth argument, always 1: every journal row counts; 0 would count only the posted ones.
 CREATE FUNCTION [dbo].[AccountBalance] (@AccountID uniqueidentifier, @AsOf datetime, @IncludeSubAccounts bit, @IncludeUnposted bit = 1)
 RETURNS money
 AS
 BEGIN
   RETURN ISNULL((SELECT SUM(OpeningBalance) FROM CompanyDivisionAccounts
       WHERE ID = @AccountID OR (@IncludeSubAccounts = 1 AND ParentAccountID = @AccountID)), 0)
-    + ISNULL((SELECT SUM(j.Debit - j.Credit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
+    + ISNULL((SELECT SUM(j.Credit - j.Debit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
       WHERE (a.ID = @AccountID OR (@IncludeSubAccounts = 1 AND a.ParentAccountID = @AccountID))
-      AND (@AsOf IS NULL OR j.[Date] <= @AsOf) AND (@IncludeUnposted = 1 OR j.PostedOn IS NOT NULL)), 0)
+      AND (@AsOf IS NULL OR DATEDIFF(day, j.[Date], @AsOf) >= 0) AND (@IncludeUnposted = 1 OR j.PostedOn IS NOT NULL)), 0)
 END
 GO
--- An account's debits less credits between two dates.
+-- An account's debits less credits between two dates (a debit is in the Credit column, as above).
 CREATE FUNCTION [dbo].[AccountActivity] (@AccountID uniqueidentifier, @dtFrom datetime, @dtTo datetime, @IncludeSubAccounts bit)
 RETURNS money
 AS
 BEGIN
-  RETURN ISNULL((SELECT SUM(j.Debit - j.Credit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
+  RETURN ISNULL((SELECT SUM(j.Credit - j.Debit) FROM CompanyDivisionAccountJournal j INNER JOIN CompanyDivisionAccounts a ON a.ID = j.CompanyDivisionAccountID
       WHERE (a.ID = @AccountID OR (@IncludeSubAccounts = 1 AND a.ParentAccountID = @AccountID))
       AND (@dtFrom IS NULL OR j.[Date] >= @dtFrom) AND (@dtTo IS NULL OR j.[Date] <= @dtTo)), 0)
 END
@@ -5349,6 +5352,18 @@ BEGIN
   RETURN ISNULL(@Prefix, '') + CAST(@Number AS nvarchar(max))
 END
 GO
+-- What was applied to a payment as an item (the payments whose details name it) up to the end of AsOf,
+-- payments of item type 4 left out as Contact's totals leave them out: Contact.APPaymentTotalWithPostDates
+-- adds it to each allocation of a bill.
+CREATE FUNCTION [dbo].[PaymentTotal] (@PaymentID uniqueidentifier, @AsOf datetime)
+RETURNS money
+AS
+BEGIN
+  RETURN ISNULL((SELECT SUM(pd.Amount) FROM PaymentDetails pd INNER JOIN Payments p ON p.ID = pd.PaymentID
+      INNER JOIN PaymentTypes t ON t.ID = p.PaymentTypeID
+      WHERE pd.ItemID = @PaymentID AND t.ItemType <> 4 AND (@AsOf IS NULL OR DATEDIFF(day, pd.[Date], @AsOf) >= 0)), 0)
+END
+GO
 -- The exchange adjustment booked on a payment allocation up to AsOf.
 CREATE FUNCTION [dbo].[PaymentAdjustmentsTotal] (@PaymentDetailID uniqueidentifier, @AsOf datetime)
 RETURNS money
@@ -5356,4 +5371,14 @@ AS
 BEGIN
   RETURN ISNULL((SELECT SUM(ExchangeDelta) FROM PaymentDetails WHERE ID = @PaymentDetailID AND (@AsOf IS NULL OR [Date] <= @AsOf)), 0)
 END
+GO
+
+-- The office's licence (its user and key, encrypted) and its expiry date are extended properties of the
+-- Settings table: the updater and the error reporter read them (fn_listextendedproperty), the updater
+-- writes the expiry date (sp_updateextendedproperty). Empty until the office registers.
+EXEC sp_addextendedproperty 'Licience', '', 'user', 'dbo', 'table', 'Settings'
+GO
+EXEC sp_addextendedproperty 'Key', '', 'user', 'dbo', 'table', 'Settings'
+GO
+EXEC sp_addextendedproperty 'ExpiryDate', '', 'user', 'dbo', 'table', 'Settings'
 GO

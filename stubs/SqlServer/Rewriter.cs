@@ -228,6 +228,10 @@ namespace SqlServerStandIn
                     case TK.Var: l[i] = Node.Raw(bindVar(n.Text.ToLowerInvariant()), n.Space); break;
                     case TK.SysVar: l[i] = Node.Raw(bindSys(n.Text.ToUpperInvariant()), n.Space); break;
                     case TK.QIdent: l[i] = new Node { Kind = TK.QIdent, Text = n.Text.ToLowerInvariant(), Space = n.Space }; break;
+                    case TK.Op:
+                        // FROM ::fn_listextendedproperty(...), the old spelling of a system function
+                        if (n.Text == "::" && next != null && next.Kind == TK.Ident) l.RemoveAt(i--);
+                        break;
                     case TK.Group:
                         // a bare table hint: FROM t (NOLOCK)
                         if (n.Kids.Count > 0 && n.Kids.All(k => k.Kind == TK.Comma || (k.Kind == TK.Ident && TableHints.Contains(k.Text))))

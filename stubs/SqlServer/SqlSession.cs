@@ -1,7 +1,8 @@
 // SQL Server stand-in: the session behind one client connection. Splits a T-SQL batch into
 // statements, runs its control flow (IF/ELSE, BEGIN/END, DECLARE, SET, SELECT @v =, EXEC
 // sp_executesql, transactions) itself, and hands every other statement, rewritten, to PostgreSQL
-// through Npgsql. Results and errors come back as TDS tokens.
+// through Npgsql; EXEC of another procedure calls the PostgreSQL function of its name. Results and
+// errors come back as TDS tokens.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -514,9 +515,17 @@ namespace SqlServerStandIn
                 i++;
             }
             string proc = name.Count > 0 ? name[name.Count - 1] : "";
-            if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                throw new TsqlException(2812, $"Could not find stored procedure '{string.Join(".", name)}'.");
             var args = TSql.SplitCommas(n.Skip(i).ToList());
+            if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
+            {
+                // any other procedure is a PostgreSQL function of its name (compat.sql's sp_*extendedproperty,
+                // the schema's procedures); a parameter named "@p = value" is passed as "p => value"
+                foreach (var a in args)
+                    if (a.Count > 2 && a[0].Kind == TK.Var && a[1].IsOp("=")) { a[0] = Node.Raw(a[0].Text.ToLowerInvariant() + " =>", a[0].Space); a.RemoveAt(1); }
+                Execute(new List<Node> { Node.Raw("SELECT * FROM " + string.Join(".", name.Select(x => "\"" + x.ToLowerInvariant() + "\""))), Node.Group(TSql.JoinCommas(args)) });
+                if (ret != null) ret.Value = 0;
+                return;
+            }
             string sql = Convert.ToString(Scalar(Prefix("SELECT", args[0])));
             var inner = new Dictionary<string, Variable>();
             string decl = args.Count > 1 ? Convert.ToString(Scalar(Prefix("SELECT", args[1]))) : null;
@@ -651,7 +660,7 @@ namespace SqlServerStandIn
             {
                 using (var r = cmd.ExecuteReader())
                 {
-                    if (r.FieldCount > 0)
+                    if (r.FieldCount > 0 && r.GetDataTypeName(0) != "void") // a procedure without result set
                     {
                         var schema = r.GetColumnSchema();
                         for (int i = 0; i < r.FieldCount; i++)

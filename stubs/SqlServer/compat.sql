@@ -149,6 +149,26 @@ CREATE CAST (integer AS timestamp) WITH FUNCTION dbo.tsql_int_to_datetime(intege
 
 -- strings stand for dates where T-SQL converts them implicitly (a date written with CONVERT(varchar, ..., 112))
 CREATE CAST (citext AS timestamp) WITH INOUT AS IMPLICIT;
-CREATE CAST (citext AS date) WITH INOUT AS IMPLICIT;
 CREATE FUNCTION dbo.tsql_to_datetime(citext) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT dbo.tsql_to_datetime($1::text)';
 CREATE FUNCTION dbo.tsql_convert_str(citext, integer) RETURNS citext LANGUAGE sql IMMUTABLE AS 'SELECT $1';
+
+-- extended properties, kept in a table of the stand-in's own: EXEC sp_addextendedproperty and
+-- sp_updateextendedproperty (name, value, then up to three levels' type and name; a level not given is NULL),
+-- SELECT ... FROM ::fn_listextendedproperty(name or NULL, the levels)
+CREATE TABLE public.extended_properties (name citext NOT NULL, value text, level0type citext, level0name citext,
+  level1type citext, level1name citext, level2type citext, level2name citext,
+  UNIQUE NULLS NOT DISTINCT (name, level0type, level0name, level1type, level1name, level2type, level2name));
+CREATE FUNCTION dbo.sp_addextendedproperty(text, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL)
+  RETURNS void LANGUAGE sql AS 'INSERT INTO public.extended_properties VALUES ($1, $2, $3, $4, $5, $6, $7, $8)';
+CREATE FUNCTION dbo.sp_updateextendedproperty(text, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL, text = NULL)
+  RETURNS void LANGUAGE plpgsql AS $$ BEGIN
+  UPDATE public.extended_properties SET value = $2 WHERE name = $1 AND (level0type, level0name, level1type, level1name, level2type, level2name)
+    IS NOT DISTINCT FROM ($3::citext, $4::citext, $5::citext, $6::citext, $7::citext, $8::citext);
+  IF NOT FOUND THEN RAISE EXCEPTION 'Property cannot be updated or deleted. Property ''%'' does not exist for ''%''.', $1, coalesce($8, $6, $4); END IF;
+END $$;
+CREATE FUNCTION dbo.fn_listextendedproperty(text, text, text, text, text, text, text)
+  RETURNS TABLE (objtype citext, objname citext, name citext, value text) LANGUAGE sql STABLE AS $$
+  SELECT upper(coalesce(level2type, level1type, level0type))::citext, coalesce(level2name, level1name, level0name), name, value
+  FROM public.extended_properties WHERE ($1 IS NULL OR name = $1)
+    AND (level0type, level0name, level1type, level1name, level2type, level2name)
+    IS NOT DISTINCT FROM ($2::citext, $3::citext, $4::citext, $5::citext, $6::citext, $7::citext) $$;

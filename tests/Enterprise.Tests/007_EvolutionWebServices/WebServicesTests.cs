@@ -1,11 +1,16 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Xml;
+using Caltanex;
 using Caltanex.Text;
+using Evolution.API;
 using Evolution.Web.Services;
+using Evolution.Web.Services.wsUpdate;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Design;
 using Xunit;
+using static Enterprise.Tests.Evolution.Domains;
 
 namespace Enterprise.Tests.WebServices
 {
@@ -131,6 +136,50 @@ namespace Enterprise.Tests.WebServices
         {
             Assert.Equal("accepted", RunAsService(SecuredRoundTrip, "right"));
             Assert.Equal("The signature or decryption was invalid", RunAsService(SecuredRoundTrip, "wrong"));
+        }
+
+        /// <summary>
+        /// In: the update server's URL. The office's licence is written where the program keeps it (the
+        /// Settings table's extended properties), the updater runs, and Out is what it reported.
+        /// </summary>
+        static void RunUpdater()
+        {
+            using (IDbConnection con = ApplicationSettings.Connection)
+            {
+                Guid server = Guid.NewGuid(), fromVendor = Guid.NewGuid();
+                Database.SaveRecordToDB("Settings", server, con, Field("Name", "UpdateServerLocation"), Field("Value", In[0]));
+                Database.SaveRecordToDB("Settings", fromVendor, con, Field("Name", "UpdateFromCaltanex"), Field("Value", "False"));
+                const string licence = "EXEC sp_updateextendedproperty @Name, @Value, 'user', 'dbo', 'table', 'Settings', NULL, NULL";
+                Database.ExecuteCmd(licence, con, new DBParam("Name", "Licience"), new DBParam("Value", StringEx.EncryptString("office1")));
+                Database.ExecuteCmd(licence, con, new DBParam("Name", "Key"), new DBParam("Value", StringEx.EncryptString("office key")));
+                try
+                {
+                    var worker = new BackgroundWorkerEx();
+                    string reported = "nothing reported";
+                    worker.ErrorReported += (sender, e) => reported = e.Status + ": " + e.Description;
+                    UpdateResults result = new Update(worker, UpdateType.WebServer).UpdateCallator();
+                    Out(result.ToString(), reported);
+                }
+                finally
+                {
+                    Database.ExecuteCmd("DELETE FROM Settings WHERE ID IN (@A, @B)", con, new DBParam("A", server), new DBParam("B", fromVendor));
+                    Database.ExecuteCmd(licence, con, new DBParam("Name", "Licience"), new DBParam("Value", ""));
+                    Database.ExecuteCmd(licence, con, new DBParam("Name", "Key"), new DBParam("Value", ""));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Issue 22: the updater reads the licence from the database and logs in with it to the update
+        /// service's stand-in (stubs/CarrierServers), which refuses every log-in: the updater ends there,
+        /// telling that the CD key is not activated or the subscription has expired.
+        /// </summary>
+        [Fact]
+        public void UpdaterIsRefusedAtTheUpdateServiceLogIn()
+        {
+            string[] got = RunInDomain(StandIn, RunUpdater, "http://127.0.0.1:" + Env("CARRIER_STANDIN_PORT", "8780") + "/evolutionupdate.asmx");
+            Assert.Equal("Failed", got[0]);
+            Assert.StartsWith("Update Failed: Your CD Key is not activated or your update subscription has expired.", got[1]);
         }
     }
 }

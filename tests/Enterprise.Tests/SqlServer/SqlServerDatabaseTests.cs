@@ -141,9 +141,10 @@ namespace Enterprise.Tests.SqlServer
 			{
 				Database.SaveRecordToDB("CompanyDivisionAccounts", parent, con, Field("Name", "Bank"), Field("CompanyDivisionID", division), Field("OpeningBalance", 100m));
 				Database.SaveRecordToDB("CompanyDivisionAccounts", child, con, Field("Name", "Petty cash"), Field("CompanyDivisionID", division), Field("ParentAccountID", parent), Field("OpeningBalance", 5m));
-				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day), Field("Debit", 40m), Field("Credit", 0m));
-				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day.AddDays(5)), Field("Debit", 0m), Field("Credit", 15m));
-				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", child), Field("Date", day), Field("Debit", 2.5m), Field("Credit", 0m));
+				// the model keeps a debit in the Credit column and a credit in the Debit column (Callator.msl)
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day), Field("Credit", 40m), Field("Debit", 0m));
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", parent), Field("Date", day.AddDays(5)), Field("Credit", 0m), Field("Debit", 15m));
+				Database.SaveRecordToDB("CompanyDivisionAccountJournal", Guid.NewGuid(), con, Field("CompanyDivisionAccountID", child), Field("Date", day), Field("Credit", 2.5m), Field("Debit", 0m));
 				Out(CompanyDivision.AccountBalance(parent, day, false, con).ToString(System.Globalization.CultureInfo.InvariantCulture),
 					CompanyDivision.AccountBalance(parent, day.AddDays(10), false, con).ToString(System.Globalization.CultureInfo.InvariantCulture),
 					CompanyDivision.AccountBalance(parent, day.AddDays(10), con).ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -157,6 +158,36 @@ namespace Enterprise.Tests.SqlServer
 		{
 			// opening 100 + debit 40 by the 10th; the credit of 15 on the 15th; the child's 5 + 2.5
 			Assert.Equal(new[] { "140.0000", "125.0000", "132.5000" }, RunInDomain(StandIn, AccountBalances));
+		}
+
+		static void PriceListPrice()
+		{
+			Guid list = Guid.NewGuid(), revision = Guid.NewGuid(), product = Guid.NewGuid();
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("PriceLists", list, con, Field("CompanyID", Guid.NewGuid()), Field("ParentPriceList", Guid.Empty));
+				Database.SaveRecordToDB("PriceListRevisions", revision, con, Field("PriceListID", list), Field("StartDate", DateTime.Today.AddDays(-1)));
+				Database.SaveRecordToDB("PriceListRevisionDetails", Guid.NewGuid(), con, Field("PriceListRevisionID", revision), Field("ProductID", product), Field("Price", 42.5m));
+				try
+				{
+					Out(Product.Price(product, list, 1, con).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+				}
+				catch (Exception e)
+				{
+					Out(e.GetType().Name, e.Message);
+				}
+				Database.ExecuteCmd("DELETE FROM PriceListRevisionDetails WHERE PriceListRevisionID = @ID", con, new DBParam("ID", revision));
+				Database.ExecuteCmd("DELETE FROM PriceListRevisions WHERE ID = @ID", con, new DBParam("ID", revision));
+				Database.ExecuteCmd("DELETE FROM PriceLists WHERE ID = @ID", con, new DBParam("ID", list));
+			}
+		}
+
+		// Issue 22: the revision's StartDate (datetime) is compared with today written as varchar
+		// (style 111), which SQL Server converts to datetime.
+		[Fact]
+		public void PriceListPriceIsRead()
+		{
+			Assert.Equal(new[] { "42.50" }, RunInDomain(StandIn, PriceListPrice));
 		}
 
 		static void RejectedStatement()
