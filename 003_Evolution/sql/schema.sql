@@ -5373,6 +5373,204 @@ BEGIN
 END
 GO
 
+-- Full-text search: each Search function finds the records of its table whose text holds any of the
+-- keywords (FREETEXTTABLE: the words and their inflections) with SQL Server's rank of the match (KEY is the
+-- table's ID). The catalog and one full-text index per searched table, keyed by its primary key.
+CREATE FULLTEXT CATALOG [Callator] AS DEFAULT
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Products] ([Name], [Model], [Description], [ShortDescription], [WebKeywords], [Identifier], [BarCode]) KEY INDEX [PK_Products]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Members] ([Name], [Alias], [IdentifierNo], [Address], [Email], [Phone1], [Notes]) KEY INDEX [PK_Members]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[MemberPersons] ([Name], [JobTitle], [Address], [Email], [Phone1], [Cell], [Notes]) KEY INDEX [PK_MemberPersons]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[KnowledgeBase] ([Subject], [ShortDescription], [Article], [Keywords]) KEY INDEX [PK_KnowledgeBase]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[PressReleases] ([Subject], [ShortRelease], [Release], [Keywords]) KEY INDEX [PK_PressReleases]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Email] ([Subject], [Message], [FromName], [FromAddress], [Keywords]) KEY INDEX [PK_Email]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[EmailAddresses] ([Name], [Address]) KEY INDEX [PK_EmailAddresses]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Users] ([FullName], [UserName], [JobTitle], [Department], [Email]) KEY INDEX [PK_Users]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[MemberContacts] ([ContactName], [Description], [Notes]) KEY INDEX [PK_MemberContacts]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Projects] ([Name], [FileNo], [Description], [Notes]) KEY INDEX [PK_Projects]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Tasks] ([Subject], [Notes]) KEY INDEX [PK_Tasks]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[CompanyDivisionWebSites] ([Name], [URL], [SSLURL]) KEY INDEX [PK_CompanyDivisionWebSites]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Warehouses] ([Name], [Address], [Email], [Phone1], [Notes]) KEY INDEX [PK_Warehouses]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Channels] ([Name], [ChannelType]) KEY INDEX [PK_Channels]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Documents] ([FileName], [Description], [Keywords], [Notes]) KEY INDEX [PK_Documents]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Appointments] ([Subject], [Location], [Notes]) KEY INDEX [PK_Appointments]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[Companies] ([Name], [Address], [Email], [Phone1], [Notes]) KEY INDEX [PK_Companies]
+GO
+CREATE FULLTEXT INDEX ON [dbo].[CompanyDivisions] ([Name], [Address], [Email], [Phone1], [Notes]) KEY INDEX [PK_CompanyDivisions]
+GO
+CREATE FUNCTION [dbo].[SearchProducts] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Products], ([Name], [Model], [Description], [ShortDescription], [WebKeywords], [Identifier], [BarCode]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchContacts] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Members], ([Name], [Alias], [IdentifierNo], [Address], [Email], [Phone1], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchContactPersons] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[MemberPersons], ([Name], [JobTitle], [Address], [Email], [Phone1], [Cell], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchKB] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[KnowledgeBase], ([Subject], [ShortDescription], [Article], [Keywords]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchPR] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[PressReleases], ([Subject], [ShortRelease], [Release], [Keywords]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchEmail] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Email], ([Subject], [Message], [FromName], [FromAddress], [Keywords]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchEmailAddresses] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[EmailAddresses], ([Name], [Address]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchEmployees] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Users], ([FullName], [UserName], [JobTitle], [Department], [Email]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchCallLogs] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[MemberContacts], ([ContactName], [Description], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchProjects] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Projects], ([Name], [FileNo], [Description], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchTasks] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Tasks], ([Subject], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchWebsites] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[CompanyDivisionWebSites], ([Name], [URL], [SSLURL]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchWarehouses] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Warehouses], ([Name], [Address], [Email], [Phone1], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchChannels] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Channels], ([Name], [ChannelType]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchDocuments] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Documents], ([FileName], [Description], [Keywords], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchAppointments] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Appointments], ([Subject], [Location], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchCompanies] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[Companies], ([Name], [Address], [Email], [Phone1], [Notes]), @Keywords) AS ft)
+GO
+CREATE FUNCTION [dbo].[SearchDivisions] (@Keywords nvarchar(max))
+RETURNS TABLE
+AS
+RETURN (SELECT ft.[KEY] AS ID, ft.[RANK] AS [Rank] FROM FREETEXTTABLE([dbo].[CompanyDivisions], ([Name], [Address], [Email], [Phone1], [Notes]), @Keywords) AS ft)
+GO
+-- The pieces of Text between its Delimiters, in order; with Index, the piece at that place alone (counted
+-- from 0, as String.Split's). The delimiter's length counts its trailing spaces, which LEN leaves out.
+CREATE FUNCTION [dbo].[StringSplit] (@Text nvarchar(max), @Delimiter nvarchar(max), @Index int)
+RETURNS TABLE
+AS
+RETURN (
+  WITH Pieces (Piece, Start, Stop) AS (
+    SELECT 0, 1, CHARINDEX(@Delimiter, @Text)
+    UNION ALL
+    SELECT Piece + 1, Stop + LEN(@Delimiter + 'x') - 1, CHARINDEX(@Delimiter, @Text, Stop + LEN(@Delimiter + 'x') - 1) FROM Pieces WHERE Stop > 0)
+  SELECT SUBSTRING(@Text, Start, CASE WHEN Stop > 0 THEN Stop - Start ELSE LEN(@Text + 'x') - Start END) AS [Value]
+  FROM Pieces WHERE @Index IS NULL OR Piece = @Index)
+GO
+-- The orders of the employee's divisions (CompanyDivisionUsers) that are not complete, cancelled or abandoned,
+-- with the names their lists show: the order's products, its units (Units: those on no shipment yet) and
+-- its fulfilment (0 nothing shipped, 1 part, 2 all).
+CREATE FUNCTION [dbo].[OrderFulfillmentList] (@EmployeeID uniqueidentifier)
+RETURNS TABLE
+AS
+RETURN (SELECT o.ID, o.CompanyDivisionID, o.ModifiedByID, sm.Name AS ShippingMethod, dbo.GetItemIdentifier(o.OrderNoPrefix, o.OrderNo) AS OrderNo,
+    o.Modified, o.EnteredOn, o.DueDate, o.Priority, m.Name AS Contact, o.GrandTotal, o.OrderDate AS [Date], o.Status AS OrderStatus,
+    o.FullFillmentDirections AS Directions, o.FulFilledByID, d.Name AS Division, d.MinPerShipment, ft.Name AS FreightTerms,
+    pt.Name AS PaymentTerms, u.FullName AS EnteredBy, w.Name AS Warehouse, r.Name AS ReferredBy, l.Products, l.TotalUnits, l.Units,
+    CASE WHEN l.TotalUnits IS NULL OR l.Units = l.TotalUnits THEN 0 WHEN l.Units > 0 THEN 1 ELSE 2 END AS FulfillmentStatus, o.[Type], o.WarehouseID, o.ImporterSourceCode
+  FROM MemberOrders o
+  INNER JOIN CompanyDivisions d ON d.ID = o.CompanyDivisionID
+  INNER JOIN CompanyDivisionUsers du ON du.CompanyDivisionID = o.CompanyDivisionID AND du.UserID = @EmployeeID
+  LEFT JOIN Members m ON m.ID = o.MemberID
+  LEFT JOIN ShippingMethods sm ON sm.ID = o.ShippingMethodID
+  LEFT JOIN FreightTerms ft ON ft.ID = o.FreightTermID
+  LEFT JOIN PaymentTerms pt ON pt.ID = o.PaymentTermsID
+  LEFT JOIN Users u ON u.ID = o.EnteredBy
+  LEFT JOIN Warehouses w ON w.ID = o.WarehouseID
+  LEFT JOIN Members r ON r.ID = o.ReferredByID
+  OUTER APPLY (SELECT STRING_AGG(p.Name, ', ') AS Products, SUM(od.Units) AS TotalUnits,
+      SUM(CASE WHEN od.ShipmentID IS NULL THEN od.Units ELSE 0 END) AS Units
+    FROM MemberOrderDetails od INNER JOIN Products p ON p.ID = od.ProductID WHERE od.MemberOrderID = o.ID) l
+  WHERE o.Status NOT IN (6, 9, 10))
+GO
+-- The orders of a division (of all the employee's divisions when none is given), as OrderFulfillmentList
+-- gives them, for the employee given.
+CREATE PROCEDURE [dbo].[OrderList] @EmployeeID uniqueidentifier, @CompanyDivisionID uniqueidentifier
+AS
+BEGIN
+  SET NOCOUNT ON;
+  SELECT o.ID, o.ModifiedByID, sm.Name AS ShippingMethod, dbo.GetItemIdentifier(o.OrderNoPrefix, o.OrderNo) AS OrderNo,
+    o.Modified, o.EnteredOn, o.DueDate, o.Priority, m.Name AS Contact, o.GrandTotal, o.OrderDate AS [Date], o.Status AS OrderStatus,
+    o.FullFillmentDirections AS Directions, o.FulFilledByID, d.Name AS Division, d.MinPerShipment, ft.Name AS FreightTerms,
+    pt.Name AS PaymentTerms, u.FullName AS EnteredBy, w.Name AS Warehouse, r.Name AS ReferredBy, l.Products, l.TotalUnits, l.Units,
+    CASE WHEN l.TotalUnits IS NULL OR l.Units = l.TotalUnits THEN 0 WHEN l.Units > 0 THEN 1 ELSE 2 END AS FulfillmentStatus
+  FROM MemberOrders o
+  INNER JOIN CompanyDivisions d ON d.ID = o.CompanyDivisionID
+  INNER JOIN CompanyDivisionUsers du ON du.CompanyDivisionID = o.CompanyDivisionID AND du.UserID = @EmployeeID
+  LEFT JOIN Members m ON m.ID = o.MemberID
+  LEFT JOIN ShippingMethods sm ON sm.ID = o.ShippingMethodID
+  LEFT JOIN FreightTerms ft ON ft.ID = o.FreightTermID
+  LEFT JOIN PaymentTerms pt ON pt.ID = o.PaymentTermsID
+  LEFT JOIN Users u ON u.ID = o.EnteredBy
+  LEFT JOIN Warehouses w ON w.ID = o.WarehouseID
+  LEFT JOIN Members r ON r.ID = o.ReferredByID
+  OUTER APPLY (SELECT STRING_AGG(p.Name, ', ') AS Products, SUM(od.Units) AS TotalUnits,
+      SUM(CASE WHEN od.ShipmentID IS NULL THEN od.Units ELSE 0 END) AS Units
+    FROM MemberOrderDetails od INNER JOIN Products p ON p.ID = od.ProductID WHERE od.MemberOrderID = o.ID) l
+  WHERE @CompanyDivisionID IS NULL OR o.CompanyDivisionID = @CompanyDivisionID
+END
+GO
+
 -- The office's licence (its user and key, encrypted) and its expiry date are extended properties of the
 -- Settings table: the updater and the error reporter read them (fn_listextendedproperty), the updater
 -- writes the expiry date (sp_updateextendedproperty). Empty until the office registers.

@@ -1,6 +1,7 @@
 // SQL Server stand-in: rewrites one T-SQL statement into PostgreSQL SQL. [brackets] and unquoted
 // names both fold to lower case (SQL Server's names are case-insensitive); dbo. stays, since the
-// tables live in a PostgreSQL schema named dbo; TOP becomes LIMIT, APPLY becomes LATERAL, CONVERT
+// tables live in a PostgreSQL schema named dbo; TOP becomes LIMIT, APPLY becomes LATERAL, WITH becomes
+// WITH RECURSIVE, FREETEXTTABLE becomes PostgreSQL's text search (compat.sql), CONVERT
 // and CAST get PostgreSQL type names, ISNULL/COUNT/SUM keep SQL Server's result types through the
 // functions in compat.sql, variables become $n parameters, and ORDER BY puts NULLs first as SQL
 // Server does. Functions such as GETDATE, NEWID, LEN, CHARINDEX and DATEADD exist in compat.sql
@@ -262,7 +263,8 @@ namespace SqlServerStandIn
             if (types == null || args.Kids.Count == 0) return;
             var parts = TSql.SplitCommas(args.Kids);
             for (int k = 0; k < parts.Count && k < types.Length; k++)
-                parts[k] = new List<Node> { Node.Raw("CAST", k == 0 ? false : parts[k].FirstOrDefault()?.Space ?? true), Node.Group(new List<Node> { Node.Group(parts[k]), Node.Raw("AS " + types[k]) }) };
+                if (!(parts[k].Count > 0 && parts[k][0].Kind == TK.Raw && parts[k][0].Text.EndsWith("=>"))) // EXEC's named argument
+                    parts[k] = new List<Node> { Node.Raw("CAST", k == 0 ? false : parts[k].FirstOrDefault()?.Space ?? true), Node.Group(new List<Node> { Node.Group(parts[k]), Node.Raw("AS " + types[k]) }) };
             args.Kids = TSql.JoinCommas(parts);
         }
 
@@ -278,6 +280,11 @@ namespace SqlServerStandIn
                     if (next != null && next.Kind == TK.Group && next.Kids.Count > 0
                         && next.Kids.All(k => k.Kind == TK.Comma || (k.Kind == TK.Ident && TableHints.Contains(k.Text))))
                     { l.RemoveRange(i, 2); i--; }
+                    // a T-SQL common table expression may refer to itself
+                    else if (i == 0 && next != null && (next.Kind == TK.Ident || next.Kind == TK.QIdent)) l.Insert(i + 1, Node.Raw("RECURSIVE"));
+                    return;
+                case "FREETEXTTABLE":
+                    if (next != null && next.Kind == TK.Group) FreeTextTable(l, i);
                     return;
                 case "CROSS":
                 case "OUTER":
@@ -289,6 +296,20 @@ namespace SqlServerStandIn
                     return;
             }
             if (PgOnlyReserved.Contains(n.Text) || n.Text.Contains('#')) l[i] = new Node { Kind = TK.QIdent, Text = n.Text.ToLowerInvariant(), Space = n.Space };
+        }
+
+        /// <summary>FREETEXTTABLE(table, column or (columns), text) becomes compat.sql's tsql_freetexttable,
+        /// PostgreSQL's text search over those columns.</summary>
+        static void FreeTextTable(List<Node> l, int i)
+        {
+            var parts = TSql.SplitCommas(l[i + 1].Kids);
+            if (parts.Count < 3) return;
+            static string Name(List<Node> nodes) => string.Join(".", nodes.Where(x => x.Kind != TK.Dot).Select(x => x.Text.ToLowerInvariant()));
+            var columns = parts[1].Count == 1 && parts[1][0].Kind == TK.Group ? TSql.SplitCommas(parts[1][0].Kids) : new List<List<Node>> { parts[1] };
+            l[i] = Node.Raw("dbo.tsql_freetexttable", l[i].Space);
+            var kids = new List<Node> { Node.Raw("'" + Name(parts[0]) + "', ARRAY[" + string.Join(", ", columns.Select(c => "'" + Name(c) + "'")) + "]::text[],", false) };
+            kids.AddRange(parts[2]);
+            l[i + 1].Kids = kids;
         }
 
         void Call(List<Node> l, ref int i)

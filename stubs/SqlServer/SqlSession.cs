@@ -36,6 +36,8 @@ namespace SqlServerStandIn
         static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string>> NameCase = new ConcurrentDictionary<string, ConcurrentDictionary<string, string>>();
         // Declared parameter types of the schema's functions ("dbo.name"), from CREATE FUNCTION run through here.
         static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>> FunctionParams = new ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>>();
+        // Their result columns that are tinyint, which a function's result shows as smallint.
+        static readonly ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>> FunctionTinyInts = new ConcurrentDictionary<string, ConcurrentDictionary<string, string[]>>();
         static readonly ConcurrentDictionary<(uint, short), bool> TinyIntColumns = new ConcurrentDictionary<(uint, short), bool>();
         public static bool Verbose;
 
@@ -73,14 +75,20 @@ namespace SqlServerStandIn
             catch (PostgresException) { }
             NameCase[database] = map;
             var functions = new ConcurrentDictionary<string, string[]>();
+            var tinyints = new ConcurrentDictionary<string, string[]>();
             try
             {
-                using var cmd = new NpgsqlCommand("SELECT name, types FROM public.function_params", pg);
+                using var cmd = new NpgsqlCommand("SELECT name, types, tinyints FROM public.function_params", pg);
                 using var r = cmd.ExecuteReader();
-                while (r.Read()) functions[r.GetString(0)] = r.GetFieldValue<string[]>(1);
+                while (r.Read())
+                {
+                    functions[r.GetString(0)] = r.GetFieldValue<string[]>(1);
+                    if (!r.IsDBNull(2)) tinyints[r.GetString(0)] = r.GetFieldValue<string[]>(2);
+                }
             }
             catch (PostgresException) { }
             FunctionParams[database] = functions;
+            FunctionTinyInts[database] = tinyints;
         }
 
         string[] ParamTypes(string function) =>
@@ -139,6 +147,7 @@ namespace SqlServerStandIn
         sealed class ReturnSignal : Exception { }
 
         Dictionary<string, Variable> vars;
+        HashSet<string> resultTinyInts; // tinyint result columns of the functions the statement calls
         TdsWriter w;
         bool inProc;
         int lastDone = -1;
@@ -358,9 +367,12 @@ namespace SqlServerStandIn
                     {
                         int k = 1;
                         if (n.Count > 2 && n[1].Is("OR")) k = 3;
-                        if (n.Count > k && n[k].Is("FUNCTION")) { var spelled = Names(n).Values; CreateFunction(n, k + 1); RememberNames(spelled); Done(0, 0, 0); return; }
-                        if (n.Count > k && (n[k].Is("PROCEDURE") || n[k].Is("PROC") || n[k].Is("TRIGGER")))
-                            throw new TsqlException(50000, "This SQL Server stand-in runs no stored procedures or triggers.");
+                        if (n.Count > k && (n[k].Is("FUNCTION") || n[k].Is("PROCEDURE") || n[k].Is("PROC")))
+                        { var spelled = Names(n).Values; CreateFunction(n, k + 1, !n[k].Is("FUNCTION")); RememberNames(spelled); Done(0, 0, 0); return; }
+                        if (n.Count > k && n[k].Is("TRIGGER"))
+                            throw new TsqlException(50000, "This SQL Server stand-in runs no triggers.");
+                        // a full-text catalog or index: PostgreSQL's text search (FREETEXTTABLE) reads the table itself
+                        if (n.Count > k && n[k].Is("FULLTEXT")) { Done(0, 0, 0); return; }
                         break;
                     }
                 case "SELECT":
@@ -519,10 +531,12 @@ namespace SqlServerStandIn
             if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
                 // any other procedure is a PostgreSQL function of its name (compat.sql's sp_*extendedproperty,
-                // the schema's procedures); a parameter named "@p = value" is passed as "p => value"
+                // the schema's procedures), in dbo when no schema is named; "@p = value" is passed as "p => value"
                 foreach (var a in args)
                     if (a.Count > 2 && a[0].Kind == TK.Var && a[1].IsOp("=")) { a[0] = Node.Raw(a[0].Text.ToLowerInvariant() + " =>", a[0].Space); a.RemoveAt(1); }
-                Execute(new List<Node> { Node.Raw("SELECT * FROM " + string.Join(".", name.Select(x => "\"" + x.ToLowerInvariant() + "\""))), Node.Group(TSql.JoinCommas(args)) });
+                var call = new List<Node> { Node.Raw("SELECT * FROM"), new Node { Kind = TK.QIdent, Text = name.Count > 1 ? name[name.Count - 2] : "dbo", Space = true },
+                    new Node { Kind = TK.Dot, Text = "." }, new Node { Kind = TK.QIdent, Text = proc }, Node.Group(TSql.JoinCommas(args)) };
+                Execute(call);
                 if (ret != null) ret.Value = 0;
                 return;
             }
@@ -558,6 +572,7 @@ namespace SqlServerStandIn
         sealed class Binder
         {
             public readonly List<Variable> Params = new List<Variable>();
+            public readonly HashSet<string> TinyInts = new HashSet<string>();
             readonly Dictionary<string, int> index = new Dictionary<string, int>();
             public string Bind(string name, Func<Variable> get)
             {
@@ -579,7 +594,11 @@ namespace SqlServerStandIn
                 "IDENTITY" => "lastval()",
                 "SPID" => "pg_backend_pid()",
                 _ => throw new TsqlException(137, $"Must declare the scalar variable \"@@{sys}\"."),
-            }, ParamTypes);
+            }, function =>
+            {
+                if (FunctionTinyInts.TryGetValue(database, out var map) && map.TryGetValue(function, out var tiny)) b.TinyInts.UnionWith(tiny);
+                return ParamTypes(function);
+            });
 
         sealed class Result
         {
@@ -603,6 +622,7 @@ namespace SqlServerStandIn
             string verb = n[0].Up ?? "";
             bool isSelect = verb == "SELECT" || verb == "WITH";
             if (fmtonly && !isSelect) { Done(0, 0, 0); return; }
+            resultTinyInts = b.TinyInts;
             var res = RunPg(sql, b.Params, names);
             if (verb == "CREATE" || verb == "ALTER") RememberNames(names.Values);
             ushort cmd = verb switch
@@ -749,7 +769,7 @@ namespace SqlServerStandIn
             else if (t == typeof(TimeOnly)) t = typeof(TimeSpan);
             if (t == typeof(int)) c.Kind = ColKind.Int4;
             else if (t == typeof(long)) c.Kind = ColKind.Int8;
-            else if (t == typeof(short)) c.Kind = IsTinyInt(s) ? ColKind.Int1 : ColKind.Int2;
+            else if (t == typeof(short)) c.Kind = IsTinyInt(s) || (s.TableOID == 0 && resultTinyInts != null && resultTinyInts.Contains(s.ColumnName)) ? ColKind.Int1 : ColKind.Int2;
             else if (t == typeof(bool)) c.Kind = ColKind.Bit;
             else if (t == typeof(float)) c.Kind = ColKind.Real;
             else if (t == typeof(double)) c.Kind = ColKind.Float;
@@ -803,13 +823,14 @@ namespace SqlServerStandIn
         // ------------------------------------------------------------------ CREATE FUNCTION
 
         /// <summary>Creates a store function from its T-SQL form: a scalar function whose body is one
-        /// RETURN, or an inline table-valued function (RETURNS TABLE AS RETURN SELECT ...). Both become
-        /// SQL-language functions in PostgreSQL.</summary>
-        void CreateFunction(List<Node> n, int at)
+        /// RETURN, an inline table-valued function (RETURNS TABLE AS RETURN SELECT ...), or a procedure
+        /// whose body is one SELECT (EXEC calls it by its parameters' names). All become SQL-language
+        /// functions in PostgreSQL.</summary>
+        void CreateFunction(List<Node> n, int at, bool procedure)
         {
             int i = at;
             var nameParts = new List<string>();
-            while (i < n.Count && n[i].Kind != TK.Group)
+            while (i < n.Count && n[i].Kind != TK.Group && !(procedure && (n[i].Kind == TK.Var || n[i].Is("AS"))))
             {
                 if (n[i].Kind != TK.Dot) nameParts.Add(n[i].Text.ToLowerInvariant());
                 i++;
@@ -817,7 +838,11 @@ namespace SqlServerStandIn
             string name = string.Join(".", nameParts.Select(p => "\"" + p + "\""));
             var paramNames = new List<string>();
             var paramTypes = new List<string>();
-            foreach (var item in TSql.SplitCommas(n[i].Kids))
+            // a procedure's parameters stand up to AS, with or without parentheses
+            var parameters = procedure ? n.GetRange(i, n.FindIndex(i, x => x.Is("AS")) - i) : n[i].Kids;
+            if (procedure) i += parameters.Count;
+            if (procedure && parameters.Count == 1 && parameters[0].Kind == TK.Group) parameters = parameters[0].Kids;
+            foreach (var item in TSql.SplitCommas(parameters))
             {
                 if (item.Count < 2) continue;
                 int k = 1;
@@ -828,20 +853,19 @@ namespace SqlServerStandIn
                 if (k + 1 < item.Count && item[k].IsOp("=")) type += " DEFAULT " + TSql.Emit(item.Skip(k + 1).ToList());
                 paramTypes.Add(type);
             }
-            i++;
-            if (!n[i].Is("RETURNS")) throw new TsqlException(102, "Incorrect syntax near the function's parameters.");
-            i++;
-            bool table = n[i].Is("TABLE");
+            if (!procedure && !n[++i].Is("RETURNS")) throw new TsqlException(102, "Incorrect syntax near the function's parameters.");
+            if (!procedure) i++;
+            bool table = procedure || n[i].Is("TABLE");
             string returns = table ? null : Rewriter.TakeType(n, ref i);
-            if (table) i++;
             while (i < n.Count && !n[i].Is("AS")) i++; // WITH SCHEMABINDING, ...
             i++;
             var body = n.Skip(i).ToList();
             if (body.Count > 0 && body[0].Is("BEGIN") && body[body.Count - 1].Is("END")) body = body.Skip(1).Take(body.Count - 2).ToList();
             while (body.Count > 0 && body[body.Count - 1].Kind == TK.Semi) body.RemoveAt(body.Count - 1);
-            if (body.Count == 0 || !body[0].Is("RETURN"))
-                throw new TsqlException(50000, "This SQL Server stand-in takes functions whose body is a single RETURN.");
-            body.RemoveAt(0);
+            if (procedure && body.Count > 2 && body[0].Is("SET") && body[1].Is("NOCOUNT")) body = body.SkipWhile(x => x.Kind != TK.Semi).Skip(1).ToList();
+            if (procedure ? body.Count == 0 || !body[0].Is("SELECT") : body.Count == 0 || !body[0].Is("RETURN"))
+                throw new TsqlException(50000, "This SQL Server stand-in takes functions whose body is a single RETURN, and procedures whose body is a single SELECT.");
+            if (!procedure) body.RemoveAt(0);
             if (body.Count == 1 && body[0].Kind == TK.Group && table) body = body[0].Kids;
             var rw = new Rewriter(v =>
             {
@@ -850,6 +874,7 @@ namespace SqlServerStandIn
                 return "$" + (k + 1);
             }, s => throw new TsqlException(137, $"Must declare the scalar variable \"@@{s}\"."), ParamTypes);
             string sql = table ? rw.Statement(body) : "SELECT " + rw.Statement(body);
+            var tinyints = new List<string>();
             if (table)
             {
                 // The column list comes from PostgreSQL's own description of the query.
@@ -862,19 +887,26 @@ namespace SqlServerStandIn
                     probe.Parameters.Add(p);
                 }
                 var cols = new List<string>();
-                using (var r = probe.ExecuteReader(CommandBehavior.SchemaOnly))
-                    foreach (var c in r.GetColumnSchema())
-                        cols.Add("\"" + c.ColumnName + "\" " + (c.DataTypeName == "unknown" ? "text" : c.DataTypeName));
+                System.Collections.ObjectModel.ReadOnlyCollection<Npgsql.Schema.NpgsqlDbColumn> schema;
+                using (var r = probe.ExecuteReader(CommandBehavior.SchemaOnly)) schema = r.GetColumnSchema();
+                foreach (var c in schema)
+                {
+                    cols.Add("\"" + c.ColumnName + "\" " + (c.DataTypeName == "unknown" ? "text" : c.DataTypeName));
+                    if (c.DataType == typeof(short) && IsTinyInt(c)) tinyints.Add(c.ColumnName);
+                }
                 returns = "TABLE(" + string.Join(", ", cols) + ")";
             }
-            string ddl = $"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", paramTypes)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ {sql} $body$";
+            var signature = paramTypes.Select((t, k) => procedure ? "\"" + paramNames[k] + "\" " + t : t);
+            string ddl = $"CREATE OR REPLACE FUNCTION {name}({string.Join(", ", signature)}) RETURNS {returns} LANGUAGE sql STABLE AS $body$ {sql} $body$";
             RunPg(ddl, new List<Variable>(), null);
             // A call casts its arguments to these types (Rewriter.ConvertArguments).
             string key = (nameParts.Count == 1 ? "dbo." : "") + string.Join(".", nameParts);
             var declared = paramTypes.Select(t => t.Split(" DEFAULT ")[0]).ToArray();
-            RunPg("INSERT INTO public.function_params(name, types) VALUES ($1, $2) ON CONFLICT (name) DO UPDATE SET types = excluded.types",
-                new List<Variable> { new Variable { Value = key, PgType = NpgsqlDbType.Text }, new Variable { Value = declared, PgType = NpgsqlDbType.Array | NpgsqlDbType.Text } }, null);
+            RunPg("INSERT INTO public.function_params(name, types, tinyints) VALUES ($1, $2, $3) ON CONFLICT (name) DO UPDATE SET types = excluded.types, tinyints = excluded.tinyints",
+                new List<Variable> { new Variable { Value = key, PgType = NpgsqlDbType.Text }, new Variable { Value = declared, PgType = NpgsqlDbType.Array | NpgsqlDbType.Text },
+                    new Variable { Value = tinyints.ToArray(), PgType = NpgsqlDbType.Array | NpgsqlDbType.Text } }, null);
             FunctionParams.GetOrAdd(database, _ => new ConcurrentDictionary<string, string[]>())[key] = declared;
+            FunctionTinyInts.GetOrAdd(database, _ => new ConcurrentDictionary<string, string[]>())[key] = tinyints.ToArray();
         }
     }
 }

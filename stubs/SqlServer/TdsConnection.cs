@@ -1,10 +1,11 @@
 // SQL Server stand-in: one client connection. Reads TDS packets (plain, or multiplexed by SMP when the
 // client turns MARS on), answers pre-login without encryption and LOGIN7, and hands SQL batches, RPC
-// calls (sp_executesql, sp_reset_connection) and transaction-manager requests to the session, which
+// calls (sp_executesql, sp_reset_connection, a procedure by name) and transaction-manager requests to the session, which
 // runs them on PostgreSQL.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 using Npgsql;
@@ -409,8 +410,9 @@ namespace SqlServerStandIn
             }
             else
             {
-                w.Message(true, 2812, 62, 16, $"Could not find stored procedure '{proc}'.", ServerName, 1);
-                w.Done(0xFF, TdsWriter.DoneError, 0, 0);
+                // another procedure (as Entity Framework calls a function import): EXEC with its arguments by name
+                var vars = args.ToDictionary(a => a.Name.TrimStart('@').ToLowerInvariant());
+                sql.Batch("EXEC " + proc + " " + string.Join(", ", vars.Values.Select(a => a.Name + " = " + a.Name)), vars, w, true);
             }
             w.ReturnStatus(0);
             w.Done(0xFE, 0, 0xE0, 0);

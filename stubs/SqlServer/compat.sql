@@ -4,8 +4,9 @@ CREATE EXTENSION IF NOT EXISTS citext SCHEMA public;
 CREATE SCHEMA IF NOT EXISTS dbo;
 -- original spelling of the names that DDL run through the stand-in used
 CREATE TABLE IF NOT EXISTS public.identifier_case (name text PRIMARY KEY);
--- declared parameter types of the functions that CREATE FUNCTION run through the stand-in made
-CREATE TABLE IF NOT EXISTS public.function_params (name text PRIMARY KEY, types text[] NOT NULL);
+-- declared parameter types of the functions (and procedures) that CREATE run through the stand-in made, and
+-- the names of their result columns that are tinyint (a function's result shows them as smallint)
+CREATE TABLE IF NOT EXISTS public.function_params (name text PRIMARY KEY, types text[] NOT NULL, tinyints text[]);
 
 CREATE DOMAIN dbo.tinyint AS smallint CHECK (VALUE BETWEEN 0 AND 255);
 
@@ -172,3 +173,13 @@ CREATE FUNCTION dbo.fn_listextendedproperty(text, text, text, text, text, text, 
   FROM public.extended_properties WHERE ($1 IS NULL OR name = $1)
     AND (level0type, level0name, level1type, level1name, level2type, level2name)
     IS NOT DISTINCT FROM ($2::citext, $3::citext, $4::citext, $5::citext, $6::citext, $7::citext) $$;
+
+-- FREETEXTTABLE(table, columns, text): the rows whose columns hold any of the words or their inflections, with the
+-- table's primary key as KEY and the text search's rank on SQL Server's scale (0 to 1000) as RANK
+CREATE FUNCTION dbo.tsql_freetexttable(regclass, text[], text) RETURNS TABLE ("key" uuid, "rank" integer) LANGUAGE plpgsql STABLE AS $$
+BEGIN
+  RETURN QUERY EXECUTE format('SELECT %1$I, (ts_rank(v, q) * 1000)::integer FROM (SELECT %1$I, to_tsvector(''english'', concat_ws('' '', %2$s)) AS v FROM %3$s) t,
+      (SELECT replace(plainto_tsquery(''english'', $1)::text, ''&'', ''|'')::tsquery AS q) w WHERE v @@ q',
+    (SELECT a.attname FROM pg_index x JOIN pg_attribute a ON a.attrelid = x.indrelid AND a.attnum = x.indkey[0] WHERE x.indrelid = $1 AND x.indisprimary),
+    (SELECT string_agg(quote_ident(c), ', ') FROM unnest($2) c), $1) USING $3;
+END $$;

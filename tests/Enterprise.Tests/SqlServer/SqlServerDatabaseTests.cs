@@ -190,6 +190,128 @@ namespace Enterprise.Tests.SqlServer
 			Assert.Equal(new[] { "42.50" }, RunInDomain(StandIn, PriceListPrice));
 		}
 
+		static void SearchProducts()
+		{
+			Guid widget = Guid.NewGuid(), lamp = Guid.NewGuid();
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Products", widget, con, Field("Name", "Blue widget"), Field("Description", "A sturdy widget for the garden"), Field("CompanyID", Guid.NewGuid()));
+				Database.SaveRecordToDB("Products", lamp, con, Field("Name", "Red lamp"), Field("Description", "Lights a room"), Field("CompanyID", Guid.NewGuid()));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						var found = ctx.SearchProducts("widgets").ToList();
+						Out(found.Count.ToString(), (found[0].ID == widget).ToString(), (found[0].Rank > 0).ToString(), ctx.SearchProducts("zebras").Count().ToString());
+					}
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM Products WHERE ID IN (@A, @B)", con, new DBParam("A", widget), new DBParam("B", lamp));
+				}
+			}
+		}
+
+		// Issue 23: the full-text searches are table-valued store functions (FREETEXTTABLE, on PostgreSQL's text search).
+		[Fact]
+		public void SearchFindsAndRanksTheMatchingRecords()
+		{
+			Assert.Equal(new[] { "1", "True", "True", "0" }, RunInDomain(StandIn, SearchProducts));
+		}
+
+		static void SplitText()
+		{
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+				Out(string.Join("|", ctx.StringSplit("red, green, blue", ", ", null).ToList()), string.Join("|", ctx.StringSplit("red, green, blue", ", ", (int?)1).ToList()));
+		}
+
+		// Issue 23: StringSplit, the pieces of a text (the piece at an index when one is given).
+		[Fact]
+		public void StringSplitGivesThePiecesOfAText()
+		{
+			Assert.Equal(new[] { "red|green|blue", "green" }, RunInDomain(StandIn, SplitText));
+		}
+
+		/// <summary>
+		/// An employee of a division, and two orders: one of that division (lines of 2 units, shipped, and
+		/// 3 units), one of another division. Body lists them; then everything written is deleted.
+		/// </summary>
+		static void WithOrders(Action<Guid, Guid, Guid> Body)
+		{
+			Guid employee = Guid.NewGuid(), division = Guid.NewGuid(), other = Guid.NewGuid(), customer = Guid.NewGuid(), order = Guid.NewGuid(), otherOrder = Guid.NewGuid();
+			Guid[] products = { Guid.NewGuid(), Guid.NewGuid() };
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Users", employee, con, Field("FullName", "Pat Packer"));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("Name", "East"), Field("CompanyID", Guid.NewGuid()), Field("MinPerShipment", 2));
+				Database.SaveRecordToDB("CompanyDivisions", other, con, Field("Name", "West"), Field("CompanyID", Guid.NewGuid()));
+				Database.SaveRecordToDB("CompanyDivisionUsers", Guid.NewGuid(), con, Field("CompanyDivisionID", division), Field("UserID", employee));
+				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Acme Ltd"), Field("EnteredBy", employee));
+				Database.SaveRecordToDB("Products", products[0], con, Field("Name", "Bolt"), Field("CompanyID", Guid.NewGuid()));
+				Database.SaveRecordToDB("Products", products[1], con, Field("Name", "Nut"), Field("CompanyID", Guid.NewGuid()));
+				Database.SaveRecordToDB("MemberOrders", order, con, Field("CompanyDivisionID", division), Field("MemberID", customer), Field("OrderNoPrefix", "SO-"), Field("OrderNo", 42L),
+					Field("Priority", (byte)3), Field("Status", (byte)SalesOrderStatuses.PartiallyShipped), Field("EnteredBy", employee), Field("GrandTotal", 99.5m));
+				Database.SaveRecordToDB("MemberOrders", otherOrder, con, Field("CompanyDivisionID", other), Field("MemberID", customer), Field("OrderNo", 43L));
+				Database.SaveRecordToDB("MemberOrderDetails", Guid.NewGuid(), con, Field("MemberOrderID", order), Field("ProductID", products[0]), Field("Units", 2.0), Field("ShipmentID", Guid.NewGuid()));
+				Database.SaveRecordToDB("MemberOrderDetails", Guid.NewGuid(), con, Field("MemberOrderID", order), Field("ProductID", products[1]), Field("Units", 3.0));
+				try
+				{
+					Body(employee, division, order);
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM MemberOrderDetails WHERE MemberOrderID = @ID", con, new DBParam("ID", order));
+					Database.ExecuteCmd("DELETE FROM MemberOrders WHERE MemberID = @ID", con, new DBParam("ID", customer));
+					Database.ExecuteCmd("DELETE FROM Products WHERE ID IN (@A, @B)", con, new DBParam("A", products[0]), new DBParam("B", products[1]));
+					Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", customer));
+					Database.ExecuteCmd("DELETE FROM CompanyDivisionUsers WHERE UserID = @ID", con, new DBParam("ID", employee));
+					Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID IN (@A, @B)", con, new DBParam("A", division), new DBParam("B", other));
+					Database.ExecuteCmd("DELETE FROM Users WHERE ID = @ID", con, new DBParam("ID", employee));
+				}
+			}
+		}
+
+		static void FulfillmentList()
+		{
+			WithOrders((employee, division, order) =>
+			{
+				using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+				{
+					var rows = ctx.OrderFulfillmentList(employee).ToList();
+					var o = rows.Single();
+					Out((o.ID == order).ToString(), o.OrderNo, o.Contact, o.Division, o.EnteredBy, string.Join(", ", o.Products.Split(new[] { ", " }, StringSplitOptions.None).OrderBy(p => p)),
+						o.TotalUnits + "/" + o.Units, o.FulfillmentStatus.ToString(), o.Priority + " " + o.OrderStatus + " " + o.MinPerShipment, (o.CompanyDivisionID == division).ToString());
+				}
+			});
+		}
+
+		// Issue 23: OrderFulfillmentList, a table-valued store function: the open orders of the employee's divisions.
+		[Fact]
+		public void OrderFulfillmentListGivesTheEmployeesOpenOrders()
+		{
+			Assert.Equal(new[] { "True", "SO-42", "Acme Ltd", "East", "Pat Packer", "Bolt, Nut", "5/3", "1", "3 5 2", "True" }, RunInDomain(StandIn, FulfillmentList));
+		}
+
+		static void ListOrders()
+		{
+			WithOrders((employee, division, order) =>
+			{
+				using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+				{
+					var o = ctx.OrderList(employee, division).Single();
+					Out((o.ID == order).ToString(), o.OrderNo, o.Contact, o.GrandTotal.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), o.TotalUnits + "/" + o.Units,
+						o.Priority.ToString(), ctx.OrderList(employee, Guid.NewGuid()).Count().ToString());
+				}
+			});
+		}
+
+		// Issue 23: OrderList, a stored procedure that Entity Framework executes: the orders of a division.
+		[Fact]
+		public void OrderListProcedureGivesTheDivisionsOrders()
+		{
+			Assert.Equal(new[] { "True", "SO-42", "Acme Ltd", "99.50", "5/3", "3", "0" }, RunInDomain(StandIn, ListOrders));
+		}
+
 		static void RejectedStatement()
 		{
 			using (IDbConnection con = ApplicationSettings.Connection)
