@@ -146,9 +146,10 @@ namespace Enterprise.Tests.WebServices
         {
             using (IDbConnection con = ApplicationSettings.Connection)
             {
-                Guid server = Guid.NewGuid(), fromVendor = Guid.NewGuid();
+                Guid server = Guid.NewGuid(), fromVendor = Guid.NewGuid(), vendorServer = Guid.NewGuid();
                 Database.SaveRecordToDB("Settings", server, con, Field("Name", "UpdateServerLocation"), Field("Value", In[0]));
                 Database.SaveRecordToDB("Settings", fromVendor, con, Field("Name", "UpdateFromCaltanex"), Field("Value", "False"));
+                Database.SaveRecordToDB("Settings", vendorServer, con, Field("Name", "CaltanexUpdateServerURL"), Field("Value", In[0]));
                 const string licence = "EXEC sp_updateextendedproperty @Name, @Value, 'user', 'dbo', 'table', 'Settings', NULL, NULL";
                 Database.ExecuteCmd(licence, con, new DBParam("Name", "Licience"), new DBParam("Value", StringEx.EncryptString("office1")));
                 Database.ExecuteCmd(licence, con, new DBParam("Name", "Key"), new DBParam("Value", StringEx.EncryptString("office key")));
@@ -158,11 +159,14 @@ namespace Enterprise.Tests.WebServices
                     string reported = "nothing reported";
                     worker.ErrorReported += (sender, e) => reported = e.Status + ": " + e.Description;
                     UpdateResults result = new Update(worker, UpdateType.WebServer).UpdateCallator();
-                    Out(result.ToString(), reported);
+                    string errorReport = "reported";
+                    try { ErrorReporting.ReportWebError(new Exception("page failed"), "http://127.0.0.1/Default.aspx", string.Empty); }
+                    catch (Exception e) { errorReport = e.GetType().Name + ": " + e.Message; }
+                    Out(result.ToString(), reported, errorReport);
                 }
                 finally
                 {
-                    Database.ExecuteCmd("DELETE FROM Settings WHERE ID IN (@A, @B)", con, new DBParam("A", server), new DBParam("B", fromVendor));
+                    Database.ExecuteCmd("DELETE FROM Settings WHERE ID IN (@A, @B, @C)", con, new DBParam("A", server), new DBParam("B", fromVendor), new DBParam("C", vendorServer));
                     Database.ExecuteCmd(licence, con, new DBParam("Name", "Licience"), new DBParam("Value", ""));
                     Database.ExecuteCmd(licence, con, new DBParam("Name", "Key"), new DBParam("Value", ""));
                 }
@@ -170,9 +174,10 @@ namespace Enterprise.Tests.WebServices
         }
 
         /// <summary>
-        /// Issue 22: the updater reads the licence from the database and logs in with it to the update
-        /// service's stand-in (stubs/CarrierServers), which refuses every log-in: the updater ends there,
-        /// telling that the CD key is not activated or the subscription has expired.
+        /// The updater and the error reporter read the licence from the database and log in with it to the
+        /// update service's stand-in (stubs/CarrierServers), which refuses every log-in: the updater ends
+        /// there, telling that the CD key is not activated or the subscription has expired, and the error
+        /// report is refused too.
         /// </summary>
         [Fact]
         public void UpdaterIsRefusedAtTheUpdateServiceLogIn()
@@ -180,6 +185,7 @@ namespace Enterprise.Tests.WebServices
             string[] got = RunInDomain(StandIn, RunUpdater, "http://127.0.0.1:" + Env("CARRIER_STANDIN_PORT", "8780") + "/evolutionupdate.asmx");
             Assert.Equal("Failed", got[0]);
             Assert.StartsWith("Update Failed: Your CD Key is not activated or your update subscription has expired.", got[1]);
+            Assert.StartsWith("ResponseProcessingException: The response message was rejected: Security requirements are not satisfied", got[2]);
         }
     }
 }

@@ -513,12 +513,13 @@ namespace Evolution.API
         /// <summary>
         /// The URL to the update server which allows auto-delivery
         /// of application patches for all VAR's on the the Evolution Platform.
+        /// The database setting CaltanexUpdateServerURL, when set, names another server (a stand-in).
         /// </summary>
         public static string CaltanexUpdateServerURL
         {
             get
             {
-                return "http://updates.vendor-platform.example/evolutionupdate.asmx";
+                return Settings[ConfigLocation.Database, "CaltanexUpdateServerURL", "http://updates.vendor-platform.example/evolutionupdate.asmx"];
             }
         }
 
