@@ -1,7 +1,8 @@
 -- The web store's data (README "The web store"), applied after the schema by start.sh through the SQL Server
 -- stand-in; each start removes these rows and writes them anew. A company and its division in Toronto (with a
 -- bank and a receivables account), the division's web site (web.config's WebSiteID) with one language
--- (RegionID 0, the default) and the text of its pages, a warehouse with three products in stock, a Canada Post
+-- (RegionID 0, the default) and the text of its pages, a warehouse of the division with three products in stock
+-- and their accounting rules for the division (income, inventory and cost of goods sold accounts), a Canada Post
 -- shipping method (the carrier stand-in of stubs/CarrierServers) and pick-up at the warehouse, the payment types
 -- Visa on the Fake payment service and MasterCard on Moneris (the gateway stand-in of stubs/GatewayServers),
 -- both with the card editor, Google Checkout (web.config's GoogleCheckoutPaymentTypeID), and one customer who
@@ -15,6 +16,7 @@ DELETE FROM CompanyDivisionWebSiteLanguages WHERE CompanyDivisionWebSiteID = '40
 DELETE FROM CompanyDivisionWebSitePageText WHERE CompanyDivisionWebSitePageID IN (SELECT ID FROM CompanyDivisionWebSitePages WHERE CompanyDivisionWebSiteID = '40000000-0000-0000-0000-000000000001')
 DELETE FROM CompanyDivisionWebSitePages WHERE CompanyDivisionWebSiteID = '40000000-0000-0000-0000-000000000001'
 DELETE FROM Products WHERE CompanyID = '10000000-0000-0000-0000-000000000001'
+DELETE FROM ProductAccounting WHERE CompanyDivisionID = '20000000-0000-0000-0000-000000000001'
 DELETE FROM InventoryItems WHERE InventoryID IN (SELECT ID FROM Inventory WHERE WarehouseID = '30000000-0000-0000-0000-000000000001')
 DELETE FROM Inventory WHERE WarehouseID = '30000000-0000-0000-0000-000000000001'
 DELETE FROM ShippingServiceSettings WHERE ShippingServiceID = '60000000-0000-0000-0000-000000000001'
@@ -31,21 +33,27 @@ DELETE FROM Settings WHERE Name = 'Prefix'
 GO
 
 INSERT INTO Companies (ID, Name, MassUnits, DimensionalUnits) VALUES ('10000000-0000-0000-0000-000000000001', 'Lakeshore Lamps', 'kg', 'cm')
-INSERT INTO CompanyDivisions (ID, CompanyID, Name, Address, DefaultCurrency, DefaultWebwarehouse, DisplayDecimalPlaces, DefaultAccountID, ARAccountID)
+INSERT INTO CompanyDivisions (ID, CompanyID, Name, Address, DefaultCurrency, DefaultWebwarehouse, DisplayDecimalPlaces, DefaultAccountID, ARAccountID, InventoryLiabilityAccountID)
   VALUES ('20000000-0000-0000-0000-000000000001', '10000000-0000-0000-0000-000000000001', 'Lakeshore Lamps Online',
     '200 Front St W
 
 Toronto, ON
 M5V 3K2
-CA', 'CAD', '30000000-0000-0000-0000-000000000001', 2, '21000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000002')
--- the division's bank account (where payments are deposited) and its receivables (GLAccountTypes.Asset)
+CA', 'CAD', '30000000-0000-0000-0000-000000000001', 2, '21000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000002', '21000000-0000-0000-0000-000000000006')
+-- the division's accounts (GLAccountTypes: 0 asset, 1 liability, 3 income, 4 expense): its bank (where payments
+-- are deposited), its receivables, sales, inventory and cost of goods sold (the products' accounting rules), and
+-- the liability for stock received into its warehouse
 INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Bank', 0)
 INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000002', '20000000-0000-0000-0000-000000000001', 'Accounts receivable', 0)
-INSERT INTO Warehouses (ID, Name, Address, Active) VALUES ('30000000-0000-0000-0000-000000000001', 'Toronto', '200 Front St W
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000003', '20000000-0000-0000-0000-000000000001', 'Sales', 3)
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000004', '20000000-0000-0000-0000-000000000001', 'Inventory', 0)
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000005', '20000000-0000-0000-0000-000000000001', 'Cost of goods sold', 4)
+INSERT INTO CompanyDivisionAccounts (ID, CompanyDivisionID, Name, Type) VALUES ('21000000-0000-0000-0000-000000000006', '20000000-0000-0000-0000-000000000001', 'Inventory received', 1)
+INSERT INTO Warehouses (ID, Name, Address, Active, OwnerID) VALUES ('30000000-0000-0000-0000-000000000001', 'Toronto', '200 Front St W
 
 Toronto, ON
 M5V 3K2
-CA', 1)
+CA', 1, '20000000-0000-0000-0000-000000000001')
 INSERT INTO CompanyDivisionWebSites (ID, CompanyDivisionID, Name, URL, WarehouseID)
   VALUES ('40000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Lakeshore Lamps', 'http://127.0.0.1:8080/', '30000000-0000-0000-0000-000000000001')
 INSERT INTO CompanyDivisionWebSiteLanguages (ID, CompanyDivisionWebSiteID, RegionID) VALUES ('41000000-0000-0000-0000-000000000001', '40000000-0000-0000-0000-000000000001', 0)
@@ -59,6 +67,12 @@ INSERT INTO Products (ID, CompanyID, Name, Model, ListPrice, Active, ShowOnWebSi
   VALUES ('50000000-0000-0000-0000-000000000002', '10000000-0000-0000-0000-000000000001', 'Floor lamp', 'FL-200', 89.00, 1, 1, 1, 1, 6.5)
 INSERT INTO Products (ID, CompanyID, Name, Model, ListPrice, Active, ShowOnWebSite, AllowSaleOnWebSite, RequiresShipping, StockWeight)
   VALUES ('50000000-0000-0000-0000-000000000003', '10000000-0000-0000-0000-000000000001', 'LED bulb', 'LB-9', 4.25, 1, 1, 1, 1, 0.05)
+INSERT INTO ProductAccounting (ID, ProductID, CompanyDivisionID, IncomeAccountID, InventoryAccountID, COGSAccountID)
+  VALUES ('53000000-0000-0000-0000-000000000001', '50000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000003', '21000000-0000-0000-0000-000000000004', '21000000-0000-0000-0000-000000000005')
+INSERT INTO ProductAccounting (ID, ProductID, CompanyDivisionID, IncomeAccountID, InventoryAccountID, COGSAccountID)
+  VALUES ('53000000-0000-0000-0000-000000000002', '50000000-0000-0000-0000-000000000002', '20000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000003', '21000000-0000-0000-0000-000000000004', '21000000-0000-0000-0000-000000000005')
+INSERT INTO ProductAccounting (ID, ProductID, CompanyDivisionID, IncomeAccountID, InventoryAccountID, COGSAccountID)
+  VALUES ('53000000-0000-0000-0000-000000000003', '50000000-0000-0000-0000-000000000003', '20000000-0000-0000-0000-000000000001', '21000000-0000-0000-0000-000000000003', '21000000-0000-0000-0000-000000000004', '21000000-0000-0000-0000-000000000005')
 INSERT INTO Inventory (ID, WarehouseID, ProductID) VALUES ('51000000-0000-0000-0000-000000000001', '30000000-0000-0000-0000-000000000001', '50000000-0000-0000-0000-000000000001')
 INSERT INTO Inventory (ID, WarehouseID, ProductID) VALUES ('51000000-0000-0000-0000-000000000002', '30000000-0000-0000-0000-000000000001', '50000000-0000-0000-0000-000000000002')
 INSERT INTO Inventory (ID, WarehouseID, ProductID) VALUES ('51000000-0000-0000-0000-000000000003', '30000000-0000-0000-0000-000000000001', '50000000-0000-0000-0000-000000000003')
@@ -69,7 +83,7 @@ GO
 
 -- shipping: Canada Post Expedited (service type 1020), rated by the carrier plug-in at ProductionUrl (stubs/CarrierServers)
 INSERT INTO ShippingServices (ID, CompanyDivisionID, ServiceName, ServiceObjectType)
-  VALUES ('60000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Canada Post', 'Evolution.API.ShippingServices.CanadaPostShippingService, Evolution.API.ShippingServices')
+  VALUES ('60000000-0000-0000-0000-000000000001', '20000000-0000-0000-0000-000000000001', 'Canada Post', 'Evolution.API.ShippingServices.CanadaPostShippingService,Evolution.API.ShippingServices')
 INSERT INTO ShippingServiceSettings (ID, ShippingServiceID, PropertyName, FriendlyName, Value, DataType, UserEditable)
   VALUES ('61000000-0000-0000-0000-000000000001', '60000000-0000-0000-0000-000000000001', 'MerchantId', 'Merchant ID', 'CPC_DEMO_XML', 0, 1)
 INSERT INTO ShippingServiceSettings (ID, ShippingServiceID, PropertyName, FriendlyName, Value, DataType, UserEditable)

@@ -29,6 +29,7 @@ namespace Enterprise.Tests.PaymentServicesWeb
 	public class CheckoutTests
 	{
 		static readonly Lazy<Store> Site = new Lazy<Store>(() => Store.Open());
+		static readonly Lazy<Store> StoreData = new Lazy<Store>(() => Store.OpenOnStoreData());
 
 		static IEnumerable<string> Pick(string[] state, params string[] names)
 		{
@@ -60,6 +61,15 @@ namespace Enterprise.Tests.PaymentServicesWeb
 				"SubTotal 20.0000", "ShippingCharges 5.0000", "GrandTotal 25.0000", "Note ",
 				"Lines 2 x 10.0000", "Customer " + r[2] + ", Ann, Individual True, MemberType 4, ann@example.com",
 				"Google add-merchant-order-number " + r[3] + " for " + r[1] }, r.Skip(4).Where(v => !v.StartsWith("WarehouseID ")));
+		}
+
+		[Fact]
+		public void GoogleNewOrderNotificationForAProductOfTheStoresDataIsNotHeld()
+		{
+			// web/store.sql's desk lamp, which Google's cart names by its model number: the product is
+			// found through its accounting rule for the division, priced and not held.
+			string[] r = StoreData.Value.GoogleNewOrder(null, "Pick-up in Toronto", "DL-100", "54.00");
+			Assert.Equal(new[] { "Status 0", "Note ", "Lines 2 x 24.5000" }, Pick(r, "Status", "Note", "Lines"));
 		}
 
 		[Fact]
@@ -121,6 +131,27 @@ namespace Enterprise.Tests.PaymentServicesWeb
 				+ "</httpHandlers></system.web>");
 			store.Seed(WebSiteID, DivisionID, WarehouseID);
 			return store;
+		}
+
+		/// <summary>
+		/// The hosted site on the web store's own data (web/store.sql, written anew by `web/start.sh data`):
+		/// its web site, division and Google Checkout payment type, as web/web.config names them.
+		/// </summary>
+		public static Store OpenOnStoreData()
+		{
+			Assert.Null(Enterprise.Tests.Store.StoreTests.Start("data"));
+			Store store = WebSite.Host<Store>(WebSite.StandInSettings("<add key=\"WebSiteID\" value=\"40000000-0000-0000-0000-000000000001\"/>"
+				+ "<add key=\"GoogleCheckoutPaymentTypeID\" value=\"70000000-0000-0000-0000-000000000003\"/>")
+				+ "<system.web><httpHandlers>"
+				+ "<add verb=\"POST\" path=\"GoogleCheckout.ashx\" type=\"Evolution.PaymentServices.Web.GoogleCheckoutHandler, Evolution.PaymentServices.Web\"/>"
+				+ "</httpHandlers></system.web>");
+			store.Use(new Guid("20000000-0000-0000-0000-000000000001"));
+			return store;
+		}
+
+		public void Use(Guid division)
+		{
+			this.division = division;
 		}
 
 		Guid division, warehouse, ground;
@@ -218,11 +249,13 @@ namespace Enterprise.Tests.PaymentServicesWeb
 
 		/// <summary>
 		/// Google's new-order notification posted to the handler: for the store's own order (whose
-		/// only line is stocked or not) or, with none, for a cart Google took. Gives the serial and
+		/// only line is stocked or not) or, with none, for a cart Google took, of 2 units of a lamp made
+		/// for the case or of a product the database holds (by its model number), for Google's total
+		/// (with its 5.00 shipping). Gives the serial and
 		/// Google order numbers, the buyer's surname and the store's order number, then what was
 		/// answered, the order's state and what the store told Google.
 		/// </summary>
-		public string[] GoogleNewOrder(bool? storeOrderStocked, string shippingName)
+		public string[] GoogleNewOrder(bool? storeOrderStocked, string shippingName, string model = null, string total = "25.00")
 		{
 			string serial = Guid.NewGuid().ToString(), googleNo = DateTime.Now.Ticks.ToString(), surname = "Lee" + googleNo.Substring(googleNo.Length - 6);
 			string address = StringEx.Address("1 Main St", "", "Springfield", "IL", "62701", "US");
@@ -233,9 +266,14 @@ namespace Enterprise.Tests.PaymentServicesWeb
 					"ServiceObjectType", "Evolution.PaymentServices.GoogleCheckoutService,Evolution.PaymentServices");
 				Row(con, "PaymentServiceSettings", "PaymentServiceID", service, "Name", "GoogleCheckout.MerchantID", "Value", "M" + serial);
 				Row(con, "PaymentServiceSettings", "PaymentServiceID", service, "Name", "GoogleCheckout.MerchantKey", "Value", "K" + serial);
-				Guid product = Row(con, "Products", "CompanyID", Guid.Empty, "Name", "Lamp", "Model", "L-" + serial, "Active", true, "ListPrice", 10m,
-					"CanSellWithoutInventory", storeOrderStocked == false);
-				Row(con, "ProductAccounting", "ProductID", product, "CompanyDivisionID", division, "ListPrice", 10m);
+				Guid product = Guid.Empty;
+				if (model == null)
+				{
+					model = "L-" + serial;
+					product = Row(con, "Products", "CompanyID", Guid.Empty, "Name", "Lamp", "Model", model, "Active", true, "ListPrice", 10m,
+						"CanSellWithoutInventory", storeOrderStocked == false);
+					Row(con, "ProductAccounting", "ProductID", product, "CompanyDivisionID", division, "ListPrice", 10m);
+				}
 				if (storeOrderStocked.HasValue)
 				{
 					order = Row(con, "MemberOrders", "CompanyDivisionID", division, "MemberID", Contact(con, ContactTypes.Lead, null), "Status", (byte)SalesOrderStatuses.Submitted,
@@ -257,10 +295,10 @@ namespace Enterprise.Tests.PaymentServicesWeb
 			string notification = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><new-order-notification xmlns=\"http://checkout.google.com/schema/2\" serial-number=\"" + serial + "\">"
 				+ "<google-order-number>" + googleNo + "</google-order-number>"
 				+ "<buyer-billing-address>" + buyer + "</buyer-billing-address><buyer-shipping-address>" + buyer + "</buyer-shipping-address>"
-				+ "<order-total currency=\"USD\">25.00</order-total>"
+				+ "<order-total currency=\"USD\">" + total + "</order-total>"
 				+ "<order-adjustment><shipping><flat-rate-shipping-adjustment><shipping-name>" + shippingName + "</shipping-name><shipping-cost>5.00</shipping-cost></flat-rate-shipping-adjustment></shipping></order-adjustment>"
 				+ "<shopping-cart>" + (order.HasValue ? "<merchant-private-data><orderID>" + order + "</orderID></merchant-private-data>" : "")
-				+ "<items><item><merchant-item-id>L-" + serial + "</merchant-item-id><item-name>Lamp</item-name><unit-price currency=\"USD\">10.00</unit-price><quantity>2</quantity></item></items></shopping-cart>"
+				+ "<items><item><merchant-item-id>" + model + "</merchant-item-id><item-name>Lamp</item-name><unit-price currency=\"USD\">10.00</unit-price><quantity>2</quantity></item></items></shopping-cart>"
 				+ "<financial-order-state>REVIEWING</financial-order-state><fulfillment-order-state>NEW</fulfillment-order-state></new-order-notification>";
 
 			string toGoogle = null;

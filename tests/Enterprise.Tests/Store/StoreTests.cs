@@ -39,7 +39,7 @@ namespace Enterprise.Tests.Store
 		}
 
 		/// <summary>Runs web/start.sh in the given mode for a store on port 8089; its output if it fails.</summary>
-		static string Start(string mode)
+		internal static string Start(string mode)
 		{
 			ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Web(), "start.sh") + "\" " + mode) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			start.EnvironmentVariables["STORE_PORT"] = "8089";
