@@ -183,5 +183,30 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal("A1B2C3", request.SelectSingleNode("//o:Shipper/o:UpsAccountNumber", ns).InnerText);
             Assert.Equal("25.60", request.SelectSingleNode("//o:COD/o:Amount", ns).InnerText);
         }
+
+        // UPS WorldShip's void request: like the ship request, it said utf-16 in a UTF-8 file, so no
+        // XML reader could open it.
+        [Fact]
+        public async Task UpsWorldShipVoidRequestIsReadAsXml()
+        {
+            var worldShip = new UPSWorldShip_AutoTransfer_ShippingService();
+            worldShip.SetConfigurationTable(worldShip.CreateDefaultConfiguration(Guid.NewGuid()));
+            worldShip.DropFileLocationOverride = _folder;
+            XmlDocument request = null;
+            Task station = Answer(_folder, "VOID-*.xml", requestFile =>
+            {
+                request = new XmlDocument();
+                request.Load(requestFile);
+                File.WriteAllText(Path.ChangeExtension(requestFile, "out"), "<OpenShipments xmlns=\"x-schema:OpenShipments.xdr\"><OpenShipment ProcessStatus=\"Processed\"/></OpenShipments>");
+            });
+
+            VoidShipmentResult result = worldShip.VoidShipment(new ShipmentResult { ReferenceNo = "1Z999AA10123456784" });
+            await station;
+
+            Assert.Equal(new string[0], result.ErrorMessages);
+            var ns = new XmlNamespaceManager(request.NameTable);
+            ns.AddNamespace("o", "x-schema:OpenShipments.xdr");
+            Assert.Equal("1Z999AA10123456784", request.SelectSingleNode("//o:OpenShipment[@ProcessAction='Void']/o:Package/o:TrackingNumber", ns).InnerText);
+        }
     }
 }
