@@ -29,7 +29,7 @@ namespace Store
 			if (Request.HttpMethod == "POST")
 			{
 				float units = ConvertEx.ToSingle(Request.Form["units"]);
-				if (!Validation.Empty(Request.Form["add"]))
+				if (!Validation.Empty(Request.Form["add"]) && units > 0)
 				{
 					Guid id = new Guid(Request.Form["add"]);
 					int line = cart.IndexOf(id);
