@@ -38,12 +38,15 @@ namespace Enterprise.Tests.Store
 				return reader.ReadToEnd();
 		}
 
-		/// <summary>Runs web/start.sh in the given mode for a store on port 8089; its output if it fails.</summary>
+		/// <summary>The store's address: port 8089, or STORE_PORT where a checkout of its own runs beside others.</summary>
+		static readonly string Site = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("STORE_PORT") ?? "8089") + "/";
+
+		/// <summary>Runs web/start.sh in the given mode for the store at Site (its files in STORE_DIR if set); its output if it fails.</summary>
 		internal static string Start(string mode)
 		{
 			ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(Web(), "start.sh") + "\" " + mode) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-			start.EnvironmentVariables["STORE_PORT"] = "8089";
-			start.EnvironmentVariables["STORE_DIR"] = Path.Combine(Path.GetTempPath(), "enterprise-store-test");
+			start.EnvironmentVariables["STORE_PORT"] = new Uri(Site).Port.ToString();
+			start.EnvironmentVariables["STORE_DIR"] = Environment.GetEnvironmentVariable("STORE_DIR") ?? Path.Combine(Path.GetTempPath(), "enterprise-store-test");
 			using (Process script = Process.Start(start))
 			{
 				string output = script.StandardOutput.ReadToEnd() + script.StandardError.ReadToEnd();
@@ -60,16 +63,16 @@ namespace Enterprise.Tests.Store
 				Assert.Null(Start("site"));
 				CookieContainer cookies = new CookieContainer();
 
-				string products = Request(cookies, "http://127.0.0.1:8089/Default.aspx");
+				string products = Request(cookies, Site + "Default.aspx");
 				// the product, its price, and the page's own text from the resource provider
 				Assert.Matches(new Regex("<td>Desk lamp</td>\\s*<td>DL-100</td>\\s*<td class=\"price\">24.50</td>"), products);
 				Assert.Contains("<h1>Our lamps</h1>", products);
 
-				Request(cookies, "http://127.0.0.1:8089/Cart.aspx", "add=50000000-0000-0000-0000-000000000001&units=2");
-				string cart = Request(cookies, "http://127.0.0.1:8089/Cart.aspx");
+				Request(cookies, Site + "Cart.aspx", "add=50000000-0000-0000-0000-000000000001&units=2");
+				string cart = Request(cookies, Site + "Cart.aspx");
 				Assert.Contains("<td>Desk lamp</td>", cart);
 				Assert.Contains("<span id=\"total\">49.00</span>", cart);
-				Assert.NotNull(cookies.GetCookies(new Uri("http://127.0.0.1:8089/"))["ASP.NET_SessionId"]);
+				Assert.NotNull(cookies.GetCookies(new Uri(Site))["ASP.NET_SessionId"]);
 			}
 			finally
 			{
