@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Caltanex.SQL;
@@ -9,7 +10,7 @@ using static Enterprise.Tests.Evolution.Domains;
 namespace Enterprise.Tests.Evolution
 {
 	/// <summary>
-	/// Invoices on the program's database, played by the SQL Server stand-in (stubs/SqlServer).
+	/// Orders and invoices on the program's database, played by the SQL Server stand-in (stubs/SqlServer).
 	/// </summary>
 	public class SalesDatabaseTests
 	{
@@ -79,6 +80,88 @@ namespace Enterprise.Tests.Evolution
 			Guid ar = Guid.NewGuid(), income = Guid.NewGuid();
 			string expected = string.Join(" ", new[] { ar + ":25.00:0.00", income + ":0.00:25.00" }.OrderBy(s => s));
 			Assert.Equal(new[] { expected, expected }, RunInDomain(StandIn, CompleteInvoice, ar.ToString(), income.ToString()));
+		}
+
+		/// <summary>
+		/// The rows a sale needs: a company with its division (A/R account), a customer and a product
+		/// with the division's accounts for it. Dispose removes them with the orders and invoices of the
+		/// customer and the product's stock.
+		/// </summary>
+		sealed class Sale : IDisposable
+		{
+			public readonly Guid Company = Guid.NewGuid(), Division = Guid.NewGuid(), Customer = Guid.NewGuid(), Product = Guid.NewGuid();
+			public readonly IDbConnection Connection = ApplicationSettings.Connection;
+
+			public Sale(params KeyValuePair<string, object>[] ProductFields)
+			{
+				Database.SaveRecordToDB("Companies", Company, Connection, Field("Name", "Sales test"));
+				Database.SaveRecordToDB("CompanyDivisions", Division, Connection, Field("CompanyID", Company), Field("ARAccountID", Guid.NewGuid()), Field("DisplayDecimalPlaces", 2));
+				Database.SaveRecordToDB("Members", Customer, Connection, Field("Name", "Buyer"), Field("EnteredBy", Guid.Empty), Field("CompanyDivisionID", Division));
+				Database.SaveRecordToDB("Products", Product, Connection, new[] { Field("CompanyID", Company), Field("Name", "Lamp"), Field("Model", "L-1") }.Concat(ProductFields).ToArray());
+				Database.SaveRecordToDB("ProductAccounting", Guid.NewGuid(), Connection, Field("ProductID", Product), Field("CompanyDivisionID", Division),
+					Field("IncomeAccountID", Guid.NewGuid()), Field("InventoryAccountID", Guid.NewGuid()), Field("COGSAccountID", Guid.NewGuid()));
+			}
+
+			public void Dispose()
+			{
+				DBParam customer = new DBParam("ID", Customer), product = new DBParam("ID", Product);
+				const string invoices = "(SELECT ID FROM Invoices WHERE BillToMemberID = @ID)", orders = "(SELECT ID FROM MemberOrders WHERE MemberID = @ID)";
+				Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID IN " + invoices, Connection, customer);
+				Database.ExecuteCmd("DELETE FROM InvoiceDetailSerialNos WHERE InvoiceDetailID IN (SELECT ID FROM InvoiceDetails WHERE InvoiceID IN " + invoices + ")", Connection, customer);
+				Database.ExecuteCmd("DELETE FROM InvoiceDetails WHERE InvoiceID IN " + invoices, Connection, customer);
+				Database.ExecuteCmd("DELETE FROM InvoiceCoupons WHERE InvoiceID IN " + invoices, Connection, customer);
+				Database.ExecuteCmd("DELETE FROM Invoices WHERE BillToMemberID = @ID", Connection, customer);
+				Database.ExecuteCmd("DELETE FROM MemberOrderDetails WHERE MemberOrderID IN " + orders, Connection, customer);
+				Database.ExecuteCmd("DELETE FROM MemberOrderCoupons WHERE MemberOrderID IN " + orders, Connection, customer);
+				Database.ExecuteCmd("DELETE FROM MemberOrders WHERE MemberID = @ID", Connection, customer);
+				Database.ExecuteCmd("DELETE FROM MemberBalances WHERE MemberID = @ID", Connection, customer);
+				Database.ExecuteCmd("DELETE FROM InventoryItems WHERE InventoryID IN (SELECT ID FROM Inventory WHERE ProductID = @ID)", Connection, product);
+				Database.ExecuteCmd("DELETE FROM Inventory WHERE ProductID = @ID", Connection, product);
+				Database.ExecuteCmd("DELETE FROM ProductAccounting WHERE ProductID = @ID", Connection, product);
+				Database.ExecuteCmd("DELETE FROM Products WHERE ID = @ID", Connection, product);
+				Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", Connection, customer);
+				Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", Connection, new DBParam("ID", Division));
+				Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", Connection, new DBParam("ID", Company));
+				Connection.Dispose();
+			}
+		}
+
+		static void InvoiceASavedOrder()
+		{
+			Guid order;
+			int lines;
+			using (Sale sale = new Sale(Field("CanSellWithoutInventory", true)))
+			{
+				using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+				{
+					Order o = Order.CreateOrder(ctx.ContactSet.First(c => c.ID == sale.Customer), ctx.CompanyDivisionSet.First(d => d.ID == sale.Division), ctx);
+					order = o.ID;
+					OrderDetail line = OrderDetail.CreateOrderDetail(o);
+					line.ProductID = sale.Product;
+					line.Cost = 20m;
+					line.Units = 2;
+					o.ShippingCost = 5m;
+					ctx.SaveChanges();
+				}
+				using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+				{
+					Order o = ctx.OrderSet.First(x => x.ID == order);
+					lines = o.Details.Count;
+					Invoice.CreateInvoice(o, ctx);
+					ctx.SaveChanges();
+				}
+				DBParam id = new DBParam("ID", order);
+				Out(lines.ToString(), Database.DecimalValue("SELECT ShippingCharges FROM MemberOrders WHERE ID = @ID", sale.Connection, id).ToString("0.00"),
+					Database.DecimalValue("SELECT GrandTotal FROM MemberOrders WHERE ID = @ID", sale.Connection, id).ToString("0.00"));
+			}
+		}
+
+		// Job (issue 20): an order of 2 x 20.00 with 5.00 shipping, saved, is loaded in a new context
+		// and invoiced: loading its lines leaves its stored shipping and total as they are.
+		[Fact]
+		public void OrderTotalsSurviveItsInvoice()
+		{
+			Assert.Equal(new[] { "1", "5.00", "45.00" }, RunInDomain(StandIn, InvoiceASavedOrder));
 		}
 	}
 }

@@ -37,7 +37,8 @@ namespace Evolution.API
             /// </summary>
             void Details_AssociationChanged(object sender, CollectionChangeEventArgs e)
             {
-                if (_Updating) return;
+                // Refresh is what loading the lines raises: the stored totals stay as they are.
+                if (_Updating || e.Action == CollectionChangeAction.Refresh) return;
                 Refresh();
             }
 

@@ -1719,7 +1719,8 @@ namespace Evolution.API
 
         void Details_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating)
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh)
                 return;
             Refresh();
         }

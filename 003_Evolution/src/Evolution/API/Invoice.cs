@@ -118,7 +118,8 @@ namespace Evolution.API
 
         private void Coupons_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating)
+            // Refresh is what loading the coupons raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh)
                 return;
 
             Refresh(RefreshOptions.Coupons);
@@ -487,7 +488,8 @@ namespace Evolution.API
         /// </summary>
         void InvoiceDetails_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating)
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh)
                 return;
 
             RaiseDropShipChanged();

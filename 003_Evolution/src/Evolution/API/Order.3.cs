@@ -133,7 +133,8 @@ namespace Evolution.API
 
 		private void ContactOrderDetails_AssociationChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
 		{
-			if (_Updating) return;
+			// Refresh is what loading the lines raises: the stored totals stay as they are.
+			if (_Updating || e.Action == System.ComponentModel.CollectionChangeAction.Refresh) return;
 			RaiseDropShipChanged();
 			this.Refresh();
 		}

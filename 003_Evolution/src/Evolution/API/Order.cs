@@ -182,7 +182,7 @@ WHERE O.ID = @OrderID";
         /// </summary>
         private void Coupons_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating) return;
+            if (_Updating || e.Action == CollectionChangeAction.Refresh) return;
             Refresh(RefreshOptions.Coupons);
         }
         /// <summary>

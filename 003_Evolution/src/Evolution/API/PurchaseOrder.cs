@@ -48,8 +48,8 @@ namespace Evolution.API
         {
             // _Updating is the single switch that silences every change hook and event in this
             // class; anything that sets it to true must set it back to false, or totals stop
-            // updating.
-            if (_Updating) { return; }
+            // updating. Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == System.ComponentModel.CollectionChangeAction.Refresh) { return; }
             Refresh();
         }
 

@@ -378,7 +378,8 @@ namespace Evolution.API
         /// </summary>
         private void ContactQuoteDetails_AssociationChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
         {
-            if (_Updating) return;
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == System.ComponentModel.CollectionChangeAction.Refresh) return;
             RaiseDropShipChanged();
             Refresh();
         }

@@ -1024,13 +1024,14 @@ namespace Evolution.API
         }
         private void Manifest_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating) return;
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh) return;
             Refresh();
         }
 
         private void ShipmentPackages_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating) return;
+            if (_Updating || e.Action == CollectionChangeAction.Refresh) return;
             Refresh();
         }
 
