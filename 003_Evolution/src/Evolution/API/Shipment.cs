@@ -1120,10 +1120,8 @@ namespace Evolution.API
 
         /// <summary>
         /// Applies the saved shipment to stock only once: if any InventoryItem already has ItemID
-        /// equal to this shipment's ID, nothing is posted again. The purchase-order branch stamps
-        /// items with the purchase order's ID, so that guard does not detect a purchase receipt
-        /// saved twice. Exactly one branch runs, chosen in this order: sales order, purchase order,
-        /// then IsReceivingInventory.
+        /// equal to this shipment's ID, nothing is posted again. Exactly one branch runs, chosen in
+        /// this order: sales order, purchase order, then IsReceivingInventory.
         /// </summary>
         public override UpdateResults Saved()
         {
@@ -1210,10 +1208,9 @@ namespace Evolution.API
                             inventory = Inventory.CreateInventory(DataContext, WarehouseID.Value, line.Key.ProductID.Value, line.Key.PackageID);
                         }
                         var item = InventoryItem.CreateInventoryItem(inventory);
-                        // The item is keyed to the purchase order rather than to the shipment.
-                        // This ties it to the order, but the guard at the top of Saved never sees
-                        // it.
-                        item.ItemID = PurchaseOrder.ID;
+                        // The item is keyed to the shipment, so the guard at the top of Saved
+                        // sees the receipt and a later save does not post it again.
+                        item.ItemID = ID;
                         item.Quantity = line.Sum(l => l.Units);
                         // Valuation is the weighted average unit cost of the group. For example, 2
                         // units at 10 plus 3 units at 15 gives 65 / 5 = 13. A group whose units
