@@ -163,5 +163,29 @@ namespace Enterprise.Tests.Evolution
 		{
 			Assert.Equal(new[] { "1", "5.00", "45.00" }, RunInDomain(StandIn, InvoiceASavedOrder));
 		}
+
+		static void NumberTwoInvoices()
+		{
+			using (Sale sale = new Sale())
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+			{
+				var numbers = new List<long>();
+				for (int i = 0; i < 2; i++)
+				{
+					Invoice inv = Invoice.CreateInvoice(ctx.ContactSet.First(c => c.ID == sale.Customer), ctx.CompanyDivisionSet.First(d => d.ID == sale.Division), ctx);
+					ctx.SaveChanges();
+					numbers.Add(Database.Int64Value("SELECT [Invoice#] FROM Invoices WHERE ID = @ID", sale.Connection, new DBParam("ID", inv.ID)));
+				}
+				Out((numbers[1] - numbers[0]).ToString());
+			}
+		}
+
+		// Job (issue 20): invoices take their numbers from the InvoiceCount setting as they are saved,
+		// so two invoices saved one after the other get consecutive numbers.
+		[Fact]
+		public void TwoInvoicesGetConsecutiveNumbers()
+		{
+			Assert.Equal(new[] { "1" }, RunInDomain(StandIn, NumberTwoInvoices));
+		}
 	}
 }

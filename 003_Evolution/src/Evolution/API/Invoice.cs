@@ -887,6 +887,10 @@ namespace Evolution.API
         /// </summary>
         public override UpdateResults Saved()
         {
+            // An invoice takes its number on the first save that finds Number at 0, as orders do.
+            if (Number == 0)
+                Number = Company.returnInvoiceNo();
+
             if (!_Complete || (_OriginalComplete.HasValue && _OriginalComplete.Value))
                 return UpdateResults.Successfull;
 
