@@ -187,5 +187,55 @@ namespace Enterprise.Tests.Evolution
 		{
 			Assert.Equal(new[] { "1" }, RunInDomain(StandIn, NumberTwoInvoices));
 		}
+
+		static void CompleteWithoutSerialNumber()
+		{
+			Guid warehouse = Guid.NewGuid(), method = Guid.NewGuid(), inventory = Guid.NewGuid();
+			using (Sale sale = new Sale(Field("RequiresSerialNumber", (int)SerialNumberRules.Required)))
+			{
+				Database.SaveRecordToDB("CompanyDivisions", sale.Division, sale.Connection, Field("ShippingAccountID", Guid.NewGuid()));
+				Database.SaveRecordToDB("Warehouses", warehouse, sale.Connection, Field("Name", "Shop"), Field("OwnerID", sale.Division), Field("Active", true));
+				Database.SaveRecordToDB("ShippingMethods", method, sale.Connection, Field("CompanyDivisionID", sale.Division), Field("Name", "Pick-up"), Field("WillCall", true));
+				// one lamp in stock
+				Database.SaveRecordToDB("Inventory", inventory, sale.Connection, Field("WarehouseID", warehouse), Field("ProductID", sale.Product));
+				Database.SaveRecordToDB("InventoryItems", Guid.NewGuid(), sale.Connection, Field("InventoryID", inventory), Field("Quantity", 1d), Field("Valuation", 10m));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						Invoice inv = Invoice.CreateInvoice(ctx.ContactSet.First(c => c.ID == sale.Customer), ctx.CompanyDivisionSet.First(d => d.ID == sale.Division), ctx);
+						inv.WarehouseID = warehouse;
+						inv.ShippingMethodID = method;
+						InvoiceDetail line = InvoiceDetail.CreateInvoiceDetail(inv);
+						line.ProductID = sale.Product;
+						line.Cost = 12.5m;
+						ctx.SaveChanges();
+						inv.Complete = true;
+						try
+						{
+							ctx.SaveChanges();
+							Out("saved");
+						}
+						catch (ValidationException e)
+						{
+							Out(e.Message);
+						}
+					}
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM ShippingMethods WHERE ID = @ID", sale.Connection, new DBParam("ID", method));
+					Database.ExecuteCmd("DELETE FROM Warehouses WHERE ID = @ID", sale.Connection, new DBParam("ID", warehouse));
+				}
+			}
+		}
+
+		// Job (issue 20): completing an invoice whose saved line of a serial-numbered lamp has no serial
+		// number is refused by SaveChanges.
+		[Fact]
+		public void InvoiceLineWithoutItsSerialNumberIsRefused()
+		{
+			Assert.Contains("Please enter valid serial numbers for all items on the invoice", RunInDomain(StandIn, CompleteWithoutSerialNumber)[0]);
+		}
 	}
 }

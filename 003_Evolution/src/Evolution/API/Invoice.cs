@@ -839,6 +839,9 @@ namespace Evolution.API
                     if (Detail.SerialNumbers.Where(sn => sn.SerialNo != string.Empty).Any(sn => senos.Contains(sn.SerialNo)))
                     {
                         Detail.AddError("ProductID", "There are duplicate serial #s listed.");
+                        // The container refuses a save on the invoice's own errors only, so the
+                        // line's message is repeated here (as below).
+                        AddError(Detail["ProductID"]);
                         Results = ValidationResults.Invalid;
                     }
                     else //store serialnos to check for duplicates against other productIDs
@@ -860,6 +863,7 @@ namespace Evolution.API
                         if (Wrongsn.Length > 0)
                         {
                             Detail.AddError("ProductID", "The following Serial #s are not valid for " + Detail.Product.Name + ":\r\n" + String.Join(", ", Wrongsn));
+                            AddError(Detail["ProductID"]);
                             Results = ValidationResults.Invalid;
                         }
 
@@ -868,6 +872,7 @@ namespace Evolution.API
                         if (Detail.Units - Detail.InventoryRemoved > Detail.SerialNumbers.Count())
                         {
                             Detail.AddError("ProductID", "Please enter valid serial numbers for all items on the invoice to ensure that inventory is properly accounted for.");
+                            AddError(Detail["ProductID"]);
                             Results = ValidationResults.Invalid;
                         }
                     }
