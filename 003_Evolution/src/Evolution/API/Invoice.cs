@@ -118,7 +118,8 @@ namespace Evolution.API
 
         private void Coupons_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating)
+            // Refresh is what loading the coupons raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh)
                 return;
 
             Refresh(RefreshOptions.Coupons);
@@ -487,7 +488,8 @@ namespace Evolution.API
         /// </summary>
         void InvoiceDetails_AssociationChanged(object sender, CollectionChangeEventArgs e)
         {
-            if (_Updating)
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == CollectionChangeAction.Refresh)
                 return;
 
             RaiseDropShipChanged();
@@ -837,6 +839,9 @@ namespace Evolution.API
                     if (Detail.SerialNumbers.Where(sn => sn.SerialNo != string.Empty).Any(sn => senos.Contains(sn.SerialNo)))
                     {
                         Detail.AddError("ProductID", "There are duplicate serial #s listed.");
+                        // The container refuses a save on the invoice's own errors only, so the
+                        // line's message is repeated here (as below).
+                        AddError(Detail["ProductID"]);
                         Results = ValidationResults.Invalid;
                     }
                     else //store serialnos to check for duplicates against other productIDs
@@ -858,6 +863,7 @@ namespace Evolution.API
                         if (Wrongsn.Length > 0)
                         {
                             Detail.AddError("ProductID", "The following Serial #s are not valid for " + Detail.Product.Name + ":\r\n" + String.Join(", ", Wrongsn));
+                            AddError(Detail["ProductID"]);
                             Results = ValidationResults.Invalid;
                         }
 
@@ -866,6 +872,7 @@ namespace Evolution.API
                         if (Detail.Units - Detail.InventoryRemoved > Detail.SerialNumbers.Count())
                         {
                             Detail.AddError("ProductID", "Please enter valid serial numbers for all items on the invoice to ensure that inventory is properly accounted for.");
+                            AddError(Detail["ProductID"]);
                             Results = ValidationResults.Invalid;
                         }
                     }
@@ -885,6 +892,10 @@ namespace Evolution.API
         /// </summary>
         public override UpdateResults Saved()
         {
+            // An invoice takes its number on the first save that finds Number at 0, as orders do.
+            if (Number == 0)
+                Number = Company.returnInvoiceNo();
+
             if (!_Complete || (_OriginalComplete.HasValue && _OriginalComplete.Value))
                 return UpdateResults.Successfull;
 
