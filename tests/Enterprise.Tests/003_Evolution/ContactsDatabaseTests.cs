@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Caltanex.SQL;
 using Evolution.API;
 using Xunit;
@@ -37,6 +38,36 @@ namespace Enterprise.Tests.Evolution
 				Database.ExecuteCmd("DELETE FROM MemberPersons WHERE ID = @ID", con, new DBParam("ID", person));
 				Database.ExecuteCmd("DELETE FROM Members WHERE ID IN (@S, @D)", con, new DBParam("S", source), new DBParam("D", survivor));
 			}
+		}
+
+		static void SaveNamelessContact()
+		{
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+			{
+				var contact = Contact.CreateContact(ContactTypes.Customer, "", true, ctx);
+				try
+				{
+					ctx.SaveChanges();
+					Out("saved");
+				}
+				catch (ValidationException e)
+				{
+					Out(e.Message);
+				}
+				finally
+				{
+					using (IDbConnection con = ApplicationSettings.Connection)
+						Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", contact.ID));
+				}
+			}
+		}
+
+		// Job (issue 21): a new customer without a name is refused by the save, as its dry run
+		// ValidateChanges refuses it.
+		[Fact]
+		public void NamelessNewContactIsRefusedBySaveChanges()
+		{
+			Assert.Equal(new[] { "Name: Please enter a valid name." }, RunInDomain(StandIn, SaveNamelessContact));
 		}
 
 		// Job (issue 8): two contacts merged; the other contact's person and documents move to the

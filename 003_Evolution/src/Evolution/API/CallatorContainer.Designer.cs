@@ -462,7 +462,7 @@ namespace Evolution.API {
             foreach (var se in ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added | System.Data.EntityState.Modified)) {
                 var obj = se.Entity as CallatorObject;
                 if (obj == null && se.Entity != null && se.Entity.GetType() == typeof(System.Data.Objects.DataClasses.EntityObject)) throw new System.ArgumentException("All objects must inherit from CallatorObject and implement ICallatorObject");
-                if (obj == null || !obj.Changed) continue;
+                if (obj == null || (!obj.Changed && obj.EntityState != System.Data.EntityState.Added)) continue;
                 
                 obj.ClearErrors();
                 if (obj.Saving() == ValidationResults.Invalid) Caltanex.Text.StringEx.Append(ref message, obj.Error, "\r\n");
