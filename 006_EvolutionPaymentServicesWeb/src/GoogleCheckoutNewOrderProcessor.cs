@@ -104,7 +104,9 @@ namespace Evolution.PaymentServices.Web
                 Order.PO = GoogleOrderNumber;
 
             //CreateMemo
-            API.History.CreateHistory(DataContext, Order.ID, String.Format("Order notification - {0}:{1}{1}{2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm tt"), System.Environment.NewLine, document.OuterXml));
+            // A history needs an employee (History.Saving refuses it without one), and Google's
+            // notifications come with nobody signed in, so the memo is written only when one is.
+            if (API.CurrentUser.Employee != null) API.History.CreateHistory(DataContext, Order.ID, String.Format("Order notification - {0}:{1}{1}{2}", DateTime.Now.ToString("yyyy-MM-dd HH:mm tt"), System.Environment.NewLine, document.OuterXml));
 
             // The save has to finish before Google is told the order identifier, so Google is
             // never sent the number of an order that failed to save.
