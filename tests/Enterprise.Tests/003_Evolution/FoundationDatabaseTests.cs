@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using Caltanex.SQL;
 using Evolution.API;
 using Xunit;
@@ -12,7 +13,8 @@ namespace Enterprise.Tests.Evolution
 {
 	/// <summary>
 	/// Evolution.API.Database runs on whatever IDbConnection it is handed; here that is the SQLite
-	/// provider Mono registers (Mono.Data.Sqlite), on an in-memory database.
+	/// provider Mono registers (Mono.Data.Sqlite), on an in-memory database. The container's save
+	/// runs on the SQL Server stand-in (stubs/SqlServer).
 	/// </summary>
 	public class FoundationDatabaseTests : IDisposable
 	{
@@ -80,6 +82,55 @@ namespace Enterprise.Tests.Evolution
 
 			Assert.Equal(4, Database.IntValue("SELECT COUNT(DISTINCT ID) FROM Reminders", con));
 			Assert.Equal(3, Database.IntValue("SELECT SUM(Units) FROM Reminders WHERE PackageID = @P", con, new DBParam("P", copyPackage)));
+		}
+
+		static void SaveQuote()
+		{
+			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), customer = Guid.NewGuid(), product = Guid.NewGuid(), quote = Guid.Empty;
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Quote test"));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("DisplayDecimalPlaces", 2));
+				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Buyer"), Field("EnteredBy", Guid.Empty), Field("CompanyDivisionID", division));
+				Database.SaveRecordToDB("Products", product, con, Field("CompanyID", company), Field("Name", "Lamp"), Field("Model", "L-1"), Field("CanSellWithoutInventory", true));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						var q = Quote.CreateQuote(ctx);
+						quote = q.ID;
+						q._Updating = true;
+						q.Contact = ctx.ContactSet.First(c => c.ID == customer);
+						q.CompanyDivision = ctx.CompanyDivisionSet.First(d => d.ID == division);
+						q._Updating = false;
+						var line = QuoteDetail.CreateQuoteDetail(q);
+						line._Updating = true;
+						line.ProductID = product;
+						line._Updating = false;
+						ctx.SaveChanges();
+					}
+					DateTime modified = Convert.ToDateTime(Database.Value("SELECT Modified FROM MemberQuotes WHERE ID = @ID", con, new DBParam("ID", quote)));
+					Out((Math.Abs((modified - DateTime.UtcNow).TotalHours) < 1).ToString());
+				}
+				finally
+				{
+					DBParam id = new DBParam("ID", quote);
+					Database.ExecuteCmd("DELETE FROM MemberQuoteDetails WHERE MemberQuoteID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM MemberQuotes WHERE ID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM Products WHERE ID = @ID", con, new DBParam("ID", product));
+					Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", customer));
+					Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
+					Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", con, new DBParam("ID", company));
+				}
+			}
+		}
+
+		// Job (issue 21): the save stamps a new quote (an ICallatorObject) with its Modified time,
+		// on the SQL Server stand-in, whose datetime refuses the unstamped 0001-01-01.
+		[Fact]
+		public void NewQuoteIsSavedWithItsModifiedStamp()
+		{
+			Assert.Equal(new[] { "True" }, RunInDomain(StandIn, SaveQuote));
 		}
 
 		[Fact]

@@ -23,7 +23,7 @@ namespace Evolution.API {
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable, EdmEntityType(NamespaceName="Callator", Name="ARTransactionTemplate"), DataContract(IsReference=true)]
-    public partial class ARTransactionTemplate : CallatorObject, IARObject {
+    public partial class ARTransactionTemplate : CallatorObject, IARObject, ICallatorObject {
 
         public ARTransactionTemplate()
         {

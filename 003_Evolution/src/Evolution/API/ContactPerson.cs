@@ -20,7 +20,7 @@ namespace Evolution.API {
     [EdmEntityTypeAttribute(NamespaceName="Callator", Name="ContactPerson")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public class ContactPerson : CallatorObject, IContact {
+    public class ContactPerson : CallatorObject, IContact, ICallatorObject {
         #region Factory Method
         /// <summary>
         /// Create a new ContactPerson object.

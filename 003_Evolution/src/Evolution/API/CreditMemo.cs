@@ -17,7 +17,7 @@ namespace Evolution.API
 	[Serializable]
 	[EdmEntityType(NamespaceName="Callator", Name="CreditMemo")]
 	[DataContract(IsReference=true)]
-	public class CreditMemo : CallatorObject, Evolution.API.Accounting.IARObject
+	public class CreditMemo : CallatorObject, Evolution.API.Accounting.IARObject, ICallatorObject
 	{
 		/// <summary>
 		/// The ID for this memo.

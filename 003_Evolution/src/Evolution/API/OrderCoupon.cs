@@ -11,7 +11,7 @@ namespace Evolution.API {
     [EdmEntityTypeAttribute(NamespaceName = "Callator", Name = "OrderCoupon")]
     [DataContract(IsReference = true)]
     [Serializable()]
-    public class OrderCoupon : CallatorObject, ICouponRegistration {
+    public class OrderCoupon : CallatorObject, ICouponRegistration, ICallatorObject {
 
 
         #region Primitive Properties

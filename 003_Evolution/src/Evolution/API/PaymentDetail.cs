@@ -21,7 +21,7 @@ namespace Evolution.API
     [EdmEntityTypeAttribute(NamespaceName="Callator", Name="PaymentDetail")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class PaymentDetail : CallatorObject
+    public partial class PaymentDetail : CallatorObject, ICallatorObject
     {
         #region Primitive Properties
     

@@ -18,7 +18,7 @@ namespace Evolution.API
     [EdmEntityTypeAttribute(NamespaceName="Callator", Name="PaymentService")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class PaymentService : CallatorObject
+    public partial class PaymentService : CallatorObject, ICallatorObject
     {
         #region Primitive Properties
     

@@ -19,7 +19,7 @@ namespace Evolution.API
     [EdmEntityTypeAttribute(NamespaceName="Callator", Name="PaymentServiceSetting")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class PaymentServiceSetting : CallatorObject
+    public partial class PaymentServiceSetting : CallatorObject, ICallatorObject
     {
         #region Primitive Properties
     

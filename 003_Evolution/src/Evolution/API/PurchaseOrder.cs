@@ -14,7 +14,7 @@ namespace Evolution.API
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Callator", Name="PurchaseOrder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class PurchaseOrder : CallatorObject, IObjectWarnings
+    public class PurchaseOrder : CallatorObject, IObjectWarnings, ICallatorObject
     {
       
          #region Events

@@ -13,7 +13,7 @@ namespace Evolution.API
     [Serializable]
     [EdmEntityType(NamespaceName = "Callator", Name = "Quote")]
     [DataContract(IsReference = true)]
-    public class Quote : CallatorObject, Evolution.API.Accounting.IARObject
+    public class Quote : CallatorObject, Evolution.API.Accounting.IARObject, ICallatorObject
     {
 
         public event EventHandler<EventArgs> PriceBreakApplied;

@@ -10,7 +10,7 @@ namespace Evolution.API
     [EdmEntityTypeAttribute(NamespaceName="Callator", Name="QuoteCoupon")]
     [DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class QuoteCoupon : CallatorObject, ICouponRegistration
+    public class QuoteCoupon : CallatorObject, ICouponRegistration, ICallatorObject
     {
         #region Primitive Properties
         

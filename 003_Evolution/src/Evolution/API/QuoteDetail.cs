@@ -15,7 +15,7 @@ namespace Evolution.API
 	[Serializable]
 	[DataContract(IsReference=true)]
 	[EdmEntityType(NamespaceName="Callator", Name="QuoteDetail")]
-	public class QuoteDetail : Evolution.API.CallatorObject, IARObjectDetail
+	public class QuoteDetail : Evolution.API.CallatorObject, IARObjectDetail, ICallatorObject
 	{
 		private void OnUnitOfMeasureIDChanged()
 		{
