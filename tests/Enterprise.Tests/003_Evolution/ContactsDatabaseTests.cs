@@ -70,6 +70,47 @@ namespace Enterprise.Tests.Evolution
 			Assert.Equal(new[] { "Name: Please enter a valid name." }, RunInDomain(StandIn, SaveNamelessContact));
 		}
 
+		static void BookAppointment()
+		{
+			Guid employee = Guid.NewGuid(), category = Guid.NewGuid(), appointment = Guid.Empty;
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Categories", category, con, Field("Name", "Visits"));
+				Database.SaveRecordToDB("Users", employee, con, Field("FullName", "Dr Lee"), Field("DefaultAppointmentCategoryID", category));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						CurrentUser.Employee = ctx.EmployeeSet.First(e => e.ID == employee);
+						var app = Appointment.CreateAppointment(ctx);
+						appointment = app.ID;
+						app.Subject = "Check-up";
+						ctx.SaveChanges();
+					}
+					DBParam id = new DBParam("ID", appointment);
+					Out(Database.IntValue("SELECT COUNT(*) FROM Appointments WHERE ID = @ID", con, id).ToString(),
+						Database.IntValue("SELECT COUNT(*) FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id).ToString());
+				}
+				finally
+				{
+					DBParam id = new DBParam("ID", appointment);
+					Database.ExecuteCmd("DELETE FROM History WHERE ItemID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM Appointments WHERE ID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM Users WHERE ID = @ID", con, new DBParam("ID", employee));
+					Database.ExecuteCmd("DELETE FROM Categories WHERE ID = @ID", con, new DBParam("ID", category));
+				}
+			}
+		}
+
+		// Job (issue 21): an employee with no default schedule books an appointment; it is saved
+		// with no attendee.
+		[Fact]
+		public void AppointmentOfAnEmployeeWithoutADefaultScheduleIsSavedWithoutAttendee()
+		{
+			Assert.Equal(new[] { "1", "0" }, RunInDomain(StandIn, BookAppointment));
+		}
+
 		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
 		// survivor, and the other contact is marked deleted.
 		[Fact]

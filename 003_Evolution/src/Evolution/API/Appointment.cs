@@ -322,7 +322,7 @@ namespace Evolution.API
             if (CurrentUser.Employee != null)
             {
                 Result.OrganizerID = CurrentUser.Employee.ID;
-                Guid? Default = CurrentUser.Employee.Schedules.Where(s => s.Default == true).Select(s => s.ID).FirstOrDefault();
+                Guid? Default = CurrentUser.Employee.Schedules.Where(s => s.Default == true).Select(s => (Guid?)s.ID).FirstOrDefault();
                 if (Default.HasValue)
                 {
                     // The creator's default schedule joins as an already confirmed attendee.
