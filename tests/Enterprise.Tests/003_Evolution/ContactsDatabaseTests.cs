@@ -111,6 +111,44 @@ namespace Enterprise.Tests.Evolution
 			Assert.Equal(new[] { "1", "0" }, RunInDomain(StandIn, BookAppointment));
 		}
 
+		static void StatusEmail()
+		{
+			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), customer = Guid.NewGuid(), incident = Guid.NewGuid(), template = Guid.NewGuid();
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Mail test"));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("Name", "Store"));
+				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Acme"), Field("EnteredBy", Guid.Empty));
+				Database.SaveRecordToDB("MemberContacts", incident, con, Field("MemberID", customer), Field("CategoryID", Guid.Empty), Field("IncidentStatus", Guid.Empty), Field("Description", "Broken lamp"));
+				Database.SaveRecordToDB("EmailTemplates", template, con, Field("Subject", "Re: {calllog.subject}"), Field("Email", "{StatusUpdate} {sender.name} {sender.phone}"));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						CurrentUser.Division = ctx.CompanyDivisionSet.First(d => d.ID == division);
+						var mail = ContactInteraction.BuildNotificationEmail(incident, template, "Closed.", con);
+						Out(mail.Key, mail.Value);
+					}
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM EmailTemplates WHERE ID = @ID", con, new DBParam("ID", template));
+					Database.ExecuteCmd("DELETE FROM MemberContacts WHERE ID = @ID", con, new DBParam("ID", incident));
+					Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", customer));
+					Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
+					Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", con, new DBParam("ID", company));
+				}
+			}
+		}
+
+		// Job (issue 21): an interaction's status e-mail from a division without a phone (the
+		// store's) gets an empty sender phone.
+		[Fact]
+		public void StatusEmailOfADivisionWithoutAPhoneIsBuilt()
+		{
+			Assert.Equal(new[] { "Re: Broken lamp", "Closed. Store " }, RunInDomain(StandIn, StatusEmail));
+		}
+
 		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
 		// survivor, and the other contact is marked deleted.
 		[Fact]

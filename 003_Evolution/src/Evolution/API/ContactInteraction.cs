@@ -1677,7 +1677,7 @@ namespace Evolution.API
             // with ext "12" gives "555 0100 Ext:12".
             if (Caltanex.Validation.Empty(row["ReferrerPhone"]))
             {
-                String senderPhone = CurrentUser.Division.Phone1;
+                String senderPhone = Caltanex.ConvertEx.ToStringEx(CurrentUser.Division.Phone1);
                 if (!Caltanex.Validation.Empty(CurrentUser.Division.Phone1Ext)) senderPhone = senderPhone + " Ext:" + CurrentUser.Division.Phone1Ext;
                 strings.Add("{sender.phone}", senderPhone);
             }
