@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Caltanex.SQL;
 using Evolution.API;
 using Xunit;
@@ -37,6 +38,115 @@ namespace Enterprise.Tests.Evolution
 				Database.ExecuteCmd("DELETE FROM MemberPersons WHERE ID = @ID", con, new DBParam("ID", person));
 				Database.ExecuteCmd("DELETE FROM Members WHERE ID IN (@S, @D)", con, new DBParam("S", source), new DBParam("D", survivor));
 			}
+		}
+
+		static void SaveNamelessContact()
+		{
+			using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+			{
+				var contact = Contact.CreateContact(ContactTypes.Customer, "", true, ctx);
+				try
+				{
+					ctx.SaveChanges();
+					Out("saved");
+				}
+				catch (ValidationException e)
+				{
+					Out(e.Message);
+				}
+				finally
+				{
+					using (IDbConnection con = ApplicationSettings.Connection)
+						Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", contact.ID));
+				}
+			}
+		}
+
+		// Job (issue 21): a new customer without a name is refused by the save, as its dry run
+		// ValidateChanges refuses it.
+		[Fact]
+		public void NamelessNewContactIsRefusedBySaveChanges()
+		{
+			Assert.Equal(new[] { "Name: Please enter a valid name." }, RunInDomain(StandIn, SaveNamelessContact));
+		}
+
+		static void BookAppointment()
+		{
+			Guid employee = Guid.NewGuid(), category = Guid.NewGuid(), appointment = Guid.Empty;
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Categories", category, con, Field("Name", "Visits"));
+				Database.SaveRecordToDB("Users", employee, con, Field("FullName", "Dr Lee"), Field("DefaultAppointmentCategoryID", category));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						CurrentUser.Employee = ctx.EmployeeSet.First(e => e.ID == employee);
+						var app = Appointment.CreateAppointment(ctx);
+						appointment = app.ID;
+						app.Subject = "Check-up";
+						ctx.SaveChanges();
+					}
+					DBParam id = new DBParam("ID", appointment);
+					Out(Database.IntValue("SELECT COUNT(*) FROM Appointments WHERE ID = @ID", con, id).ToString(),
+						Database.IntValue("SELECT COUNT(*) FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id).ToString());
+				}
+				finally
+				{
+					DBParam id = new DBParam("ID", appointment);
+					Database.ExecuteCmd("DELETE FROM History WHERE ItemID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM Appointments WHERE ID = @ID", con, id);
+					Database.ExecuteCmd("DELETE FROM Users WHERE ID = @ID", con, new DBParam("ID", employee));
+					Database.ExecuteCmd("DELETE FROM Categories WHERE ID = @ID", con, new DBParam("ID", category));
+				}
+			}
+		}
+
+		// Job (issue 21): an employee with no default schedule books an appointment; it is saved
+		// with no attendee.
+		[Fact]
+		public void AppointmentOfAnEmployeeWithoutADefaultScheduleIsSavedWithoutAttendee()
+		{
+			Assert.Equal(new[] { "1", "0" }, RunInDomain(StandIn, BookAppointment));
+		}
+
+		static void StatusEmail()
+		{
+			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), customer = Guid.NewGuid(), incident = Guid.NewGuid(), template = Guid.NewGuid();
+			using (IDbConnection con = ApplicationSettings.Connection)
+			{
+				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Mail test"));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("Name", "Store"));
+				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Acme"), Field("EnteredBy", Guid.Empty));
+				Database.SaveRecordToDB("MemberContacts", incident, con, Field("MemberID", customer), Field("CategoryID", Guid.Empty), Field("IncidentStatus", Guid.Empty), Field("Description", "Broken lamp"));
+				Database.SaveRecordToDB("EmailTemplates", template, con, Field("Subject", "Re: {calllog.subject}"), Field("Email", "{StatusUpdate} {sender.name} {sender.phone}"));
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						CurrentUser.Division = ctx.CompanyDivisionSet.First(d => d.ID == division);
+						var mail = ContactInteraction.BuildNotificationEmail(incident, template, "Closed.", con);
+						Out(mail.Key, mail.Value);
+					}
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM EmailTemplates WHERE ID = @ID", con, new DBParam("ID", template));
+					Database.ExecuteCmd("DELETE FROM MemberContacts WHERE ID = @ID", con, new DBParam("ID", incident));
+					Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", customer));
+					Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
+					Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", con, new DBParam("ID", company));
+				}
+			}
+		}
+
+		// Job (issue 21): an interaction's status e-mail from a division without a phone (the
+		// store's) gets an empty sender phone.
+		[Fact]
+		public void StatusEmailOfADivisionWithoutAPhoneIsBuilt()
+		{
+			Assert.Equal(new[] { "Re: Broken lamp", "Closed. Store " }, RunInDomain(StandIn, StatusEmail));
 		}
 
 		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
