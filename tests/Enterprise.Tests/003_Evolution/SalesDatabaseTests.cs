@@ -237,5 +237,56 @@ namespace Enterprise.Tests.Evolution
 		{
 			Assert.Contains("Please enter valid serial numbers for all items on the invoice", RunInDomain(StandIn, CompleteWithoutSerialNumber)[0]);
 		}
+
+		static void OrderAndInvoiceFromATemplate()
+		{
+			Guid template = Guid.Empty;
+			using (Sale sale = new Sale(Field("CanSellWithoutInventory", true), Field("ListPrice", 12.5m)))
+			{
+				// the template takes the customer's address
+				Database.SaveRecordToDB("Members", sale.Customer, sale.Connection, Field("Address", "1 Main St"));
+				DBParam customer = new DBParam("ID", sale.Customer);
+				try
+				{
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						ARTransactionTemplate t = ARTransactionTemplate.CreateARTransactionTemplate(ctx);
+						template = t.ID;
+						t.CompanyDivisionID = sale.Division;
+						t.ContactID = sale.Customer;
+						ARTransactionTemplateDetail line = ARTransactionTemplateDetail.CreateARTransactionTemplateDetail(t);
+						line.ProductID = sale.Product;
+						line.Units = 2;
+						line.Cost = 12m;
+						// a second line at the list price
+						ARTransactionTemplateDetail.CreateARTransactionTemplateDetail(t).ProductID = sale.Product;
+						ctx.SaveChanges();
+					}
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						ARTransactionTemplate t = ctx.ARTransactionTemplates.First(x => x.ID == template);
+						Order.CreateOrder(t, DateTime.Today, ctx);
+						Invoice.CreateInvoice(t, DateTime.Today, ctx);
+						ctx.SaveChanges();
+					}
+					Out(Database.DecimalValue("SELECT Cost FROM MemberOrderDetails WHERE Units = 2 AND MemberOrderID IN (SELECT ID FROM MemberOrders WHERE MemberID = @ID)", sale.Connection, customer).ToString("0.00"),
+						Database.DecimalValue("SELECT Cost FROM InvoiceDetails WHERE Units = 2 AND InvoiceID IN (SELECT ID FROM Invoices WHERE BillToMemberID = @ID)", sale.Connection, customer).ToString("0.00"));
+				}
+				finally
+				{
+					Database.ExecuteCmd("DELETE FROM MemberARTransactionTemplateDetails WHERE MemberARTransactionTemplateID = @ID", sale.Connection, new DBParam("ID", template));
+					Database.ExecuteCmd("DELETE FROM MemberARTransactionTemplates WHERE ID = @ID", sale.Connection, new DBParam("ID", template));
+				}
+			}
+		}
+
+		// Job (issue 20): a template's line of 2 lamps priced by hand at 12.00 (listed at 12.50), saved
+		// with a second line, keeps its price in the order and the invoice made from the template in a
+		// new context.
+		[Fact]
+		public void TemplatePriceReachesItsOrder()
+		{
+			Assert.Equal(new[] { "12.00", "12.00" }, RunInDomain(StandIn, OrderAndInvoiceFromATemplate));
+		}
 	}
 }

@@ -180,6 +180,8 @@ namespace Evolution.API
         this.ReportPropertyChanging("Cost");
         _Cost = StructuralObject.SetValidValue(value, "Cost");
         this.ReportPropertyChanged("Cost");
+        // ARTools.UpdateCosts prices a line under _Updating; any other cost is the template's own.
+        if (!_Updating) _PriceModified = true;
       }
     }
     
@@ -730,13 +732,16 @@ namespace Evolution.API
     }
 
     /// <summary>
-    /// PriceModified always reads false and ignores writes. InventoryRemoved likewise always reads
-    /// 0.
+    /// PriceModified is held in memory only (the table has no column for it): a cost set by hand
+    /// raises it, a new product clears it, so the template's cost update passes over a line priced
+    /// by hand. A line read from the database starts raised, its stored cost stands; the factories
+    /// below start a new line cleared. InventoryRemoved always reads 0.
     /// </summary>
+    private bool _PriceModified = true;
     public bool PriceModified
     {
-        get { return false; }
-        set { }
+        get { return _PriceModified; }
+        set { _PriceModified = value; }
     }
 
     decimal IARObjectDetail.DisplayCost
