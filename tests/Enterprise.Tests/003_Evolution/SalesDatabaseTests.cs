@@ -260,6 +260,7 @@ namespace Enterprise.Tests.Evolution
 						line.Cost = 12m;
 						// a second line at the list price
 						ARTransactionTemplateDetail.CreateARTransactionTemplateDetail(t).ProductID = sale.Product;
+						t.ShippingCost = 7m;
 						ctx.SaveChanges();
 					}
 					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
@@ -270,7 +271,8 @@ namespace Enterprise.Tests.Evolution
 						ctx.SaveChanges();
 					}
 					Out(Database.DecimalValue("SELECT Cost FROM MemberOrderDetails WHERE Units = 2 AND MemberOrderID IN (SELECT ID FROM MemberOrders WHERE MemberID = @ID)", sale.Connection, customer).ToString("0.00"),
-						Database.DecimalValue("SELECT Cost FROM InvoiceDetails WHERE Units = 2 AND InvoiceID IN (SELECT ID FROM Invoices WHERE BillToMemberID = @ID)", sale.Connection, customer).ToString("0.00"));
+						Database.DecimalValue("SELECT Cost FROM InvoiceDetails WHERE Units = 2 AND InvoiceID IN (SELECT ID FROM Invoices WHERE BillToMemberID = @ID)", sale.Connection, customer).ToString("0.00"),
+						Database.DecimalValue("SELECT ShippingCost FROM MemberARTransactionTemplates WHERE ID = @ID", sale.Connection, new DBParam("ID", template)).ToString("0.00"));
 				}
 				finally
 				{
@@ -282,11 +284,11 @@ namespace Enterprise.Tests.Evolution
 
 		// Job (issue 20): a template's line of 2 lamps priced by hand at 12.00 (listed at 12.50), saved
 		// with a second line, keeps its price in the order and the invoice made from the template in a
-		// new context.
+		// new context; the template keeps its shipping cost once its lines are loaded.
 		[Fact]
 		public void TemplatePriceReachesItsOrder()
 		{
-			Assert.Equal(new[] { "12.00", "12.00" }, RunInDomain(StandIn, OrderAndInvoiceFromATemplate));
+			Assert.Equal(new[] { "12.00", "12.00", "7.00" }, RunInDomain(StandIn, OrderAndInvoiceFromATemplate));
 		}
 	}
 }

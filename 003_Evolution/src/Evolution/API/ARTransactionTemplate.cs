@@ -1042,7 +1042,8 @@ namespace Evolution.API {
 
         private void Details_AssociationChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
         {
-            if (_Updating) return;
+            // Refresh is what loading the lines raises: the stored totals stay as they are.
+            if (_Updating || e.Action == System.ComponentModel.CollectionChangeAction.Refresh) return;
             Refresh();
         }
 
