@@ -190,7 +190,7 @@ namespace Enterprise.Tests.Evolution
 
 		static void CompleteWithoutSerialNumber()
 		{
-			Guid warehouse = Guid.NewGuid(), method = Guid.NewGuid(), inventory = Guid.NewGuid();
+			Guid warehouse = Guid.NewGuid(), method = Guid.NewGuid(), inventory = Guid.NewGuid(), item = Guid.NewGuid();
 			using (Sale sale = new Sale(Field("RequiresSerialNumber", (int)SerialNumberRules.Required)))
 			{
 				Database.SaveRecordToDB("CompanyDivisions", sale.Division, sale.Connection, Field("ShippingAccountID", Guid.NewGuid()));
@@ -198,7 +198,9 @@ namespace Enterprise.Tests.Evolution
 				Database.SaveRecordToDB("ShippingMethods", method, sale.Connection, Field("CompanyDivisionID", sale.Division), Field("Name", "Pick-up"), Field("WillCall", true));
 				// one lamp in stock
 				Database.SaveRecordToDB("Inventory", inventory, sale.Connection, Field("WarehouseID", warehouse), Field("ProductID", sale.Product));
-				Database.SaveRecordToDB("InventoryItems", Guid.NewGuid(), sale.Connection, Field("InventoryID", inventory), Field("Quantity", 1d), Field("Valuation", 10m));
+				Database.SaveRecordToDB("InventoryItems", item, sale.Connection, Field("InventoryID", inventory), Field("Quantity", 1d), Field("Valuation", 10m));
+				Database.SaveRecordToDB("InventoryItemSerialNos", Guid.NewGuid(), sale.Connection, Field("InventoryItemID", item), Field("SerialNo", "SN-1"));
+				string invoiceSave, orderSave;
 				try
 				{
 					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
@@ -211,31 +213,58 @@ namespace Enterprise.Tests.Evolution
 						line.Cost = 12.5m;
 						ctx.SaveChanges();
 						inv.Complete = true;
-						try
-						{
-							ctx.SaveChanges();
-							Out("saved");
-						}
-						catch (ValidationException e)
-						{
-							Out(e.Message);
-						}
+						invoiceSave = SaveOrRefusal(ctx);
 					}
+					// an order of 2 lamps with 2 fulfilled and only the one in stock's serial number
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						Order o = Order.CreateOrder(ctx.ContactSet.First(c => c.ID == sale.Customer), ctx.CompanyDivisionSet.First(d => d.ID == sale.Division), ctx);
+						o.WarehouseID = warehouse;
+						o.ShippingMethodID = method;
+						OrderDetail line = OrderDetail.CreateOrderDetail(o);
+						line.ProductID = sale.Product;
+						line.Cost = 12.5m;
+						line.Units = 2;
+						ctx.SaveChanges();
+						OrderDetailSerialNo.CreateOrderDetailSerialNo(line, "SN-1");
+						line.InventoryRemoved = 2;
+						o.Status = SalesOrderStatuses.Submitted;
+						orderSave = SaveOrRefusal(ctx);
+					}
+					Out(invoiceSave, orderSave);
 				}
 				finally
 				{
+					Database.ExecuteCmd("DELETE FROM MemberOrderDetailSerialNos WHERE MemberOrderDetailID IN (SELECT ID FROM MemberOrderDetails WHERE MemberOrderID IN (SELECT ID FROM MemberOrders WHERE MemberID = @ID))", sale.Connection, new DBParam("ID", sale.Customer));
+					Database.ExecuteCmd("DELETE FROM InventoryItemSerialNos WHERE InventoryItemID = @ID", sale.Connection, new DBParam("ID", item));
 					Database.ExecuteCmd("DELETE FROM ShippingMethods WHERE ID = @ID", sale.Connection, new DBParam("ID", method));
 					Database.ExecuteCmd("DELETE FROM Warehouses WHERE ID = @ID", sale.Connection, new DBParam("ID", warehouse));
 				}
 			}
 		}
 
-		// Job (issue 20): completing an invoice whose saved line of a serial-numbered lamp has no serial
-		// number is refused by SaveChanges.
+		static string SaveOrRefusal(CallatorContainer ctx)
+		{
+			try
+			{
+				ctx.SaveChanges();
+				return "saved";
+			}
+			catch (ValidationException e)
+			{
+				return e.Message;
+			}
+		}
+
+		// Job (issues 20 and 27): completing an invoice whose saved line of a serial-numbered lamp has no
+		// serial number is refused by SaveChanges, and so is submitting an order whose line has more
+		// units fulfilled than serial numbers.
 		[Fact]
 		public void InvoiceLineWithoutItsSerialNumberIsRefused()
 		{
-			Assert.Contains("Please enter valid serial numbers for all items on the invoice", RunInDomain(StandIn, CompleteWithoutSerialNumber)[0]);
+			string[] saves = RunInDomain(StandIn, CompleteWithoutSerialNumber);
+			Assert.Contains("Please enter valid serial numbers for all items on the invoice", saves[0]);
+			Assert.Contains("Please enter valid serial numbers for at least the items that have been fulfilled.", saves[1]);
 		}
 
 		static void OrderAndInvoiceFromATemplate()

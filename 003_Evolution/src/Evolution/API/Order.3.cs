@@ -310,6 +310,9 @@ namespace Evolution.API
 					if (detail.InventoryRemoved > detail.SerialNumbers.Count())
 					{
 						detail.AddError("ProductID", "Please enter valid serial numbers for at least the items that have been fulfilled.");
+						// The container refuses a save on the order's own errors only, so the line's
+						// message is repeated here.
+						this.AddError(detail["ProductID"]);
 						result = ValidationResults.Invalid;
 					}
 				}
