@@ -32,7 +32,7 @@ namespace Caltanex.IO
         void DeleteMultiple([System.Runtime.InteropServices.In()] System.Int32 cpspec,
             [System.Runtime.InteropServices.In()] ref PROPSPEC rgpspec);
         //STDMETHOD(ReadPropertyNames)(ULONG cpropid, const PROPID rgpropid[],LPWSTR rglpwstrName[]) PURE;
-        void ReadPropertyNames([System.Runtime.InteropServices.In()] System.Int64 cpropid,
+        void ReadPropertyNames([System.Runtime.InteropServices.In()] System.Int32 cpropid,
             [System.Runtime.InteropServices.In()]
             [System.Runtime.InteropServices.Out()] ref System.Int32 rgpropid,
             [System.Runtime.InteropServices.In()]
