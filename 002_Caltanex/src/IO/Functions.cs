@@ -36,19 +36,23 @@ namespace Caltanex.IO
             {
                 case System.Runtime.InteropServices.VarEnum.VT_I4:
                     //32-bit integer
-                    o = Ptr.ToInt32();
+                    o = unchecked((int)Long);
                     break;
                 case System.Runtime.InteropServices.VarEnum.VT_LPSTR:
                     //ANSI string
                     o = Marshal.PtrToStringAnsi(Ptr);
-                    // The string buffer is released here, so ToObject must not be called twice on
-                    // the same string variant.
+                    // The string buffer is released here and the variant left empty, so a later
+                    // Clear or ToObject frees nothing.
                     Marshal.FreeCoTaskMem(Ptr);
+                    vt = (short)VarEnum.VT_EMPTY;
+                    Long = 0;
                     break;
                 case System.Runtime.InteropServices.VarEnum.VT_LPWSTR:
                     //Unicode string
                     o = Marshal.PtrToStringUni(Ptr);
                     Marshal.FreeCoTaskMem(Ptr);
+                    vt = (short)VarEnum.VT_EMPTY;
+                    Long = 0;
                     break;
                 case System.Runtime.InteropServices.VarEnum.VT_BOOL:
                     //Boolean value
@@ -87,12 +91,12 @@ namespace Caltanex.IO
                 {
                     Result.vt = (short)VarEnum.VT_LPWSTR;
                     // The caller owns this buffer until Clear releases it.
-                    Result.Ptr = Marshal.StringToHGlobalUni((string)Obj);
+                    Result.Ptr = Marshal.StringToCoTaskMemUni((string)Obj);
                 }
                 else
                 {
                     Result.vt = (short)VarEnum.VT_LPSTR;
-                    Result.Ptr = Marshal.StringToHGlobalAnsi((string)Obj);
+                    Result.Ptr = Marshal.StringToCoTaskMemAnsi((string)Obj);
                 }
             }
             else if (Obj.GetType() == typeof(DateTime))
@@ -123,7 +127,7 @@ namespace Caltanex.IO
             // String variants hold memory allocated by FromObject and are freed directly, while
             // other types go through VariantClear.
             if (vt == (short)VarEnum.VT_LPWSTR || vt == (short)VarEnum.VT_LPSTR)
-                Marshal.FreeHGlobal(Ptr);
+                Marshal.FreeCoTaskMem(Ptr);
             else
                 Clear(ref this);
             // The variant is reset to empty, so a repeated Clear only passes an empty variant to
