@@ -6,15 +6,13 @@ namespace Caltanex.IO
     /// <summary>
     /// Properties
     /// </summary>
-    [StructLayout(LayoutKind.Explicit, Size = 12, CharSet = CharSet.Unicode)]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
     [ComVisibleAttribute(false)]
     public struct StatPropStg
     {
-        [FieldOffset(0), MarshalAs(UnmanagedType.LPWStr)]
+        [MarshalAs(UnmanagedType.LPWStr)]
         internal String PropName;
-        [FieldOffset(4)]
         internal Int32 PropID;
-        [FieldOffset(8)]
         internal Int16 VariantType;
 
         public VarEnum Type
