@@ -33,7 +33,6 @@ namespace Caltanex
 
         public static void DeleteObjects<T>(this IEnumerable<T> query, ObjectContext context)
         {
-            IEnumerator e = query.GetEnumerator();
             // The items are copied to a list first, so deleting never runs while the source
             // sequence is still being enumerated.
             List<T> Items = query.ToList();
