@@ -1341,8 +1341,8 @@ namespace Evolution.API {
         }
 
         /// <summary>
-        /// Recomputes the subtotal, rounding, shipping cost and grand total from Details, then
-        /// reapplies the taxes. It runs on changes to the contact, shipping method or detail
+        /// Recomputes the subtotal, rounding and shipping cost from Details, reapplies the taxes,
+        /// then sums the grand total. It runs on changes to the contact, shipping method or detail
         /// collection, unless _Updating is set.
         /// </summary>
         public override void Refresh()
@@ -1365,27 +1365,26 @@ namespace Evolution.API {
                 // contact and quantity. For example, 3 units at a Cost of 2.50 add 7.50, and 2
                 // units with no Cost add 2 times the product's price for 2 units.
                 SubTotal = Details.Where(d => d.Product != null).Sum(d => (decimal)d.Units * (d.Cost ?? d.Product.Price(CompanyDivisionID, Contact, d.Units))).ToDecimal();
-                // Rounding holds the part of SubTotal beyond the division's display precision,
-                // with midpoints rounded away from zero. For example, a SubTotal of 10.125 at 2
-                // places rounds to 10.13, so Rounding is 10.125 - 10.13 = -0.005. CompanyDivision
+                // Rounding holds the adjustment that brings SubTotal to the division's display
+                // precision, with midpoints rounded away from zero. For example, a SubTotal of 10.125
+                // at 2 places rounds to 10.13, so Rounding is 10.13 - 10.125 = 0.005. CompanyDivision
                 // must be loaded before this line, which is why the reference is loaded at the top
                 // of the method.
-                Rounding = SubTotal - Math.Round(SubTotal, CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
+                Rounding = Math.Round(SubTotal, CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero) - SubTotal;
                 //Shipping
                 GetShippingCost();
+                // Taxes are recalculated before _GrandTotal is summed, so _GrandTotal
+                // reflects the newly computed taxes.
+                ARTools.GetApplicableTaxes(this);
+                ARTools.UpdateTaxes(this, Details.ToArray());
                 // The grand total is SubTotal + Rounding + Tax1 + Tax2 + ShippingCost, where a
-                // null ShippingCost adds 0. Tax1 and Tax2 here are the values left from the
-                // previous refresh, because the taxes are recalculated only on the next two lines.
+                // null ShippingCost adds 0.
                 // For example, SubTotal 100, Rounding 0, taxes 5 and 7, and shipping 10 give 122.
                 _GrandTotal = SubTotal;
                 _GrandTotal += Rounding;
                 _GrandTotal += Tax1;
                 _GrandTotal += Tax2;
                 _GrandTotal += ShippingCost.ToDecimal();
-                // Taxes are recalculated after _GrandTotal has been summed, so _GrandTotal
-                // reflects the newly computed taxes only after the next Refresh.
-                ARTools.GetApplicableTaxes(this);
-                ARTools.UpdateTaxes(this, Details.ToArray());
             }
             finally
             {
