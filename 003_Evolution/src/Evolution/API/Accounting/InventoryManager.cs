@@ -124,7 +124,7 @@ namespace Evolution.API.Accounting
                         "		WHERE Inventory.WarehouseID = @WarehouseID AND Inventory.ProductID = Products.ID AND Inventory.PackageID = @PackageID) AS InventoryQuantity, \r\n" +
                         "	   (SELECT SUM(Units-InventoryRemoved) FROM MemberOrderDetails AS MOD \r\n" +
                         "			INNER JOIN MemberOrders ON MemberOrders.ID = MOD.MemberOrderID WHERE MOD.ProductID = Products.ID \r\n" +
-                        "			AND MOD.PackageID = @PackageID AND MOD.ID <> @OrderID AND MemberOrders.WarehouseID = @WarehouseID \r\n" +
+                        "			AND MOD.PackageID = @PackageID AND MOD.MemberOrderID <> @OrderID AND MemberOrders.WarehouseID = @WarehouseID \r\n" +
                         "			AND MemberOrders.Status > 0 AND MemberOrders.Status < 6 AND MOD.Units - MOD.InventoryRemoved > 0) AS InventoryAllocated \r\n" +
                         "FROM Products WHERE Products.ID = @ProductID",
                         connection, new DBParam("WarehouseID", row["WarehouseID"]), new DBParam("ProductID", row["ProductID"]), new DBParam("PackageID", unitID, true), new DBParam("OrderID", row["MemberOrderID"])))
