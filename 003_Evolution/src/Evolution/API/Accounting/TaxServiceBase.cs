@@ -105,9 +105,9 @@ namespace Evolution.API.Accounting
                 DataTable settings = Database.DataTable("SELECT * FROM TaxServiceSettings WHERE TaxServiceID='" + serviceId + "'", cnn);
     
                 // No rows means the service has never been configured, so the defaults are built
-                // for _serviceId, not for the serviceId argument.
+                // for the serviceId argument.
                 if (settings == null || settings.Rows.Count == 0)
-                    settings = CreateDefaultConfiguration();
+                    settings = CreateDefaultConfiguration(serviceId);
                 else
                 {
                     // Validate the current properties settings. For instance new properties should get their own row where these doesn't exists.
@@ -314,21 +314,22 @@ namespace Evolution.API.Accounting
                 }
 
                 // This inner try lets a failed or non-XML response be handled apart from errors in
-                // sending; both end with a debug line only.
+                // sending; both end with a debug line and a null result.
                 try
                 {
                     httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                     using (StreamReader sr = new StreamReader(httpWebResponse.GetResponseStream()))
                     {
                         responseXmlDoc = new XmlDocument();
-                        // If Load throws partway, responseXmlDoc is already assigned, so the empty
-                        // or partial document is returned instead of null.
+                        // If Load throws partway, the catch below clears responseXmlDoc, so null
+                        // is returned instead of an empty or partial document.
                         responseXmlDoc.Load(sr);
                     }
 
                 }
                 catch (Exception e)
                 {
+                    responseXmlDoc = null;
                     System.Diagnostics.Debug.WriteLine(e.ToString());
                 }
             }
