@@ -563,7 +563,7 @@ namespace Evolution.API
                                 break;
                             case InventoryItem.ItemTypes.StockCount:
                                 JE = CompanyDivisionAccountJournalEntry.CreateCompanyDivisionAccountJournalEntry(this.DataContext);
-                                JE.CompanyDivisionAccountID = this.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID;
+                                JE.CompanyDivisionAccountID = (this.Inventory.Warehouse.OwningDivision ?? CurrentUser.Division).InventoryLiabilityAccountID;
                                 JE.ItemID = this.ItemID;
                                 JE.Debit = this.Valuation * Caltanex.ConvertEx.ToDecimal(this.Quantity * -1);
                                 JE.ItemType = jeType;
@@ -610,14 +610,16 @@ namespace Evolution.API
                                 break;
                             case InventoryItem.ItemTypes.StockCount:
                                 JE = CompanyDivisionAccountJournalEntry.CreateCompanyDivisionAccountJournalEntry(this.DataContext);
-                                JE.CompanyDivisionAccountID = this.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID;
+                                JE.CompanyDivisionAccountID = (this.Inventory.Warehouse.OwningDivision ?? CurrentUser.Division).InventoryLiabilityAccountID;
                                 JE.ItemID = this.ItemID;
                                 JE.Credit = this.Valuation * Caltanex.ConvertEx.ToDecimal(this.Quantity);
                                 JE.ItemType = jeType;
                                 break;
                             default:
                                 JE = CompanyDivisionAccountJournalEntry.CreateCompanyDivisionAccountJournalEntry(this.DataContext);
-                                JE.CompanyDivisionAccountID = this.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID.Value;
+                                // Without an owning division the current user's division is used,
+                                // matching the DivisionID choice above.
+                                JE.CompanyDivisionAccountID = (this.Inventory.Warehouse.OwningDivision ?? CurrentUser.Division).InventoryLiabilityAccountID.Value;
                                 JE.ItemID = this.ItemID;
                                 JE.Credit = this.Valuation * Caltanex.ConvertEx.ToDecimal(this.Quantity);
                                 JE.ItemType = jeType;
@@ -762,9 +764,9 @@ namespace Evolution.API
                                 Ret = ValidationResults.Invalid;
                             }
                         }
-                        else if (this.Inventory.Warehouse.OwnerID != null && this.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID == null)
+                        else if ((this.Inventory.Warehouse.OwningDivision ?? CurrentUser.Division).InventoryLiabilityAccountID == null)
                         {
-                            this.AddError(String.Format("Please ensure that you have an inventory liability account configured for division '{0}'.", this.Inventory.Warehouse.OwningDivision.Name));
+                            this.AddError(String.Format("Please ensure that you have an inventory liability account configured for division '{0}'.", (this.Inventory.Warehouse.OwningDivision ?? CurrentUser.Division).Name));
                             Ret = ValidationResults.Invalid;
                         }
                     }
