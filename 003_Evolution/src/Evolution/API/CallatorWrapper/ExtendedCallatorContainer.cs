@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Threading;
@@ -28,8 +29,12 @@ namespace Evolution.API.CallatorWrapper
                         Application.DoEvents();
                     }
                 }
-                catch (SqlException e)
+                catch (Exception ex)
                 {
+                    // The entity connection may wrap the SqlException in its own exception.
+                    SqlException e = ex as SqlException ?? ex.InnerException as SqlException;
+                    if (e == null)
+                        throw;
                     // Only the listed error numbers are retried; any other number fails on the
                     // first attempt.
                     if (
