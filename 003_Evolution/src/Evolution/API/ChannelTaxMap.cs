@@ -49,8 +49,8 @@ namespace Evolution.API {
 	                    AddError("Descriptor", "There may be only one tax mapping that maps to (Any), and no other maps may exist.");
 	                    results = ValidationResults.Invalid;
 	                }    
-	            } else if (Channel.TaxMap.Any(tm => tm.Descriptor == null)) {
-	            	if (Channel.TaxMap.Any(tm => tm.Descriptor == null && tm.ID != ID) ||
+	            } else if (Channel.TaxMap.Any(tm => Caltanex.Validation.Empty(tm.Descriptor))) {
+	            	if (Channel.TaxMap.Any(tm => Caltanex.Validation.Empty(tm.Descriptor) && tm.ID != ID) ||
 							Channel.TaxMap.Count() > 1) {
 		                AddError("Descriptor", "There may be only one tax mapping that maps to (Any), and no other maps may exist.");
 		                results = ValidationResults.Invalid;
