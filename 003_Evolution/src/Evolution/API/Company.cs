@@ -1078,22 +1078,34 @@ namespace Evolution.API
             {
                 // The value read here is the number returned to the caller. The row keeps the next
                 // one, so the stored value is always one ahead of the last number issued.
-                NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'UserBillCount'", con);
-
                 // The insert branch creates the setting on first use, so no counter row has to be
-                // seeded. The update writes the value read above plus one, not an increment done
-                // in SQL.
-                Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'UserBillCount')" +
-                    "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'UserBillCount', @Value)" +
-                    "\r\n" + "  ELSE " +
-                    "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'UserBillCount'", con,
-                    new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                    new DBParam("Value", Convert.ToString(NextNumber + 1)));
+                // seeded. The read and the write run together in one batch in SQL.
+                NextNumber = nextSettingCount("UserBillCount", con);
                 // Prefix is read after the counter has been advanced, so the counter moves on even
                 // if this read fails. The number is appended as plain digits with no padding, so 7
                 // becomes "B7", not "B007".
                 return Database.StringValue("SELECT Value FROM Settings WHERE Name = 'Prefix'", con) + NextNumber;
             }
+        }
+
+        /// <summary>
+        /// Stores the named counter setting plus one and returns the value it held, in one batch:
+        /// the update takes the row's lock before reading it, so two callers never get the same
+        /// value. The setting is created with 1 on first use.
+        /// </summary>
+        private static Int64 nextSettingCount(string name, IDbConnection con)
+        {
+            return Convert.ToInt64(Database.DecimalValue("SET NOCOUNT ON" +
+                "\r\n" + "DECLARE @Next bigint" +
+                "\r\n" + "BEGIN TRAN" +
+                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = CAST(ISNULL(CAST(Value AS bigint), 0) + 1 AS varchar(20)) WHERE Name = @Name" +
+                "\r\n" + "IF @@ROWCOUNT = 0" +
+                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, @Name, '1');" +
+                "\r\n" + "SELECT @Next = CAST(Value AS bigint) - 1 FROM Settings WHERE Name = @Name" +
+                "\r\n" + "COMMIT TRAN" +
+                "\r\n" + "SELECT @Next", con,
+                new DBParam("Name", name),
+                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID)));
         }
 
         /// <summary>
@@ -1107,17 +1119,10 @@ namespace Evolution.API
 
             using (IDbConnection con = ApplicationSettings.Connection)
             {
-                // This is the number issued. The write below only prepares the following number.
-                NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'InvoiceCount'", con);
-
+                // This is the number issued. The same batch also prepares the following number.
                 // ModifiedByID is written as Guid.Empty when no employee is signed in, so the
                 // column receives an all-zero id rather than NULL.
-                Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'InvoiceCount')" +
-                    "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'InvoiceCount', @Value)" +
-                    "\r\n" + "  ELSE " +
-                    "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'InvoiceCount'", con,
-                    new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                    new DBParam("Value", Convert.ToString(NextNumber + 1)));
+                NextNumber = nextSettingCount("InvoiceCount", con);
             }
 
             return NextNumber;
@@ -1171,14 +1176,7 @@ namespace Evolution.API
 
             // The returned number is the one read here. OrderCount in Settings is left holding
             // that number plus one.
-            NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'OrderCount'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'OrderCount')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'OrderCount', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'OrderCount'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            NextNumber = nextSettingCount("OrderCount", con);
 
             return NextNumber;
         }
