@@ -429,7 +429,7 @@ namespace Evolution.API
 		{
 			CompanyDivisionSalesTaxReport tmp = new Evolution.API.CompanyDivisionSalesTaxReport();
 			tmp._ID = Database.NewGuid();
-			tmp._FilingDate = DateTime.UtcNow;
+			tmp._Modified = DateTime.UtcNow;
             if (CurrentUser.Employee != null) tmp._EnteredByID = CurrentUser.Employee.ID;
 			tmp._Notes = string.Empty;
 			tmp._TaxAP = 0;
