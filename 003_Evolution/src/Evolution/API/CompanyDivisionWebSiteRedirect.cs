@@ -109,7 +109,7 @@ namespace Evolution.API
                 return _CompanyDivisionWebSiteID;
             }
             // Setting this Guid alone does not load or attach the WebSite navigation property; the
-            // two are kept separately, and Saving checks only this field.
+            // two are kept separately, and Saving accepts either one.
             set
             {
                 this.ReportPropertyChanging("CompanyDivisionWebSiteID");
@@ -246,9 +246,9 @@ namespace Evolution.API
                 result = ValidationResults.Invalid;
             }
 
-            // Reads the backing field, so a redirect tied only through WebSite, with the Guid left
-            // as Guid.Empty, fails here with "Please select a website."
-            if (_CompanyDivisionWebSiteID == System.Guid.Empty)
+            // Reads the backing field and the WebSite reference, so a redirect tied only through
+            // WebSite, with the Guid left as Guid.Empty, still passes.
+            if (_CompanyDivisionWebSiteID == System.Guid.Empty && WebSite == null)
             {
                 this.AddError("CompanyDivisionWebSiteID", "Please select a website.");
                 result = ValidationResults.Invalid;
