@@ -136,6 +136,7 @@ namespace Evolution.API
                 {
                     IEnumerable<ContactPerson> people = Personnel.Where(cp => cp.PersonType != PersonTypes.Individual);
                     people.ForEach(cp => cp.PersonType = PersonTypes.Individual);
+                    Person = Personnel.First();
                 }
                 else if (Personnel.Count == 1)
                 {
