@@ -82,16 +82,16 @@ namespace Evolution.API
             // SUM(GrandTotal) + SUM(InterestAssigned) is NULL when no invoice matches, which the
             // check below treats as 0.
             object total = Database.Value("SELECT SUM(GrandTotal) + SUM(InterestAssigned) as theTotal FROM Invoices WHERE BillToMemberID = '" + MemberID +
-                                          "' AND InvoiceDate >= @StartDate AND InvoiceDate <= @EndDate AND Complete = 1", con,
+                                          "' AND InvoiceDate >= @StartDate AND InvoiceDate < @EndDate AND Complete = 1", con,
                                           new DBParam("StartDate", StartDate.Date),
-                                          new DBParam("EndDate", EndDate.Date));
-            // The times of day are dropped from both dates. An invoice stamped later on EndDate
-            // with a time of day would compare greater than that midnight.
+                                          new DBParam("EndDate", EndDate.Date.AddDays(1)));
+            // The times of day are dropped from both dates, and EndDate is passed as the next
+            // midnight, so anything stamped later on EndDate is still included.
             if (total != null && total != DBNull.Value)
                 ret += Convert.ToDecimal(total);
 
             total = Database.Value("SELECT SUM(Payments.Amount) AS theTotal FROM Payments INNER JOIN PaymentTypes ON Payments.PaymentTypeID = PaymentTypes.ID WHERE (PaymentTypes.ItemType = 2 OR PaymentTypes.ItemType = 6) AND (MemberID = '" + MemberID +
-                                   "') AND (DateOfPayment >= @StartDate) AND (DateOfPayment <= @EndDate)", con, new DBParam("StartDate", StartDate.Date), new DBParam("EndDate", EndDate.Date));
+                                   "') AND (DateOfPayment >= @StartDate) AND (DateOfPayment < @EndDate)", con, new DBParam("StartDate", StartDate.Date), new DBParam("EndDate", EndDate.Date.AddDays(1)));
             if (total != null && total != DBNull.Value)
                 ret -= Convert.ToDecimal(total);
 
@@ -108,11 +108,11 @@ namespace Evolution.API
 
 
             object total = Database.Value("SELECT SUM(GrandTotal) + SUM(InterestAssigned) as theTotal FROM Invoices " +
-                                          "WHERE CompanyDivisionID = @DivisionID AND BillToMemberID = @MemberID AND InvoiceDate >= @StartDate AND InvoiceDate <= @EndDate " +
+                                          "WHERE CompanyDivisionID = @DivisionID AND BillToMemberID = @MemberID AND InvoiceDate >= @StartDate AND InvoiceDate < @EndDate " +
                                           "AND Complete = 1",
                                      con,
                                      new DBParam("StartDate", StartDate.Date),
-                                     new DBParam("EndDate", EndDate.Date),
+                                     new DBParam("EndDate", EndDate.Date.AddDays(1)),
                                      new DBParam("MemberID", MemberID),
                                      new DBParam("DivisionID", DivisionID));
             if (total != null && total != DBNull.Value)
@@ -120,11 +120,11 @@ namespace Evolution.API
 
             total = Database.Value("SELECT SUM(Payments.Amount) AS theTotal FROM Payments INNER JOIN PaymentTypes ON Payments.PaymentTypeID = PaymentTypes.ID " +
                                    "WHERE (CompanyDivisionID = @DivisionID) AND (PaymentTypes.ItemType = 2 OR PaymentTypes.ItemType = 6) AND (MemberID = @MemberID) " +
-                                   "AND (DateOfPayment >= @StartDate) AND (DateOfPayment <= @EndDate)",
+                                   "AND (DateOfPayment >= @StartDate) AND (DateOfPayment < @EndDate)",
                                    con,
                                    new DBParam("DivisionID", DivisionID),
                                    new DBParam("StartDate", StartDate.Date),
-                                   new DBParam("EndDate", EndDate.Date),
+                                   new DBParam("EndDate", EndDate.Date.AddDays(1)),
                                    new DBParam("MemberID", MemberID));
             if (total != null && total != DBNull.Value)
                 ret -= Convert.ToDecimal(total);
