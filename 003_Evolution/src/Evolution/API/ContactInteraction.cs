@@ -613,21 +613,40 @@ namespace Evolution.API
         private void OnContactNameChanged()
         {
             // UpdatingName and _Updating stop this from running during loads and bulk sets.
-            // Writing the backing field directly avoids firing OnContactPersonIDChanged back.
+            // UpdatingName also stops OnContactPersonIDChanged from writing the name back.
             if (this.UpdatingName || this._Updating) return;
 
-            // Matches a contact person by name across all contacts, not just this incident's
-            // contact. When there is no match, FirstOrDefault gives Guid.Empty rather than null.
-            this._ContactPersonID = this.DataContext.ContactPersonSet.Where(cp => cp.Name == this.ContactName).Select(cp => cp.ID).FirstOrDefault();
+            // Matches a contact person by name among this incident's contact's persons only.
+            // When there is no match, the person ID is cleared to null.
+            this.UpdatingName = true;
+            try
+            {
+                this.ContactPersonID = this.DataContext.ContactPersonSet.Where(cp => cp.ContactID == this.ContactID && cp.Name == this.ContactName).Select(cp => (Guid?)cp.ID).FirstOrDefault();
+            }
+            finally
+            {
+                this.UpdatingName = false;
+            }
         }
 
         private void OnContactPersonIDChanged()
         {
             if (this.UpdatingName || this._Updating) return;
 
-            // ContactName is kept in step with the person through the field, so
+            // ContactName is kept in step with the person while UpdatingName is set, so
             // OnContactNameChanged does not run and overwrite the ID.
-            if (this.ContactPerson != null) this._ContactName = this.ContactPerson.Name;
+            if (this.ContactPerson != null)
+            {
+                this.UpdatingName = true;
+                try
+                {
+                    this.ContactName = this.ContactPerson.Name;
+                }
+                finally
+                {
+                    this.UpdatingName = false;
+                }
+            }
         }
 
         private void OnContactIDChanged()
@@ -1180,9 +1199,9 @@ namespace Evolution.API
             ContactInteraction._Expected = string.Empty;
             DataContext.AddToContactInteractionSet(ContactInteraction);
             // This runs after the object is added to the set, and it is set through the property.
-            // It picks the person of this contact whose name matches exactly, or Guid.Empty when
-            // there is none.
-            ContactInteraction.ContactPersonID = DataContext.ContactPersonSet.Where(cp => cp.ContactID == ContactInteraction.ContactID && cp.Name == ContactName).Select(cp => cp.ID).FirstOrDefault();
+            // It picks the person of this contact whose name matches exactly, or null when there
+            // is none.
+            ContactInteraction.ContactPersonID = DataContext.ContactPersonSet.Where(cp => cp.ContactID == ContactInteraction.ContactID && cp.Name == ContactName).Select(cp => (Guid?)cp.ID).FirstOrDefault();
             ContactInteraction._Updating = false;
             return ContactInteraction;
         }
@@ -1471,7 +1490,7 @@ namespace Evolution.API
 
             if (Caltanex.Validation.Empty(Caltanex.Text.StringEx.Between(destinationEmailName, "(", ")")) || !destinationEmailName.Contains("@"))
             {
-                destinationEmailAddress = Database.StringValue("SELECT Email FROM MemberPersons INNER JOIN MemberContacts ON MemberPersons.MemberID = MemberContacts.MemberID WHERE MemberContacts.ID = @ID", con, new DBParam("ID", IncidentID));
+                destinationEmailAddress = Database.StringValue("SELECT Email FROM MemberPersons INNER JOIN MemberContacts ON MemberPersons.MemberID = MemberContacts.MemberID AND MemberPersons.Name = MemberContacts.ContactName WHERE MemberContacts.ID = @ID", con, new DBParam("ID", IncidentID));
             }
             else
             {
@@ -1537,7 +1556,7 @@ namespace Evolution.API
                     IncidentStatuses.Name AS Status
                    FROM MemberContacts 
                     INNER JOIN Members ON Members.ID = MemberContacts.MemberID 
-                    LEFT OUTER JOIN MemberPersons ON MemberContacts.ContactName = MemberPersons.Name 
+                    LEFT OUTER JOIN MemberPersons ON MemberContacts.ContactName = MemberPersons.Name AND MemberPersons.MemberID = MemberContacts.MemberID 
                     LEFT OUTER JOIN Members AS MemberRef ON Members.ReferredByID = MemberRef.ID 
                     LEFT OUTER JOIN Users ON MemberContacts.UserID = Users.ID 
                     LEFT OUTER JOIN IncidentStatuses ON MemberContacts.IncidentStatus = IncidentStatuses.ID 
