@@ -50,11 +50,9 @@ namespace Evolution.API
             }
             set
             {
-                // Writes the backing field directly, skipping
-                // ReportPropertyChanging/ReportPropertyChanged, so a change made only through
-                // CouponType is not seen by change tracking unless the object is already being
-                // tracked by snapshot or Type is also set.
-                this._Type = (int)value;
+                // Goes through Type so that ReportPropertyChanging/ReportPropertyChanged are
+                // raised and change tracking sees a change made only through CouponType.
+                this.Type = (int)value;
             }
         }
         #endregion 
@@ -101,8 +99,8 @@ namespace Evolution.API
             // StartDate defaults to midnight of the current local day, so the coupon is usable
             // from the start of that day.
             Coupon.StartDate = DateTime.Today;
-            // Goes through CouponType, which writes _Type without change notification; that is
-            // harmless here because the object is not yet attached.
+            // Goes through CouponType, which sets Type with the usual change notification; the
+            // object is not yet attached at this point.
             Coupon.CouponType = CouponTypes.PercentEntireOrder;
             // Attaching happens after all defaults are set, so the context first sees the entity
             // already populated.
