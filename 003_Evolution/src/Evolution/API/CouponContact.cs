@@ -71,7 +71,7 @@ namespace Evolution.API
         /// Builds on the single-argument factory, so the coupon and context rules above apply here
         /// as well.
         /// </summary>
-        public CouponContact CreateCouponContact(Coupon coupon, Contact contact)
+        public static CouponContact CreateCouponContact(Coupon coupon, Contact contact)
         {
             CouponContact obj = CreateCouponContact(coupon);
             // The flag is raised only around the contact assignment and lowered again right after
