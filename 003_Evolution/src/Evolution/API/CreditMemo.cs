@@ -1095,6 +1095,8 @@ namespace Evolution.API
 			m._TrxResponse = string.Empty;
 			m._Expiry = string.Empty;
 			m._OriginalComplete = false;
+			// With no invoice the rate starts at 1, the same fallback UpdateExchangeRate uses.
+			m._ExchangeRate = 1;
 			if (CurrentUser.Employee != null)
 				m._EnteredByID = CurrentUser.Employee.ID;
 			m._Identifier = StringEx.Hash(Guid.NewGuid());
@@ -1263,6 +1265,7 @@ namespace Evolution.API
 			if (!WarehouseID.HasValue && Details.Where(d => !d.Product.CanSellWithoutInventory || (d.ExchangeProduct != null && !d.ExchangeProduct.CanSellWithoutInventory)).Count() > 0)
 			{
 				AddError("WarehouseID", "Please select a valid warehouse.");
+				results = ValidationResults.Invalid;
 			}
 			// Damaged returns are posted to the division's damaged goods account in
 			// UpdateInventory, so that account must exist first.
@@ -1318,7 +1321,7 @@ namespace Evolution.API
 					if (Income.HasValue)
 					{
 						if (Incomes.ContainsKey(Income.Value))
-							Incomes[Income.Value] += (id.Cost * ConvertEx.ToDecimal(id.Units));
+							Incomes[Income.Value] += id.Delta.Value;
 						else
 							Incomes.Add(Income.Value, id.Delta.Value);
 					}
@@ -1349,7 +1352,7 @@ namespace Evolution.API
 					if (Income.HasValue)
 					{
 						if (Incomes.ContainsKey(Income.Value))
-							Incomes[Income.Value] += ConvertEx.ToDecimal(id.ExchangedTotal);
+							Incomes[Income.Value] += ConvertEx.ToDecimal(id.Delta)*-1;
 						else
 							Incomes.Add(Income.Value, ConvertEx.ToDecimal(id.Delta)*-1);
 					}
