@@ -81,7 +81,7 @@ namespace Evolution.API
                 {
                     Config = new XmlDocument();
                     Config.LoadXml("<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration></configuration>");
-                    xNode = ApplicationSettings.Settings.xDoc.SelectSingleNode("configuration/" + Employee.UserName.Replace(" ", ""));
+                    xNode = ApplicationSettings.Settings.xDoc.SelectNodes("configuration/*").Cast<XmlNode>().FirstOrDefault(n => n.Name == Employee.UserName.Replace(" ", ""));
                     if (xNode != null)
                     {
                         Config.SelectSingleNode("configuration").InnerXml = xNode.InnerXml;
@@ -152,7 +152,7 @@ namespace Evolution.API
         }
         public static Guid? GetApplicableEmailAccount(string Addresses)
         {
-            return DataContext.EmailAccounts.Where(ea => ea.EmployeeID == pEmployee.ID && Addresses.Contains(ea.EmailAddress)).Select(ea => ea.ID).FirstOrDefault();
+            return DataContext.EmailAccounts.Where(ea => ea.EmployeeID == pEmployee.ID && Addresses.Contains(ea.EmailAddress)).Select(ea => ea.ID).Take(1).AsEnumerable().Select(id => (Guid?)id).FirstOrDefault();
         }
         public static void Refresh()
         {
