@@ -205,8 +205,18 @@ namespace Evolution.API.Design
 
         public override int GetHashCode()
         {
-            // Uses the reference hash, so two equal addresses can get different hash codes.
-            return base.GetHashCode();
+            // Hashes the same values Equals compares, so equal addresses get equal hash codes.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (Street ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (Street2 ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (City ?? string.Empty).GetHashCode();
+                hash = hash * 31 + PostalCode.GetHashCode();
+                hash = hash * 31 + State.GetHashCode();
+                hash = hash * 31 + Country.GetHashCode();
+                return hash;
+            }
         }
 
         public static bool operator ==(Address a, Address b)
