@@ -104,7 +104,7 @@ namespace Evolution.API
         string tempFile = System.IO.Path.GetTempFileName();
         try
         {
-          File.Copy(FileName, tempFile);
+          File.Copy(FileName, tempFile, true);
           Content = Evolution.API.IO.Compression.CompressToBytes(tempFile);
         }
         finally
