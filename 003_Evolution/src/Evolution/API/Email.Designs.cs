@@ -375,24 +375,35 @@ namespace Evolution.API
 					emlattch._Attachment = fled;
 				}
 			}
-			catch (FileLoadException ex)
+			catch (IOException ex)
 			{
 				System.Diagnostics.Debug.WriteLine(ex);
+				if (ex is FileNotFoundException || ex is DirectoryNotFoundException)
+					return null;
 				//Try copying it to a temp file then open.
 				string tmp = Path.GetTempFileName();
-				File.Copy(FileName, tmp, true);
-				using (var fs = new FileStream(tmp, FileMode.Open, FileAccess.Read, FileShare.Read))
+				try
 				{
-					byte[] fled = new byte[fs.Length];
-					fs.Read(fled, 0, Caltanex.ConvertEx.ToInt(fs.Length));
-					fs.Flush();
-					emlattch._Attachment = fled;
+					File.Copy(FileName, tmp, true);
+					using (var fs = new FileStream(tmp, FileMode.Open, FileAccess.Read, FileShare.Read))
+					{
+						byte[] fled = new byte[fs.Length];
+						fs.Read(fled, 0, Caltanex.ConvertEx.ToInt(fs.Length));
+						fs.Flush();
+						emlattch._Attachment = fled;
+					}
 				}
-				// The temporary copy is removed only after it has been read. If the copy or the
-				// read throws, the exception leaves this method from inside the catch block,
-				// because the general catch below does not cover exceptions raised in another
-				// catch.
-				File.Delete(tmp);
+				catch (Exception copyEx)
+				{
+					// The general catch below does not cover exceptions raised in another catch,
+					// so a failed copy or read returns null here as well.
+					System.Diagnostics.Debug.WriteLine(copyEx);
+					return null;
+				}
+				finally
+				{
+					File.Delete(tmp);
+				}
 			}
 			catch (Exception ex)
 			{
