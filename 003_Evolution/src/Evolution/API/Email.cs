@@ -621,14 +621,14 @@ namespace Evolution.API
             get
             {
                 string msg = "<div id=\"OriginalMessageHeader\">-----Original Message-----" +
-                    "<br/>From: " + FromName.Replace("<", "").Replace(">", "") + " &lt;" + FromAddress.Replace("<", "").Replace(">", "") + "&gt;";
+                    "<br/>From: " + (FromName ?? string.Empty).Replace("<", "").Replace(">", "") + " &lt;" + (FromAddress ?? string.Empty).Replace("<", "").Replace(">", "") + "&gt;";
 
                 // StringEx.Append joins with "<br/>" as the separator; Date is shown in local time
                 // as, for example, "Mar/4/24 3:05 PM".
                 StringEx.Append(ref msg, "Sent: " + Date.ToLocalTime().ToString("MMM/d/yy h:mm tt").Replace("<", "").Replace(">", ""), "<br/>");
                 StringEx.Append(ref msg, "To: " + ToAddresses.Replace("<", "&lt;").Replace(">", "&gt;"), "<br/>");
                 StringEx.Append(ref msg, "Cc: " + CCAddresses.Replace("<", "&lt;").Replace(">", "&gt;"), "<br/>");
-                StringEx.Append(ref msg, "Subject: " + Subject.Replace("<", "").Replace(">", ""), "<br/>");
+                StringEx.Append(ref msg, "Subject: " + (Subject ?? string.Empty).Replace("<", "").Replace(">", ""), "<br/>");
 
                 msg += "</div><br/><br/>";
                 return msg;
@@ -781,7 +781,7 @@ namespace Evolution.API
             Guid[] Employees = DataContext.ContactPersonSet.Where(p => p.ContactID == ContactID).Select(p => p.ID).ToArray();
             // DueDate takes precedence over Date for the cut-off, so a message whose due date is
             // at or after DateFilter is included even if it was sent earlier.
-            return DataContext.Email.Where(e => e.EmployeeID == EmployeeID || (e.LocationType == 1 && ((e.DueDate ?? e.Date) >= DateFilter) && (e.FolderID == ContactID || Employees.Contains(e.FolderID))));
+            return DataContext.Email.Where(e => e.EmployeeID == EmployeeID || (e.LocationType == 1 && FilteredContacts.Any(c => c.ID == ContactID) && ((e.DueDate ?? e.Date) >= DateFilter) && (e.FolderID == ContactID || Employees.Contains(e.FolderID))));
         }
 
         #endregion        
