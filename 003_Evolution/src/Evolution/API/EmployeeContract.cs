@@ -73,8 +73,8 @@ namespace Evolution.API
         /// </summary>
         private void OnBankIDChanged()
         {
-            // Only the notification is suppressed while _Updating is set. The branch below is
-            // cleared either way.
+            // While _Updating is set, the notification is suppressed and the branch below is
+            // kept.
             if (BankChanged != null 
                 && !_Updating)
                 BankChanged(this, EventArgs.Empty);
@@ -82,7 +82,8 @@ namespace Evolution.API
             // A branch belongs to one bank. Leaving the old BankBranchID in place would pair the
             // new bank with another bank's branch. This goes through the property setter, so the
             // change is tracked and reported.
-            this.BankBranchID = null;
+            if (!_Updating)
+                this.BankBranchID = null;
         }
 
         /// <summary>
@@ -91,15 +92,16 @@ namespace Evolution.API
         /// </summary>
         private void OnCompanyDivisionIDChanged()
         {
-            // Only the notification is suppressed while _Updating is set. The department below is
-            // cleared either way.
+            // While _Updating is set, the notification is suppressed and the department below is
+            // kept.
             if (CompanyDivisionChanged != null 
                 && !_Updating)
                 CompanyDivisionChanged(this, EventArgs.Empty);
 
             // A department belongs to one division, so a department kept from the old division
             // would no longer match.
-            this.CompanyDivisionDepartmentID = null;
+            if (!_Updating)
+                this.CompanyDivisionDepartmentID = null;
         }
 
         /// <summary>
@@ -108,8 +110,8 @@ namespace Evolution.API
         /// </summary>
         private void OnScopeTypeChanged()
         {
-            // While _Updating is set, the items are kept and no event is raised. This differs from
-            // the bank and division handlers, which clear their dependent value regardless.
+            // While _Updating is set, the items are kept and no event is raised. This matches
+            // the bank and division handlers, which also keep their dependent value then.
             if (_Updating)
                 return;
 
@@ -143,9 +145,8 @@ namespace Evolution.API
             Guid EmployeeID, Guid CompanyDivisionID)
         {
             // The division is written to its field rather than the property. Going through the
-            // property would run OnCompanyDivisionIDChanged, raising the event and clearing the
-            // department of an entity that is not yet set up. BankAccountNo is not nullable, so it
-            // starts as an empty string instead of null.
+            // property would run OnCompanyDivisionIDChanged for an entity that is not yet set up.
+            // BankAccountNo is not nullable, so it starts as an empty string instead of null.
             var emp = new EmployeeContract
                           {
                               EmployeeID = EmployeeID,
@@ -195,8 +196,8 @@ namespace Evolution.API
             UserEmploymentContract.BankTransfer = bankTransfer;
             UserEmploymentContract.CategoryID = categoryID;
             UserEmploymentContract.ChildrenReceiveAllowance = childrenReceiveAllowance;
-            // Going through the property here also clears CompanyDivisionDepartmentID and may
-            // raise CompanyDivisionChanged.
+            // Going through the property here runs the division handler, which with _Updating
+            // still set neither clears CompanyDivisionDepartmentID nor raises CompanyDivisionChanged.
             UserEmploymentContract.CompanyDivisionID = companyDivisionID;
             UserEmploymentContract.ContractNumber = contractNumber;
             UserEmploymentContract.ContractStart = contractStart;
