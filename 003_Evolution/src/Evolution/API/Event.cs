@@ -725,10 +725,9 @@ namespace Evolution.API
                 case 180: BaseDate = DateTime.Today.AddMonths(6); break;
                 case 365: BaseDate = DateTime.Today.AddYears(1); break;
                 case 730: BaseDate = DateTime.Today.AddYears(2); break;
-                // An unmatched BasePos falls back to adding DatePos days, not BasePos days, so
-                // DatePos ends up counted twice. For example, BasePos 7 and DatePos 10 give today
-                // plus 20 days.
-                default: BaseDate = DateTime.Today.AddDays(DatePos); break;
+                // An unmatched BasePos falls back to adding BasePos days. For example, BasePos 7
+                // and DatePos 10 give today plus 17 days.
+                default: BaseDate = DateTime.Today.AddDays(BasePos); break;
             }
 
             // The same month and year mapping is used again for the second step, so BasePos 30
