@@ -519,25 +519,25 @@ namespace Evolution.API {
         }
 
         /// <summary>
-        /// DisplayCost is already scaled per chosen unit, yet it is multiplied by the stored Units
-        /// in default units.
+        /// DisplayCost is scaled per chosen unit, so it is multiplied by DisplayUnits, which is
+        /// also in chosen units.
         /// </summary>
         public decimal DisplayTotal { 
             get {
-                return (decimal)(DisplayCost * Caltanex.ConvertEx.ToDecimal(Units));
+                return (decimal)(DisplayCost * Caltanex.ConvertEx.ToDecimal(DisplayUnits));
             }
         }
 
         /// <summary>
-        /// The setter converts into base currency per default unit before handing the value to
-        /// TaxInclusive, the same way DisplayCost does.
+        /// The setter converts the line total into base currency before handing the value to
+        /// TaxInclusive; being a total, it is not scaled by the unit of measure.
         /// </summary>
         public decimal DisplayTaxinclusive { 
             get {
                 return DisplayTotal + DisplayTax1 + DisplayTax2;
             } set {
                 if ((this.UnitOfMeasure != null))
-                    TaxInclusive = (decimal)((Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate)) / Caltanex.ConvertEx.ToDecimal(this.UnitOfMeasure.QuantityOfDefault));
+                    TaxInclusive = (decimal)(Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate));
                 else
                     TaxInclusive = (decimal)(Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate));
             }
@@ -597,7 +597,7 @@ namespace Evolution.API {
 
         /// <summary>
         /// Backs the tax amounts out of a tax-inclusive figure instead of adding them to a net one.
-        /// Each rate is first rounded to 4 places and the tax is Amount - Amount / (1 + rate),
+        /// Each rate is first rounded to 4 places and a single tax is Amount - Amount / (1 + rate),
         /// rounded to the division's display places. Example: Amount 113.00 at a 0.13 rate gives
         /// 113.00 - 100.00 = 13.00. It does nothing while _Updating is set or when the bill has no
         /// company division, so the existing tax amounts are kept.
@@ -629,18 +629,21 @@ namespace Evolution.API {
                     }
                     Tax1Amount = (decimal)0;
                     break;
-                // With both taxes, each one is backed out of the full Amount on its own and not
-                // out of what is left after the other. Example: 113.00 at 0.05 and 0.08 gives 5.38
-                // and 8.37.
+                // With both taxes, the net is Amount / (1 + rate1 + rate2) and each tax is its
+                // rate applied to that net. Example: 113.00 at 0.05 and 0.08 gives 5.00
+                // and 8.00.
                 case 3:
+                    var rate1 = (this.Bill.SalesTax1 != null) ? Math.Round(Caltanex.ConvertEx.ToDecimal(this.Bill.SalesTax1.GetTaxRate(this.Bill.CompanyDivision.Address)), 4, MidpointRounding.AwayFromZero) : 0.00m;
+                    var rate2 = (this.Bill.SalesTax2 != null) ? Math.Round(Caltanex.ConvertEx.ToDecimal(this.Bill.SalesTax2.GetTaxRate(this.Bill.CompanyDivision.Address)), 4, MidpointRounding.AwayFromZero) : 0.00m;
+                    var net = Amount / (1.00m + rate1 + rate2);
                     if (this.Bill.SalesTax1 != null) {
-                        Tax1Amount = Math.Round(Amount - (Amount / (1.00m + Math.Round(Caltanex.ConvertEx.ToDecimal(this.Bill.SalesTax1.GetTaxRate(this.Bill.CompanyDivision.Address)), 4, MidpointRounding.AwayFromZero))), this.Bill.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
+                        Tax1Amount = Math.Round(net * rate1, this.Bill.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
                     }
                     else {
                         Tax1Amount = (decimal)0;
                     }
                     if (this.Bill.SalesTax2 != null) {
-                        Tax2Amount = Math.Round(Amount - (Amount / (1.00m + Math.Round(Caltanex.ConvertEx.ToDecimal(this.Bill.SalesTax2.GetTaxRate(this.Bill.CompanyDivision.Address)), 4, MidpointRounding.AwayFromZero))), this.Bill.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
+                        Tax2Amount = Math.Round(net * rate2, this.Bill.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
                     }
                     else {
                         Tax2Amount = (decimal)0;
