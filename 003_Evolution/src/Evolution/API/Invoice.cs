@@ -853,11 +853,11 @@ namespace Evolution.API
                         // A serial number counts as missing when it is not empty and no in-stock
                         // inventory serial exists for the same warehouse, product and package. The
                         // line's warehouse is used first and the invoice warehouse second.
-                        Func<InvoiceDetailSerialNo, bool> missingSN = sn => !(DataContext.InventoryItemSerialNoSet.Any(iis => iis.InventoryItem.Inventory.WarehouseID == (Detail.WarehouseID ?? WarehouseID) && iis.InventoryItem.Quantity > 0
+                        Func<InvoiceDetailSerialNo, bool> missingSN = sn => !DataContext.InventoryItemSerialNoSet.Any(iis => iis.InventoryItem.Inventory.WarehouseID == (Detail.WarehouseID ?? WarehouseID) && iis.InventoryItem.Quantity > 0
                                                   && iis.InventoryItem.Inventory.ProductID == Detail.ProductID
                                                   && ((iis.InventoryItem.Inventory.PackageID == null && Detail.PackageID == null) || (iis.InventoryItem.Inventory.PackageID == Detail.PackageID))
                                                   && iis.SerialNo == sn.SerialNo)
-                                                  && sn.SerialNo != null && sn.SerialNo != "");
+                                                  && sn.SerialNo != null && sn.SerialNo != "";
                         string[] Wrongsn = Detail.SerialNumbers.Where(missingSN).Select(sn => sn.SerialNo).ToArray();
 
                         if (Wrongsn.Length > 0)
@@ -1556,6 +1556,7 @@ namespace Evolution.API
 
             //update shipping cost
             i._ShippingCost = s.ShippingCost;
+            i.Refresh(RefreshOptions.TaxTotals);
 
             //update discount
             if (DistributedDiscount.HasValue)
