@@ -284,6 +284,7 @@ namespace Evolution.API
         ReportPropertyChanging("Type");
         _Type = StructuralObject.SetValidValue(value, "Type");
         ReportPropertyChanged("Type");
+        OnAmountChanged();
       }
     }
     
