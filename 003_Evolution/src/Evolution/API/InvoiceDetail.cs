@@ -693,6 +693,7 @@ namespace Evolution.API
                                                    where od.ID == _ShipmentManifest.ItemID
                                                    select od.Discount).FirstOrDefault());
             detail.Cost = _ShipmentManifest.Cost;
+            detail._PriceModified = true;
             detail.OrderDetailID = _ShipmentManifest.ItemID;
             detail.OrderID = _ShipmentManifest.Shipment.SalesOrderID;
             detail.Note = ConvertEx.ToStringEx(_ShipmentManifest.Notes);
