@@ -435,7 +435,7 @@ namespace Evolution.API
             CountryName = null;
             try
             {
-                var intAddress = BitConverter.ToInt32(System.Net.IPAddress.Parse(IP).GetAddressBytes(), 0);
+                var intAddress = (long)(uint)System.Net.IPAddress.NetworkToHostOrder(BitConverter.ToInt32(System.Net.IPAddress.Parse(IP).GetAddressBytes(), 0));
                 // The first range that contains the number inclusively wins. With overlapping
                 // ranges, which row is returned is not defined, because no ordering is applied.
                 var data = (from ldip in DataContext.LocationDataIPs where ldip.BeginIPNum <= intAddress && ldip.EndIPNum >= intAddress select new { ldip.CountryCode, ldip.CountryName }).FirstOrDefault();
