@@ -518,6 +518,7 @@ namespace Evolution.API
         public static Order CreateOrder(CallatorContainer DataContext, Guid OriginalOrderID)
         {
             Order neworder = CreateOrder(DataContext);
+            Order originalOrder = null;
 
             try
             {
@@ -525,7 +526,7 @@ namespace Evolution.API
 
                 // First() throws when no order has OriginalOrderID. The finally block still clears
                 // _Updating on the new order.
-                Order originalOrder = DataContext.OrderSet.Include("Details").Where(o => o.ID == OriginalOrderID).First();
+                originalOrder = DataContext.OrderSet.Include("Details").Where(o => o.ID == OriginalOrderID).First();
                 // Stops the source order's change handlers from firing while its properties are
                 // read.
                 originalOrder._Updating = true;
@@ -577,6 +578,7 @@ namespace Evolution.API
                 // The details are copied into an array before the loop, so adding to the new order
                 // does not change the collection being enumerated.
                 OrderDetail[] deleteDetails = originalOrder.Details.ToArray();
+                Dictionary<Guid, OrderDetail> copiedDetails = new Dictionary<Guid, OrderDetail>();
                 foreach (OrderDetail od in deleteDetails)
                 {
                     OrderDetail nod = OrderDetail.CreateOrderDetail(neworder);
@@ -611,12 +613,19 @@ namespace Evolution.API
                                 break;
                         }
                     }
+                    copiedDetails[od.ID] = nod;
                     neworder.Details.Add(nod);
+                }
+                foreach (OrderDetail copy in copiedDetails.Values)
+                {
+                    if (copy.ParentDetailID.HasValue && copiedDetails.ContainsKey(copy.ParentDetailID.Value))
+                        copy.ParentDetailID = copiedDetails[copy.ParentDetailID.Value].ID;
                 }
             }
             finally
             {
                 neworder._Updating = false;
+                if (originalOrder != null) originalOrder._Updating = false;
             }
             return neworder;
         }
