@@ -510,8 +510,10 @@ namespace Evolution.API
             {
                 foreach (DataRow dr in dtOrderDetails.Rows)
                 {
-                    orderItemStatus.Add((Guid)dr["ID"], "Cancelled");
+                    orderItemStatus[(Guid)dr["ID"]] = "Cancelled";
                 }
+                dtOrderDetails.Dispose();
+                return orderItemStatus;
             }
 
             foreach (DataRow dr in dtOrderDetails.Rows)
