@@ -1152,9 +1152,13 @@ namespace Evolution.API
         private void UpdateKit()
         {
           // Only Kit and BillOfMaterials products have component lines. For other products, and
-          // for a null product, nothing is done.
+          // for a null product, any existing component lines are removed.
           if (Product == null || (Product.Type != ProductTypes.Kit && Product.Type != ProductTypes.BillOfMaterials))
+          {
+            foreach (var child in ChildDetails.ToList())
+              this.DataContext.DeleteObject(child);
             return;
+          }
           try
             {
                 // Begin/EndEdit wrap the whole operation, so the order sees the child removals,
@@ -1424,9 +1428,9 @@ namespace Evolution.API
                   if (locId == null)
                   {
                     // Otherwise the first location, by expiry, whose free quantity covers Units is
-                    // chosen. If none has enough, FirstOrDefault on a Guid result gives Guid.Empty
-                    // rather than null, and that value is then assigned.
-                    locId = locations.Where(loc => (loc.Quantity - loc.OnOrder) >= this.Units).OrderBy(p => p.ExpiryDate).Select(p => p.LocationID).FirstOrDefault();
+                    // chosen. If none has enough, FirstOrDefault on a Guid? result gives null,
+                    // and the location is cleared below.
+                    locId = locations.Where(loc => (loc.Quantity - loc.OnOrder) >= this.Units).OrderBy(p => p.ExpiryDate).Select(p => (Guid?)p.LocationID).FirstOrDefault();
                   }
                 }
               }
