@@ -215,10 +215,9 @@ namespace Evolution.API
 			try
 			{
 				_Updating = true;
-				// This writes the backing field directly, so no property-change notification is
-				// raised for ExchangePL. If there are no details, the nullable sum is null and is
-				// converted to 0.
-				_ExchangePL = ConvertEx.ToDecimal(PaymentDetails.Sum(d => (decimal?) d.ExchangeDelta));
+				// This goes through the ExchangePL property, so the change is reported. If there
+				// are no details, the nullable sum is null and is converted to 0.
+				ExchangePL = ConvertEx.ToDecimal(PaymentDetails.Sum(d => (decimal?) d.ExchangeDelta));
 				// Only detail item types whose numeric value is below 3 count as allocated. Saved
 				// uses the same filter.
 				TotalAllocated = PaymentDetails.Where(pd => (int) pd.ItemType < 3).Sum(pd => pd.Amount);
@@ -425,7 +424,7 @@ namespace Evolution.API
 					// The A/R side is credited by a receipt, so the net Debit - Credit is
 					// negative. Negating it turns it into a positive amount already applied, which
 					// can be compared with allocated.
-					var prevAR = ConvertEx.ToDecimal(glentries.Where(t => t.CompanyDivisionAccountID == CompanyDivision.ARAccountID.Value).Sum(t => (decimal?) (t.Debit - t.Credit))) * -1;
+					var prevAR = ConvertEx.ToDecimal(glentries.Where(t => t.CompanyDivisionAccountID == CompanyDivision.ARAccountID.Value && (t.Note == null || (t.Note != "Exchange P/L" && t.Note != "Rounding P/L"))).Sum(t => (decimal?) (t.Debit - t.Credit))) * -1;
 
 					// The trust side is also credited on a receipt, so prevTrust is normally
 					// negative. Adding it to trustAmount gives the part not yet posted. For
@@ -544,7 +543,7 @@ namespace Evolution.API
 
 					// A/P is debited by a supplier payment, so here the net Debit - Credit is
 					// already positive and is not negated.
-					var prevAP = ConvertEx.ToDecimal(glentries.Where(t => t.CompanyDivisionAccountID == CompanyDivision.APAccountID.Value).Sum(t => (decimal?) (t.Debit - t.Credit)));
+					var prevAP = ConvertEx.ToDecimal(glentries.Where(t => t.CompanyDivisionAccountID == CompanyDivision.APAccountID.Value && (t.Note == null || (t.Note != "Exchange P/L" && t.Note != "Rounding P/L"))).Sum(t => (decimal?) (t.Debit - t.Credit)));
 
 					var apDelta = allocated - prevAP;
 					trustDelta = trustAmount - prevTrust;
