@@ -352,11 +352,13 @@ namespace Evolution.API
         }
 
         /// <summary>
-        /// This returns early under the same guard as OnAmountChanged, and does nothing further
+        /// The cached item rate is cleared first, so the next read looks up the new item's rate.
+        /// It then returns early under the same guard as OnAmountChanged, and does nothing further
         /// either way.
         /// </summary>
         partial void OnItemIDChanged()
         {
+            _ExchangeRate = null;
             if (_Updating || Payment == null)
                 return;
         }
