@@ -282,10 +282,10 @@ namespace Evolution.API
                 if (Employee.Schedules.Any(s => s.Default && s.Availabilities.Any(a => (a.From <= DateTime.Today) && ((a.To == null) || (a.To >= DateTime.Today)) && (a.BillRate != null))))
                 {
                     // The check above accepts any default schedule with a matching availability,
-                    // but this reads the first default schedule only. Among its availabilities the
+                    // and this reads the default schedules in order. Among their availabilities the
                     // first one that is current today and has a rate wins; one from 1 Jan with no
                     // end date counts today, one ending yesterday does not.
-                    BillRate = Employee.Schedules.First(s => s.Default).Availabilities.First(a => (a.From <= DateTime.Today) && ((a.To == null) || (a.To >= DateTime.Today)) && (a.BillRate != null)).BillRate.Value;
+                    BillRate = Employee.Schedules.Where(s => s.Default).SelectMany(s => s.Availabilities).First(a => (a.From <= DateTime.Today) && ((a.To == null) || (a.To >= DateTime.Today)) && (a.BillRate != null)).BillRate.Value;
                 }
             }
         }
