@@ -50,11 +50,11 @@ namespace Evolution.API {
         }
 	
 	/// <summary>
-	/// Rejects a contact ID equal to Guid.Empty, which means no contact has been chosen.
+	/// Rejects a contact ID that is null or equal to Guid.Empty, which means no contact has been chosen.
 	/// </summary>
 	public override ValidationResults Saving() {
 	    ValidationResults result = ValidationResults.Valid;
-	    if (ContactPersonID == Guid.Empty) {
+	    if (!ContactPersonID.HasValue || ContactPersonID == Guid.Empty) {
 	        AddError("ContactPersonID", "Please select a Guest.");
 	        result = ValidationResults.Invalid;
 	    }
@@ -150,7 +150,7 @@ namespace Evolution.API {
             }
             set {
                 ReportPropertyChanging("ContactPersonID");
-                // The contact may be null here. Saving checks only for an empty Guid.
+                // The contact may be null here. Saving rejects a null or empty Guid.
                 _ContactPersonID = StructuralObject.SetValidValue(value, "ContactPersonID");
                 ReportPropertyChanged("ContactPersonID");
             }
