@@ -587,11 +587,12 @@ namespace Evolution.API
 
         /// <summary>
         /// The quote number is taken after saving, and only when it is still zero, so saving again
-        /// keeps the existing number.
+        /// keeps the existing number. It is set through Number, so the change is written with the
+        /// quote.
         /// </summary>
         public override UpdateResults Saved()
         {
-            if (_Number == 0) _Number = Company.returnQuoteNo();
+            if (_Number == 0) Number = Company.returnQuoteNo();
             return UpdateResults.Successfull;
         }
 
