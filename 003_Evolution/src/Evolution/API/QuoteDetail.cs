@@ -314,7 +314,7 @@ namespace Evolution.API
 			// places becomes 1.24.
 			if (this.Quote != null && this.Quote.CompanyDivision != null && this._Cost != Math.Round(this._Cost, this.Quote.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero)) this._Cost = Math.Round(this._Cost, this.Quote.CompanyDivision.DisplayDecimalPlaces, MidpointRounding.AwayFromZero);
 			// Any cost change not made during an internal update counts as a manual price.
-			this._PriceModified = true;
+			this.PriceModified = true;
 			if (this.Quote != null) this.Quote.Refresh(RefreshOptions.SubTotal | RefreshOptions.Shipping | RefreshOptions.TaxTotals);
 		}
 		
