@@ -234,7 +234,7 @@ WHERE MO.ID = @OrderID",
         /// </summary>
         public ScheduleShipmentManager SetDestinationInformation(ShipmentInformation shipmentInformation, Guid orderId, IDbConnection conn)
         {
-            IDataReader rdr = Database.DataReader(@"SELECT MemberOrders.ShipToAddress, Members.Name, ISNULL(Members.IdentifierNo, '') AS IdentifierNo, Members.Phone1, Members.Individual, ISNULL(Personnel.Name,'') as PersonnelName, ShippingAddressIdentifier, ShippingAddressAttentionTo, ISNULL(MemberOrders.ShippingAddressIsResidential, 0) AS ShippingAddressIsResidential, ShippingAddressPhoneNumber FROM MemberOrders INNER JOIN Members on Members.ID = MemberOrders.MemberID LEFT OUTER JOIN MemberPersons Personnel ON Personnel.ID = MemberOrders.MemberPersonID WHERE MemberOrders.ID= @OrderID",
+            IDataReader rdr = Database.DataReader(@"SELECT MemberOrders.ShipToAddress, Members.Name, ISNULL(Members.IdentifierNo, '') AS IdentifierNo, Members.Phone1, Members.Individual, ISNULL(Personnel.Name,'') as PersonnelName, ShippingAddressIdentifier, ShippingAddressAttentionTo, MemberOrders.ShippingAddressIsResidential AS ShippingAddressIsResidential, ShippingAddressPhoneNumber FROM MemberOrders INNER JOIN Members on Members.ID = MemberOrders.MemberID LEFT OUTER JOIN MemberPersons Personnel ON Personnel.ID = MemberOrders.MemberPersonID WHERE MemberOrders.ID= @OrderID",
                 conn, new DBParam("OrderID", orderId));
             try
             {
@@ -247,8 +247,7 @@ WHERE MO.ID = @OrderID",
                     shipmentInformation.ReceiverPhone = Validation.Empty(rdr["ShippingAddressPhoneNumber"]) ? ConvertEx.ToStringEx(rdr["Phone1"]) :
                         ConvertEx.ToStringEx(rdr["ShippingAddressPhoneNumber"]);
                     shipmentInformation.ReceiverAddress = new Address(ConvertEx.ToStringEx(rdr["ShipToAddress"]));
-                    // The query's ISNULL already maps a null column to 0, so this check never sees
-                    // a null from that query.
+                    // Older orders may have a null column, which falls back to the member below.
                     if (Validation.Null(rdr["ShippingAddressIsResidential"]))
                     {
                         // For backwards compatibility, determine the value from the member.
