@@ -82,7 +82,7 @@ namespace Evolution.API.ShippingServices
       // With no stored rows, defaults are returned without going through ValidateConfiguration.
       // Stored rows are validated, which may add or remove settings.
       if ((settings == null) || (settings.Rows.Count == 0))
-        settings = CreateDefaultConfiguration();
+        settings = CreateDefaultConfiguration(serviceId);
       else
       {
         ValidateConfiguration(settings);
