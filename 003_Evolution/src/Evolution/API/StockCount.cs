@@ -170,7 +170,7 @@ namespace Evolution.API
         }
         private Nullable<global::System.DateTime> _Completed = default(Nullable<global::System.DateTime>);
         /// <summary>
-        /// Holds the completion time as it was when the entity was loaded. Saved compares against
+        /// Holds the completion time as it was when the entity was loaded or last saved. Saved compares against
         /// it to detect the first completion.
         /// </summary>
         private Nullable<global::System.DateTime> OriginalCompletedOn = null;
@@ -380,6 +380,7 @@ namespace Evolution.API
                         // unchanged lines, so quantity is never zero here.
                         ii.Valuation = Math.Abs(valuation) / Math.Abs(ConvertEx.ToDecimal(ii.Quantity));
                     }
+                OriginalCompletedOn = Completed;
             }
 
             return UpdateResults.Successfull;
