@@ -219,6 +219,7 @@ namespace Evolution.API
 
                         // The loop ends once the reader no longer sits on a Column element,
                         // compared without regard to case.
+                        txtReader.MoveToContent();
                         CurrentNodeIsColumn = txtReader.Name.ToLower() == "column";
                     } while (CurrentNodeIsColumn);
 
