@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
+using System.Security;
 using System.Text;
 using System.Xml;
 using System.IO;
@@ -396,9 +398,9 @@ namespace Evolution.API.ShippingServices
 
 			request.CertifiedIntermediary = CreateCertifiedIntermediary();
 
-			// "N2" gives two decimals with group separators in the current culture, for example
-			// 1234.5 becomes "1,234.50" in en-US.
-			request.RecreditAmount = amount.ToString("N2");
+			// "F2" gives two decimals without group separators in the invariant culture, for example
+			// 1234.5 becomes "1234.50".
+			request.RecreditAmount = amount.ToString("F2", CultureInfo.InvariantCulture);
 
 			var ws = new Evolution.API.ShippingServices.Endicia.LabelService.EwsLabelService();
 
@@ -1342,8 +1344,8 @@ namespace Evolution.API.ShippingServices
 			// only after a tracking number has been found, and the document is closed just before
 			// the request is sent.
 			sb.Append("<RefundRequest>");
-			sb.Append("<AccountID>" + GetConfigurationSetting(_configurationSettings, ConfigKey_AccountId, string.Empty) + "</AccountID>");
-			sb.Append("<PassPhrase>" + GetConfigurationSetting(_configurationSettings, ConfigKey_Passphrase, string.Empty) + "</PassPhrase>");
+			sb.Append("<AccountID>" + SecurityElement.Escape(GetConfigurationSetting(_configurationSettings, ConfigKey_AccountId, string.Empty)) + "</AccountID>");
+			sb.Append("<PassPhrase>" + SecurityElement.Escape(GetConfigurationSetting(_configurationSettings, ConfigKey_Passphrase, string.Empty)) + "</PassPhrase>");
 			if (GetConfigurationSetting(_configurationSettings, ConfigKey_UseTestServer, false)) sb.Append("<Test>Y</Test>");
 
 			string referenceNo = string.Empty;
