@@ -222,9 +222,9 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                                 // Each dimension is converted from the package's own units into
                                 // the request units and formatted with two decimals, e.g. 10 in
                                 // becomes "25.40" when metric is on.
-                                writer.WriteElementString("Length", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Length).ToString("n2"));
-                                writer.WriteElementString("Width", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Width).ToString("n2"));
-                                writer.WriteElementString("Height", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Height).ToString("n2"));
+                                writer.WriteElementString("Length", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Length).ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
+                                writer.WriteElementString("Width", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Width).ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
+                                writer.WriteElementString("Height", PackageDimensions.Convert(p.Dimensions.SizeUnits, userUnitType, p.Dimensions.Height).ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
                             writer.WriteEndElement(); // Dimensions
                         }
 
@@ -242,7 +242,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                             }
                             else
                             {
-                                writer.WriteElementString("Weight", totalWeight.ToString("n2"));
+                                writer.WriteElementString("Weight", totalWeight.ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
                             }
                         writer.WriteEndElement(); // PackageWeight
 
@@ -280,7 +280,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
 
                                 writer.WriteStartElement("CODAmount");
                                 writer.WriteElementString("CurrencyCode", Caltanex.ConvertEx.ToStringEx(p.CODInformation.CurrencyCode));
-                                writer.WriteElementString("MonetaryValue", p.CODInformation.Amount.ToString("F2"));
+                                writer.WriteElementString("MonetaryValue", p.CODInformation.Amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
                                 writer.WriteEndElement(); // COD Amount
 
                                 writer.WriteEndElement(); // COD
@@ -314,7 +314,7 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
 
                         writer.WriteStartElement("CODAmount");
                         writer.WriteElementString("CurrencyCode", Caltanex.ConvertEx.ToStringEx(_shipment.Packages[0].CODInformation.CurrencyCode));
-                        writer.WriteElementString("MonetaryValue", _shipment.Packages[0].CODInformation.Amount.ToString("F2"));
+                        writer.WriteElementString("MonetaryValue", _shipment.Packages[0].CODInformation.Amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
                         writer.WriteEndElement(); // COD Amount
                         writer.WriteEndElement(); // COD
                     }
