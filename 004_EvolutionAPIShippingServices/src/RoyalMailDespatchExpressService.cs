@@ -803,11 +803,12 @@ namespace Evolution.API.ShippingServices
 				result.RawResponse = string.Join(System.Environment.NewLine, fileLines);
 			
 				// A cancel is successful when the first result line is "10". Any other code adds
-				// an error only when the client supplied a third line, so a failing code with no
-				// message leaves the result without errors.
+				// an error, using the client's third line or the missing-message text.
 				if(fileLines[0] != "10") {
 					if(fileLines.Length > 2)
 						result.ErrorMessages.Add(fileLines[2]);
+					else
+						result.ErrorMessages.Add(ExR.Exception_ErrorMessageMissing);
 				}
 
 				if(!result.HasErrors || (result.HasErrors && GetConfigurationSetting(_configurationSettings, ConfigKey_DeleteResultFileOnError, false))) {
