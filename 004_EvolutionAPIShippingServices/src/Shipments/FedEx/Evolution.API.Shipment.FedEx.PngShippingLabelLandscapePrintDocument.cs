@@ -88,9 +88,10 @@ namespace Evolution.API.ShippingServices.Shipments.FedEx
 
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
-            // RotateFlip changes the shared image in place, so each page printed, and each reuse
-            // of the same Image, turns it another 90 degrees.
-            this._label.RotateFlip(RotateFlipType.Rotate90FlipNone);
+            // RotateFlip is applied to a copy, so the shared image keeps its orientation for
+            // each page printed and each reuse of the same Image.
+            Image rotatedLabel = (Image)this._label.Clone();
+            rotatedLabel.RotateFlip(RotateFlipType.Rotate90FlipNone);
 
             // The box is 600 wide and 400 high in hundredths of an inch, so 6 by 4 inches,
             // right-aligned within the margin width and 0.5 inch down.
@@ -98,13 +99,17 @@ namespace Evolution.API.ShippingServices.Shipments.FedEx
 
             try
             {
-                e.Graphics.DrawImage(this._label, imageArea);
+                e.Graphics.DrawImage(rotatedLabel, imageArea);
             }
             catch (Exception ex)
             {
                 // A draw failure is only written to the console; the page still prints, with the
                 // border if one is requested.
                 Console.WriteLine(ex.ToString());
+            }
+            finally
+            {
+                rotatedLabel.Dispose();
             }
 
             if (PaintBorder)
