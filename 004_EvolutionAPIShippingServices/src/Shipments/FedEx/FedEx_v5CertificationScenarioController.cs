@@ -364,6 +364,9 @@ namespace Evolution.API.ShippingServices.Shipments.FedEx
 				// This reads ShipTimestamp, so callers must set the ship date before calling it.
 				// SATURDAY_PICKUP is added only when it is not already in the list, so calling
 				// this twice leaves a single entry.
+				if (request.RequestedShipment.SpecialServicesRequested == null)
+					request.RequestedShipment.SpecialServicesRequested = new ShipmentSpecialServicesRequested();
+
 				if (request.RequestedShipment.SpecialServicesRequested.SpecialServiceTypes != null && request.RequestedShipment.SpecialServicesRequested.SpecialServiceTypes.Length > 0)
 				{
 					List<ShipmentSpecialServiceType> serviceTypes = new List<ShipmentSpecialServiceType>();
