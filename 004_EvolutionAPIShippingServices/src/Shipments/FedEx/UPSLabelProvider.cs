@@ -228,8 +228,9 @@ namespace Evolution.API.ShippingServices.Shipments.FedEx
             XmlNode labelNode = serializedResponse.DocumentElement.SelectSingleNode("SchedulingResult/fdx:ProcessShipmentReply/fdx:CompletedShipmentDetail/fdx:CompletedPackageDetails/fdx:Label", nsMgr);
             System.Collections.Generic.List<Byte> labelBytes = new System.Collections.Generic.List<byte>();
             // The label may be split across several Parts; their decoded bytes are joined in
-            // document order into one image. A missing Label node makes this throw, as SelectNodes
-            // is called on null.
+            // document order into one image. A missing Label node gives an empty array.
+            if (labelNode == null)
+                return labelBytes.ToArray();
             foreach (XmlNode partNode in labelNode.SelectNodes("fdx:Parts", nsMgr))
             {
                 String imageData = XMLEx.GetNodeInnerText(partNode.SelectSingleNode("fdx:Image", nsMgr), String.Empty);
