@@ -119,8 +119,8 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                 // Scales the image so its pre-rotation width becomes 678 units; e.g. a 1356-pixel
                 // wide label gives 0.5, so after rotation the drawn height is 678.
                 dResolution = Convert.ToDouble(678.0 / (_label.Width));
-                // RotateFlip changes the stored image itself, so each page printed from this
-                // instance rotates it another 90 degrees.
+                // RotateFlip changes the stored image itself, so it is rotated back after the
+                // page is drawn.
                 _label.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 width = Convert.ToSingle(dResolution * _label.Width);
                 height = Convert.ToSingle(dResolution * _label.Height);
@@ -139,6 +139,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                                  pageArea,
                                  new RectangleF(0, 0, _label.Size.Width, _label.Size.Height),
                                  GraphicsUnit.Pixel);           //Need to mention the right unit of measurement here.
+            _label.RotateFlip(RotateFlipType.Rotate270FlipNone);
         }
 
         /// <summary>
