@@ -47,7 +47,7 @@ namespace Evolution.API.ShippingServices
             Packaging.Add(ExpressTubeId, new ServiceProvidedPackaging(
                 ExpressTubeId, 
                 ResourceFiles.UPSWorldShip_AutoTransfer_ShippingService.PackageType_ExpressTube, 
-                new PackageDimensions(SizeUnits.Centimeters, 38m, 6m, 6m),
+                new PackageDimensions(SizeUnits.Centimeters, 96.52m, 15.24m, 15.24m),
                 "TB"));
             Packaging.Add(ExpressPakId, new ServiceProvidedPackaging(
                 ExpressPakId,
@@ -57,19 +57,19 @@ namespace Evolution.API.ShippingServices
             Packaging.Add(UPSExpressBoxId, new ServiceProvidedPackaging(
                 UPSExpressBoxId,
                 ResourceFiles.UPSWorldShip_AutoTransfer_ShippingService.PackageType_ExpressBox,
-                new PackageDimensions(SizeUnits.Centimeters, 18m, 13m, 3m),
+                new PackageDimensions(SizeUnits.Centimeters, 45.72m, 33.02m, 7.62m),
                 "EB")); 
-            // Dimensions are stated in centimeters whatever the box label says, so 19.375 here is
-            // taken as 19.375 cm.
+            // Dimensions are stated in centimeters whatever the box label says, so a 19.375 inch
+            // side is given here as 49.2125 cm.
             Packaging.Add(UPS25KgBoxId, new ServiceProvidedPackaging(
                 UPS25KgBoxId,
                 ResourceFiles.UPSWorldShip_AutoTransfer_ShippingService.PackageType_25kgBox,
-                new PackageDimensions(SizeUnits.Centimeters, 19.375m, 17.375m, 14m),
+                new PackageDimensions(SizeUnits.Centimeters, 49.2125m, 44.1325m, 35.56m),
                 "25"));
             Packaging.Add(UPS10KgBoxId, new ServiceProvidedPackaging(
                 UPS10KgBoxId,
                 ResourceFiles.UPSWorldShip_AutoTransfer_ShippingService.PackageType_10KgBox,
-                new PackageDimensions(SizeUnits.Centimeters, 16.5m, 13.25m, 10.75m),
+                new PackageDimensions(SizeUnits.Centimeters, 41.91m, 33.655m, 27.305m),
                 "10"));
         }
 
