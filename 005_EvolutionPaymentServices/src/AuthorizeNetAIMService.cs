@@ -1017,6 +1017,7 @@ namespace Evolution.PaymentServices
                 // is the container that our payment methods will use.
                 string custProfileId = Database.StringValue("SELECT TOP 1 Custom1 FROM MemberPaymentProfiles WHERE MemberID = @MemberID AND PaymentServiceID = @PaymentServiceID", conn, new DBParam("MemberID", memberID), new DBParam("PaymentServiceID", _paymentServiceId));
                 XmlDocument xdoc;
+                var newCustProfile = false;
 
                 // Create a new profile if one isn't already there
                 if (Validation.Empty(custProfileId))
@@ -1038,6 +1039,7 @@ namespace Evolution.PaymentServices
                     // The "d" prefix is the namespace prefix registered by GetNamespaceManager for
                     // the gateway's XML reply. XPath queries against that document must use it.
                     custProfileId = xdoc.DocumentElement.SelectSingleNode(String.Format("{0}:customerProfileId", "d"), _nsmgr).InnerText;
+                    newCustProfile = true;
                 }
 
                 // Fix the year if it's something like "10" instead of "2010"
@@ -1059,6 +1061,18 @@ namespace Evolution.PaymentServices
                 IEnumerable<String> msgs3;
                 if (!AuthorizeNetCIMHelper.ResponseIsSuccess(xdoc, out msgs3))
                 {
+                    // Remove the customer profile created on this call, since no local record will point to it
+                    if (newCustProfile)
+                    {
+                        try
+                        {
+                            nsHelper.DeleteCustomerProfile(custProfileId);
+                        }
+                        catch
+                        {
+                            // The original error below is the one reported to the caller
+                        }
+                    }
                     throw new Exception("Error creating payment profile:" + Environment.NewLine + String.Join(Environment.NewLine, msgs3.ToArray()));
                 }
 
