@@ -91,7 +91,7 @@ namespace Evolution.PaymentServices
             _countries.Add(new CountryInformation() { ISOCode = 226, Abbreviation = "GQ", Name = "Equatorial Guinea" });
             _countries.Add(new CountryInformation() { ISOCode = 232, Abbreviation = "ER", Name = "Eritrea" });
             _countries.Add(new CountryInformation() { ISOCode = 233, Abbreviation = "EE", Name = "Estonia" });
-            _countries.Add(new CountryInformation() { ISOCode = 210, Abbreviation = "ET", Name = "Ethiopia" });
+            _countries.Add(new CountryInformation() { ISOCode = 231, Abbreviation = "ET", Name = "Ethiopia" });
             _countries.Add(new CountryInformation() { ISOCode = 238, Abbreviation = "FK", Name = "Falkland Islands" });
             _countries.Add(new CountryInformation() { ISOCode = 234, Abbreviation = "FO", Name = "Faroe Islands" });
             _countries.Add(new CountryInformation() { ISOCode = 242, Abbreviation = "FJ", Name = "Fiji" });
