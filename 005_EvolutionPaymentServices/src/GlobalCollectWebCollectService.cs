@@ -339,7 +339,7 @@ namespace Evolution.PaymentServices
                 return (new BaseFailurePaymentResponse(failureReason));
             }
 
-            String currentStatus = statusResponse.ResponseDocument.DocumentElement.SelectSingleNode("REQUEST/RESPONSE/ROW/STATUSID").InnerText;
+            String currentStatus = statusResponse.ResponseDocument.DocumentElement.SelectSingleNode("REQUEST/RESPONSE/STATUS/STATUSID").InnerText;
             // Only status 600 (pending) and 800 (already set) can go on. Any other status fails
             // here without contacting the gateway again.
             if (!Caltanex.Text.StringEx.Equals(currentStatus, "600") && !Caltanex.Text.StringEx.Equals(currentStatus, "800"))
