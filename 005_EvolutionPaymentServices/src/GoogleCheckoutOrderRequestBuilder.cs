@@ -170,7 +170,7 @@ namespace Evolution.PaymentServices
 
             // State-specific taxes come first, then country-specific, so narrower rules sit before
             // broader ones in the tax table.
-            var orderTaxes = order.DataContext.CompanyDivisionSalesTaxSet.OrderByDescending(tx => tx.StateSpecific)
+            var orderTaxes = order.DataContext.CompanyDivisionSalesTaxSet.Where(tx => tx.CompanyDivisionID == order.CompanyDivisionID).OrderByDescending(tx => tx.StateSpecific)
                                                                          .ThenByDescending(tx => tx.CountrySpecific)
                                                                          .Select(tx => new { tx.ID, tx.Name, tx.StateSpecific, State = tx.State??string.Empty, tx.CountrySpecific, Country = tx.Country??String.Empty, tx.Amount, tx.IncludeOnShipping })
                                                                          .ToList();
@@ -216,7 +216,7 @@ namespace Evolution.PaymentServices
                             {
                                 var usCountryArea = CreateElement(fedTaxAreas, "us-country-area");
                                 // A US tax that is not tied to one state covers all US areas.
-                                Caltanex.XMLEx.AddAttribute(usCountryArea, "country-area").Value = "All";
+                                Caltanex.XMLEx.AddAttribute(usCountryArea, "country-area").Value = "ALL";
                                 taxRules.AppendChild(taxRule);
                             }
                         }
