@@ -577,7 +577,7 @@ namespace Evolution.PaymentServices
 
 			// The card holder name takes priority over the customer name for bname. It is trimmed,
 			// so a holder name made only of spaces becomes an empty string.
-			if (! _queryPropertyBag.GetProperty("bname").Equals(cardHolder))
+			if (cardHolder != null && ! _queryPropertyBag.GetProperty("bname").Equals(cardHolder))
 			{
 				// cardHolder could be null, cut-off white space to avoid emtpy element in xml document...
 				_queryPropertyBag.SetProperty("bname", cardHolder.Trim());
