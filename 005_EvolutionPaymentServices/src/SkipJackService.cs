@@ -270,8 +270,9 @@ namespace Evolution.PaymentServices
 
             // The expiry is reduced to digits. With two digits, the first is the month and the
             // second the year, so "1/5" becomes month "1" and year "5". With more digits, the
-            // first two are the month, so "12/2025" becomes month "12" and year "2025", but
-            // "1/2025" becomes month "12" and year "025". Fewer than two digits throws.
+            // first two are the month, so "12/2025" becomes month "12" and year "2025", unless a
+            // slash follows a single month digit, so "1/2025" becomes month "1" and year "2025".
+            // Fewer than two digits throws.
             if (expireDate.Length == 2)
             {
                 _queryPropertyBag.SetProperty("Month", expireDate.Substring(0, 1));
@@ -279,8 +280,9 @@ namespace Evolution.PaymentServices
             }
             else if (expireDate.Length > 2)
             {
-                _queryPropertyBag.SetProperty("Month", expireDate.Substring(0, 2));
-                _queryPropertyBag.SetProperty("Year", expireDate.Substring(2));
+                int monthLength = (expDate.IndexOf('/') == 1) ? 1 : 2;
+                _queryPropertyBag.SetProperty("Month", expireDate.Substring(0, monthLength));
+                _queryPropertyBag.SetProperty("Year", expireDate.Substring(monthLength));
             }
             else
             {
