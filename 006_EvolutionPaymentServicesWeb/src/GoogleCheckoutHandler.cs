@@ -194,7 +194,7 @@ namespace Evolution.PaymentServices.Web
 				context.Response.StatusCode = 500; // Internal Server Error
 				context.Response.StatusDescription = "Internal Server Error";
 				context.Response.Write( "500 Internal Server Error<br/>" );
-				context.Response.Write( err.ToString() );
+				System.Diagnostics.Trace.TraceError( err.ToString() );
 			}
 			finally
 			{
