@@ -30,6 +30,7 @@ namespace Evolution.PaymentServices.Web
 			string invoiceNumber = invoice.Prefix + invoice.Number;
 			if( invoice == null || invoiceNumber != invoiceValues[1] )
 			{
+				invoiceNumber = invoiceValues[1];
 				try
 				{
 					postedInvoice = invoice.DataContext.InvoiceSet.Where( i => (i.Prefix + i.Number.ToString())==invoiceNumber ).FirstOrDefault();
@@ -39,6 +40,11 @@ namespace Evolution.PaymentServices.Web
 					ErrorMessages.Add(string.Format("The Invoice number:{0} does not exist.",invoiceNumber));
 					return false;
 				}				
+				if( postedInvoice == null )
+				{
+					ErrorMessages.Add(string.Format("The Invoice number:{0} does not exist.",invoiceNumber));
+					return false;
+				}
 			}
 
 			if( !IsCompleteAndVerified( postValues ) )
