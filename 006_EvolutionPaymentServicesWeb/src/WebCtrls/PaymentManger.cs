@@ -293,7 +293,7 @@ namespace Evolution.PaymentServices.Web.WebCtrls
                         conn, new DBParam("ID", id));
                 }
                 else
-                    currency = WebUser.Identity.ShoppingCart.Currency;
+                    currency = WebUser != null ? WebUser.Identity.ShoppingCart.Currency : string.Empty;
 
                 // Ensure that we have a currency defined, so as to return the correct payment types
                 if (currency.Empty()) currency = ApplicationSettings.WebSite.CompanyDivision.DefaultCurrency;
@@ -689,7 +689,7 @@ namespace Evolution.PaymentServices.Web.WebCtrls
 								definition.EditControl.Visible = false;
 							}
 						}
-						this.InitializePaymentControl(PaymentControls[uxPaymentMethods.SelectedIndex]);
+						this.InitializePaymentControl(PaymentControls[0]);
 					}
 					else
 					{
