@@ -35,9 +35,16 @@ namespace Evolution.Web.Services.BITS
             IBackgroundCopyFile file;
             // The file and its local name are fetched before checking for subscribers, so these
             // calls happen even when the job is about to be cancelled.
-            pError.GetFile(out file);
-            string FileName;
-            file.GetLocalName(out FileName);
+            string FileName = string.Empty;
+            try
+            {
+                pError.GetFile(out file);
+                if (file != null)
+                    file.GetLocalName(out FileName);
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+            }
             pError.GetError(out errorContext, out errorCode);
 
             if (JobErrored != null)
