@@ -149,6 +149,7 @@ namespace Evolution.Web.Services
             {
                 bool gotSignature = false;
                 bool gotData = false;
+                UsernameToken signerToken = null;
 
                 if (security != null)
                     foreach (ISecurityElement element in security.Elements)
@@ -160,7 +161,7 @@ namespace Evolution.Web.Services
                                 if (sig.SigningToken is UsernameToken)
                                     {
                                         if (sig.SigningToken != null)
-                                            parentAssertion.Token = (UsernameToken)sig.SigningToken;
+                                            signerToken = (UsernameToken)sig.SigningToken;
 
                                         gotSignature = true;
                                     }
@@ -181,7 +182,7 @@ namespace Evolution.Web.Services
                 if (!gotData)
                     throw new SecurityException("The message must be encrypted");
 
-                RequestState state = new RequestState(parentAssertion.Token);
+                RequestState state = new RequestState(signerToken);
                 envelope.Context.OperationState.Set<RequestState>(state);
             }
 
