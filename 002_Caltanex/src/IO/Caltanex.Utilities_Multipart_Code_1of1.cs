@@ -73,12 +73,12 @@ namespace Caltanex.IO
     /// Name_Or_ID holds a string pointer when ulKind is PRSPEC_LPWSTR and a property ID when it is
     /// PRSPEC_PROPID. The 4-byte kind comes first.
     /// </summary>
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit, Size = 8,
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential,
         CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
     struct PROPSPEC
     {
-        [System.Runtime.InteropServices.FieldOffset(0)] public PRPSPEC ulKind;
-        [System.Runtime.InteropServices.FieldOffset(4)] public System.IntPtr Name_Or_ID;
+        public PRPSPEC ulKind;
+        public System.IntPtr Name_Or_ID;
     }
     enum PRPSPEC
     {
