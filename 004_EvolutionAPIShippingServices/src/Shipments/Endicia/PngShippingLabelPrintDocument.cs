@@ -127,8 +127,8 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
                     // need to rotate the image 90 deg in order to print correctly
                     height = 400;
                     width = 600;
-                    // RotateFlip changes the stored image itself, so printing a second time
-                    // rotates it again by another 90 degrees.
+                    // RotateFlip changes the stored image itself, so it is rotated back after the
+                    // page is drawn.
                     _label.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     break;
             }
@@ -136,6 +136,7 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
             // The height value is passed as the drawn width and the width value as the drawn
             // height, so "4x5" draws 400 wide by 500 tall.
             e.Graphics.DrawImage(_label, 0, 0, height, width);
+            if (_labelAttributes.LabelSize == "6x4-DestinationConfirm") _label.RotateFlip(RotateFlipType.Rotate270FlipNone);
         }
 
         void IShippingPrintDocument.Print()
