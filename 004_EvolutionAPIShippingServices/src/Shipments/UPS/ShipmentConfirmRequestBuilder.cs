@@ -62,7 +62,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                     cod.AddElement("CODFundsCode").InnerText = shipment.Packages[0].CODInformation.PaymentMethod == CODPaymentMethod.Cash ? "1" : "9"; // 1 = Check, 9  = All valid US forms of payments
                     XmlNode amount = cod.AddElement("CODAmount");
                     amount.AddElement("CurrencyCode").InnerText = shipment.Packages[0].CODInformation.CurrencyCode.ToStringEx();
-                    amount.AddElement("MonetaryValue").InnerText = shipment.Packages[0].CODInformation.Amount.ToString("F2");
+                    amount.AddElement("MonetaryValue").InnerText = shipment.Packages[0].CODInformation.Amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (shipment.SaturdayDelivery)
                 {
@@ -387,7 +387,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
             decimal packageWeight = p.Weight.GetTotalWeight(_useMetricUnits ? WeightUnits.Kilograms : WeightUnits.Pounds);
             // Weight has a floor of 0.1 and one decimal; e.g. 0.04 becomes "0.1", 2.35 becomes
             // about "2.4".
-            weight.AddElement("Weight").InnerText = (packageWeight > 0.1m) ? packageWeight.ToString("F1") : "0.1";
+            weight.AddElement("Weight").InnerText = (packageWeight > 0.1m) ? packageWeight.ToString("F1", System.Globalization.CultureInfo.InvariantCulture) : "0.1";
 
             if (!Validation.Null(p.Dimensions) && !p.Dimensions.IsEmpty())
             {
@@ -423,7 +423,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
                     cod.AddElement("CODFundsCode").InnerText = p.CODInformation.PaymentMethod == CODPaymentMethod.Cash ? "0" : "8"; // 0 = Check, 8 = Any valid US form of payment
                     XmlNode amount = cod.AddElement("CODAmount");
                     amount.AddElement("CurrencyCode").InnerText = p.CODInformation.CurrencyCode.ToStringEx();
-                    amount.AddElement("MonetaryValue").InnerText = p.CODInformation.Amount.ToString("F2");
+                    amount.AddElement("MonetaryValue").InnerText = p.CODInformation.Amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
         }
