@@ -147,7 +147,7 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
                 // For easier transfer between the weight unit types, convert this package to the required
                 // decimal format for USPS:
                 writer.WriteElementString("Pounds", p.Weight.GetPartialWeight(WeightUnits.Pounds).ToString("F0"));
-                writer.WriteElementString("Ounces", p.Weight.GetPartialWeight(WeightUnits.Ounces).ToString("F1"));
+                writer.WriteElementString("Ounces", p.Weight.GetPartialWeight(WeightUnits.Ounces).ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
                 // The size class is worked out from the dimensions before the container rules,
                 // because those rules depend on it.
                 string sizeLabel = DeterminePackageSize(p.Dimensions);
@@ -189,9 +189,9 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
                     decimal width = PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Width); // inches
                     decimal length = PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Length); // inches
                     decimal girth = PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Girth); // inches
-                    writer.WriteElementString("Width", width.ToString("F1"));
-                    writer.WriteElementString("Length", length.ToString("F1"));
-                    writer.WriteElementString("Height", height.ToString("F1"));
+                    writer.WriteElementString("Width", width.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
+                    writer.WriteElementString("Length", length.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
+                    writer.WriteElementString("Height", height.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
                     // For large Priority packages with no girth given, girth is derived from
                     // height and width, e.g. 10 by 12 inches gives 2*10 + 2*12 = 44.
                     if (StringEx.Equals(p.ServiceType, "PRIORITY") && StringEx.Equals(sizeLabel, "LARGE") && girth <= 0.0M)
@@ -204,7 +204,7 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
                     if (girth > 0)
                     {
                         // only include Girth element if we actually have a value for it
-                        writer.WriteElementString("Girth", girth.ToString("F1"));
+                        writer.WriteElementString("Girth", girth.ToString("F1", System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
                 // Machinable is sent as lower-case "true" or "false".
