@@ -227,7 +227,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPSWorldShip
                     writer.WriteElementString("CashierCheckorMoneyOrderOnlyIndicator", string.Empty);
                 }
 
-                writer.WriteElementString("Amount", package.CODInformation.Amount.ToString("F2"));
+                writer.WriteElementString("Amount", package.CODInformation.Amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture));
                 // The package currency wins, then the builder's default; with neither, no Currency
                 // element is written.
                 string codCurrencyCode = Validation.Empty(package.CODInformation.CurrencyCode) ? this.DefaultCurrencyCode : package.CODInformation.CurrencyCode;
