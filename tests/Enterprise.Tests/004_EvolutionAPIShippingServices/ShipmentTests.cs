@@ -183,14 +183,16 @@ namespace Enterprise.Tests.ShippingServices
 
         // Endicia void: the refund request for the tracking number of the stored label reply goes as
         // the form field XMLInput; a '+' in the passphrase reached the carrier as a space while the
-        // XML went unencoded in the form body.
-        [Fact]
-        public void EndiciaVoidSendsTheRefundRequestAsAFormField()
+        // XML went unencoded in the form body; a '&' or '<' in it was not escaped in the XML.
+        [Theory]
+        [InlineData("pass+phrase")]
+        [InlineData("pass&phrase<1>")]
+        public void EndiciaVoidSendsTheRefundRequestAsAFormField(string passphrase)
         {
             var endicia = new OfflineEndicia { Reply = "<RefundResponse><RefundList><PICNumber>9400110200881234567890<IsApproved>YES</IsApproved><ErrorMsg/></PICNumber></RefundList></RefundResponse>" };
             var config = endicia.CreateDefaultConfiguration(Guid.NewGuid());
             ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_AccountId, "700123");
-            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_Passphrase, "pass+phrase");
+            ShippingServiceBase.SetConfigurationSetting(config, EndiciaShippingService.ConfigKey_Passphrase, passphrase);
             endicia.SetConfigurationTable(config);
             XmlDocument stored = EndiciaStored(new Endicia.LabelRequestResponse { Status = 0, TrackingNumber = "9400110200881234567890" }, false);
 
@@ -201,7 +203,7 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal("RefundRequest", form["method"]);
             var request = new XmlDocument();
             request.LoadXml(form["XMLInput"]);
-            Assert.Equal("pass+phrase", request.SelectSingleNode("/RefundRequest/PassPhrase").InnerText);
+            Assert.Equal(passphrase, request.SelectSingleNode("/RefundRequest/PassPhrase").InnerText);
             Assert.Equal("9400110200881234567890", request.SelectSingleNode("/RefundRequest/RefundList/PICNumber").InnerText);
         }
 
