@@ -87,6 +87,32 @@ namespace Enterprise.Tests.ShippingServices
             Out(new[] { result.ReferenceNo + string.Join("\n", result.ErrorMessages) }.Concat(request ?? new string[0]).ToArray());
         }
 
+        // A cancel the client refuses with a code and no message line went through as voided, and
+        // its result file was deleted.
+        [Fact]
+        public async Task RoyalMailRefusedCancelWithoutMessageIsAnError()
+        {
+            var royalMail = new RoyalMailDespatchExpressService();
+            var config = royalMail.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, RoyalMailDespatchExpressService.ConfigKey_DropLocation, _folder);
+            ShippingServiceBase.SetConfigurationSetting(config, RoyalMailDespatchExpressService.ConfigKey_DataFileName, "request.txt");
+            ShippingServiceBase.SetConfigurationSetting(config, RoyalMailDespatchExpressService.ConfigKey_LockFileName, "request.lck");
+            ShippingServiceBase.SetConfigurationSetting(config, RoyalMailDespatchExpressService.ConfigKey_ResultFileName, "result.txt");
+            royalMail.SetConfigurationTable(config);
+            Task station = Answer(_folder, "request.lck", lockFile =>
+            {
+                File.WriteAllLines(Path.Combine(_folder, "result.txt"), new[] { "11" });
+                File.Delete(Path.Combine(_folder, "request.txt"));
+                File.Delete(lockFile);
+            });
+
+            VoidShipmentResult result = royalMail.VoidShipment(new ShipmentResult { ReferenceNo = "TT123456789GB" });
+            await station;
+
+            Assert.True(result.HasErrors);
+            Assert.True(File.Exists(Path.Combine(_folder, "result.txt")));
+        }
+
         static DHLEasyShip_v52_AutoTransfer_ShippingService EasyShip(string resultFolder)
         {
             var easyShip = new DHLEasyShip_v52_AutoTransfer_ShippingService();
