@@ -50,6 +50,26 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal(15.75m, rate.Rate);
             Assert.Equal("USD", rate.CurrencyCode);
         }
+        // Under a culture with a decimal comma the weight went as "5,50", which UPS cannot read.
+        [Fact]
+        public void UpsRateRequestWritesTheWeightWithADecimalPoint()
+        {
+            var ups = new ShipmentTests.OfflineUps();
+            ups.SetConfigurationTable(ups.CreateDefaultConfiguration(Guid.NewGuid()));
+            ups.Replies.Enqueue("<RatingServiceSelectionResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response></RatingServiceSelectionResponse>");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                ups.GetDomesticRateQuote(new List<Package> { Package("03", 5.5m, Atlanta, Denver) });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.Contains("<Weight>5.50</Weight>", ups.Requests.Single());
+        }
         class OfflineCanadaPost : CanadaPostShippingService
         {
             public string Url, Request, Reply;
