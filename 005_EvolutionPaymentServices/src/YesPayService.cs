@@ -215,7 +215,7 @@ namespace Evolution.PaymentServices
 		{
 			_queryPropertyBag
 				.SetProperty("Amount", amount.ToString())
-				.SetProperty("CardHolder", cardHolder.Trim())
+				.SetProperty("CardHolder", (cardHolder ?? string.Empty).Trim())
 				.SetProperty("CardNumber", ConvertEx.ToNumbersOnly(cardNumber ?? string.Empty, false));
 
 			// CCV is optional. When it is left out, no CVV field is sent.
