@@ -267,6 +267,27 @@ namespace Enterprise.Tests.PaymentServices
 			Assert.Equal("1042", refund.SelectSingleNode("/XML/REQUEST/PARAMS/PAYMENT/MERCHANTREFERENCE").InnerText);
 		}
 
+		[Fact]
+		public void GlobalCollectCaptureSetsThePaymentOfAPendingOrder()
+		{
+			FakeWeb.Answer("http://www.whatismyip.com/", (url, body) => "203.0.113.5");
+			var globalCollect = Sale(Gateways.Configured(new WiredGlobalCollect(), "GCWM.MerchantID", "9999"));
+			globalCollect.Wire.Answer = body => GlobalCollectReply(body, "<ROW><STATUSID>600</STATUSID><ORDERID>1042</ORDERID></ROW>");
+			PaymentResponse authorization = globalCollect.ExecuteDeferredPayment();
+
+			// the order's status reply holds its status in STATUS
+			globalCollect.Wire.Answer = body => Xml(body).SelectSingleNode("/XML/REQUEST/ACTION").InnerText == "GET_ORDERSTATUS"
+				? GlobalCollectReply(body, "<STATUS><STATUSID>600</STATUSID><ORDERID>1042</ORDERID><PAYMENTPRODUCTID>1</PAYMENTPRODUCTID></STATUS>")
+				: GlobalCollectReply(body, "<ROW><STATUSID>800</STATUSID></ROW>");
+			PaymentResponse capture = globalCollect.ExecuteReleaseTransaction(authorization);
+
+			Assert.True(capture.IsSuccess, capture.ReasonText);
+			var set = Xml(globalCollect.Wire.Bodies.Last());
+			Assert.Equal("SET_PAYMENT", set.SelectSingleNode("/XML/REQUEST/ACTION").InnerText);
+			Assert.Equal("1042", set.SelectSingleNode("/XML/REQUEST/PARAMS/PAYMENT/ORDERID").InnerText);
+			Assert.Equal("1", set.SelectSingleNode("/XML/REQUEST/PARAMS/PAYMENT/PAYMENTPRODUCTID").InnerText);
+		}
+
 		/// <summary>Google's notification history holding one state change of order G1 to state.</summary>
 		static string GoogleHistory(string state)
 		{
