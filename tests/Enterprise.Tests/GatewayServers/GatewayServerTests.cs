@@ -160,7 +160,8 @@ namespace Enterprise.Tests.GatewayServers
 
 			/// <summary>
 			/// A card stored at Authorize.Net (CIM) for a member, charged through its profile, then
-			/// deleted; and a card failing the Luhn check, which is not stored.
+			/// deleted; and a card failing the Luhn check, which is not stored, then the card again,
+			/// which is.
 			/// </summary>
 			public string[] StoredCard(string order, string[] settings)
 			{
@@ -185,9 +186,12 @@ namespace Enterprise.Tests.GatewayServers
 							s.DeleteProfile(profile);
 							results.Add(Database.IntValue("SELECT COUNT(*) FROM MemberPaymentProfiles WHERE MemberID = @ID", con, new DBParam("ID", member)) + " stored after the delete");
 						}
-						card.CardNumber = LuhnFails;
-						try { s.RegisterNewProfile(member, card); results.Add("stored"); }
-						catch (Exception e) { results.Add(e.Message.Split('\n').Last().Trim()); }
+						foreach (string number in new[] { LuhnFails, ValidCard })
+						{
+							card.CardNumber = number;
+							try { s.RegisterNewProfile(member, card); results.Add("stored"); }
+							catch (Exception e) { results.Add(e.Message.Split('\n').Last().Trim()); }
+						}
 					}
 					finally
 					{
@@ -203,14 +207,15 @@ namespace Enterprise.Tests.GatewayServers
 
 			/// <summary>
 			/// An order sent to Google Checkout (ExecuteCheckout), paid by the buyer on Google's page,
-			/// charged (capture) and partly refunded (credit) by its Google order number.
+			/// charged (capture) and partly refunded (credit) by its Google order number; then the tax
+			/// rules of the order's request, with a tax of its division and one of another division.
 			/// </summary>
 			public string[] GoogleCheckout(string standIn, string[] settings)
 			{
 				return WithPlugIn("GoogleCheckoutService", settings, (s, division, paymentType) =>
 				{
 					var google = (GoogleCheckoutService)s;
-					Guid product = Guid.NewGuid(), order = Guid.NewGuid(), member = Guid.NewGuid();
+					Guid product = Guid.NewGuid(), order = Guid.NewGuid(), member = Guid.NewGuid(), otherDivision = Guid.NewGuid();
 					var results = new List<string>();
 					using (IDbConnection con = ApplicationSettings.Connection)
 					{
@@ -253,11 +258,27 @@ namespace Enterprise.Tests.GatewayServers
 						results.Add(Result(google.ExecuteCredit(placed)));
 						google.SetCreditCardPayment(20m, CardTypes.Visa, "Ann Lee", ValidCard, "12/30", "123");
 						results.Add(Result(google.ExecuteCredit(placed)));
+						using (IDbConnection con = ApplicationSettings.Connection)
+						{
+							Database.SaveRecordToDB("CompanyDivisionTaxes", Guid.NewGuid(), con, Field("CompanyDivisionID", division), Field("Name", "Sales tax"),
+								Field("Amount", 0.08f), Field("Country", "US"), Field("CountrySpecific", true));
+							Database.SaveRecordToDB("CompanyDivisionTaxes", Guid.NewGuid(), con, Field("CompanyDivisionID", otherDivision), Field("Name", "Other sales tax"),
+								Field("Amount", 0.5f), Field("Country", "US"), Field("CountrySpecific", true));
+						}
+						using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+						{
+							XmlDocument request = new GoogleCheckoutOrderRequestBuilder().BuildRequest(ctx.OrderSet.First(o => o.ID == order), 0m, "USD", "https://shop.example.com/GoogleCheckout.ashx", false);
+							var gc = new XmlNamespaceManager(request.NameTable);
+							gc.AddNamespace("gc", GoogleCheckoutService.CheckoutSchemaNamespace);
+							results.Add(string.Join(", ", request.SelectNodes("//gc:default-tax-rule", gc).Cast<XmlElement>()
+								.Select(r => r["rate"].InnerText + " " + ((XmlElement)r.SelectSingleNode("gc:tax-areas/gc:us-country-area", gc)).GetAttribute("country-area"))));
+						}
 					}
 					finally
 					{
 						using (IDbConnection con = ApplicationSettings.Connection)
 						{
+							Database.ExecuteCmd("DELETE FROM CompanyDivisionTaxes WHERE CompanyDivisionID = @ID OR CompanyDivisionID = @Other", con, new DBParam("ID", division), new DBParam("Other", otherDivision));
 							Database.ExecuteCmd("DELETE FROM MemberOrderDetails WHERE MemberOrderID = @ID", con, new DBParam("ID", order));
 							Database.ExecuteCmd("DELETE FROM MemberOrders WHERE ID = @ID", con, new DBParam("ID", order));
 							Database.ExecuteCmd("DELETE FROM Products WHERE ID = @ID", con, new DBParam("ID", product));
@@ -374,7 +395,7 @@ namespace Enterprise.Tests.GatewayServers
 			string[] got = Site.Value.StoredCard(order, Settings("AuthorizeNetAIMService"));
 			Assert.Equal("1 stored, ids from the gateway", got[0]);
 			Approved(got[1]);
-			Assert.Equal(new[] { "last four 1111", "0 stored after the delete", "Card Number is invalid. (code: E00013)" }, got.Skip(2));
+			Assert.Equal(new[] { "last four 1111", "0 stored after the delete", "Card Number is invalid. (code: E00013)", "stored" }, got.Skip(2));
 		}
 
 		[Fact]
@@ -388,6 +409,8 @@ namespace Enterprise.Tests.GatewayServers
 			Approved(got[4]);
 			// 5 of the 20 are refunded, so 20 more is more than is left
 			Assert.StartsWith("refused|", got[5]);
+			// only the order's division's tax, for all of the US
+			Assert.Equal("0.0800 ALL", got[6]);
 		}
 	}
 }
