@@ -182,6 +182,7 @@ namespace Enterprise.Tests.Evolution
 				state.SalesTaxID = Guid.NewGuid();
 				Assert.Equal(ValidationResults.Invalid, any.Saving());
 				Assert.Contains("only one tax mapping", any.Error);
+				Assert.Equal(ValidationResults.Invalid, state.Saving());
 			}
 		}
 
@@ -253,6 +254,22 @@ namespace Enterprise.Tests.Evolution
 				var liability = item.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID;
 				Assert.Equal(15m, lines.Single(l => l.CompanyDivisionAccountID == item.Inventory.Product.AccountingRules.Single().InventoryAccountID).Debit);
 				Assert.Equal(15m, lines.Single(l => l.CompanyDivisionAccountID == liability).Credit);
+			}
+		}
+
+		[Fact]
+		public void IncomingAdjustmentWithoutOwnerCreditsTheUsersLiabilityAccount()
+		{
+			using (var ctx = NewContext())
+			{
+				var item = NewAdjustmentItem(ctx, 3, 5m, Guid.NewGuid());
+				CurrentUser.Division = item.Inventory.Warehouse.OwningDivision;
+				item.Inventory.Warehouse.OwningDivision = null;
+				item.Inventory.Warehouse.OwnerID = null;
+
+				Assert.Equal(ValidationResults.Valid, item.Saving());
+				item.Saved();
+				Assert.Equal(15m, Postings(ctx).Single(l => l.CompanyDivisionAccountID == CurrentUser.Division.InventoryLiabilityAccountID).Credit);
 			}
 		}
 
