@@ -1138,14 +1138,7 @@ namespace Evolution.API
 
             using (IDbConnection con = ApplicationSettings.Connection)
             {
-                NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'POCount'", con);
-
-                Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'POCount')" +
-                    "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'POCount', @Value)" +
-                    "\r\n" + "  ELSE " +
-                    "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'POCount'", con,
-                    new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                    new DBParam("Value", Convert.ToString(NextNumber + 1)));
+                NextNumber = nextSettingCount("POCount", con);
             }
             return NextNumber;
         }
@@ -1189,14 +1182,7 @@ namespace Evolution.API
         {
             Int64 NextNumber = 0;
 
-            NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'PartsOrderCount'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'PartsOrderCount')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'PartsOrderCount', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'PartsOrderCount'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            NextNumber = nextSettingCount("PartsOrderCount", con);
 
             return NextNumber;
         }
@@ -1209,14 +1195,7 @@ namespace Evolution.API
         {
             Int64 NextNumber = 0;
 
-            NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'EquipmentOrderCount'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'EquipmentOrderCount')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'EquipmentOrderCount', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'EquipmentOrderCount'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            NextNumber = nextSettingCount("EquipmentOrderCount", con);
 
             return NextNumber;
         }
@@ -1229,14 +1208,7 @@ namespace Evolution.API
         {
             Int64 NextNumber = 0;
 
-            NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'ServiceOrderCount'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'ServiceOrderCount')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'ServiceOrderCount', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'ServiceOrderCount'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            NextNumber = nextSettingCount("ServiceOrderCount", con);
 
             return NextNumber;
         }
@@ -1249,14 +1221,7 @@ namespace Evolution.API
         {
             Int64 NextNumber = 0;
 
-            NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'RepairOrderCount'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'RepairOrderCount')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'RepairOrderCount', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'RepairOrderCount'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            NextNumber = nextSettingCount("RepairOrderCount", con);
 
             return NextNumber;
         }
@@ -1271,14 +1236,7 @@ namespace Evolution.API
 
             using (IDbConnection con = ApplicationSettings.Connection)
             {
-                NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'QuoteCount'", con);
-
-                Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'QuoteCount')" +
-                    "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'QuoteCount', @Value)" +
-                    "\r\n" + "  ELSE " +
-                    "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'QuoteCount'", con,
-                    new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                    new DBParam("Value", Convert.ToString(NextNumber + 1)));
+                NextNumber = nextSettingCount("QuoteCount", con);
             }
 
             return NextNumber;
@@ -1290,14 +1248,7 @@ namespace Evolution.API
         /// </summary>
         public static Int64 returnAccountNo(IDbConnection con)
         {
-            Int64 NextNumber = Database.Int64Value("SELECT Value FROM Settings WHERE Name = 'ContactAccountNo'", con);
-
-            Database.ExecuteCmd("IF NOT EXISTS(SELECT ID FROM Settings WHERE Name = 'ContactAccountNo')" +
-                "\r\n" + " INSERT INTO Settings (ModifiedByID, Name, Value) VALUES (@ModifiedByID, 'ContactAccountNo', @Value)" +
-                "\r\n" + "  ELSE " +
-                "\r\n" + "UPDATE Settings SET ModifiedByID = @ModifiedByID, Value = @Value WHERE Name = 'ContactAccountNo'", con,
-                new DBParam("ModifiedByID", Validation.Null(CurrentUser.Employee) ? Guid.Empty : CurrentUser.Employee.ID),
-                new DBParam("Value", Convert.ToString(NextNumber + 1)));
+            Int64 NextNumber = nextSettingCount("ContactAccountNo", con);
 
             return NextNumber;
         }
