@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Evolution.API;
 using Xunit;
 
@@ -57,6 +58,22 @@ namespace Enterprise.Tests.Evolution
 			Assert.Equal("Lee, Ann", contact.ToString());
 			contact.Individual = true;
 			Assert.Equal("Ann Lee", contact.ToString());
+		}
+
+		[Fact]
+		public void ACompanyWithTwoPersonsMadeIndividualKeepsItsTwoPersons()
+		{
+			using (var ctx = Detached.NewContext())
+			{
+				var contact = new Contact { ID = Guid.NewGuid(), Name = "Lee, Ann" };
+				ctx.AttachTo("ContactSet", contact);
+				contact._Updating = false;
+				ContactPerson.CreateContactPerson(contact, "Lee, Ann", true);
+				ContactPerson.CreateContactPerson(contact, "Lee, Bob", false);
+
+				contact.Individual = true;
+				Assert.Equal(new[] { PersonTypes.Individual, PersonTypes.Individual }, contact.Personnel.Select(p => p.PersonType).ToArray());
+			}
 		}
 
 		[Fact]
