@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Caltanex.SQL;
@@ -117,9 +118,11 @@ namespace Enterprise.Tests.Evolution
 			using (IDbConnection con = ApplicationSettings.Connection)
 			{
 				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Mail test"));
-				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("Name", "Store"));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("Name", "Store"), Field("ContactUsFormEmail", "store@example.com"), Field("CallLogEmailTemplateID", template));
 				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Acme"), Field("EnteredBy", Guid.Empty));
-				Database.SaveRecordToDB("MemberContacts", incident, con, Field("MemberID", customer), Field("CategoryID", Guid.Empty), Field("IncidentStatus", Guid.Empty), Field("Description", "Broken lamp"));
+				foreach (string name in new[] { "Pat", "Sam" })
+					Database.SaveRecordToDB("MemberPersons", Guid.NewGuid(), con, Field("MemberID", customer), Field("Name", name), Field("Email", name.ToLower() + "@acme.example.com"));
+				Database.SaveRecordToDB("MemberContacts", incident, con, Field("MemberID", customer), Field("CategoryID", Guid.Empty), Field("IncidentStatus", Guid.Empty), Field("Description", "Broken lamp"), Field("ContactName", "Sam"));
 				Database.SaveRecordToDB("EmailTemplates", template, con, Field("Subject", "Re: {calllog.subject}"), Field("Email", "{StatusUpdate} {sender.name} {sender.phone}"));
 				try
 				{
@@ -127,13 +130,17 @@ namespace Enterprise.Tests.Evolution
 					{
 						CurrentUser.Division = ctx.CompanyDivisionSet.First(d => d.ID == division);
 						var mail = ContactInteraction.BuildNotificationEmail(incident, template, "Closed.", con);
-						Out(mail.Key, mail.Value);
+						Guid templateID;
+						KeyValuePair<string, string> sender, destination;
+						ContactInteraction.CanSendStatusEmail(incident, con, out templateID, out sender, out destination);
+						Out(mail.Key, mail.Value, destination.Key);
 					}
 				}
 				finally
 				{
 					Database.ExecuteCmd("DELETE FROM EmailTemplates WHERE ID = @ID", con, new DBParam("ID", template));
 					Database.ExecuteCmd("DELETE FROM MemberContacts WHERE ID = @ID", con, new DBParam("ID", incident));
+					Database.ExecuteCmd("DELETE FROM MemberPersons WHERE MemberID = @ID", con, new DBParam("ID", customer));
 					Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", customer));
 					Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
 					Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", con, new DBParam("ID", company));
@@ -142,11 +149,11 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		// Job (issue 21): an interaction's status e-mail from a division without a phone (the
-		// store's) gets an empty sender phone.
+		// store's) gets an empty sender phone; it goes to the interaction's contact person.
 		[Fact]
 		public void StatusEmailOfADivisionWithoutAPhoneIsBuilt()
 		{
-			Assert.Equal(new[] { "Re: Broken lamp", "Closed. Store " }, RunInDomain(StandIn, StatusEmail));
+			Assert.Equal(new[] { "Re: Broken lamp", "Closed. Store ", "sam@acme.example.com" }, RunInDomain(StandIn, StatusEmail));
 		}
 
 		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
