@@ -419,7 +419,7 @@ namespace Evolution.API
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._ID.GetHashCode();
         }
         /// <summary>
         /// Returns a datatable containing the contacts that fit the zip code distance to the specified one and the criteria given.
