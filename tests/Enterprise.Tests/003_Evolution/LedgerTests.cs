@@ -142,6 +142,18 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		[Fact]
+		public void TaxInclusiveBillLineWithTwoTaxesSplitsTheAmountByTheRates()
+		{
+			var bill = new Bill { ExchangeRate = 1, CompanyDivision = new CompanyDivision { Address = "", DisplayDecimalPlaces = 2 },
+				SalesTax1 = new CompanyDivisionSalesTax { Amount = 0.05f }, SalesTax2 = new CompanyDivisionSalesTax { Amount = 0.08f } };
+			var line = new BillDetail { Units = 1, Taxes = 3, Bill = bill };
+			line._Updating = false;
+
+			line.TaxInclusive = 113.00m;
+			Assert.Equal(new decimal?[] { 100.00m, 5.00m, 8.00m }, new decimal?[] { line.Cost, line.Tax1Amount, line.Tax2Amount });
+		}
+
+		[Fact]
 		public void ManualJournalEntryPostsEachLine()
 		{
 			using (var ctx = NewContext())
