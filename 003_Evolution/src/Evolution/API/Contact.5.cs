@@ -126,14 +126,13 @@ namespace Evolution.API
 				break;
 			}
 
-			// When no default category exists for the mapped type, FirstOrDefault leaves
-			// CategoryID at the default for its type, so the status lookup below can fall through
-			// to a null-category default.
-			LOCAL_Native.CategoryID = DataContext.CategorySet.Where(c => c.DefaultCategory && (byte) c.CategoryType == MemberType).Select(c => c.ID).FirstOrDefault();
+			// When no default category exists for the mapped type, CategoryID stays null, so the
+			// status lookup below can fall through to a null-category default.
+			LOCAL_Native.CategoryID = DataContext.CategorySet.Where(c => c.DefaultCategory && (byte) c.CategoryType == MemberType).Select(c => (Guid?)c.ID).FirstOrDefault();
 			// The status default must belong to the chosen category. The explicit null-to-null
 			// branch is needed so that a contact with no category can still match a status that
 			// has no category.
-			LOCAL_Native.ContactStatusID = DataContext.ContactStatuses.Where(cs => cs.isDefault && ((cs.CategoryID == null && LOCAL_Native.CategoryID == null) || cs.CategoryID == LOCAL_Native.CategoryID)).Select(cs => cs.ID).FirstOrDefault();
+			LOCAL_Native.ContactStatusID = DataContext.ContactStatuses.Where(cs => cs.isDefault && ((cs.CategoryID == null && LOCAL_Native.CategoryID == null) || cs.CategoryID == LOCAL_Native.CategoryID)).Select(cs => (Guid?)cs.ID).FirstOrDefault();
 			
 			// With no current division, the division ID keeps the value set by the constructor.
 			if (Evolution.API.CurrentUser.Division != null) LOCAL_Native._CompanyDivisionID = Evolution.API.CurrentUser.Division.ID;
