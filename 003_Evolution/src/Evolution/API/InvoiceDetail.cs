@@ -227,11 +227,15 @@ namespace Evolution.API
         /// items for the current package. Child lines that no longer match an assembly item are
         /// deleted. Matching children get their units rescaled, and missing parts are added. The
         /// invoice is held in edit mode so it does not recalculate after every single child change.
+        /// A line of any other product, or of none, has its child lines removed.
         /// </summary>
         private void UpdateKit() {
             if (Product == null ||
-                (Product.Type != ProductTypes.Kit && Product.Type != ProductTypes.BillOfMaterials))
+                (Product.Type != ProductTypes.Kit && Product.Type != ProductTypes.BillOfMaterials)) {
+                foreach (var child in ChildDetails.ToList())
+                    DataContext.DeleteObject(child);
                 return;
+            }
 
             try {
                 if (Invoice != null) Invoice.BeginEdit();
