@@ -223,9 +223,14 @@ namespace Evolution.API
 		
 		private void UpdateKit()
 		{
-			// Only kits and bills of materials have component lines; other product types leave
-			// ChildDetails alone.
-			if (this.Product == null || (this.Product.Type != ProductTypes.Kit && this.Product.Type != ProductTypes.BillOfMaterials)) return;
+			// Only kits and bills of materials have component lines; for other product types, and
+			// for no product, any existing component lines are removed.
+			if (this.Product == null || (this.Product.Type != ProductTypes.Kit && this.Product.Type != ProductTypes.BillOfMaterials))
+			{
+				foreach (var child in this.ChildDetails.ToList())
+					this.DataContext.DeleteObject(child);
+				return;
+			}
 			try
 			{
 			// BeginEdit/EndEdit bracket the bulk changes to child lines; the finally makes sure
