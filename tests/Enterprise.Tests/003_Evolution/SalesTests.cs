@@ -143,6 +143,12 @@ namespace Enterprise.Tests.Evolution
 				Assert.Equal(10m, detail.Cost);
 				Assert.Equal(20m, invoice.SubTotal);
 				Assert.Equal(20m, invoice.GrandTotal);
+
+				// a shipment that charged 7.00 for shipping: its invoice's total takes the charge in
+				shipment.ShippingCost = 7m;
+				var charged = Invoice.CreateInvoice(shipment, order);
+				Assert.Equal(7m, charged.ShippingCost);
+				Assert.Equal(27m, charged.GrandTotal);
 			}
 		}
 
