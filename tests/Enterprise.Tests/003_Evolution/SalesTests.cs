@@ -153,6 +153,33 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		/// <summary>
+		/// A kit line whose product is cleared loses the kit's component lines.
+		/// </summary>
+		[Fact]
+		public void KitLineWithoutItsProductLosesItsComponents()
+		{
+			using (var ctx = Detached.NewContext())
+			{
+				SignIn(ctx);
+				var order = Order.CreateOrder(ctx);
+				var kit = AddLine(order, 1, 30m);
+				var product = new Product { ID = Guid.NewGuid(), Type = ProductTypes.Kit };
+				ctx.AttachTo("ProductSet", product);
+				// the kit and its part as UpdateKit leaves them, without the assembly lookup
+				kit._Updating = true;
+				kit.ProductID = product.ID;
+				kit._Updating = false;
+				OrderDetail.CreateOrderDetail(kit).Units = 2;
+				Assert.Equal(2, order.Details.Count);
+
+				kit.ProductID = Guid.Empty;
+
+				Assert.Empty(kit.ChildDetails);
+				Assert.Equal(kit, order.Details.Single());
+			}
+		}
+
+		/// <summary>
 		/// A shipping method's MaxChargableOrderAmount is the largest subtotal that still pays for
 		/// shipping: an order of exactly that amount pays, a larger one ships free unless a line's
 		/// product is excluded from free shipping.
