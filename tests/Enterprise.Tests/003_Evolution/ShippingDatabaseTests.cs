@@ -52,7 +52,7 @@ namespace Enterprise.Tests.Evolution
 		static void ReceiveAndBill()
 		{
 			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), warehouse = Guid.NewGuid(), supplier = Guid.NewGuid(), lamp = Guid.NewGuid(), bulb = Guid.NewGuid();
-			Guid po = Guid.Empty, shipment = Guid.Empty, bill = Guid.Empty;
+			Guid po = Guid.Empty, shipment = Guid.Empty, bill = Guid.Empty, count = Guid.Empty;
 			using (IDbConnection con = ApplicationSettings.Connection)
 			{
 				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Receiving test"));
@@ -98,13 +98,30 @@ namespace Enterprise.Tests.Evolution
 						ctx.SaveChanges();
 					}
 					string stock = "SELECT SUM(Quantity) FROM InventoryItems INNER JOIN Inventory ON Inventory.ID = InventoryItems.InventoryID WHERE WarehouseID = @W AND ProductID = @P";
-					Out(Database.DecimalValue(stock, con, new DBParam("W", warehouse), new DBParam("P", lamp)).ToString("0"),
-						Database.DecimalValue(stock, con, new DBParam("W", warehouse), new DBParam("P", bulb)).ToString("0"));
+					string lamps = Database.DecimalValue(stock, con, new DBParam("W", warehouse), new DBParam("P", lamp)).ToString("0"),
+						bulbs = Database.DecimalValue(stock, con, new DBParam("W", warehouse), new DBParam("P", bulb)).ToString("0");
+					// 12 lamps counted, the count completed, then saved again after a later edit
+					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+					{
+						var counting = StockCount.CreateStockCount(warehouse, ctx);
+						count = counting.ID;
+						var line = StockCountDetail.CreateStockCountDetail(counting);
+						line.Inventory = ctx.Inventory.First(i => i.WarehouseID == warehouse && i.ProductID == lamp);
+						line.OriginalQuantity = 10;
+						line.NewQuantity = 12;
+						counting.Completed = DateTime.UtcNow;
+						ctx.SaveChanges();
+						counting.CompletedByID = Guid.NewGuid();
+						ctx.SaveChanges();
+					}
+					Out(lamps, bulbs, Database.DecimalValue(stock, con, new DBParam("W", warehouse), new DBParam("P", lamp)).ToString("0"));
 				}
 				finally
 				{
-					foreach (Guid item in new[] { po, shipment, bill })
+					foreach (Guid item in new[] { po, shipment, bill, count })
 						Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID = @ID", con, new DBParam("ID", item));
+					Database.ExecuteCmd("DELETE FROM WarehouseStockCountDetails WHERE WarehouseStockCountID = @ID", con, new DBParam("ID", count));
+					Database.ExecuteCmd("DELETE FROM WarehouseStockCounts WHERE ID = @ID", con, new DBParam("ID", count));
 					Database.ExecuteCmd("DELETE FROM InventoryItems WHERE InventoryID IN (SELECT ID FROM Inventory WHERE WarehouseID = @ID)", con, new DBParam("ID", warehouse));
 					Database.ExecuteCmd("DELETE FROM Inventory WHERE WarehouseID = @ID", con, new DBParam("ID", warehouse));
 					Database.ExecuteCmd("DELETE FROM MemberBillDetails WHERE MemberBillID = @ID", con, new DBParam("ID", bill));
@@ -125,11 +142,12 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		// Job (issue 20): a purchase order of 10 lamps and 20 bulbs received by a shipment, which is
-		// saved again, and billed from it: the receipt is posted once.
+		// saved again, and billed from it: the receipt is posted once. A completed count of 12 of those
+		// lamps, saved again, adjusts their stock once.
 		[Fact]
 		public void ReceivedAndBilledPurchaseOrderAddsItsUnitsOnce()
 		{
-			Assert.Equal(new[] { "10", "20" }, RunInDomain(StandIn, ReceiveAndBill));
+			Assert.Equal(new[] { "10", "20", "12" }, RunInDomain(StandIn, ReceiveAndBill));
 		}
 	}
 }
