@@ -334,9 +334,8 @@ namespace Evolution.API
             //Number
             if (_Number == 0)
             {
-                // The backing field is written directly, so no property-change notification is
-                // raised for the new number.
-                _Number = Company.returnPONo();
+                // Set through Number, so the change is written with the order.
+                Number = Company.returnPONo();
             }
            
             return UpdateResults.Successfull;
