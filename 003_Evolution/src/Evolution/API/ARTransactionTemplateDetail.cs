@@ -515,15 +515,16 @@ namespace Evolution.API
 
     /// <summary>
     /// Keeps ChildDetails matched to the assembly items of a Kit or BillOfMaterials product. Other
-    /// product types, or a null Product, leave existing children untouched.
+    /// product types, or a null Product, have their children removed.
     /// </summary>
     private void UpdateKit()
     {
-        if (this.Product == null)
+        if (this.Product == null || (this.Product.Type != ProductTypes.Kit && this.Product.Type != ProductTypes.BillOfMaterials))
+        {
+            foreach (var child in ChildDetails.ToList())
+                this.DataContext.DeleteObject(child);
             return;
-
-        if (this.Product.Type != ProductTypes.Kit && this.Product.Type != ProductTypes.BillOfMaterials)
-            return;
+        }
 
         try
         {
