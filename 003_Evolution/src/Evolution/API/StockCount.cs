@@ -371,7 +371,7 @@ namespace Evolution.API
                                    where v.ID == scd.Inventory.ProductID
                                    select
                                        (from val in v.Valuations
-                                        where (val.CompanyDivisionID == null || val.CompanyDivisionID == scd.Inventory.Warehouse.OwningDivision.ID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate.Value >= DateTime.Today)
+                                        where (val.CompanyDivisionID == null || val.CompanyDivisionID == scd.Inventory.Warehouse.OwnerID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate.Value >= DateTime.Today)
                                         select (decimal?)val.Total).FirstOrDefault() ?? v.Cost).First() * ConvertEx.ToDecimal(ii.Quantity);
 
                         // The stored valuation is a unit value, always positive: the total value
