@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using Caltanex.Text;
@@ -123,6 +124,20 @@ namespace Enterprise.Tests.Evolution
 			string[] client = RunInDomain(ClientApp, Connection);
 			Assert.Contains("user id=EvolutionUser;", client[0]);
 			Assert.Equal("desktop", client[1]);
+		}
+
+		[Fact]
+		public void IndentedDataFileIsReadWhole()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<Data>\n  <Schema>\n    <Column Name=\"ID\" DataType=\"System.Int32\" />\n    <Column Name=\"Name\" DataType=\"System.String\" />\n  </Schema>\n"
+				+ "  <Records>\n    <Record>\n      <Column Name=\"ID\">1</Column>\n      <Column Name=\"Name\">Lamp</Column>\n    </Record>\n"
+				+ "    <Record>\n      <Column Name=\"ID\">2</Column>\n      <Column Name=\"Name\">Bulb</Column>\n    </Record>\n  </Records>\n</Data>\n");
+			var read = new List<string>();
+			using (var reader = new XMLDataReader(file, true))
+				while (reader.Read())
+					read.Add(reader.GetInt32(0) + " " + reader.GetString(1));
+			Assert.Equal(new[] { "1 Lamp", "2 Bulb" }, read);
 		}
 	}
 }
