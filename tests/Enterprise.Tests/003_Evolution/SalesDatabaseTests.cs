@@ -176,7 +176,12 @@ namespace Enterprise.Tests.Evolution
 					ctx.SaveChanges();
 					numbers.Add(Database.Int64Value("SELECT [Invoice#] FROM Invoices WHERE ID = @ID", sale.Connection, new DBParam("ID", inv.ID)));
 				}
-				Out((numbers[1] - numbers[0]).ToString());
+				// four clerks saving invoices at once never get the same number
+				var issued = new System.Collections.Concurrent.ConcurrentBag<long>();
+				var clerks = Enumerable.Range(0, 4).Select(t => new System.Threading.Thread(() => { for (int k = 0; k < 10; k++) issued.Add(Company.returnInvoiceNo()); })).ToList();
+				clerks.ForEach(t => t.Start());
+				clerks.ForEach(t => t.Join());
+				Out((numbers[1] - numbers[0]).ToString(), issued.Distinct().Count().ToString());
 			}
 		}
 
@@ -185,7 +190,7 @@ namespace Enterprise.Tests.Evolution
 		[Fact]
 		public void TwoInvoicesGetConsecutiveNumbers()
 		{
-			Assert.Equal(new[] { "1" }, RunInDomain(StandIn, NumberTwoInvoices));
+			Assert.Equal(new[] { "1", "40" }, RunInDomain(StandIn, NumberTwoInvoices));
 		}
 
 		static void CompleteWithoutSerialNumber()
