@@ -23,18 +23,18 @@ namespace Enterprise.Tests.Evolution
 
 		static void CompleteInvoice()
 		{
-			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), customer = Guid.NewGuid(), product = Guid.NewGuid(), invoice = Guid.Empty;
+			Guid company = Guid.NewGuid(), division = Guid.NewGuid(), customer = Guid.NewGuid(), product = Guid.NewGuid(), invoice = Guid.Empty, memo = Guid.Empty, credit = Guid.Empty;
 			Guid ar = new Guid(In[0]), income = new Guid(In[1]);
 			using (IDbConnection con = ApplicationSettings.Connection)
 			{
 				Database.SaveRecordToDB("Companies", company, con, Field("Name", "Invoice test"));
-				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("ARAccountID", ar), Field("DisplayDecimalPlaces", 2));
+				Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("ARAccountID", ar), Field("APAccountID", Guid.NewGuid()), Field("DisplayDecimalPlaces", 2));
 				Database.SaveRecordToDB("Members", customer, con, Field("Name", "Buyer"), Field("EnteredBy", Guid.Empty), Field("CompanyDivisionID", division));
 				Database.SaveRecordToDB("Products", product, con, Field("CompanyID", company), Field("Name", "Lamp"), Field("Model", "L-1"), Field("CanSellWithoutInventory", true));
 				Database.SaveRecordToDB("ProductAccounting", Guid.NewGuid(), con, Field("ProductID", product), Field("CompanyDivisionID", division), Field("IncomeAccountID", income));
 				try
 				{
-					string first, second;
+					string first, second, returned;
 					using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
 					{
 						var inv = Invoice.CreateInvoice(ctx.ContactSet.First(c => c.ID == customer), ctx.CompanyDivisionSet.First(d => d.ID == division), ctx);
@@ -53,12 +53,45 @@ namespace Enterprise.Tests.Evolution
 						inv.Note = "saved again";
 						ctx.SaveChanges();
 						second = Postings(ctx, invoice);
+
+						// Two lamps come back on a credit memo, and two more, one of them exchanged for a
+						// lamp at 5.00: the income is debited with what each line returns net.
+						var cm = CreditMemo.CreateCreditMemo(ctx);
+						memo = cm.ID;
+						cm.CompanyDivision = inv.CompanyDivision;
+						cm.Contact = inv.Contact;
+						cm.BillToAddress = cm.ShipToAddress = string.Empty;
+						cm.PaymentType = PaymentType.CreatePaymentType(ctx, (int)PaymentItemType.ARCreditMemo, "Credit");
+						credit = cm.PaymentType.ID;
+						foreach (bool exchange in new[] { false, true })
+						{
+							var back = CreditMemoDetail.CreateCreditMemoDetail(cm);
+							back._Updating = true;
+							back.ProductID = product;
+							if (exchange)
+							{
+								back.Type = 2;
+								back.ExchangeProductID = product;
+								back.ExchangeUnits = 1;
+								back.ExchangedCost = 5m;
+							}
+							back._Updating = false;
+							back.Units = 2;
+							back.Cost = 12.5m;
+						}
+						cm.Complete = true;
+						ctx.SaveChanges();
+						returned = Postings(ctx, memo);
 					}
-					Out(first, second);
+					Out(first, second, returned);
 				}
 				finally
 				{
 					DBParam id = new DBParam("ID", invoice);
+					Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID = @ID", con, new DBParam("ID", memo));
+					Database.ExecuteCmd("DELETE FROM MemberReturnDetails WHERE MemberReturnID = @ID", con, new DBParam("ID", memo));
+					Database.ExecuteCmd("DELETE FROM MemberReturns WHERE ID = @ID", con, new DBParam("ID", memo));
+					Database.ExecuteCmd("DELETE FROM PaymentTypes WHERE ID = @ID", con, new DBParam("ID", credit));
 					Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID = @ID", con, id);
 					Database.ExecuteCmd("DELETE FROM InvoiceDetails WHERE InvoiceID = @ID", con, id);
 					Database.ExecuteCmd("DELETE FROM Invoices WHERE ID = @ID", con, id);
@@ -79,7 +112,8 @@ namespace Enterprise.Tests.Evolution
 		{
 			Guid ar = Guid.NewGuid(), income = Guid.NewGuid();
 			string expected = string.Join(" ", new[] { ar + ":25.00:0.00", income + ":0.00:25.00" }.OrderBy(s => s));
-			Assert.Equal(new[] { expected, expected }, RunInDomain(StandIn, CompleteInvoice, ar.ToString(), income.ToString()));
+			string returned = string.Join(" ", new[] { ar + ":0.00:45.00", income + ":45.00:0.00" }.OrderBy(s => s));
+			Assert.Equal(new[] { expected, expected, returned }, RunInDomain(StandIn, CompleteInvoice, ar.ToString(), income.ToString()));
 		}
 
 		/// <summary>
