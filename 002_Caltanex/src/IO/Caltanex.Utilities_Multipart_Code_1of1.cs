@@ -32,7 +32,7 @@ namespace Caltanex.IO
         void DeleteMultiple([System.Runtime.InteropServices.In()] System.Int32 cpspec,
             [System.Runtime.InteropServices.In()] ref PROPSPEC rgpspec);
         //STDMETHOD(ReadPropertyNames)(ULONG cpropid, const PROPID rgpropid[],LPWSTR rglpwstrName[]) PURE;
-        void ReadPropertyNames([System.Runtime.InteropServices.In()] System.Int64 cpropid,
+        void ReadPropertyNames([System.Runtime.InteropServices.In()] System.Int32 cpropid,
             [System.Runtime.InteropServices.In()]
             [System.Runtime.InteropServices.Out()] ref System.Int32 rgpropid,
             [System.Runtime.InteropServices.In()]
@@ -73,12 +73,12 @@ namespace Caltanex.IO
     /// Name_Or_ID holds a string pointer when ulKind is PRSPEC_LPWSTR and a property ID when it is
     /// PRSPEC_PROPID. The 4-byte kind comes first.
     /// </summary>
-    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit, Size = 8,
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential,
         CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
     struct PROPSPEC
     {
-        [System.Runtime.InteropServices.FieldOffset(0)] public PRPSPEC ulKind;
-        [System.Runtime.InteropServices.FieldOffset(4)] public System.IntPtr Name_Or_ID;
+        public PRPSPEC ulKind;
+        public System.IntPtr Name_Or_ID;
     }
     enum PRPSPEC
     {

@@ -142,6 +142,18 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		[Fact]
+		public void TaxInclusiveBillLineWithTwoTaxesSplitsTheAmountByTheRates()
+		{
+			var bill = new Bill { ExchangeRate = 1, CompanyDivision = new CompanyDivision { Address = "", DisplayDecimalPlaces = 2 },
+				SalesTax1 = new CompanyDivisionSalesTax { Amount = 0.05f }, SalesTax2 = new CompanyDivisionSalesTax { Amount = 0.08f } };
+			var line = new BillDetail { Units = 1, Taxes = 3, Bill = bill };
+			line._Updating = false;
+
+			line.TaxInclusive = 113.00m;
+			Assert.Equal(new decimal?[] { 100.00m, 5.00m, 8.00m }, new decimal?[] { line.Cost, line.Tax1Amount, line.Tax2Amount });
+		}
+
+		[Fact]
 		public void ManualJournalEntryPostsEachLine()
 		{
 			using (var ctx = NewContext())
@@ -182,6 +194,7 @@ namespace Enterprise.Tests.Evolution
 				state.SalesTaxID = Guid.NewGuid();
 				Assert.Equal(ValidationResults.Invalid, any.Saving());
 				Assert.Contains("only one tax mapping", any.Error);
+				Assert.Equal(ValidationResults.Invalid, state.Saving());
 			}
 		}
 
@@ -253,6 +266,22 @@ namespace Enterprise.Tests.Evolution
 				var liability = item.Inventory.Warehouse.OwningDivision.InventoryLiabilityAccountID;
 				Assert.Equal(15m, lines.Single(l => l.CompanyDivisionAccountID == item.Inventory.Product.AccountingRules.Single().InventoryAccountID).Debit);
 				Assert.Equal(15m, lines.Single(l => l.CompanyDivisionAccountID == liability).Credit);
+			}
+		}
+
+		[Fact]
+		public void IncomingAdjustmentWithoutOwnerCreditsTheUsersLiabilityAccount()
+		{
+			using (var ctx = NewContext())
+			{
+				var item = NewAdjustmentItem(ctx, 3, 5m, Guid.NewGuid());
+				CurrentUser.Division = item.Inventory.Warehouse.OwningDivision;
+				item.Inventory.Warehouse.OwningDivision = null;
+				item.Inventory.Warehouse.OwnerID = null;
+
+				Assert.Equal(ValidationResults.Valid, item.Saving());
+				item.Saved();
+				Assert.Equal(15m, Postings(ctx).Single(l => l.CompanyDivisionAccountID == CurrentUser.Division.InventoryLiabilityAccountID).Credit);
 			}
 		}
 

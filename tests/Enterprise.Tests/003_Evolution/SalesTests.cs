@@ -143,6 +143,39 @@ namespace Enterprise.Tests.Evolution
 				Assert.Equal(10m, detail.Cost);
 				Assert.Equal(20m, invoice.SubTotal);
 				Assert.Equal(20m, invoice.GrandTotal);
+
+				// a shipment that charged 7.00 for shipping: its invoice's total takes the charge in
+				shipment.ShippingCost = 7m;
+				var charged = Invoice.CreateInvoice(shipment, order);
+				Assert.Equal(7m, charged.ShippingCost);
+				Assert.Equal(27m, charged.GrandTotal);
+			}
+		}
+
+		/// <summary>
+		/// A kit line whose product is cleared loses the kit's component lines.
+		/// </summary>
+		[Fact]
+		public void KitLineWithoutItsProductLosesItsComponents()
+		{
+			using (var ctx = Detached.NewContext())
+			{
+				SignIn(ctx);
+				var order = Order.CreateOrder(ctx);
+				var kit = AddLine(order, 1, 30m);
+				var product = new Product { ID = Guid.NewGuid(), Type = ProductTypes.Kit };
+				ctx.AttachTo("ProductSet", product);
+				// the kit and its part as UpdateKit leaves them, without the assembly lookup
+				kit._Updating = true;
+				kit.ProductID = product.ID;
+				kit._Updating = false;
+				OrderDetail.CreateOrderDetail(kit).Units = 2;
+				Assert.Equal(2, order.Details.Count);
+
+				kit.ProductID = Guid.Empty;
+
+				Assert.Empty(kit.ChildDetails);
+				Assert.Equal(kit, order.Details.Single());
 			}
 		}
 

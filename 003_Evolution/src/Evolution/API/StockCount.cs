@@ -170,7 +170,7 @@ namespace Evolution.API
         }
         private Nullable<global::System.DateTime> _Completed = default(Nullable<global::System.DateTime>);
         /// <summary>
-        /// Holds the completion time as it was when the entity was loaded. Saved compares against
+        /// Holds the completion time as it was when the entity was loaded or last saved. Saved compares against
         /// it to detect the first completion.
         /// </summary>
         private Nullable<global::System.DateTime> OriginalCompletedOn = null;
@@ -371,7 +371,7 @@ namespace Evolution.API
                                    where v.ID == scd.Inventory.ProductID
                                    select
                                        (from val in v.Valuations
-                                        where (val.CompanyDivisionID == null || val.CompanyDivisionID == scd.Inventory.Warehouse.OwningDivision.ID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate.Value >= DateTime.Today)
+                                        where (val.CompanyDivisionID == null || val.CompanyDivisionID == scd.Inventory.Warehouse.OwnerID) && val.StartDate <= DateTime.Today && (val.EndDate == null || val.EndDate.Value >= DateTime.Today)
                                         select (decimal?)val.Total).FirstOrDefault() ?? v.Cost).First() * ConvertEx.ToDecimal(ii.Quantity);
 
                         // The stored valuation is a unit value, always positive: the total value
@@ -380,6 +380,7 @@ namespace Evolution.API
                         // unchanged lines, so quantity is never zero here.
                         ii.Valuation = Math.Abs(valuation) / Math.Abs(ConvertEx.ToDecimal(ii.Quantity));
                     }
+                OriginalCompletedOn = Completed;
             }
 
             return UpdateResults.Successfull;
