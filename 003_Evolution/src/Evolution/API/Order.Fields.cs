@@ -3,7 +3,7 @@ namespace Evolution.API
     using System;
 
     /// <summary>
-    /// Backing fields of the Order properties declared in SellingEntities.Order.cs and Order.6.cs.
+    /// Backing fields of the Order properties declared in SellingEntities.Order.cs and Order.EntityProperties.cs.
     /// </summary>
     public partial class Order
     {
