@@ -85,9 +85,9 @@ namespace Evolution.PaymentServices.Web
 				connection = ApplicationSettings.Connection;
 
 				// Make sure that this request is authorized
-                Guid? _stubSettingsLoaded = IsAuthorized( context.Request.Headers.Get( "Authorization" ) );
+                Guid? paymentServiceID = IsAuthorized( context.Request.Headers.Get( "Authorization" ) );
 
-				if( _stubSettingsLoaded == null )
+				if( paymentServiceID == null )
 				{
 					context.Response.StatusCode = 401; // Access Denied
 					context.Response.StatusDescription = "Access Denied";
@@ -98,7 +98,7 @@ namespace Evolution.PaymentServices.Web
 
 				// Initialize the payment service configuration
 				GoogleCheckoutService paymentService = new GoogleCheckoutService();
-				paymentService.InitializeConfiguration( _stubSettingsLoaded.Value );
+				paymentService.InitializeConfiguration( paymentServiceID.Value );
 
 				// The request is not marked successful until it has been handled
 				bool success = false;
@@ -702,11 +702,11 @@ namespace Evolution.PaymentServices.Web
 				if( merchants.Length < 2 )
 					return null;
 
-                    object websiteID = Database.Value("SELECT TOP 1 PaymentServices.ID FROM PaymentServices\r\nWHERE EXISTS( SELECT ID FROM PaymentServiceSettings WHERE PaymentServiceSettings.PaymentServiceID = PaymentServices.ID AND PaymentServiceSettings.Name = 'GoogleCheckout.MerchantID' AND PaymentServiceSettings.Value = @MerchantID ) AND\r\nEXISTS( SELECT ID FROM PaymentServiceSettings WHERE PaymentServiceSettings.PaymentServiceID = PaymentServices.ID AND PaymentServiceSettings.Name = 'GoogleCheckout.MerchantKey' AND PaymentServiceSettings.Value = @MerchantKey ) AND\r\nPaymentServices.CompanyDivisionID = @CompanyDivisionID", connection, new DBParam("MerchantID", merchants[0]), new DBParam("MerchantKey", merchants[1]), new DBParam("CompanyDivisionID", _defaultDivisionID));
-                    if (Validation.Null(websiteID))
+                    object paymentServiceID = Database.Value("SELECT TOP 1 PaymentServices.ID FROM PaymentServices\r\nWHERE EXISTS( SELECT ID FROM PaymentServiceSettings WHERE PaymentServiceSettings.PaymentServiceID = PaymentServices.ID AND PaymentServiceSettings.Name = 'GoogleCheckout.MerchantID' AND PaymentServiceSettings.Value = @MerchantID ) AND\r\nEXISTS( SELECT ID FROM PaymentServiceSettings WHERE PaymentServiceSettings.PaymentServiceID = PaymentServices.ID AND PaymentServiceSettings.Name = 'GoogleCheckout.MerchantKey' AND PaymentServiceSettings.Value = @MerchantKey ) AND\r\nPaymentServices.CompanyDivisionID = @CompanyDivisionID", connection, new DBParam("MerchantID", merchants[0]), new DBParam("MerchantKey", merchants[1]), new DBParam("CompanyDivisionID", _defaultDivisionID));
+                    if (Validation.Null(paymentServiceID))
 					return null;
 
-				return (Guid)websiteID;				
+				return (Guid)paymentServiceID;				
 			}
 			catch
 			{

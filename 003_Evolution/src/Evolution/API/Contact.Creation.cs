@@ -26,71 +26,71 @@ namespace Evolution.API
 		/// </summary>
 		public static Evolution.API.Contact CreateContact(Evolution.API.CallatorContainer DataContext)
 		{
-			Evolution.API.Contact LOCAL_Native = new Evolution.API.Contact();
+			Evolution.API.Contact contact = new Evolution.API.Contact();
 
-			LOCAL_Native._ID = Evolution.API.Database.NewGuid();
-			LOCAL_Native._Name = string.Empty;
-			LOCAL_Native._Twitter = string.Empty;
-			LOCAL_Native._Facebook = string.Empty;
-			LOCAL_Native._LinkedIn = string.Empty;
-			LOCAL_Native._Address = string.Empty;
-			LOCAL_Native._Individual = false;
-			LOCAL_Native._OpenDate = DateTime.Today;
+			contact._ID = Evolution.API.Database.NewGuid();
+			contact._Name = string.Empty;
+			contact._Twitter = string.Empty;
+			contact._Facebook = string.Empty;
+			contact._LinkedIn = string.Empty;
+			contact._Address = string.Empty;
+			contact._Individual = false;
+			contact._OpenDate = DateTime.Today;
 			// When no employee is signed in, EnteredBy is Guid.Empty rather than null.
-			LOCAL_Native._EnteredBy = (Caltanex.Validation.Null(Evolution.API.CurrentUser.Employee) ? Guid.Empty : Evolution.API.CurrentUser.Employee.ID);
-			LOCAL_Native._DateOfEntry = DateTime.Today;
-			LOCAL_Native._Notes = string.Empty;
-			LOCAL_Native._Owners = string.Empty;
-			LOCAL_Native._Siblings = string.Empty;
-			LOCAL_Native._Goals = string.Empty;
-			LOCAL_Native._CompanyDescription = string.Empty;
-			LOCAL_Native._APFreightTerms = string.Empty;
-			LOCAL_Native._ThirdPartyAccountNo = string.Empty;
-			LOCAL_Native._ThirdPartyBillingAddress = string.Empty;
-			LOCAL_Native._ThirdPartyBillingEnabled = false;
-			LOCAL_Native._Phone1 = string.Empty;
-			LOCAL_Native._Phone1Ext = string.Empty;
-			LOCAL_Native._Phone2 = string.Empty;
-			LOCAL_Native._Phone2Ext = string.Empty;
-			LOCAL_Native._Fax1 = string.Empty;
-			LOCAL_Native._Fax2 = string.Empty;
-			LOCAL_Native._TollFree = string.Empty;
-			LOCAL_Native._Cell = string.Empty;
-			LOCAL_Native._Email = string.Empty;
-			LOCAL_Native._Pager = string.Empty;
-			LOCAL_Native._PagerExt = string.Empty;
-			LOCAL_Native._SecondaryAddress = string.Empty;
-			LOCAL_Native._SecondaryCell = string.Empty;
-			LOCAL_Native._SecondaryFax1 = string.Empty;
-			LOCAL_Native._SecondaryFax2 = string.Empty;
-			LOCAL_Native._SecondaryPager = string.Empty;
-			LOCAL_Native._SecondaryPagerExt = string.Empty;
-			LOCAL_Native._SecondaryPhone1 = string.Empty;
-			LOCAL_Native._SecondaryPhone1Ext = string.Empty;
-			LOCAL_Native._SecondaryPhone2 = string.Empty;
-			LOCAL_Native._SecondaryPhone2Ext = string.Empty;
-			LOCAL_Native._SecondaryTollFree = string.Empty;
-			LOCAL_Native._IdentifierNo = string.Empty;
-			LOCAL_Native._YearFounded = string.Empty;
-			LOCAL_Native._ZipCode = string.Empty;
-			LOCAL_Native._TickerSymbol = string.Empty;
-			LOCAL_Native._Alias = string.Empty;
-			LOCAL_Native._ShippingAddress = string.Empty;
-			LOCAL_Native._ShippingAccountNo = string.Empty;
-			LOCAL_Native._ShippingNo = string.Empty;
-			LOCAL_Native._SiteURL = string.Empty;
-			LOCAL_Native._SourceDetails = string.Empty;
-			LOCAL_Native._LeadDetails = string.Empty;
-			LOCAL_Native._CorrespondsAs = string.Empty;
-			LOCAL_Native._County = string.Empty;
-			LOCAL_Native._SalesRange = string.Empty;
+			contact._EnteredBy = (Caltanex.Validation.Null(Evolution.API.CurrentUser.Employee) ? Guid.Empty : Evolution.API.CurrentUser.Employee.ID);
+			contact._DateOfEntry = DateTime.Today;
+			contact._Notes = string.Empty;
+			contact._Owners = string.Empty;
+			contact._Siblings = string.Empty;
+			contact._Goals = string.Empty;
+			contact._CompanyDescription = string.Empty;
+			contact._APFreightTerms = string.Empty;
+			contact._ThirdPartyAccountNo = string.Empty;
+			contact._ThirdPartyBillingAddress = string.Empty;
+			contact._ThirdPartyBillingEnabled = false;
+			contact._Phone1 = string.Empty;
+			contact._Phone1Ext = string.Empty;
+			contact._Phone2 = string.Empty;
+			contact._Phone2Ext = string.Empty;
+			contact._Fax1 = string.Empty;
+			contact._Fax2 = string.Empty;
+			contact._TollFree = string.Empty;
+			contact._Cell = string.Empty;
+			contact._Email = string.Empty;
+			contact._Pager = string.Empty;
+			contact._PagerExt = string.Empty;
+			contact._SecondaryAddress = string.Empty;
+			contact._SecondaryCell = string.Empty;
+			contact._SecondaryFax1 = string.Empty;
+			contact._SecondaryFax2 = string.Empty;
+			contact._SecondaryPager = string.Empty;
+			contact._SecondaryPagerExt = string.Empty;
+			contact._SecondaryPhone1 = string.Empty;
+			contact._SecondaryPhone1Ext = string.Empty;
+			contact._SecondaryPhone2 = string.Empty;
+			contact._SecondaryPhone2Ext = string.Empty;
+			contact._SecondaryTollFree = string.Empty;
+			contact._IdentifierNo = string.Empty;
+			contact._YearFounded = string.Empty;
+			contact._ZipCode = string.Empty;
+			contact._TickerSymbol = string.Empty;
+			contact._Alias = string.Empty;
+			contact._ShippingAddress = string.Empty;
+			contact._ShippingAccountNo = string.Empty;
+			contact._ShippingNo = string.Empty;
+			contact._SiteURL = string.Empty;
+			contact._SourceDetails = string.Empty;
+			contact._LeadDetails = string.Empty;
+			contact._CorrespondsAs = string.Empty;
+			contact._County = string.Empty;
+			contact._SalesRange = string.Empty;
 			
 			// The contact is attached to the context before _Updating is cleared, so a later
 			// SaveChanges on DataContext inserts it.
-			DataContext.AddToContactSet(LOCAL_Native);
-			LOCAL_Native._Updating = false;
+			DataContext.AddToContactSet(contact);
+			contact._Updating = false;
 
-			return LOCAL_Native;
+			return contact;
 		}
 		
 		/// <summary>
@@ -99,15 +99,15 @@ namespace Evolution.API
 		/// </summary>
 		public static Evolution.API.Contact CreateContact(ContactTypes ContactType, string Name, bool Individual, Evolution.API.CallatorContainer DataContext)
 		{
-			Evolution.API.Contact LOCAL_Native = Evolution.API.Contact.CreateContact(DataContext);
+			Evolution.API.Contact contact = Evolution.API.Contact.CreateContact(DataContext);
 
 			// _Updating is raised while these fields are set together and lowered again before
 			// returning, which brings the object back to the same state the basic overload leaves
 			// it in.
-			LOCAL_Native._Updating = true;
-			LOCAL_Native._ContactType = ContactType;
-			LOCAL_Native._Name = Name;
-			LOCAL_Native._Individual = Individual;
+			contact._Updating = true;
+			contact._ContactType = ContactType;
+			contact._Name = Name;
+			contact._Individual = Individual;
 			// Some contact types share a category type with another type or use a different number
 			// for it. The switch maps type 7 to 6, 8 to 32 and 9 to 30; every other type value is
 			// used unchanged.
@@ -128,18 +128,18 @@ namespace Evolution.API
 
 			// When no default category exists for the mapped type, CategoryID stays null, so the
 			// status lookup below can fall through to a null-category default.
-			LOCAL_Native.CategoryID = DataContext.CategorySet.Where(c => c.DefaultCategory && (byte) c.CategoryType == MemberType).Select(c => (Guid?)c.ID).FirstOrDefault();
+			contact.CategoryID = DataContext.CategorySet.Where(c => c.DefaultCategory && (byte) c.CategoryType == MemberType).Select(c => (Guid?)c.ID).FirstOrDefault();
 			// The status default must belong to the chosen category. The explicit null-to-null
 			// branch is needed so that a contact with no category can still match a status that
 			// has no category.
-			LOCAL_Native.ContactStatusID = DataContext.ContactStatuses.Where(cs => cs.isDefault && ((cs.CategoryID == null && LOCAL_Native.CategoryID == null) || cs.CategoryID == LOCAL_Native.CategoryID)).Select(cs => (Guid?)cs.ID).FirstOrDefault();
+			contact.ContactStatusID = DataContext.ContactStatuses.Where(cs => cs.isDefault && ((cs.CategoryID == null && contact.CategoryID == null) || cs.CategoryID == contact.CategoryID)).Select(cs => (Guid?)cs.ID).FirstOrDefault();
 			
 			// With no current division, the division ID keeps the value set by the constructor.
-			if (Evolution.API.CurrentUser.Division != null) LOCAL_Native._CompanyDivisionID = Evolution.API.CurrentUser.Division.ID;
+			if (Evolution.API.CurrentUser.Division != null) contact._CompanyDivisionID = Evolution.API.CurrentUser.Division.ID;
 			
-			LOCAL_Native._Updating = false;
+			contact._Updating = false;
 
-			return LOCAL_Native;
+			return contact;
 		}
 		
 		/// <summary>
