@@ -63,7 +63,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 21): a new customer without a name is refused by the save, as its dry run
+		// A new customer without a name is refused by the save, as its dry run
 		// ValidateChanges refuses it.
 		[Fact]
 		public void NamelessNewContactIsRefusedBySaveChanges()
@@ -104,7 +104,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 21): an employee with no default schedule books an appointment; it is saved
+		// An employee with no default schedule books an appointment; it is saved
 		// with no attendee.
 		[Fact]
 		public void AppointmentOfAnEmployeeWithoutADefaultScheduleIsSavedWithoutAttendee()
@@ -148,7 +148,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 21): an interaction's status e-mail from a division without a phone (the
+		// An interaction's status e-mail from a division without a phone (the
 		// store's) gets an empty sender phone; it goes to the interaction's contact person.
 		[Fact]
 		public void StatusEmailOfADivisionWithoutAPhoneIsBuilt()
@@ -156,7 +156,7 @@ namespace Enterprise.Tests.Evolution
 			Assert.Equal(new[] { "Re: Broken lamp", "Closed. Store ", "sam@acme.example.com" }, RunInDomain(StandIn, StatusEmail));
 		}
 
-		// Job (issue 8): two contacts merged; the other contact's person and documents move to the
+		// Two contacts merged; the other contact's person and documents move to the
 		// survivor, and the other contact is marked deleted.
 		[Fact]
 		public void MergedContactsPersonAndDocumentsMoveToTheSurvivor()

@@ -125,7 +125,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 21): the save stamps a new quote (an ICallatorObject) with its Modified time,
+		// The save stamps a new quote (an ICallatorObject) with its Modified time,
 		// on the SQL Server stand-in, whose datetime refuses the unstamped 0001-01-01.
 		[Fact]
 		public void NewQuoteIsSavedWithItsModifiedStamp()

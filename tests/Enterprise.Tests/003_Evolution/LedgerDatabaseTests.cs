@@ -60,7 +60,7 @@ namespace Enterprise.Tests.Evolution
 			Out(said.ToArray());
 		}
 
-		// Job (issue 6): a supplier payment may not pay more than the bill still owes (store function
+		// A supplier payment may not pay more than the bill still owes (store function
 		// BillBalance): 80 against the 70 left is refused, 70 passes.
 		[Fact]
 		public void PaymentAboveTheBillBalanceIsRefused()
@@ -101,7 +101,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Issue 22: the store functions read a debit from the column the model stores it in, and a
+		// The store functions read a debit from the column the model stores it in, and a
 		// balance as of today takes in today's postings.
 		[Fact]
 		public void DebitToABankAccountRaisesItsBalanceTheSameDay()
@@ -144,7 +144,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Issue 22: a contact's balance is its receivables; a payment to a supplier does not lower it.
+		// A contact's balance is its receivables; a payment to a supplier does not lower it.
 		[Fact]
 		public void SupplierPaidInFullHasBalanceZero()
 		{
@@ -181,7 +181,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Issue 22: dbo.PaymentTotal, what was applied to a payment up to a day (post-dated ones with PaymentTotalWithPostDates).
+		// dbo.PaymentTotal, what was applied to a payment up to a day (post-dated ones with PaymentTotalWithPostDates).
 		[Fact]
 		public void PaymentTotalSumsWhatWasAppliedToThePayment()
 		{

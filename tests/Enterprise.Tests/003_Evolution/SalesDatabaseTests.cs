@@ -105,7 +105,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 5): completing an invoice posts it once: the line's income is credited and A/R
+		// Completing an invoice posts it once: the line's income is credited and A/R
 		// debited with the total (debits equal credits); saving it again posts nothing new.
 		[Fact]
 		public void CompletedInvoicePostsTheLedgerOnce()
@@ -190,7 +190,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 20): an order of 2 x 20.00 with 5.00 shipping, saved, is loaded in a new context
+		// An order of 2 x 20.00 with 5.00 shipping, saved, is loaded in a new context
 		// and invoiced: loading its lines leaves its stored shipping and total as they are.
 		[Fact]
 		public void OrderTotalsSurviveItsInvoice()
@@ -219,7 +219,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 20): invoices take their numbers from the InvoiceCount setting as they are saved,
+		// Invoices take their numbers from the InvoiceCount setting as they are saved,
 		// so two invoices saved one after the other get consecutive numbers.
 		[Fact]
 		public void TwoInvoicesGetConsecutiveNumbers()
@@ -295,7 +295,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issues 20 and 27): completing an invoice whose saved line of a serial-numbered lamp has no
+		// Completing an invoice whose saved line of a serial-numbered lamp has no
 		// serial number is refused by SaveChanges, and so is submitting an order whose line has more
 		// units fulfilled than serial numbers.
 		[Fact]
@@ -350,7 +350,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 20): a template's line of 2 lamps priced by hand at 12.00 (listed at 12.50), saved
+		// A template's line of 2 lamps priced by hand at 12.00 (listed at 12.50), saved
 		// with a second line, keeps its price in the order and the invoice made from the template in a
 		// new context; the template keeps its shipping cost once its lines are loaded.
 		[Fact]

@@ -40,7 +40,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 7): a lamp and two bulbs packed into the division's custom boxes: the smallest
+		// A lamp and two bulbs packed into the division's custom boxes: the smallest
 		// box that still holds the lamp takes all three.
 		[Fact]
 		public void ThreeItemsPackedIntoTheSmallestBoxThatHoldsThem()
@@ -141,7 +141,7 @@ namespace Enterprise.Tests.Evolution
 			}
 		}
 
-		// Job (issue 20): a purchase order of 10 lamps and 20 bulbs received by a shipment, which is
+		// A purchase order of 10 lamps and 20 bulbs received by a shipment, which is
 		// saved again, and billed from it: the receipt is posted once. A completed count of 12 of those
 		// lamps, saved again, adjusts their stock once.
 		[Fact]

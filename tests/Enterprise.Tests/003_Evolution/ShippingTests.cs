@@ -9,7 +9,7 @@ namespace Enterprise.Tests.Evolution
 {
     public class ShippingTests
     {
-        // Job 27 (detached): three items packed into three boxes of one shipment, each box weighed in
+        // Detached: three items packed into three boxes of one shipment, each box weighed in
         // its own unit, the shipment-wide settings pushed down to every box.
         [Fact]
         public void ThreeItemsPackedIntoBoxesOfOneShipment()
@@ -34,7 +34,7 @@ namespace Enterprise.Tests.Evolution
             Assert.Single(errors);
         }
 
-        // Job 28: a tracking URL for two carriers, looked up by the plug-in type stored in ShippingServices.
+        // A tracking URL for two carriers, looked up by the plug-in type stored in ShippingServices.
         [Fact]
         public void TrackingUrlForUpsAndFedEx()
         {

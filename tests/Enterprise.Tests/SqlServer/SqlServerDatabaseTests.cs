@@ -182,7 +182,7 @@ namespace Enterprise.Tests.SqlServer
 			}
 		}
 
-		// Issue 22: the revision's StartDate (datetime) is compared with today written as varchar
+		// The revision's StartDate (datetime) is compared with today written as varchar
 		// (style 111), which SQL Server converts to datetime.
 		[Fact]
 		public void PriceListPriceIsRead()
@@ -212,7 +212,7 @@ namespace Enterprise.Tests.SqlServer
 			}
 		}
 
-		// Issue 23: the full-text searches are table-valued store functions (FREETEXTTABLE, on PostgreSQL's text search).
+		// The full-text searches are table-valued store functions (FREETEXTTABLE, on PostgreSQL's text search).
 		[Fact]
 		public void SearchFindsAndRanksTheMatchingRecords()
 		{
@@ -225,7 +225,7 @@ namespace Enterprise.Tests.SqlServer
 				Out(string.Join("|", ctx.StringSplit("red, green, blue", ", ", null).ToList()), string.Join("|", ctx.StringSplit("red, green, blue", ", ", (int?)1).ToList()));
 		}
 
-		// Issue 23: StringSplit, the pieces of a text (the piece at an index when one is given).
+		// StringSplit, the pieces of a text (the piece at an index when one is given).
 		[Fact]
 		public void StringSplitGivesThePiecesOfAText()
 		{
@@ -285,7 +285,7 @@ namespace Enterprise.Tests.SqlServer
 			});
 		}
 
-		// Issue 23: OrderFulfillmentList, a table-valued store function: the open orders of the employee's divisions.
+		// OrderFulfillmentList, a table-valued store function: the open orders of the employee's divisions.
 		[Fact]
 		public void OrderFulfillmentListGivesTheEmployeesOpenOrders()
 		{
@@ -305,7 +305,7 @@ namespace Enterprise.Tests.SqlServer
 			});
 		}
 
-		// Issue 23: OrderList, a stored procedure that Entity Framework executes: the orders of a division.
+		// OrderList, a stored procedure that Entity Framework executes: the orders of a division.
 		[Fact]
 		public void OrderListProcedureGivesTheDivisionsOrders()
 		{
