@@ -536,10 +536,7 @@ namespace Evolution.API {
             get {
                 return DisplayTotal + DisplayTax1 + DisplayTax2;
             } set {
-                if ((this.UnitOfMeasure != null))
-                    TaxInclusive = (decimal)(Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate));
-                else
-                    TaxInclusive = (decimal)(Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate));
+                TaxInclusive = Caltanex.ConvertEx.ToDecimal(value) * Caltanex.ConvertEx.ToDecimal(this.Bill.ExchangeRate);
             }
         }
 
