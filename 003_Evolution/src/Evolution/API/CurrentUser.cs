@@ -152,7 +152,7 @@ namespace Evolution.API
         }
         public static Guid? GetApplicableEmailAccount(string Addresses)
         {
-            return DataContext.EmailAccounts.Where(ea => ea.EmployeeID == pEmployee.ID && Addresses.Contains(ea.EmailAddress)).Select(ea => ea.ID).Take(1).AsEnumerable().Select(id => (Guid?)id).FirstOrDefault();
+            return DataContext.EmailAccounts.Where(ea => ea.EmployeeID == pEmployee.ID && Addresses.Contains(ea.EmailAddress)).Select(ea => (Guid?)ea.ID).FirstOrDefault();
         }
         public static void Refresh()
         {
