@@ -107,7 +107,8 @@ namespace Enterprise.Tests.Evolution
 			{
 				path = "desktop";
 			}
-			Out(ApplicationSettings.ServerConnection("srv", "callator", Guid.Empty).ConnectionString, path);
+			ApplicationSettings.SendMailPort = 587;
+			Out(ApplicationSettings.ServerConnection("srv", "callator", Guid.Empty).ConnectionString, path, ApplicationSettings.SendMailPort.ToString());
 		}
 
 		[Fact]
@@ -118,12 +119,15 @@ namespace Enterprise.Tests.Evolution
 			Assert.Contains("user id=webuser;", web[0]);
 			Assert.Contains("password=pw;", web[0]);
 			Assert.Equal("/shop/", web[1]);
+			// An instance setting written by the program is read back.
+			Assert.Equal("587", web[2]);
 
 			// A desktop client takes its credentials from the application file, which falls back to
 			// the built-in user, and has no settable application path.
 			string[] client = RunInDomain(ClientApp, Connection);
 			Assert.Contains("user id=EvolutionUser;", client[0]);
 			Assert.Equal("desktop", client[1]);
+			Assert.Equal("587", client[2]);
 		}
 
 		[Fact]

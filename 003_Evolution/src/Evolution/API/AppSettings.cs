@@ -267,10 +267,9 @@ namespace Evolution.API {
 
 				switch (Location) {
 					case ConfigLocation.Instance:
+						// Only the cache, which the getter reads first, takes the value: the host's
+						// appSettings collection is read-only and nothing is written to its file.
 						UpdateKey(htInstanceSettings, Key, xValue);
-						// Writing through ConfigurationManager.AppSettings only changes the
-						// in-memory collection; nothing is written to the host's file.
-						ConfigurationManager.AppSettings[Key] = xValue;
 						break;
 					case ConfigLocation.Database:
 						UpdateKey(htDatabaseSettings, Key, xValue);
