@@ -74,6 +74,7 @@ namespace Enterprise.Tests.Evolution
 		static void BookAppointment()
 		{
 			Guid employee = Guid.NewGuid(), category = Guid.NewGuid(), appointment = Guid.Empty;
+			string followUp = null;
 			using (IDbConnection con = ApplicationSettings.Connection)
 			{
 				Database.SaveRecordToDB("Categories", category, con, Field("Name", "Visits"));
@@ -87,10 +88,13 @@ namespace Enterprise.Tests.Evolution
 						appointment = app.ID;
 						app.Subject = "Check-up";
 						ctx.SaveChanges();
+						var next = Appointment.CreateAppointment(ctx, appointment);
+						next.From = new DateTime(2030, 1, 7, 9, 0, 0);
+						followUp = next.From.ToString("yyyy-MM-dd HH:mm");
 					}
 					DBParam id = new DBParam("ID", appointment);
 					Out(Database.IntValue("SELECT COUNT(*) FROM Appointments WHERE ID = @ID", con, id).ToString(),
-						Database.IntValue("SELECT COUNT(*) FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id).ToString());
+						Database.IntValue("SELECT COUNT(*) FROM AppointmentAttendees WHERE AppointmentID = @ID", con, id).ToString(), followUp);
 				}
 				finally
 				{
@@ -105,11 +109,11 @@ namespace Enterprise.Tests.Evolution
 		}
 
 		// An employee with no default schedule books an appointment; it is saved
-		// with no attendee.
+		// with no attendee, and a follow-up made from it takes the start it is given.
 		[Fact]
 		public void AppointmentOfAnEmployeeWithoutADefaultScheduleIsSavedWithoutAttendee()
 		{
-			Assert.Equal(new[] { "1", "0" }, RunInDomain(StandIn, BookAppointment));
+			Assert.Equal(new[] { "1", "0", "2030-01-07 09:00" }, RunInDomain(StandIn, BookAppointment));
 		}
 
 		static void StatusEmail()

@@ -72,7 +72,8 @@ namespace Evolution.API
         /// <summary>
         /// While _Updating is set and no baseline is stored yet, the first From only becomes the
         /// baseline and children are not moved. This lets initial loading or construction set From
-        /// without shifting attendees.
+        /// without shifting attendees. Outside updating, a missing baseline (an appointment made
+        /// from a planned one, whose From is not set) counts as the unset start, DateTime.MinValue.
         /// </summary>
         private void OnFromChanged()
         {
@@ -83,11 +84,11 @@ namespace Evolution.API
             }
             // No change means no child updates, so a repeated assignment of the same value costs
             // nothing.
-            if (PreviousFrom.Value == From) return;
+            if (PreviousFrom.ToDate() == From) return;
             // Children get both the old and the new start so they can move by the difference, not
             // jump to the new value.
-            Attendees.ForEach(aa => aa.UpdateFrom(PreviousFrom.Value, From));
-            Guests.ForEach(g => g.UpdateFrom(PreviousFrom.Value, From));
+            Attendees.ForEach(aa => aa.UpdateFrom(PreviousFrom.ToDate(), From));
+            Guests.ForEach(g => g.UpdateFrom(PreviousFrom.ToDate(), From));
             // The baseline moves only after every child has been updated, so the next change is
             // measured from this value.
             PreviousFrom = From;
