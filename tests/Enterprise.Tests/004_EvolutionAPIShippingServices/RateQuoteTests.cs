@@ -5,6 +5,7 @@ using System.Xml;
 using Evolution.API.Design;
 using Evolution.API.ShippingServices;
 using Evolution.API.ShippingServices.RateRequest;
+using Evolution.API.ShippingServices.RateRequest.USPS;
 using Xunit;
 
 namespace Enterprise.Tests.ShippingServices
@@ -195,6 +196,12 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal(5.5m, rated.Key.Weight.GetTotalWeight(WeightUnits.Pounds));
             Assert.Equal(11.30m, rated.Value.Single().Rate);
             Assert.Equal("Priority Mail", rated.Value.Single().MailServiceName);
+
+            // Reading the reply package again into the same result keeps the reply's weight.
+            var reply = new XmlDocument();
+            reply.LoadXml(usps.Reply);
+            RateResponseParser.ParsePackageNode(reply.SelectSingleNode("//Package"), result);
+            Assert.Equal(5.5m, result.Results.Single().Key.Weight.GetTotalWeight(WeightUnits.Pounds));
         }
 
         // USPS international rate quote: IntlRate request with the country's name, only the requested
@@ -202,7 +209,7 @@ namespace Enterprise.Tests.ShippingServices
         [Fact]
         public void UspsInternationalRateQuoteKeepsTheRequestedService()
         {
-            var usps = Usps("<IntlRateResponse><Package ID=\"Package1\"><Service ID=\"1\"><Postage>55.10</Postage></Service>"
+            var usps = Usps("<IntlRateResponse><Package ID=\"Package1\"><Pounds>3</Pounds><Ounces>4</Ounces><Service ID=\"1\"><Postage>55.10</Postage></Service>"
                 + "<Service ID=\"2\"><Postage>40.25</Postage></Service></Package></IntlRateResponse>");
             var paris = new Address("5 Avenue Anatole France", "", "Paris", "", "75007", "FR");
 
@@ -212,6 +219,12 @@ namespace Enterprise.Tests.ShippingServices
             PostageResult rate = result.Results.Single().Value.Single();
             Assert.Equal("2", rate.MailServiceName);
             Assert.Equal(40.25m, rate.Rate);
+
+            // Reading the reply package again into the same result keeps the reply's weight.
+            var reply = new XmlDocument();
+            reply.LoadXml(usps.Reply);
+            InternationalRateResponseParser.ParsePackageNode(reply.SelectSingleNode("//Package"), result);
+            Assert.Equal(3.25m, result.Results.Single().Key.Weight.GetTotalWeight(WeightUnits.Pounds));
         }
 
         [Fact]

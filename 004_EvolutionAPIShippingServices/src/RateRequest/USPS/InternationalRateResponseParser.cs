@@ -45,9 +45,8 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
             {
                 p.SenderAddress.PostalCode = XMLEx.NodeValue(node.SelectSingleNode("ZipOrigination"));
                 p.DestinationAddress.PostalCode = XMLEx.NodeValue(node.SelectSingleNode("ZipDestination"));
-                // Reported weights are added onto the package's existing weight, not substituted
-                // for it.
-                p.Weight.Add(WeightUnits.Pounds, XMLEx.NodeValue(node.SelectSingleNode("Pounds")).ToDecimal());
+                // The reported weight replaces the package's existing weight.
+                p.Weight.SetTotalWeight(WeightUnits.Pounds, XMLEx.NodeValue(node.SelectSingleNode("Pounds")).ToDecimal());
                 p.Weight.Add(WeightUnits.Ounces, XMLEx.NodeValue(node.SelectSingleNode("Ounces")).ToDecimal());
 
                 var results = new List<PostageResult>();

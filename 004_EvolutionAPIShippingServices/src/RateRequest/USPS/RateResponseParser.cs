@@ -46,9 +46,8 @@ namespace Evolution.API.ShippingServices.RateRequest.USPS
             {
                 p.SenderAddress.PostalCode = XMLEx.NodeValue(node.SelectSingleNode("ZipOrigination"));
                 p.DestinationAddress.PostalCode = XMLEx.NodeValue(node.SelectSingleNode("ZipDestination"));
-                // These weights are added onto whatever the matched package already holds, so a
-                // package rated twice accumulates weight.
-                p.Weight.Add(WeightUnits.Pounds, XMLEx.NodeValue(node.SelectSingleNode("Pounds")).ToDecimal());
+                // The reply's weight replaces whatever the matched package already holds.
+                p.Weight.SetTotalWeight(WeightUnits.Pounds, XMLEx.NodeValue(node.SelectSingleNode("Pounds")).ToDecimal());
                 p.Weight.Add(WeightUnits.Ounces, XMLEx.NodeValue(node.SelectSingleNode("Ounces")).ToDecimal());
 
                 var results = new List<PostageResult>();
