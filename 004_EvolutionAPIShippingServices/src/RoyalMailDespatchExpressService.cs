@@ -68,7 +68,7 @@ namespace Evolution.API.ShippingServices
 			/// <summary/>
 			public static readonly Guid Overseas_Letters_Surface = new Guid("{C5D41794-A4F8-4026-9A16-852CB1C21D9B}");
 			/// <summary/>
-      public static readonly Guid IntlContractAirsure = new Guid("{C5D41794-A4F8-4026-9A16-852CB1C21D9B}");
+      public static readonly Guid IntlContractAirsure = new Guid("{663DCC14-8C04-48D2-BDA6-0E39091D39E9}");
 			/// <summary/>
 			public static readonly Guid IntlFormatSortPriority = new Guid("{E96E26E6-8ACC-425f-8D2D-0662170A6721}");
 			/// <summary/>

@@ -58,6 +58,11 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Equal(new[] { "ADD", "", "", "", "Bob Receiver", "2 High St", "", "", "Inverness", "IV1 1JQ", "UK", "TP201", "0123456789", "1814", "A100" }, lines.Skip(1).Take(15));
             Assert.Equal(22, lines.Length);
             Assert.False(File.Exists(Path.Combine(_folder, "result.txt")));
+
+            // Surface letters and the international Airsure contract service each book their own code.
+            var royalMail = new RoyalMailDespatchExpressService();
+            Assert.Equal("OLS01", royalMail.LoadShippingServiceTypeConfiguration(RoyalMailDespatchExpressService.ServiceTypes.Overseas_Letters_Surface).ServiceTypeCode);
+            Assert.Equal("MP101", royalMail.LoadShippingServiceTypeConfiguration(RoyalMailDespatchExpressService.ServiceTypes.IntlContractAirsure).ServiceTypeCode);
         }
 
         static void RoyalMailBooking()
