@@ -1517,8 +1517,8 @@ namespace Evolution.API.ShippingServices
 
             //Break the street thing up
             int spaceposition = shipmentInfo.SenderAddress.Street.IndexOf(" ");
-            String streetnumb = shipmentInfo.SenderAddress.Street.Substring(0, spaceposition);
-            String street2 = shipmentInfo.SenderAddress.Street.Substring((spaceposition + 1), shipmentInfo.SenderAddress.Street.Length - (spaceposition + 1));
+            String streetnumb = spaceposition < 0 ? shipmentInfo.SenderAddress.Street : shipmentInfo.SenderAddress.Street.Substring(0, spaceposition);
+            String street2 = spaceposition < 0 ? String.Empty : shipmentInfo.SenderAddress.Street.Substring((spaceposition + 1), shipmentInfo.SenderAddress.Street.Length - (spaceposition + 1));
 
             sender_address.StreetNumber = streetnumb;
             sender_address.StreetName = street2; 

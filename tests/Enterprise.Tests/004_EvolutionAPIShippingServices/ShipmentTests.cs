@@ -303,6 +303,22 @@ namespace Enterprise.Tests.ShippingServices
             string noNumber = purolator.ValidateServiceTypeToAddresses(type, new Address("Broadway", "", "Ottawa", "ON", "K1A 0A9", "CA"), toronto);
             Assert.Equal(purolator.ValidateServiceTypeToAddresses(type, new Address("12B King St", "", "Ottawa", "ON", "K1A 0A9", "CA"), toronto), noNumber);
             Assert.NotEqual(string.Empty, noNumber);
+
+            // A sender street that is only its number passes the check, and the shipment built from
+            // it validates at the carrier stand-in (stubs/CarrierServers).
+            var numberOnly = new Address("111", "", "Ottawa", "ON", "K1A 0A9", "CA");
+            Assert.Equal(string.Empty, purolator.ValidateServiceTypeToAddresses(type, numberOnly, toronto));
+            var config = purolator.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, PurolatorShippingService.ConfigKey_AccountNo, "9999999999");
+            ShippingServiceBase.SetConfigurationSetting(config, PurolatorShippingService.ConfigKey_developerKey, "devkey");
+            ShippingServiceBase.SetConfigurationSetting(config, PurolatorShippingService.ConfigKey_Password, "secret");
+            var server = config.NewRow();
+            server["PropertyName"] = PurolatorShippingService.ConfigKey_ServerUrl;
+            server["Value"] = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("CARRIER_STANDIN_PORT") ?? "8780");
+            config.Rows.Add(server);
+            purolator.SetConfigurationTable(config);
+            var errors = new List<string>();
+            Assert.True(purolator.ValidateShipmentInformation(Shipment(purolator, PurolatorShippingService.ServiceTypes.purolatorExpress, numberOnly, toronto), errors), string.Join("; ", errors));
         }
 
         // Australia Post scheduling hands back the shipment's addresses; the sender was the (empty)
