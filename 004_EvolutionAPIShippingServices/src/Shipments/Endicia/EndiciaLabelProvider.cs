@@ -93,9 +93,9 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
                     {
                         //set up stream
                         bitMapImage.Save(responseSteam, ImageFormat.Png);
-                        // The stream is disposed as soon as this block ends while the image still
-                        // relies on it.
-                        label.Image = Image.FromStream(responseSteam);
+                        // The image is read from a stream of its own, from the start, left open
+                        // because an image loaded from a stream needs it for as long as it is used.
+                        label.Image = Image.FromStream(new MemoryStream(responseSteam.ToArray()));
                     }
                     label.PrintDocument = new PngIntlShippingLabelPrintDocument();
                     labels.Add(label);
