@@ -117,7 +117,7 @@ namespace Evolution.API.ShippingServices.Shipments.Endicia
                         {
                             //set up stream
                             bitMapImage.Save(responseSteam, ImageFormat.Png);
-                            label.Image = Image.FromStream(responseSteam);
+                            label.Image = Image.FromStream(new MemoryStream(responseSteam.ToArray()));
                         }
                         label.PrintDocument = new PngIntlShippingLabelPrintDocument();
                         labels.Add(label);
