@@ -216,9 +216,12 @@ namespace Enterprise.Tests.ShippingServices
         }
 
         // UPS WorldShip's void request: like the ship request, it said utf-16 in a UTF-8 file, so no
-        // XML reader could open it.
-        [Fact]
-        public async Task UpsWorldShipVoidRequestIsReadAsXml()
+        // XML reader could open it. A shipment of several packages keeps their tracking numbers
+        // comma joined in ReferenceNo; each is voided in a package of its own.
+        [Theory]
+        [InlineData("1Z999AA10123456784")]
+        [InlineData("1Z999AA10123456784", "1Z999AA10123456793")]
+        public async Task UpsWorldShipVoidRequestIsReadAsXml(params string[] trackingNumbers)
         {
             var worldShip = new UPSWorldShip_AutoTransfer_ShippingService();
             worldShip.SetConfigurationTable(worldShip.CreateDefaultConfiguration(Guid.NewGuid()));
@@ -231,13 +234,13 @@ namespace Enterprise.Tests.ShippingServices
                 File.WriteAllText(Path.ChangeExtension(requestFile, "out"), "<OpenShipments xmlns=\"x-schema:OpenShipments.xdr\"><OpenShipment ProcessStatus=\"Processed\"/></OpenShipments>");
             });
 
-            VoidShipmentResult result = worldShip.VoidShipment(new ShipmentResult { ReferenceNo = "1Z999AA10123456784" });
+            VoidShipmentResult result = worldShip.VoidShipment(new ShipmentResult { ReferenceNo = string.Join(",", trackingNumbers) });
             await station;
 
             Assert.Equal(new string[0], result.ErrorMessages);
             var ns = new XmlNamespaceManager(request.NameTable);
             ns.AddNamespace("o", "x-schema:OpenShipments.xdr");
-            Assert.Equal("1Z999AA10123456784", request.SelectSingleNode("//o:OpenShipment[@ProcessAction='Void']/o:Package/o:TrackingNumber", ns).InnerText);
+            Assert.Equal(trackingNumbers, request.SelectNodes("//o:OpenShipment[@ProcessAction='Void']/o:Package", ns).Cast<XmlNode>().Select(p => p.SelectSingleNode("o:TrackingNumber", ns).InnerText));
         }
     }
 }
