@@ -104,6 +104,24 @@ namespace Enterprise.Tests.ShippingServices
             Assert.Contains("<ShipmentIdentificationNumber>1Z999AA10123456784</ShipmentIdentificationNumber>", ups.Requests[2]);
         }
 
+        // UPS ship-confirm abroad without an attention-to name: the receiver's name goes as the
+        // AttentionName element of the ship-to and sold-to parties.
+        [Fact]
+        public void UpsShipConfirmAbroadNamesTheReceiverForAttention()
+        {
+            var ups = new OfflineUps();
+            var config = ups.CreateDefaultConfiguration(Guid.NewGuid());
+            ShippingServiceBase.SetConfigurationSetting(config, UPSShippingService.ConfigKey_AccountNo, "A1B2C3");
+            ups.SetConfigurationTable(config);
+            var shipment = Shipment(ups, UPSShippingService.ServiceTypes.Ground, RateQuoteTests.Atlanta, new Address("1 Rue Sainte-Catherine", "", "Montreal", "QC", "H2X 1K4", "CA"));
+            ups.Replies.Enqueue("<ShipmentConfirmResponse><Response><ResponseStatusCode>0</ResponseStatusCode><Error><ErrorDescription>stop</ErrorDescription></Error></Response></ShipmentConfirmResponse>");
+
+            ups.ScheduleShipment(shipment);
+
+            Assert.Contains("<ShipTo><CompanyName>Bob Receiver</CompanyName><AttentionName>Bob Receiver</AttentionName>", ups.Requests[0]);
+            Assert.Contains("<SoldTo><Option>01</Option><CompanyName>Bob Receiver</CompanyName><AttentionName>Bob Receiver</AttentionName>", ups.Requests[0]);
+        }
+
         // FedEx label: the ship reply is stored as its XmlSerializer text and the label provider reads
         // the PNG label, and the C.O.D. return label, back from it.
         [Fact]

@@ -223,7 +223,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
             else if (shipment.SenderAddress.Country.ToUpper() != shipment.ReceiverAddress.Country.ToUpper())
             {
                 // if sending internationally, we always must send the attention to name
-                shipTo.AddAttribute("AttentionName").InnerText = shipment.ReceiverName.Truncate(35, false);
+                shipTo.AddElement("AttentionName").InnerText = shipment.ReceiverName.Truncate(35, false);
             }
 
             string number = shipment.ReceiverPhone.ToNumbersOnly(false);
@@ -248,7 +248,7 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
             else if (shipment.SenderAddress.Country.ToUpper() != shipment.ReceiverAddress.Country.ToUpper())
             {
                 // if sending internationally, we always must send the attention to name
-                shipTo.AddAttribute("AttentionName").InnerText = shipment.ReceiverName.Truncate(35, false);
+                shipTo.AddElement("AttentionName").InnerText = shipment.ReceiverName.Truncate(35, false);
 
             }
             else
