@@ -43,7 +43,7 @@ namespace Evolution.PaymentServices
       internal const string ConfigKey_DefaultCurrency = "PaypalPro.DefaultCurrency";
       internal const string ConfigKey_NotifyUrl = "PaypalPro.NotifyUrl";
       internal const string ConfigKey_SoftDescriptor = "PaypalPro.SoftDescriptor";
-      /// <summary>Optional: a server (scheme://host:port) that takes the API calls in place of PayPal's.</summary>
+      /// <summary>Optional: a server (scheme://host:port) that takes the API calls and the notifications to verify in place of PayPal's.</summary>
       internal const string ConfigKey_ServerUrl = "PaypalPro.ServerURL";
 
       /// <summary>
@@ -898,6 +898,31 @@ namespace Evolution.PaymentServices
              .SetProperty("RETURNALLCURRENCIES", "1");
 
          return ExecuteQueryStringRequest(SubmitUrl, pbReq.ToQueryString());
+      }
+
+      /// <summary>
+      /// Posts a payment notification back to PayPal as it came, after cmd=_notify-validate, and
+      /// tells whether PayPal answered VERIFIED, that is, whether PayPal sent it.
+      /// </summary>
+      /// <param name="notification">the fields posted, in the order they came</param>
+      /// <returns>true only when PayPal verified the notification</returns>
+      public bool VerifyNotification(System.Collections.Specialized.NameValueCollection notification)
+      {
+         StringBuilder postData = new StringBuilder("cmd=_notify-validate");
+         foreach (string key in notification.AllKeys)
+         {
+            postData.Append("&" + HttpUtility.UrlEncode(key) + "=" + HttpUtility.UrlEncode(notification[key]));
+         }
+
+         // As for the checkout page, only a true test-mode setting selects the sandbox.
+         string uri = @"https://www.paypal.com/cgi-bin/webscr";
+         if (GetConfigurationSetting(_settings, ConfigKey_UseTestService, false))
+         {
+            uri = @"https://www.sandbox.paypal.com/cgi-bin/webscr";
+         }
+
+         RefreshQueryProperties(string.Empty);
+         return ExecuteQueryStringRequest(OnServer(GetConfigurationSetting(_settings, ConfigKey_ServerUrl, string.Empty), uri), postData.ToString()).ResponseString == "VERIFIED";
       }
 
       #endregion

@@ -47,7 +47,7 @@ namespace Evolution.PaymentServices.Web
 				}
 			}
 
-			if( !IsCompleteAndVerified( postValues ) )
+			if( !IsCompleteAndVerified( postValues, postedInvoice ) )
 			{
 				this.ErrorMessages.Add( "The PayPal payment transaction was cancelled or not correctly verified." );
 				return false;
@@ -104,9 +104,13 @@ namespace Evolution.PaymentServices.Web
 			return pb;
 		}
 
-		private bool IsCompleteAndVerified( PropertyBag postValues )
+		private bool IsCompleteAndVerified( PropertyBag postValues, Invoice invoice )
 		{
-			return postValues["payment_status"].ToLower() == "completed";
+			if( postValues["payment_status"].ToLower() != "completed" ) return false;
+			
+			// PayPal is asked whether it sent the notification, through the invoice's payment type account.
+			PayPalProService payPal = PaymentServiceFactory.CreatePaymentService( invoice.PaymentTypeID.Value, invoice.CompanyDivisionID ) as PayPalProService;
+			return payPal != null && payPal.VerifyNotification( HttpContext.Current.Request.Form );
 		}
 	}
 }

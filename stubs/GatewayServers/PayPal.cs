@@ -1,6 +1,7 @@
 // Stand-in for PayPal: Website Payments Pro's NVP API (/nvp: DoDirectPayment, DoCapture, DoVoid,
 // RefundTransaction, GetTransactionDetails, GetBalance, TransactionSearch; replies ACK, TRANSACTIONID,
-// L_ERRORCODE0, ...) and the Payflow Pro gateway (posted to the root of its host and port by the
+// L_ERRORCODE0, ...), the check of a payment notification posted back (/cgi-bin/webscr,
+// cmd=_notify-validate; replies VERIFIED or INVALID) and the Payflow Pro gateway (posted to the root of its host and port by the
 // Payflow SDK stand-in: TRXTYPE S, A, D, V, C, I with values tagged by their length, NAME[5]=Smith;
 // replies RESULT, PNREF, RESPMSG, AUTHCODE). A Payflow request id seen before gets its first reply
 // again, marked DUPLICATE=1, and is not carried out twice.
@@ -134,6 +135,20 @@ static class PayPal
             default:
                 return Failure(f, "81002", "Unspecified Method", "Method Specified is not Supported");
         }
+    }
+
+    /// <summary>
+    /// A payment notification posted back with cmd=_notify-validate: VERIFIED when it tells of a
+    /// transaction of this stand-in as it stands (its txn_id, payment_status and, when given,
+    /// mc_gross), else INVALID.
+    /// </summary>
+    public static Reply Webscr(Request request)
+    {
+        var f = Form.Parse(request.Body);
+        if (f.Get("cmd") != "_notify-validate") return null;
+        Txn t = Ledger.Find(Gateway, f.Get("txn_id"));
+        bool verified = t != null && f.Get("payment_status") == Status(t) && (f.Get("mc_gross") == "" || Xml.Num(f.Get("mc_gross")) == t.Amount);
+        return Reply.Text(verified ? "VERIFIED" : "INVALID");
     }
 
     /// <summary>A date as the API takes it, in UTC: 2024-1-31T0:0:0 or with two digits and a Z.</summary>

@@ -42,6 +42,7 @@ static class Program
         ("/gateway/transact.dll", AuthorizeNet.Aim),
         ("/xml/v1/request.api", AuthorizeNet.Cim),
         ("/nvp", PayPal.Nvp),
+        ("/cgi-bin/webscr", PayPal.Webscr),
         ("/gateway2/servlet/MpgRequest", Moneris.Handle),
         ("/gateway_us/servlet/MpgRequest", Moneris.Handle),
         ("/scripts/evolvcc.dll", SkipJack.Handle),

@@ -206,6 +206,68 @@ namespace Enterprise.Tests.GatewayServers
 			}
 
 			/// <summary>
+			/// An invoice of 25.00 paid at PayPal (a sale at the stand-in), and PayPal's payment return
+			/// for it posted to the invoice processor: first naming a transaction PayPal has no record
+			/// of, then PayPal's sale. Each result with its errors, and whether the invoice is paid.
+			/// </summary>
+			public string[] PayPalInvoiceReturn(string order, string[] settings)
+			{
+				return WithPlugIn("PayPalProService", settings, (s, division, paymentType) =>
+				{
+					string sale = Card(s, order, 25m, ValidCard).ExecutePayment().TransactionId;
+					Guid invoice = Guid.NewGuid(), member = Guid.NewGuid(), account = Guid.NewGuid(), company = Guid.NewGuid(), product = Guid.NewGuid();
+					using (IDbConnection con = ApplicationSettings.Connection)
+					{
+						Database.SaveRecordToDB("Companies", company, con, Field("Name", "Web company"));
+						Database.SaveRecordToDB("CompanyDivisionAccounts", account, con, Field("CompanyDivisionID", division), Field("Name", "Bank"));
+						Database.SaveRecordToDB("CompanyDivisions", division, con, Field("CompanyID", company), Field("Name", "Web division"), Field("DefaultAccountID", account),
+							Field("ARAccountID", account));
+						Database.SaveRecordToDB("Members", member, con, Field("Name", "Lee, Ann"), Field("Individual", true), Field("MemberType", (byte)ContactTypes.Customer),
+							Field("EnteredBy", Guid.Empty), Field("CompanyDivisionID", division));
+						Database.SaveRecordToDB("Invoices", invoice, con, Field("CompanyDivisionID", division), Field("BillToMemberID", member), Field("UserID", Guid.Empty),
+							Field("InvoiceNoPrefix", "PP"), Field("Invoice#", 7L), Field("SubTotal", 25m), Field("GrandTotal", 25m), Field("PaymentTypeID", paymentType),
+							Field("ExchangeRate", 1), Field("Currency", "USD"));
+						Database.SaveRecordToDB("Products", product, con, Field("CompanyID", company), Field("Name", "Lamp"), Field("Model", "L-" + order), Field("CanSellWithoutInventory", true));
+						Database.SaveRecordToDB("ProductAccounting", Guid.NewGuid(), con, Field("ProductID", product), Field("CompanyDivisionID", division), Field("IncomeAccountID", Guid.NewGuid()));
+						Database.SaveRecordToDB("InvoiceDetails", Guid.NewGuid(), con, Field("InvoiceID", invoice), Field("ProductID", product), Field("Units", 1.0), Field("Cost", 25m));
+					}
+					var results = new List<string>();
+					try
+					{
+						foreach (string txn in new[] { "9AB12345CD6789012", sale })
+						{
+							new FormPost("PayPalReturn.aspx", "txn_id=" + txn + "&payment_status=Completed&mc_gross=25.00&mc_currency=USD&invoice=" + invoice.ToString("N") + "%7CPP7").Context();
+							var processor = new PayPalInvoicePaymentProcessor();
+							using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
+								results.Add(processor.ProcessPayment(ctx.InvoiceSet.First(i => i.ID == invoice), null) + " " + string.Join(" ", processor.ErrorMessages));
+							using (IDbConnection con = ApplicationSettings.Connection)
+								results.Add("paid " + Database.Value("SELECT PaymentCleared FROM Invoices WHERE ID = @ID", con, new DBParam("ID", invoice)));
+						}
+					}
+					finally
+					{
+						using (IDbConnection con = ApplicationSettings.Connection)
+						{
+							Database.ExecuteCmd("DELETE FROM PaymentDetails WHERE ItemID = @ID", con, new DBParam("ID", invoice));
+							Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID IN (SELECT ID FROM Payments WHERE CompanyDivisionID = @ID)", con, new DBParam("ID", division));
+							Database.ExecuteCmd("DELETE FROM Payments WHERE CompanyDivisionID = @ID", con, new DBParam("ID", division));
+							Database.ExecuteCmd("DELETE FROM CompanyDivisionAccountJournal WHERE ItemID = @ID", con, new DBParam("ID", invoice));
+							Database.ExecuteCmd("DELETE FROM InvoiceDetails WHERE InvoiceID = @ID", con, new DBParam("ID", invoice));
+							Database.ExecuteCmd("DELETE FROM Invoices WHERE ID = @ID", con, new DBParam("ID", invoice));
+							Database.ExecuteCmd("DELETE FROM ProductAccounting WHERE ProductID = @ID", con, new DBParam("ID", product));
+							Database.ExecuteCmd("DELETE FROM Products WHERE ID = @ID", con, new DBParam("ID", product));
+							Database.ExecuteCmd("DELETE FROM MemberBalances WHERE MemberID = @ID", con, new DBParam("ID", member));
+							Database.ExecuteCmd("DELETE FROM Members WHERE ID = @ID", con, new DBParam("ID", member));
+							Database.ExecuteCmd("DELETE FROM CompanyDivisions WHERE ID = @ID", con, new DBParam("ID", division));
+							Database.ExecuteCmd("DELETE FROM CompanyDivisionAccounts WHERE ID = @ID", con, new DBParam("ID", account));
+							Database.ExecuteCmd("DELETE FROM Companies WHERE ID = @ID", con, new DBParam("ID", company));
+						}
+					}
+					return results.ToArray();
+				});
+			}
+
+			/// <summary>
 			/// An order sent to Google Checkout (ExecuteCheckout), paid by the buyer on Google's page,
 			/// charged (capture) and partly refunded (credit) by its Google order number; then the tax
 			/// rules of the order's request, with a tax of its division and one of another division.
@@ -287,6 +349,24 @@ namespace Enterprise.Tests.GatewayServers
 					}
 					return results.ToArray();
 				});
+			}
+		}
+
+		/// <summary>A form posted to the hosted site, as PayPal posts a payment return.</summary>
+		public class FormPost : TestRequest
+		{
+			readonly byte[] body;
+
+			public FormPost(string page, string body) : base(page, true, null) { this.body = System.Text.Encoding.ASCII.GetBytes(body); }
+
+			public override string GetHttpVerbName() { return "POST"; }
+			public override byte[] GetPreloadedEntityBody() { return body; }
+			public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+			public override string GetKnownRequestHeader(int index)
+			{
+				if (index == HeaderContentType) return "application/x-www-form-urlencoded";
+				if (index == HeaderContentLength) return body.Length.ToString();
+				return base.GetKnownRequestHeader(index);
 			}
 		}
 
@@ -396,6 +476,14 @@ namespace Enterprise.Tests.GatewayServers
 			Assert.Equal("1 stored, ids from the gateway", got[0]);
 			Approved(got[1]);
 			Assert.Equal(new[] { "last four 1111", "0 stored after the delete", "Card Number is invalid. (code: E00013)", "stored" }, got.Skip(2));
+		}
+
+		[Fact]
+		public void PayPalInvoiceReturnIsPaidOnlyWhenPayPalVerifiesIt()
+		{
+			string order = (DateTime.UtcNow.Ticks / 10000 % 10000000000).ToString();
+			string[] got = Site.Value.PayPalInvoiceReturn(order, Settings("PayPalProService"));
+			Assert.Equal(new[] { "False The PayPal payment transaction was cancelled or not correctly verified.", "paid ", "True ", "paid True" }, got);
 		}
 
 		[Fact]
