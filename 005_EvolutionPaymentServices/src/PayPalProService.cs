@@ -1003,7 +1003,7 @@ namespace Evolution.PaymentServices
          pbReq.SetProperty("PAYMENTREQUEST_0_SHIPTOZIP",
              StringEx.Truncate(Parse.Address(order.ShipToAddress, AddressParts.PostalZipCode), 20, false));
          pbReq.SetProperty("PAYMENTREQUEST_0_SHIPTOCOUNTRYCODE",
-             StringEx.Truncate(Parse.Address(order.ShipToAddress, AddressParts.CountryName), 2, false));
+             StringEx.Truncate(CountryCode(Parse.Address(order.ShipToAddress, AddressParts.CountryName)), 2, false));
          if (!Validation.Empty(order.ShippingAddressPhoneNumber))
          {
             // Only the phone number's digits are kept, up to 20 characters.
@@ -1132,7 +1132,7 @@ namespace Evolution.PaymentServices
          pbReq.SetProperty("PAYMENTREQUEST_0_SHIPTOZIP",
              StringEx.Truncate(Parse.Address(order.ShipToAddress, AddressParts.PostalZipCode), 20, false));
          pbReq.SetProperty("PAYMENTREQUEST_0_SHIPTOCOUNTRYCODE",
-             StringEx.Truncate(Parse.Address(order.ShipToAddress, AddressParts.CountryName), 2, false));
+             StringEx.Truncate(CountryCode(Parse.Address(order.ShipToAddress, AddressParts.CountryName)), 2, false));
          if (!Validation.Empty(order.ShippingAddressPhoneNumber))
          {
             pbReq.SetProperty("PAYMENTREQUEST_0_SHIPTOPHONENUM",
@@ -1184,6 +1184,17 @@ namespace Evolution.PaymentServices
          }
 
          return ExecuteQueryStringRequest(SubmitUrl, pbReq.ToQueryString());
+      }
+
+      /// <summary>
+      /// The two-letter code of an address's country, which the address holds as its code or as its
+      /// full name: "United States" gives "US" (CountriesLookup). A code or a name not listed is
+      /// given back as it is.
+      /// </summary>
+      private static string CountryCode(string country)
+      {
+         CountriesLookup.CountryInformation found = country.Length > 2 ? new CountriesLookup().FindByName(country).FirstOrDefault() : null;
+         return found == null ? country : found.Abbreviation;
       }
       #endregion
 

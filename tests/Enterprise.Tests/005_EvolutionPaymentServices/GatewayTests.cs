@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
+using Caltanex.Text;
+using Evolution.API;
 using Evolution.API.Design;
 using Evolution.PaymentServices;
 using Xunit;
@@ -126,6 +128,21 @@ namespace Enterprise.Tests.PaymentServices
 			payPal.GetExpressCheckoutDetails("EC-1");
 
 			Assert.Equal("GetExpressCheckoutDetails", Form(payPal.Wire.Body)["METHOD"]);
+		}
+
+		[Fact]
+		public void PayPalExpressCheckoutSendsTheShipToCountryByItsCode()
+		{
+			var payPal = Gateways.Configured(new WiredPayPal());
+			payPal.Wire.Reply = "ACK=Failure";
+			var order = new Order { _Updating = true, ExchangeRate = 1, SubTotal = 25m, GrandTotal = 25m,
+				ShipToAddress = StringEx.Address("1 Main St", "", "Springfield", "IL", "62701", "United States") };
+
+			payPal.SetExpressCheckout(order, null, true, "https://shop.example.com/paid", "https://shop.example.com/cancelled");
+			payPal.DoExpressCheckoutPayment(order, "EC-1", "PAYER1", true);
+
+			Assert.Equal(new[] { "SetExpressCheckout US", "DoExpressCheckoutPayment US" },
+				payPal.Wire.Bodies.Select(b => Form(b)["METHOD"] + " " + Form(b)["PAYMENTREQUEST_0_SHIPTOCOUNTRYCODE"]));
 		}
 
 		/// <summary>Payflow name-value pairs, each value with its length in brackets.</summary>
