@@ -97,20 +97,19 @@ namespace Evolution.PaymentServices
 
         /// <summary>
         /// Looks up a pair by its position in enumeration order and returns an empty key and value
-        /// when the position is out of range. It reads _propertyBag directly, so it throws if the
-        /// dictionary has not been created yet.
+        /// when the position is out of range.
         /// </summary>
         public KeyValuePair<string, string> this[int index]
         {
             get
             {
                 KeyValuePair<string, string> kv = new KeyValuePair<string, string>(string.Empty, string.Empty);
-                if (index > _propertyBag.Count - 1 || index < 0)
+                if (index > Properties.Count - 1 || index < 0)
                     return kv;
 
                 int i = 0;
                 // Walks from the start on every call, so the cost grows with the position.
-                foreach (KeyValuePair<string, string> pair in _propertyBag)
+                foreach (KeyValuePair<string, string> pair in Properties)
                 {
 
                     if (i == index)

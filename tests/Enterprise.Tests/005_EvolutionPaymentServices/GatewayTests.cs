@@ -117,6 +117,9 @@ namespace Enterprise.Tests.PaymentServices
 			Assert.Equal("10004", sale.ReasonCode);
 			Assert.Equal("Invalid amount: AMT=0&CURRENCYCODE missing", sale.ReasonText);
 			Assert.Equal("c1", sale.ResponseProperties["CORRELATIONID"]);
+
+			// a bag read from an empty reply holds no pair at any position
+			Assert.Equal(new KeyValuePair<string, string>(string.Empty, string.Empty), new PropertyBag(string.Empty)[0]);
 		}
 
 		[Fact]
