@@ -103,7 +103,7 @@ namespace Callator.Enterprise.Web.Security
         public bool IsInRole(string role)
         {
             if (_webidentity == null) return false;
-            return true;
+            return _webidentity.IsAuthenticated && string.Equals(role, _webidentity.ContactType.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 
         #region IPrincipal Members

@@ -27,7 +27,8 @@ namespace Enterprise.Tests.Web
 						new DBParam("ID", Guid.NewGuid()), new DBParam("Contact", contact), new DBParam("Name", person), new DBParam("Access", access));
 				}
 				Func<WebUser, string> show = u => u == null ? "none"
-					: u.Identity.ContactType + " " + u.Identity.Name + " " + u.Identity.FirstName + " " + u.Identity.IsAuthenticated + " " + (u.Identity.ContactID == contact) + " " + u.Identity.CanRequestBillLater;
+					: u.Identity.ContactType + " " + u.Identity.Name + " " + u.Identity.FirstName + " " + u.Identity.IsAuthenticated + " " + (u.Identity.ContactID == contact) + " " + u.Identity.CanRequestBillLater
+						+ " " + u.IsInRole("Employee") + " " + u.IsInRole("ContactPerson");
 				return new[] {
 					show(WebUser.GetUser(employee, "pw-1")),
 					show(WebUser.GetUser(employee, "wrong")),
@@ -41,9 +42,9 @@ namespace Enterprise.Tests.Web
 			string employee = "emp-" + Guid.NewGuid().ToString("N"), person = "cp-" + Guid.NewGuid().ToString("N");
 			string[] logins = WebSite.Host<Site>(WebSite.StandInSettings()).Logins(employee, person);
 			Assert.Equal(new[] {
-				"Employee " + employee + " John True False True",
+				"Employee " + employee + " John True False True True False",
 				"none",
-				"ContactPerson " + person + " Jane True True True" }, logins);
+				"ContactPerson " + person + " Jane True True True False True" }, logins);
 		}
 	}
 }
