@@ -206,6 +206,7 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
                         //Setup the BITSJob.
                         job = new BITSJob("Evolution for Windows Update");
                         var files = new List<string>();
+                        var hashes = new List<string>();
 
                         //Iterate through the available updates and process them. Add the files to the background download job if they don't match the copies in the Updates folder.
                         for (int u = 0; u < dsUpdate.Tables["UpdateFiles"].Rows.Count; u++)
@@ -235,6 +236,7 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
 
                                 //Grab the file name for extraction after the BITS job has completed.
                                 files.Add(destinationFile);
+                                hashes.Add(crcHash);
                             }
                         }
 
@@ -290,13 +292,22 @@ Stack Trace: " + (exp.InnerException == null ? exp.StackTrace : exp.InnerExcepti
                                     //Report them extracting progress
                                     if (m_bw != null) m_bw.ReportProgress(System.Convert.ToInt32(((double)fs / (double)files.Count) * 100), "Extracting Update", "Extracting Updated Files...", 0);
 
+                                    //Each file is extracted beside its download and used only if it matches the hash in the update list.
+                                    var extracted = files[fs].Substring(0, files[fs].Length - 3);
+
+                                    Evolution.API.IO.Compression.DecompressFile(files[fs], extracted);
+
+                                    if (!StringEx.Equals(Evolution.API.IO.Helpers.ComputeHash(extracted), hashes[fs]))
+                                    {
+                                        File.Delete(extracted);
+
+                                        throw new IOException("The extracted file does not match its hash in the update list.");
+                                    }
+
                                     if (files[fs].ToLower().EndsWith("start.exe.ev"))
                                     {
-                                        Evolution.API.IO.Compression.DecompressFile(files[fs], Path.Combine(Evolution.API.IO.Helpers.Path(Application.ExecutablePath), "start.exe"));
-                                    }
-                                    else
-                                    {
-                                        Evolution.API.IO.Compression.DecompressFile(files[fs], files[fs].Substring(0, files[fs].Length - 3));
+                                        File.Copy(extracted, Path.Combine(Evolution.API.IO.Helpers.Path(Application.ExecutablePath), "start.exe"), true);
+                                        File.Delete(extracted);
                                     }
 
                                     File.Delete(files[fs]);
