@@ -437,16 +437,18 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		}
 	}
 
-	/// <summary>A POST of an XML body to the hosted site with HTTP Basic credentials.</summary>
+	/// <summary>A POST of a body (XML unless another type is given) to the hosted site, with HTTP Basic credentials when given.</summary>
 	public class PostRequest : TestRequest
 	{
 		readonly string authorization;
+		readonly string contentType;
 		readonly byte[] body;
 
-		public PostRequest(string page, string body, string credentials) : base(page, false, null)
+		public PostRequest(string page, string body, string credentials, string contentType = "application/xml; charset=UTF-8") : base(page, false, null)
 		{
 			this.body = Encoding.UTF8.GetBytes(body);
-			this.authorization = "Basic " + credentials;
+			this.authorization = credentials == null ? null : "Basic " + credentials;
+			this.contentType = contentType;
 		}
 
 		public override string GetHttpVerbName() { return "POST"; }
@@ -454,7 +456,7 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		public override bool IsEntireEntityBodyIsPreloaded() { return true; }
 		public override string GetKnownRequestHeader(int index)
 		{
-			if (index == HeaderContentType) return "application/xml; charset=UTF-8";
+			if (index == HeaderContentType) return contentType;
 			if (index == HeaderContentLength) return body.Length.ToString();
 			if (index == HeaderAuthorization) return authorization;
 			return base.GetKnownRequestHeader(index);

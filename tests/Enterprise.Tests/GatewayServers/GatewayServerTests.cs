@@ -12,6 +12,7 @@ using Evolution.API;
 using Evolution.API.Design;
 using Evolution.PaymentServices;
 using Evolution.PaymentServices.Web;
+using Enterprise.Tests.PaymentServicesWeb;
 using Enterprise.Tests.Web;
 using Xunit;
 using PaymentService = Evolution.PaymentServices.PaymentService;
@@ -236,7 +237,7 @@ namespace Enterprise.Tests.GatewayServers
 					{
 						foreach (string txn in new[] { "9AB12345CD6789012", sale })
 						{
-							new FormPost("PayPalReturn.aspx", "txn_id=" + txn + "&payment_status=Completed&mc_gross=25.00&mc_currency=USD&invoice=" + invoice.ToString("N") + "%7CPP7").Context();
+							new PostRequest("PayPalReturn.aspx", "txn_id=" + txn + "&payment_status=Completed&mc_gross=25.00&mc_currency=USD&invoice=" + invoice.ToString("N") + "%7CPP7", null, "application/x-www-form-urlencoded").Context();
 							var processor = new PayPalInvoicePaymentProcessor();
 							using (CallatorContainer ctx = ApplicationSettings.CreateDataContext())
 								results.Add(processor.ProcessPayment(ctx.InvoiceSet.First(i => i.ID == invoice), null) + " " + string.Join(" ", processor.ErrorMessages));
@@ -349,24 +350,6 @@ namespace Enterprise.Tests.GatewayServers
 					}
 					return results.ToArray();
 				});
-			}
-		}
-
-		/// <summary>A form posted to the hosted site, as PayPal posts a payment return.</summary>
-		public class FormPost : TestRequest
-		{
-			readonly byte[] body;
-
-			public FormPost(string page, string body) : base(page, true, null) { this.body = System.Text.Encoding.ASCII.GetBytes(body); }
-
-			public override string GetHttpVerbName() { return "POST"; }
-			public override byte[] GetPreloadedEntityBody() { return body; }
-			public override bool IsEntireEntityBodyIsPreloaded() { return true; }
-			public override string GetKnownRequestHeader(int index)
-			{
-				if (index == HeaderContentType) return "application/x-www-form-urlencoded";
-				if (index == HeaderContentLength) return body.Length.ToString();
-				return base.GetKnownRequestHeader(index);
 			}
 		}
 
