@@ -23,17 +23,19 @@ namespace Enterprise.Tests.Evolution
 		{
 			ApplicationSettings.Settings[ConfigLocation.Application, "ServerName"] = "db.local";
 			ApplicationSettings.Settings[ConfigLocation.Application, "Password", true] = "s3cret";
-			ApplicationSettings.Settings.SaveStream(ConfigLocation.Application, "Layout", new MemoryStream(new byte[] { 1, 2, 3, 250 }));
+			ApplicationSettings.Settings[ConfigLocation.Application, "Print Token", true] = "t0ken";
+			ApplicationSettings.Settings.SaveStream(ConfigLocation.Application, "Page Layout", new MemoryStream(new byte[] { 1, 2, 3, 250 }));
 			ApplicationSettings.Save();
 			Out(ApplicationSettings.Settings.m_ConfigLocation);
 		}
 
 		static void ReadClientSettings()
 		{
-			MemoryStream layout = ApplicationSettings.Settings.LoadStream(ConfigLocation.Application, "Layout");
+			MemoryStream layout = ApplicationSettings.Settings.LoadStream(ConfigLocation.Application, "Page Layout");
 			Out(ApplicationSettings.Settings[ConfigLocation.Application, "ServerName"],
 				ApplicationSettings.Settings[ConfigLocation.Application, "Password", true],
-				layout == null ? null : Convert.ToBase64String(layout.ToArray()));
+				layout == null ? null : Convert.ToBase64String(layout.ToArray()),
+				ApplicationSettings.Settings[ConfigLocation.Application, "Print Token", true]);
 		}
 
 		[Fact]
@@ -50,6 +52,7 @@ namespace Enterprise.Tests.Evolution
 				Assert.Equal("db.local", read[0]);
 				Assert.Equal("s3cret", read[1]);
 				Assert.Equal(Convert.ToBase64String(new byte[] { 1, 2, 3, 250 }), read[2]);
+				Assert.Equal("t0ken", read[3]);
 			}
 			finally
 			{

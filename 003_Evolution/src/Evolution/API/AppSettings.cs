@@ -243,8 +243,8 @@ namespace Evolution.API {
 				return this[Location, Key, (String)null, false];
 			}
 			set {
-				// Spaces are stripped from the key so it can serve as an XML element name, while
-				// the getter of this two-argument indexer passes the key unchanged.
+				// Spaces are stripped from the key so it can serve as an XML element name; every
+				// getter and setter strips them the same way.
 				this[Location, Key.Replace(" ", ""), false] = value;
 			}
 		}
@@ -254,6 +254,7 @@ namespace Evolution.API {
 				return this[Location, Key.Replace(" ", ""), (String)null, Encrypted];
 			}
 			set {
+				Key = Key.Replace(" ", "");
 				String xValue;
 				if (Encrypted) {
 					// Encryption happens before caching, so every dictionary and store holds the
@@ -351,6 +352,7 @@ namespace Evolution.API {
 			get {
 				// A null or empty key always yields null, never the default value.
 				if (Validation.Empty(Key)) return null;
+				Key = Key.Replace(" ", "");
 				String xValue = null;
 				XmlNode xnKey;
 				switch (Location) {
