@@ -31,11 +31,14 @@ namespace Enterprise.Tests.Evolution
 
 		static void ReadClientSettings()
 		{
+			// A second Refresh reloads the same settings.
+			ApplicationSettings.Settings.Refresh();
 			MemoryStream layout = ApplicationSettings.Settings.LoadStream(ConfigLocation.Application, "Page Layout");
 			Out(ApplicationSettings.Settings[ConfigLocation.Application, "ServerName"],
 				ApplicationSettings.Settings[ConfigLocation.Application, "Password", true],
 				layout == null ? null : Convert.ToBase64String(layout.ToArray()),
-				ApplicationSettings.Settings[ConfigLocation.Application, "Print Token", true]);
+				ApplicationSettings.Settings[ConfigLocation.Application, "Print Token", true],
+				ApplicationSettings.DependancyConnectionString.DecryptString());
 		}
 
 		[Fact]
@@ -53,6 +56,7 @@ namespace Enterprise.Tests.Evolution
 				Assert.Equal("s3cret", read[1]);
 				Assert.Equal(Convert.ToBase64String(new byte[] { 1, 2, 3, 250 }), read[2]);
 				Assert.Equal("t0ken", read[3]);
+				Assert.Contains("data source=db.local;", read[4]);
 			}
 			finally
 			{

@@ -53,7 +53,9 @@ namespace Evolution.API {
 
 		public void Refresh() {
 			try {
-				
+				htAppSettings.Clear();
+				htInstanceSettings.Clear();
+
 				// An empty appSettings section means a desktop host; otherwise the values come
 				// from the host's own configuration and the ApplicationType key decides the branch
 				// below.
@@ -88,9 +90,8 @@ namespace Evolution.API {
 						throw new ApplicationException("The configuration file could not be found. As a result, this Evolution instance cannot start.");
 					}
 				} else {
-					// Dictionary.Add throws on a duplicate key, so Refresh assumes freshly empty
-					// dictionaries; calling it a second time on the same instance lands in the
-					// catch below.
+					// The dictionaries were emptied above, so calling Refresh a second time on the
+					// same instance adds the settings afresh instead of failing on a duplicate key.
 					htInstanceSettings.Add("InstanceName", ConfigurationManager.AppSettings["InstanceName"]);
 					String applicationType = ConfigurationManager.AppSettings["ApplicationType"];
 					m_AppType = (ApplicationType)ConvertEx.ToInt(applicationType);
