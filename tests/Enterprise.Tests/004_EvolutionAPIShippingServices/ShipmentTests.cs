@@ -120,6 +120,13 @@ namespace Enterprise.Tests.ShippingServices
 
             Assert.Contains("<ShipTo><CompanyName>Bob Receiver</CompanyName><AttentionName>Bob Receiver</AttentionName>", ups.Requests[0]);
             Assert.Contains("<SoldTo><Option>01</Option><CompanyName>Bob Receiver</CompanyName><AttentionName>Bob Receiver</AttentionName>", ups.Requests[0]);
+
+            // A 60 x 30 x 20 cm box is 63 in of length plus girth, far under UPS's 130 in: no large-package mark.
+            shipment.Packages[0].Dimensions = new PackageDimensions(SizeUnits.Centimeters, 60, 30, 20);
+            ups.Replies.Enqueue("<ShipmentConfirmResponse><Response><ResponseStatusCode>0</ResponseStatusCode><Error><ErrorDescription>stop</ErrorDescription></Error></Response></ShipmentConfirmResponse>");
+            ups.ScheduleShipment(shipment);
+            Assert.Contains("<Length>24</Length>", ups.Requests[1]);
+            Assert.DoesNotContain("LargePackageIndicator", ups.Requests[1]);
         }
 
         // FedEx label: the ship reply is stored as its XmlSerializer text and the label provider reads

@@ -391,9 +391,9 @@ namespace Evolution.API.ShippingServices.Shipments.UPS
 
             if (!Validation.Null(p.Dimensions) && !p.Dimensions.IsEmpty())
             {
-                // Uses the raw dimensions in their own unit, not the converted ones; a sum of 130
-                // or more marks a large package.
-                if (p.Dimensions.Length + (2 * p.Dimensions.Width) + (2 * p.Dimensions.Height) >= 130)
+                // Length plus girth in inches, whatever the package's own unit; 130 in or more
+                // marks a large package.
+                if (Evolution.API.ShippingServices.PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Length) + (2 * Evolution.API.ShippingServices.PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Width)) + (2 * Evolution.API.ShippingServices.PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Height)) >= 130)
                 {
                     package.AddElement("LargePackageIndicator");
                 }
