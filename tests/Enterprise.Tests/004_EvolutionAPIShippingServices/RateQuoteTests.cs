@@ -41,9 +41,14 @@ namespace Enterprise.Tests.ShippingServices
                 + "<RatedShipment><TotalCharges><CurrencyCode>USD</CurrencyCode><MonetaryValue>3.25</MonetaryValue></TotalCharges></RatedShipment>"
                 + "</RatingServiceSelectionResponse>");
 
-            RateEstimateResult result = ups.GetDomesticRateQuote(new List<Package> { Package("03", 5, Atlanta, Denver) });
+            // A 60 x 30 x 20 cm box is 63 in of length plus girth, far under UPS's 130 in: no large-package mark.
+            Package box = Package("03", 5, Atlanta, Denver);
+            box.Dimensions = new PackageDimensions(SizeUnits.Centimeters, 60, 30, 20);
+            RateEstimateResult result = ups.GetDomesticRateQuote(new List<Package> { box });
 
             Assert.Equal("https://www.ups.com/ups.app/xml/Rate", ups.Urls.Single());
+            Assert.Contains("<Dimensions>", ups.Requests[0]);
+            Assert.DoesNotContain("LargePackageIndicator", ups.Requests[0]);
             Assert.Contains("<AccessLicenseNumber>ACCESSKEY</AccessLicenseNumber>", ups.Requests[0]);
             Assert.Contains("<Service><Code>03</Code>", ups.Requests[0]);
             Assert.Empty(result.ErrorMessages);

@@ -251,9 +251,9 @@ namespace Evolution.API.ShippingServices.RateRequest.UPS
                         // and this is the configuration that came out of it. It works for the two services configured for this client (per client request)
                         if (!p.Dimensions.Null() && !p.Dimensions.IsEmpty())
                         {
-                            // Length plus twice width plus twice height, in the package's own
-                            // units; e.g. 40 + 2*20 + 2*25 = 130 triggers the indicator.
-                            if (p.Dimensions.Length + (2 * p.Dimensions.Width) + (2 * p.Dimensions.Height) >= 130)
+                            // Length plus twice width plus twice height, in inches; e.g. 40 + 2*20
+                            // + 2*25 = 130 in triggers the indicator.
+                            if (PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Length) + (2 * PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Width)) + (2 * PackageDimensions.Convert(p.Dimensions.SizeUnits, SizeUnits.Inches, p.Dimensions.Height)) >= 130)
                             {
                                 writer.WriteElementString("LargePackageIndicator", string.Empty);
                             }
