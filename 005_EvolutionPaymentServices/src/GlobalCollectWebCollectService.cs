@@ -513,7 +513,7 @@ namespace Evolution.PaymentServices
             XmlNode parameters = XMLEx.AddElement(request, "PARAMS");
             XmlNode general = XMLEx.AddElement(parameters, "GENERAL");
             XMLEx.AddElement(general, "LANGUAGECODE").InnerText = PaymentService.GetConfigurationSetting(_settings, ConfigKey_DefaultLanguageCode, "");
-            XMLEx.AddElement(general, "COUNTRYCODE").InnerText = PaymentService.GetConfigurationSetting(_settings, ConfigKey_DefaultCurrencyCode, "");
+            XMLEx.AddElement(general, "CURRENCYCODE").InnerText = PaymentService.GetConfigurationSetting(_settings, ConfigKey_DefaultCurrencyCode, "");
 
             return ExecuteQueryStringRequest(SubmitUrl, doc.OuterXml);
         }

@@ -264,6 +264,12 @@ namespace Enterprise.Tests.PaymentServices
 			Assert.Single(globalCollect.Wire.Bodies);
 			Assert.True(sale.IsSuccess);
 			Assert.Equal("1042", sale.ApprovalCode);
+
+			// the product list is asked for in the configured currency
+			globalCollect.GetPaymentProducts();
+			var products = Xml(globalCollect.Wire.Bodies[1]);
+			Assert.Equal("CAD", products.SelectSingleNode("/XML/REQUEST/PARAMS/GENERAL/CURRENCYCODE")?.InnerText);
+			Assert.Null(products.SelectSingleNode("/XML/REQUEST/PARAMS/GENERAL/COUNTRYCODE"));
 		}
 
 		[Fact]
