@@ -503,8 +503,8 @@ namespace Evolution.PaymentServices.Web.WebCtrls
 				_initialContentPanel.ID = "uxInitialContentContainer";
 				_initialContentPanel.Visible = false;
 				this.Controls.Add(_initialContentPanel);
-				// The initial content starts hidden; OnPreRender shows it only while no method is
-				// selected.
+				// The initial content starts hidden; OnPreRender shows it only while the selector is
+				// shown and no method is selected.
 				_initialContent.InstantiateIn(_initialContentPanel);
 			}
 
@@ -664,7 +664,7 @@ namespace Evolution.PaymentServices.Web.WebCtrls
 			// the collection built in OnInit on every request.
 			if (uxPaymentMethods.SelectedIndex < 0)
 			{
-				if (_initialContent != null)
+				if (_initialContent != null && (PaymentControls.Count > 1 || AlwaysShowPaymentMethodSelector))
 				{
 					WriteTrace("Selected index is less than zero, showing initial content.");
 					_initialContentPanel.Visible = true;
@@ -676,11 +676,11 @@ namespace Evolution.PaymentServices.Web.WebCtrls
 				}
 				else
 				{
-					WriteTrace("Selected index is less than zero and initial content is null, showing first available payment method");
+					WriteTrace("Selected index is less than zero and initial content is null or the selector is hidden, showing first available payment method");
 					if (PaymentControls.Count > 0)
 					{
-						// With no initial content template, the first method is selected
-						// automatically so an editor is always visible.
+						// With no initial content template, or no selector to choose with, the
+						// first method is selected automatically so an editor is always visible.
 						uxPaymentMethods.SelectedIndex = 0;
 						foreach (PaymentControlDefinition definition in PaymentControls)
 						{

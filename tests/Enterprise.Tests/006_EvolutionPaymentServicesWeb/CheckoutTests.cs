@@ -9,12 +9,15 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
+using System.Web.UI;
+using System.Web.UI.WebControls;
 using Caltanex.Text;
 using Enterprise.Tests.PaymentServices;
 using Enterprise.Tests.Web;
 using Evolution.API;
 using Evolution.API.Design;
 using Evolution.PaymentServices.Web;
+using Evolution.PaymentServices.Web.WebCtrls;
 using Xunit;
 
 namespace Enterprise.Tests.PaymentServicesWeb
@@ -114,6 +117,25 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		public void InvoiceMailSubjectKeepsItsDollarSign()
 		{
 			Assert.Equal("Subject: Invoice INV7 paid: $12.50", Site.Value.InvoiceMailSubject("Invoice {invoice.invoicenumber.prefix}{invoice.invoicenumber} paid: ${invoice.grandtotal}"));
+		}
+
+		/// <summary>The payment manager as its page runs it, without OnInit (which reads the payment methods from the database).</summary>
+		class PaymentManager : PaymentManger
+		{
+			public void PreRender(Page page) { Page = page; CreateChildControls(); OnPreRender(EventArgs.Empty); }
+		}
+
+		[Fact]
+		public void PaymentManagerShowsTheEditorOfItsOnlyMethod()
+		{
+			// One method: no selector to choose with, so its editor is shown and the initial content is not.
+			var page = new Page(); // made before the request's context, which Mono's Page would read its configuration through
+			HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+			var manager = new PaymentManager { InitialContent = new CompiledTemplateBuilder(c => c.Controls.Add(new Literal { Text = "Choose a payment method" })) };
+			manager.PaymentControls.Add(new PaymentControlDefinition("Cash", Guid.NewGuid(), 5));
+			manager.PreRender(page);
+			HttpContext.Current = null;
+			Assert.Equal(new[] { "Panel False", "Literal True" }, manager.Controls.Cast<Control>().Select(c => c.GetType().Name + " " + c.Visible));
 		}
 	}
 
