@@ -250,7 +250,10 @@ namespace Evolution.PaymentServices.Web
             if (Validation.Empty(Order.CreditCardNo) || Order.CreditCardNo != googleOrderNumberEncrypted)
                 Order.CreditCardNo = googleOrderNumberEncrypted;
 
+            // A hold, set above or by the first notification, stays whatever the financial state.
+            var status = Order.Status;
             SetFinacialState();
+            if (status == SalesOrderStatuses.OnHold) Order.Status = status;
             //Google lets you sell to Contact.ContactType = (Clients = 5), Set to stepChild = (Contacts = 4)
             if (Order.Contact.ContactType == ContactTypes.Lead)
                 Order.Contact.ContactType = ContactTypes.Customer;

@@ -83,6 +83,10 @@ namespace Enterprise.Tests.PaymentServicesWeb
 			string[] r = Site.Value.GoogleNewOrder(true, "Ground");
 			Assert.Equal(new[] { "Status 0", "AuthorizationCode REVIEWING", "PaymentTypeID " + Store.GooglePaymentTypeID, "CreditCardNo " + r[1], "Note ", "WarehouseID " + Store.WarehouseID },
 				Pick(r, "Status", "AuthorizationCode", "PaymentTypeID", "CreditCardNo", "Note", "WarehouseID"));
+			// With a shipping method the store does not know, it is held, though Google can charge it.
+			r = Site.Value.GoogleNewOrder(true, "Pigeon post", financialState: "CHARGEABLE");
+			Assert.Equal(new[] { "Status 7", "AuthorizationCode CHARGEABLE", "Note <div>A shipping method has either not been specified by Google Checkout or the shipping method could not be matched.</div>" },
+				Pick(r, "Status", "AuthorizationCode", "Note"));
 		}
 
 		[Fact]
@@ -273,11 +277,11 @@ namespace Enterprise.Tests.PaymentServicesWeb
 		/// Google's new-order notification posted to the handler: for the store's own order (whose
 		/// only line is stocked or not) or, with none, for a cart Google took, of 2 units of a lamp made
 		/// for the case or of a product the database holds (by its model number), for Google's total
-		/// (with its 5.00 shipping). Gives the serial and
+		/// (with its 5.00 shipping), in a financial state (REVIEWING unless given). Gives the serial and
 		/// Google order numbers, the buyer's surname and the store's order number, then what was
 		/// answered, the order's state and what the store told Google.
 		/// </summary>
-		public string[] GoogleNewOrder(bool? storeOrderStocked, string shippingName, string model = null, string total = "25.00")
+		public string[] GoogleNewOrder(bool? storeOrderStocked, string shippingName, string model = null, string total = "25.00", string financialState = "REVIEWING")
 		{
 			string serial = Guid.NewGuid().ToString(), googleNo = DateTime.Now.Ticks.ToString(), surname = "Lee" + googleNo.Substring(googleNo.Length - 6);
 			string address = StringEx.Address("1 Main St", "", "Springfield", "IL", "62701", "US");
@@ -321,7 +325,7 @@ namespace Enterprise.Tests.PaymentServicesWeb
 				+ "<order-adjustment><shipping><flat-rate-shipping-adjustment><shipping-name>" + shippingName + "</shipping-name><shipping-cost>5.00</shipping-cost></flat-rate-shipping-adjustment></shipping></order-adjustment>"
 				+ "<shopping-cart>" + (order.HasValue ? "<merchant-private-data><orderID>" + order + "</orderID></merchant-private-data>" : "")
 				+ "<items><item><merchant-item-id>" + model + "</merchant-item-id><item-name>Lamp</item-name><unit-price currency=\"USD\">10.00</unit-price><quantity>2</quantity></item></items></shopping-cart>"
-				+ "<financial-order-state>REVIEWING</financial-order-state><fulfillment-order-state>NEW</fulfillment-order-state></new-order-notification>";
+				+ "<financial-order-state>" + financialState + "</financial-order-state><fulfillment-order-state>NEW</fulfillment-order-state></new-order-notification>";
 
 			string toGoogle = null;
 			FakeWeb.Answer("https://sandbox.google.com/", (url, body) =>
